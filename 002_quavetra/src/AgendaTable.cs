@@ -1,0 +1,191 @@
+using MonS3API;
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+/// <summary>
+/// Loads agenda records into an in-memory table that a chooser dialog binds to; the table's columns
+/// are fixed in the constructor.
+/// </summary>
+internal sealed class AgendaTable
+{
+    private AppContext _ar_Management;
+    private int _int_Index;
+    private PricingMode _bg_Item;
+    private bool _bool_IsLoaded;
+    private DataTable _dtTbl_Table;
+    private string _string_Filter;
+    private string _string_ErrorText;
+
+    public AgendaTable(AppContext arManagement)
+    {
+        Context(arManagement);
+        sub_CreateDataTable();
+    }
+
+    public AppContext Context()
+    {
+        var _state = this;
+        return (AppContext) _state._ar_Management;
+    }
+
+    public void Context(AppContext arData)
+    {
+        _ar_Management = arData;
+    }
+
+    public int Index()
+    {
+        var _state = this;
+        return (int) _state._int_Index;
+    }
+
+    public void Index(int intData)
+    {
+        _int_Index = intData;
+    }
+
+    public PricingMode Item()
+    {
+        var _state = this;
+        return (PricingMode) _state._bg_Item;
+    }
+
+    public void Item(PricingMode bgData)
+    {
+        _bg_Item = bgData;
+    }
+
+    public bool IsLoaded()
+    {
+        var _state = this;
+        return (bool) _state._bool_IsLoaded;
+    }
+
+    public void IsLoaded(bool boolData)
+    {
+        _bool_IsLoaded = boolData;
+    }
+
+    public DataTable Table()
+    {
+        var _state = this;
+        return (DataTable) _state._dtTbl_Table;
+    }
+
+    public void Table(DataTable dtTblData)
+    {
+        _dtTbl_Table = dtTblData;
+    }
+
+    public string Filter()
+    {
+        var _state = this;
+        return (string) _state._string_Filter;
+    }
+
+    public void Filter(string stringData)
+    {
+        _string_Filter = stringData;
+    }
+
+    public string ErrorText()
+    {
+        var _state = this;
+        return (string) _state._string_ErrorText;
+    }
+
+    private void ErrorText(string stringData)
+    {
+        _string_ErrorText = stringData;
+    }
+
+    public bool ShowEditor()
+    {
+        var boolReturn = default(bool);
+        // A user track id of zero blocks the chooser before any data is loaded.
+        if (this.Context().Current().UserTrackID() == 0)
+        {
+            this.Context().sub_ShowErrorMsg(StringTable.to(-954600433));
+            return boolReturn;
+        }
+        // On a failed load, ErrorText is shown; nothing in the loading code shown here sets it, so
+        // it may still be null at this point.
+        if (!Load())
+        {
+            this.Context().sub_ShowErrorMsg(ErrorText());
+            return boolReturn;
+        }
+
+        using (var obj_Frm = new ListFilterForm())
+        {
+            obj_Frm.SetContext(this);
+            if (obj_Frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            {
+                boolReturn = true;
+            }
+        }
+        return boolReturn;
+    }
+
+    /// <summary>
+    /// The status indicator is cleared before loading and hidden afterward; an exception thrown
+    /// while loading skips the hide step.
+    /// </summary>
+    public bool Load()
+    {
+        bool boolReturn = false;
+        this.Context().gem_Status().spn_Clear();
+        boolReturn = fn_bool_PrepareTables();
+        this.Context().gem_Status().spn_Hide();
+        return boolReturn;
+    }
+
+    private bool fn_bool_PrepareTables()
+    {
+        string[] strcFld;
+        DataRow drRow;
+        // Zero means no filtering: every record is added. The id is taken from the context only
+        // when the first value is present and the second is absent.
+        int intUserTrackID = 0;
+        MonS3APIDataSelectResult dbsExistsRslt;
+
+        if (this.Context().Current().fn_bool_HasValue(StringTable.to(-954599602)))
+        {
+            if (!this.Context().Current().fn_bool_HasValue(StringTable.to(-954599591)))
+                intUserTrackID = Convert.ToInt32(this.Context().Current().fn_GetValue(StringTable.to(-954599575)));
+        }
+        MonS3APIDataAgenda dbAgenda = this.Context().gem_Status().src_MsApiDb();
+        strcFld = new string[] { StringTable.to(-954599560) };
+        dbsExistsRslt = DateHelper.Query(dbAgenda, StringTable.to(-954638367), DateHelper.QueryBuilder.Columns(strcFld), null, null, 0, -1);
+        // An empty query result counts as success and leaves the table unchanged.
+        if (dbsExistsRslt == null)
+            return true;
+
+        // A do-while loop is used because the first row is read before Next is called, so the
+        // first record is always examined.
+        do
+        {
+            if (intUserTrackID == 0 || dbsExistsRslt.GetColByName(StringTable.to(-954638352)).AsInt == intUserTrackID)
+            {
+                drRow = this.Table().NewRow();
+                // Every row gets a fresh Guid key, so a repeated load adds duplicate records
+                // rather than replacing existing ones.
+                drRow[StringTable.to(-954638713)] = Guid.NewGuid();
+                drRow[StringTable.to(-954638352)] = dbsExistsRslt.GetColByName(StringTable.to(-954638352)).AsInt;
+                drRow[StringTable.to(-954638807)] = dbsExistsRslt.GetColByName(StringTable.to(-954638807)).AsString;
+                this.Table().Rows.Add(drRow);
+            }
+        }
+        while (dbsExistsRslt.Next());
+        return true;
+    }
+
+    private void sub_CreateDataTable()
+    {
+        Table(new DataTable(StringTable.to(-954656448)));
+        Table().Columns.Add(StringTable.to(-954638713), typeof(Guid));
+        Table().Columns.Add(StringTable.to(-954638352), typeof(int));
+        Table().Columns.Add(StringTable.to(-954638807), typeof(string));
+    }
+}

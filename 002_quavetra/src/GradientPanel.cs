@@ -1,0 +1,68 @@
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+
+/// <summary>
+/// A panel filled with a linear gradient from StartColor to EndColor. The default mode is the
+/// enum's zero value.
+/// </summary>
+public sealed class GradientPanel : System.Windows.Forms.Panel
+{
+    private LinearGradientMode _gradientMode;
+
+    private Color _startColor = Color.SkyBlue;
+
+    private Color _endColor = Color.Blue;
+
+    public GradientPanel()
+    {
+    }
+
+    public Color StartColor()
+    {
+        var _state = this;
+        return (Color) _state._startColor;
+    }
+
+    public void StartColor(Color colData)
+    {
+        _startColor = colData;
+    }
+
+    public Color EndColor()
+    {
+        var _state = this;
+        return (Color) _state._endColor;
+    }
+
+    public void EndColor(Color colData)
+    {
+        _endColor = colData;
+    }
+
+    public LinearGradientMode GradientMode()
+    {
+        var _state = this;
+        return (LinearGradientMode) _state._gradientMode;
+    }
+
+    public void GradientMode(LinearGradientMode LGMData)
+    {
+        _gradientMode = LGMData;
+    }
+
+    /// <summary>
+    /// Setting a color or the mode does not repaint the panel; callers must invalidate it to see
+    /// the change.
+    /// </summary>
+    protected override void OnPaint(PaintEventArgs nssr)
+    {
+        var grphx = nssr.Graphics;
+        var rec = new Rectangle(0, 0, this.Width, this.Height);
+        // The brush is never disposed, so a new GDI+ brush is created on every paint. A zero width
+        // or height makes the rectangle empty, which the gradient brush constructor rejects.
+        var brdr = new LinearGradientBrush(rec, StartColor(), EndColor(), GradientMode());
+        grphx.FillRectangle(brdr, rec);
+        base.OnPaint(nssr);
+    }
+}

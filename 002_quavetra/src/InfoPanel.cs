@@ -1,0 +1,208 @@
+using System.Diagnostics;
+using System.Windows.Forms;
+
+internal sealed partial class InfoPanel : UserControl
+{
+    public InfoPanel()
+    {
+        InitializeComponent();
+    }
+
+    /// <summary>
+    /// Each pair of methods reads and writes one read-only text box.
+    /// </summary>
+    public string NameValue()
+    {
+        return txtUser_UID.Text;
+    }
+
+    public void NameValue(string value)
+    {
+        txtUser_UID.Text = value;
+    }
+
+    public string CodeValue()
+    {
+        return txtDistCode.Text;
+    }
+
+    public void CodeValue(string value)
+    {
+        txtDistCode.Text = value;
+    }
+
+    public string KindValue()
+    {
+        return txtDistName.Text;
+    }
+
+    public void KindValue(string value)
+    {
+        txtDistName.Text = value;
+    }
+
+    public string LocationValue()
+    {
+        return txtBlockName.Text;
+    }
+
+    public void LocationValue(string value)
+    {
+        txtBlockName.Text = value;
+    }
+
+    public string NotesValue()
+    {
+        return txtNotes.Text;
+    }
+
+    public void NotesValue(string value)
+    {
+        txtNotes.Text = value;
+    }
+
+    public string StatusValue()
+    {
+        return txtPanchayatName.Text;
+    }
+
+    public void StatusValue(string value)
+    {
+        txtPanchayatName.Text = value;
+    }
+
+    public string OwnerValue()
+    {
+        return txtUserName.Text;
+    }
+
+    public void OwnerValue(string value)
+    {
+        txtUserName.Text = value;
+    }
+
+    public string ContactValue()
+    {
+        return txtSpId.Text;
+    }
+
+    public void ContactValue(string value)
+    {
+        txtSpId.Text = value;
+    }
+
+    public string PrimaryValue()
+    {
+        return txtSevaCenterName.Text;
+    }
+
+    public void PrimaryValue(string value)
+    {
+        txtSevaCenterName.Text = value;
+    }
+
+    public string SecondaryValue()
+    {
+        return txtSevaDate.Text;
+    }
+
+    public void SecondaryValue(string value)
+    {
+        txtSevaDate.Text = value;
+    }
+
+    public string PrimaryLinkValue()
+    {
+        return txtSevaCenterUId.Text;
+    }
+
+    public void PrimaryLinkValue(string value)
+    {
+        txtSevaCenterUId.Text = value;
+        // The link is enabled only for a non-empty value, so clicking never opens an address built
+        // from an empty field; a null value leaves the box empty and the link disabled.
+        lblTime.Enabled = !string.IsNullOrEmpty(txtSevaCenterUId.Text);
+    }
+
+    public string SecondaryLinkValue()
+    {
+        return txtSecondaryLink.Text;
+    }
+
+    public void SecondaryLinkValue(string value)
+    {
+        txtSecondaryLink.Text = value;
+        // Same rule as the primary link: enabled only when a secondary address is present.
+        lnkSecondaryLink.Enabled = !string.IsNullOrEmpty(txtSecondaryLink.Text);
+    }
+
+    public string DetailOneValue()
+    {
+        return txtDetailOne.Text;
+    }
+
+    public void DetailOneValue(string value)
+    {
+        txtDetailOne.Text = value;
+    }
+
+    public string DetailTwoValue()
+    {
+        return txtDetailTwo.Text;
+    }
+
+    public void DetailTwoValue(string value)
+    {
+        txtDetailTwo.Text = value;
+    }
+
+    public string DetailThreeValue()
+    {
+        return txtDetailThree.Text;
+    }
+
+    public void DetailThreeValue(string value)
+    {
+        txtDetailThree.Text = value;
+    }
+
+    public string DetailFourValue()
+    {
+        return txtDetailFour.Text;
+    }
+
+    public void DetailFourValue(string value)
+    {
+        txtDetailFour.Text = value;
+    }
+
+    private void lblTime_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+    {
+        ProcessStartInfo startInfo = new ProcessStartInfo();
+        startInfo.UseShellExecute = true;
+        // The stored value is passed as the single format argument, so the table entry must
+        // contain a {0} placeholder; UseShellExecute lets the shell pick the default program for
+        // the resulting address.
+        startInfo.FileName = string.Format(StringTable.to(-954643780), txtSevaCenterUId.Text);
+        Process.Start(startInfo);
+    }
+
+    private void lnkSecondaryLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+    {
+        // Lowercasing first makes the prefix check case-insensitive, but the whole address is
+        // opened in lower case.
+        string address = txtSecondaryLink.Text.ToLower();
+        // Contains, not StartsWith: any occurrence of the prefix anywhere in the lowered text
+        // counts as already present, so the prefix is added at most once.
+        if (!address.Contains(StringTable.to(-954643763)))
+        {
+            address = StringTable.to(-954643763) + address;
+        }
+        ProcessStartInfo startInfo = new ProcessStartInfo();
+        startInfo.UseShellExecute = true;
+        // Formatting with no arguments still parses braces, so an address holding '{' or '}'
+        // throws FormatException here.
+        startInfo.FileName = string.Format(address, new object[0]);
+        Process.Start(startInfo);
+    }
+}

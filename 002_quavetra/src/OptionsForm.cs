@@ -1,0 +1,1207 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Data;
+
+using FlexCel.Core;
+using FlexCel.Pdf;
+using FlexCel.Report;
+using FlexCel.Render;
+
+internal sealed class OptionsForm : Form
+{
+	
+	#region Fields (4) 
+
+private bool expanded;
+private bool loading;
+private string selectedItemText = string.Empty;
+private PreferencesModel config;
+
+	#endregion Fields 
+ 
+	#region Constructors (1) 
+
+public OptionsForm()
+	{
+		InitializeComponent();
+		
+	}
+ 
+	#endregion Constructors 
+
+	#region Properties 
+
+public PreferencesModel GetConfig()
+	{
+		return this.config;
+	}
+	public void SetConfig(PreferencesModel value)
+	{
+		 config = value;
+	}
+	
+	public bool IsExpanded()
+		{
+			return expanded;
+		}
+	public void SetExpanded(bool value)
+		{
+			expanded = value;
+			expandToggle.IsOn(!this.expanded);
+			if (expanded)
+				this.Height = 682;
+			else
+				this.Height = 353;
+		}
+
+ 	public string GetSelectedItemText()
+		{
+			if (ccComboBox.Enabled)
+			{
+				if (ccComboBox.SelectedIndex <= 0)//not selected
+					selectedItemText = string.Empty;
+				else
+					selectedItemText = ccComboBox.SelectedItem.ToString();
+			}
+
+			return selectedItemText;
+		}
+	public void SetSelectedItemText(string value)
+		{
+			selectedItemText = value;
+			if (ccComboBox.Items.Count > 0)
+			{
+				if (ccComboBox.Enabled)
+				{
+					if (string.IsNullOrEmpty(selectedItemText))
+						ccComboBox.SelectedIndex = 0;
+					else
+						ccComboBox.SelectedItem = selectedItemText;
+				}
+			}
+		}
+	
+		public bool GetSelectionRadioChecked()
+		{
+			return selectionRadioButton.Checked;
+		}
+		public void SetSelectionRadioChecked(bool value)
+		{
+			selectionRadioButton.Checked = value;
+			otherRadioButton.Checked = !value;
+		}
+ 
+	#endregion Properties 
+
+	#region Methods 
+
+    private void OnFormLoad(object sender, EventArgs e)
+	{
+		LoadConfig();
+	}
+		 
+		private void LoadConfig()
+		{
+			
+			 loading = true;
+			
+			 ccComboBox.Items.Clear();
+			 ccComboBox.Items.Add(GetConfig().Session().Settings().NoneItemText());
+			 foreach (string MyCC in GetConfig().PageNames())
+				{
+					ccComboBox.Items.Add(MyCC);
+				}
+			 
+			//email data	
+			SetExpanded(GetConfig().IsRequired());
+			
+			//daily data
+			scheduleComboBox.SelectedIndex = (int)GetConfig().SessionRecord();
+			recipientComboBox.SelectedIndex = GetConfig().IsSynced() ? 0 : 1;
+			
+			//weekly data
+			ccEnabledCheckBox.Checked = GetConfig().IsReadOnly();
+			
+			//cc
+			SetSelectedItemText(GetConfig().Title());
+			
+			//html format
+			SetSelectionRadioChecked(GetConfig().IsDirty());
+			
+			//send zero capital
+			sendZeroCapitalCheckBox.Checked = GetConfig().IsActive();
+			
+			//send with zero capital only
+			zeroCapitalOnlyCheckBox.Checked = GetConfig().IsVisible();
+			
+			//send with zero capital to FCR
+			zeroCapitalToFcrCheckBox.Checked = GetConfig().IsEnabled();
+			
+			//zereo capital only attach basic data file
+			attachBasicDataCheckBox.Checked = GetConfig().IsLocked();
+			
+			
+			//output format
+			standardFormatRadioButton.Checked = GetConfig().UpdateMode() == ModeKind.Standard;
+			alternateFormatRadioButton.Checked = GetConfig().UpdateMode() == ModeKind.Alternate;
+			
+			//from date
+			fromDateCheckBox.Checked = GetConfig().IsArchived();
+			dateRangeEditor.Format(GetConfig().DisplayFormat());
+			if (GetConfig().DisplayFormat() == DisplayFormat.Custom)
+			{
+				dateRangeEditor.FromDate(GetConfig().CreatedDate());
+				dateRangeEditor.UseRange(GetConfig().IsPublished());
+				dateRangeEditor.ToDate(GetConfig().ModifiedDate());
+			}
+			
+			//template
+			subjectCheckBox.Checked = GetConfig().IsExpanded();
+			
+			//subject
+			subjectTextBox.Text = GetConfig().OwnerName();
+			
+			//email body
+			subjectExtraCheckBox.Checked = GetConfig().IsShared();
+
+			//daily body
+			firstPickerCheckBox.Checked = GetConfig().IsHidden();
+			firstPickerBox.Value(GetConfig().GroupName());
+			firstExtraCheckBox.Checked = GetConfig().IsDefault();
+			secondPickerCheckBox.Checked = GetConfig().IsPinned();
+			secondPickerBox.Value(GetConfig().ContactEmail());
+			secondExtraCheckBox.Checked = GetConfig().IsNotified();
+			thirdPickerCheckBox.Checked = GetConfig().IsApproved();
+			thirdPickerBox.Value(GetConfig().Notes());
+			thirdExtraCheckBox.Checked = GetConfig().IsSelected();
+						
+			
+			 loading = false;
+		}
+		
+		private bool SaveConfig()
+		{
+			bool result = false;
+			string fmt1 = StringTable.Get(-954634070);
+			
+			if (scheduleComboBox.SelectedIndex == 0)
+			{
+				if (sendZeroCapitalCheckBox.Checked && GetConfig().Session().MailSettings().PrimaryRecipient() == 0)
+				{
+					GetConfig().Session().ShowMessage(string.Format(fmt1,StringTable.Get(-954633258)));
+					return result;
+				}
+				if (zeroCapitalToFcrCheckBox.Checked && GetConfig().Session().MailSettings().EmailDataFile() == 0)
+				{
+					GetConfig().Session().ShowMessage(string.Format(fmt1,StringTable.Get(-954626789)));
+					return result;
+				}
+			}
+			else
+			{
+				if (zeroCapitalOnlyCheckBox.Checked && GetConfig().Session().MailSettings().SecondaryRecipient() == 0)
+				{
+					GetConfig().Session().ShowMessage(string.Format(fmt1,StringTable.Get(-954633218)));
+					return result;
+				}
+				
+				if (!GetConfig().Session().MailSettings().IsConfigured() && zeroCapitalOnlyCheckBox.Checked)
+				{
+					GetConfig().Session().ShowMessage(string.Format(fmt1,StringTable.Get(-954633218)) + StringTable.Get(-954632960));
+					return result;
+				}
+			}
+			
+			//email data
+			GetConfig().IsRequired(expanded);
+			
+			//daily data
+			GetConfig().SessionRecord((SessionRecord)scheduleComboBox.SelectedIndex);
+			
+			//weekly data
+			GetConfig().IsReadOnly(ccEnabledCheckBox.Checked);
+			
+			//cc
+			GetConfig().Title(GetSelectedItemText());
+			
+			//html format
+			GetConfig().IsDirty(GetSelectionRadioChecked());
+			
+			//send zero capital
+			GetConfig().IsActive(sendZeroCapitalCheckBox.Checked);
+			
+			//send with zero capital only
+			GetConfig().IsVisible(zeroCapitalOnlyCheckBox.Checked);
+			
+			//send with zero capital to FCR
+			GetConfig().IsEnabled(zeroCapitalToFcrCheckBox.Checked);
+			
+			//zereo capital only attach basic data file
+			GetConfig().IsLocked(attachBasicDataCheckBox.Checked);
+			
+			//output format
+			GetConfig().UpdateMode(standardFormatRadioButton.Checked ? ModeKind.Standard : ModeKind.Alternate);
+			
+			//from date
+			GetConfig().IsArchived(fromDateCheckBox.Checked);
+			GetConfig().DisplayFormat(dateRangeEditor.Format());
+			GetConfig().CreatedDate(dateRangeEditor.FromDate());
+			GetConfig().IsPublished(dateRangeEditor.UseRange());
+			GetConfig().ModifiedDate(dateRangeEditor.ToDate());
+			
+			//template
+			GetConfig().IsExpanded(subjectCheckBox.Checked);
+			
+			//subject
+			GetConfig().OwnerName(subjectTextBox.Text);
+			
+			//email body
+			GetConfig().IsShared(subjectExtraCheckBox.Checked);
+
+			//daily body
+			GetConfig().IsHidden(firstPickerCheckBox.Checked);
+			GetConfig().GroupName(firstPickerBox.Value());
+			GetConfig().IsDefault(firstExtraCheckBox.Checked);
+			GetConfig().IsPinned(secondPickerCheckBox.Checked);
+			GetConfig().ContactEmail(secondPickerBox.Value());
+			GetConfig().IsNotified(secondExtraCheckBox.Checked);
+			GetConfig().IsApproved(thirdPickerCheckBox.Checked);
+			GetConfig().Notes(thirdPickerBox.Value());
+			GetConfig().IsSelected(thirdExtraCheckBox.Checked);
+			
+			//email to recipient
+			GetConfig().IsSynced(recipientComboBox.SelectedIndex == 0);
+			
+			return true;
+		}
+ 
+		private void OnCancelClick(object sender, EventArgs e)
+		{
+			CancelDialog();
+		}
+		
+			private void CancelDialog()
+			{
+				DialogResult = DialogResult.Cancel;
+			}
+
+		private void OnOkClick(object sender, EventArgs e)
+		{
+			AcceptDialog();
+		}
+		private void AcceptDialog()
+			{
+				
+				toolStrip.Select();
+				
+				if (SaveConfig())
+					DialogResult = DialogResult.OK;
+			}
+		
+		private void OnFormShown(object sender, EventArgs e)
+		{
+			UpdateControlStates();
+			Application.DoEvents();//process the resize		
+		}
+				
+		private void UpdateControlStates()
+			{
+				ccComboBox.Enabled			= ccEnabledCheckBox.Checked;
+				otherRadioButton.Enabled 		= ccEnabledCheckBox.Checked;
+				if (!ccEnabledCheckBox.Checked)
+					selectionRadioButton.Checked = true;
+				
+				sendZeroCapitalCheckBox.Visible			= scheduleComboBox.SelectedIndex == 0;
+				zeroCapitalOnlyCheckBox.Visible			= scheduleComboBox.SelectedIndex == 1;
+				zeroCapitalToFcrCheckBox.Visible			= scheduleComboBox.SelectedIndex == 0;
+									
+				dateRangeEditor.Enabled 		= fromDateCheckBox.Checked;
+				
+				
+				subjectTextBox.Enabled			= subjectCheckBox.Checked;
+				subjectExtraCheckBox.Enabled			= subjectCheckBox.Checked;
+
+				firstPickerBox.Enabled			= firstPickerCheckBox.Checked;
+				firstExtraCheckBox.Enabled			= firstPickerCheckBox.Checked;
+				secondPickerBox.Enabled			= secondPickerCheckBox.Checked;
+				secondExtraCheckBox.Enabled			= secondPickerCheckBox.Checked;
+				thirdPickerBox.Enabled			= thirdPickerCheckBox.Checked;
+				thirdExtraCheckBox.Enabled			= thirdPickerCheckBox.Checked;				
+			}
+		
+		
+ 
+			private void OnScheduleChanged(object sender, EventArgs e)
+			{
+				if (!loading)
+					UpdateControlStates();
+			}
+
+			private void OnCcCheckedChanged(object sender, EventArgs e)
+			{
+				if (!loading)
+					UpdateControlStates();
+			}
+
+			private void OnFromDateCheckedChanged(object sender, EventArgs e)
+			{
+				if (!loading)
+					UpdateControlStates();
+			}
+
+
+
+			private void OnSubjectCheckedChanged(object sender, EventArgs e)
+			{
+				if (!loading)
+					UpdateControlStates();
+			}
+
+			private void OnFirstPickerCheckedChanged(object sender, EventArgs e)
+			{
+				if (!loading)
+					UpdateControlStates();
+			}
+
+			private void OnSecondPickerCheckedChanged(object sender, EventArgs e)
+			{
+				if (!loading)
+					UpdateControlStates();
+			}
+
+			private void OnThirdPickerCheckedChanged(object sender, EventArgs e)
+			{
+				if (!loading)
+					UpdateControlStates();
+			}
+
+	private void OnExpandToggled(object sender, EventArgs e)
+	{
+		
+		SetExpanded(!IsExpanded());
+
+	} 
+	
+	  
+ 
+	private void OnFormKeyDown(object sender, KeyEventArgs e)
+	{
+		if (e.KeyValue == 13)
+		{
+			okButton.PerformClick();
+		}
+		
+		if (e.KeyValue == 27)
+		{
+			cancelButton.PerformClick();
+		}
+	}
+	
+	private void OnFirstPickerButtonClick(object sender, EventArgs e)
+	{
+		
+		PickFirstValue();
+		
+	}
+	
+		private void PickFirstValue()
+			{
+				PickerDialog myDialog = new PickerDialog(GetConfig().Session(),PickerKind.Primary,GetConfig().Session().Settings().PickerSource());
+				myDialog.InitialValue(firstPickerBox.Value());
+				myDialog.Caption(StringTable.Get(-954626759));
+				
+				if (myDialog.ShowPicker())
+					firstPickerBox.Value(myDialog.SelectedValue());
+			}
+
+
+	private void OnSecondPickerButtonClick(object sender, EventArgs e)
+	{
+		PickSecondValue();
+	}
+	
+		private void PickSecondValue()
+			{
+				PickerDialog myDialog = new PickerDialog(GetConfig().Session(),PickerKind.Secondary,GetConfig().Session().Settings().PickerSource());
+				
+				myDialog.InitialValue(secondPickerBox.Value());
+				myDialog.Caption(StringTable.Get(-954627060));
+				
+				
+				if (myDialog.ShowPicker())
+					secondPickerBox.Value(myDialog.SelectedValue());
+			}
+
+
+
+	private void OnThirdPickerButtonClick(object sender, EventArgs e)
+	{
+		PickThirdValue();
+	}
+	
+		private void PickThirdValue()
+			{
+				PickerDialog myDialog = new PickerDialog(GetConfig().Session(),PickerKind.Tertiary,GetConfig().Session().Settings().PickerSource());
+				
+				myDialog.InitialValue(thirdPickerBox.Value());
+				myDialog.Caption(StringTable.Get(-954626855));
+				
+				if (myDialog.ShowPicker())
+					thirdPickerBox.Value(myDialog.SelectedValue());
+			}
+ 
+#region Designer
+		private System.ComponentModel.IContainer components = null;
+		
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private System.Windows.Forms.ToolStrip toolStrip;
+		private System.Windows.Forms.ToolStripButton okButton;
+		private System.Windows.Forms.ToolStripButton cancelButton;
+		private System.Windows.Forms.Panel mainPanel;
+		private SectionHeader generalHeader;
+		private System.Windows.Forms.Panel headerPanel;
+		private System.Windows.Forms.Label titleLabel;
+		private System.Windows.Forms.PictureBox iconPictureBox;
+		private System.Windows.Forms.Label descriptionLabel;
+		private System.Windows.Forms.GroupBox dateGroupBox;
+		private System.Windows.Forms.Label dateHintLabel;
+		private System.Windows.Forms.CheckBox fromDateCheckBox;
+		private System.Windows.Forms.GroupBox outputFormatGroupBox;
+		private System.Windows.Forms.RadioButton alternateFormatRadioButton;
+		private System.Windows.Forms.Label outputFormatHintLabel;
+		private System.Windows.Forms.RadioButton standardFormatRadioButton;
+		private System.Windows.Forms.GroupBox scheduleGroupBox;
+		private System.Windows.Forms.Label scheduleLabel;
+		private System.Windows.Forms.ComboBox scheduleComboBox;
+		private Bevel.BevelControl scheduleBevel;
+		private System.Windows.Forms.CheckBox zeroCapitalOnlyCheckBox;
+		private System.Windows.Forms.CheckBox zeroCapitalToFcrCheckBox;
+		private System.Windows.Forms.CheckBox attachBasicDataCheckBox;
+		private System.Windows.Forms.Label sendLabel;
+		private System.Windows.Forms.CheckBox sendZeroCapitalCheckBox;
+		private System.Windows.Forms.GroupBox ccGroupBox;
+		private System.Windows.Forms.RadioButton otherRadioButton;
+		private System.Windows.Forms.RadioButton selectionRadioButton;
+		private System.Windows.Forms.ComboBox ccComboBox;
+		private System.Windows.Forms.Label ccLabel;
+		private System.Windows.Forms.CheckBox ccEnabledCheckBox;
+		private System.Windows.Forms.GroupBox bodyGroupBox;
+		private System.Windows.Forms.CheckBox subjectExtraCheckBox;
+		private System.Windows.Forms.TextBox subjectTextBox;
+		private System.Windows.Forms.CheckBox subjectCheckBox;
+		private System.Windows.Forms.Label bodyHintLabel;
+		private System.Windows.Forms.Label subjectHintLabel;
+		private System.Windows.Forms.CheckBox thirdExtraCheckBox;
+		private System.Windows.Forms.CheckBox thirdPickerCheckBox;
+		private TextPickerBox thirdPickerBox;
+		private System.Windows.Forms.CheckBox secondExtraCheckBox;
+		private System.Windows.Forms.CheckBox secondPickerCheckBox;
+		private TextPickerBox secondPickerBox;
+		private System.Windows.Forms.CheckBox firstExtraCheckBox;
+		private System.Windows.Forms.CheckBox firstPickerCheckBox;
+		private TextPickerBox firstPickerBox;
+		private SectionHeader bodyHeader;
+		private ToggleLink expandToggle;
+		private System.Windows.Forms.ComboBox recipientComboBox;
+
+		  
+	private DateRangeEditor dateRangeEditor;
+
+ 
+		private void InitializeComponent()
+		{
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OptionsForm));
+			this.toolStrip = new System.Windows.Forms.ToolStrip();
+			this.okButton = new System.Windows.Forms.ToolStripButton();
+			this.cancelButton = new System.Windows.Forms.ToolStripButton();
+			this.mainPanel = new System.Windows.Forms.Panel();
+			this.expandToggle = new ToggleLink();
+			this.bodyHeader = new SectionHeader();
+			this.bodyGroupBox = new System.Windows.Forms.GroupBox();
+			this.bodyHintLabel = new System.Windows.Forms.Label();
+			this.subjectHintLabel = new System.Windows.Forms.Label();
+			this.thirdExtraCheckBox = new System.Windows.Forms.CheckBox();
+			this.thirdPickerCheckBox = new System.Windows.Forms.CheckBox();
+			this.thirdPickerBox = new TextPickerBox();
+			this.secondExtraCheckBox = new System.Windows.Forms.CheckBox();
+			this.secondPickerCheckBox = new System.Windows.Forms.CheckBox();
+			this.secondPickerBox = new TextPickerBox();
+			this.firstExtraCheckBox = new System.Windows.Forms.CheckBox();
+			this.firstPickerCheckBox = new System.Windows.Forms.CheckBox();
+			this.firstPickerBox = new TextPickerBox();
+			this.subjectExtraCheckBox = new System.Windows.Forms.CheckBox();
+			this.subjectTextBox = new System.Windows.Forms.TextBox();
+			this.subjectCheckBox = new System.Windows.Forms.CheckBox();
+			this.scheduleGroupBox = new System.Windows.Forms.GroupBox();
+			this.recipientComboBox = new System.Windows.Forms.ComboBox();
+			this.scheduleLabel = new System.Windows.Forms.Label();
+			this.scheduleComboBox = new System.Windows.Forms.ComboBox();
+			this.scheduleBevel = new Bevel.BevelControl();
+			this.zeroCapitalOnlyCheckBox = new System.Windows.Forms.CheckBox();
+			this.zeroCapitalToFcrCheckBox = new System.Windows.Forms.CheckBox();
+			this.attachBasicDataCheckBox = new System.Windows.Forms.CheckBox();
+			this.sendLabel = new System.Windows.Forms.Label();
+			this.sendZeroCapitalCheckBox = new System.Windows.Forms.CheckBox();
+			this.ccGroupBox = new System.Windows.Forms.GroupBox();
+			this.otherRadioButton = new System.Windows.Forms.RadioButton();
+			this.selectionRadioButton = new System.Windows.Forms.RadioButton();
+			this.ccComboBox = new System.Windows.Forms.ComboBox();
+			this.ccLabel = new System.Windows.Forms.Label();
+			this.ccEnabledCheckBox = new System.Windows.Forms.CheckBox();
+			this.outputFormatGroupBox = new System.Windows.Forms.GroupBox();
+			this.alternateFormatRadioButton = new System.Windows.Forms.RadioButton();
+			this.outputFormatHintLabel = new System.Windows.Forms.Label();
+			this.standardFormatRadioButton = new System.Windows.Forms.RadioButton();
+			this.dateGroupBox = new System.Windows.Forms.GroupBox();
+			this.dateRangeEditor = new DateRangeEditor();
+			this.dateHintLabel = new System.Windows.Forms.Label();
+			this.fromDateCheckBox = new System.Windows.Forms.CheckBox();
+			this.generalHeader = new SectionHeader();
+			this.headerPanel = new System.Windows.Forms.Panel();
+			this.descriptionLabel = new System.Windows.Forms.Label();
+			this.titleLabel = new System.Windows.Forms.Label();
+			this.iconPictureBox = new System.Windows.Forms.PictureBox();
+			this.toolStrip.SuspendLayout();
+			this.mainPanel.SuspendLayout();
+			this.bodyGroupBox.SuspendLayout();
+			this.scheduleGroupBox.SuspendLayout();
+			this.ccGroupBox.SuspendLayout();
+			this.outputFormatGroupBox.SuspendLayout();
+			this.dateGroupBox.SuspendLayout();
+			this.headerPanel.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.iconPictureBox)).BeginInit();
+			this.SuspendLayout();
+			// 
+			// toolStrip
+			// 
+			this.toolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.okButton,
+            this.cancelButton});
+			this.toolStrip.Location = new System.Drawing.Point(0, 0);
+			this.toolStrip.Name = StringTable.Get(-954644162);
+			this.toolStrip.Size = new System.Drawing.Size(641, 25);
+			this.toolStrip.TabIndex = 0;
+			this.toolStrip.Text = StringTable.Get(-954598247);
+			// 
+			// okButton
+			// 
+			this.okButton.AutoToolTip = false;
+			this.okButton.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.Get(-954632806))));
+			this.okButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.okButton.Name = StringTable.Get(-954632792);
+			this.okButton.Size = new System.Drawing.Size(86, 22);
+			this.okButton.Text = StringTable.Get(-954632196);
+			this.okButton.Click += OnOkClick;
+			// 
+			// cancelButton
+			// 
+			this.cancelButton.AutoToolTip = false;
+			this.cancelButton.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.Get(-954632771))));
+			this.cancelButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.cancelButton.Name = StringTable.Get(-954632761);
+			this.cancelButton.Size = new System.Drawing.Size(62, 22);
+			this.cancelButton.Text = StringTable.Get(-954632745);
+			this.cancelButton.Click += OnCancelClick;
+			// 
+			// mainPanel
+			// 
+			this.mainPanel.Controls.Add(this.expandToggle);
+			this.mainPanel.Controls.Add(this.bodyHeader);
+			this.mainPanel.Controls.Add(this.bodyGroupBox);
+			this.mainPanel.Controls.Add(this.scheduleGroupBox);
+			this.mainPanel.Controls.Add(this.ccGroupBox);
+			this.mainPanel.Controls.Add(this.outputFormatGroupBox);
+			this.mainPanel.Controls.Add(this.dateGroupBox);
+			this.mainPanel.Controls.Add(this.generalHeader);
+			this.mainPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.mainPanel.Location = new System.Drawing.Point(0, 70);
+			this.mainPanel.Name = StringTable.Get(-954642162);
+			this.mainPanel.Size = new System.Drawing.Size(641, 589);
+			this.mainPanel.TabIndex = 1;
+			// 
+			// expandToggle
+			// 
+			this.expandToggle.BackColor = System.Drawing.SystemColors.Control;
+			this.expandToggle.Cursor = System.Windows.Forms.Cursors.Hand;
+			this.expandToggle.Location = new System.Drawing.Point(525, 230);
+			this.expandToggle.Name = StringTable.Get(-954630463);
+			this.expandToggle.Size = new System.Drawing.Size(107, 18);
+			this.expandToggle.IsOn(true);
+			this.expandToggle.TabIndex = 12;
+			this.expandToggle.OnText(StringTable.Get(-954642417));
+			this.expandToggle.OffText(StringTable.Get(-954642388));
+			this.expandToggle.AddToggled(OnExpandToggled);
+			// 
+			// bodyHeader
+			// 
+			this.bodyHeader.BackColor = System.Drawing.Color.Transparent;
+			this.bodyHeader.LineColor(System.Drawing.Color.SteelBlue);
+			this.bodyHeader.ForeColor = System.Drawing.Color.SteelBlue;
+			this.bodyHeader.Location = new System.Drawing.Point(12, 256);
+			this.bodyHeader.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
+			this.bodyHeader.Name = StringTable.Get(-954626136);
+			this.bodyHeader.Size = new System.Drawing.Size(617, 16);
+			this.bodyHeader.TabIndex = 11;
+			this.bodyHeader.TabStop = false;
+			this.bodyHeader.Text = StringTable.Get(-954626115);
+			this.bodyHeader.ShowLine(false);
+			// 
+			// bodyGroupBox
+			// 
+			this.bodyGroupBox.Controls.Add(this.bodyHintLabel);
+			this.bodyGroupBox.Controls.Add(this.subjectHintLabel);
+			this.bodyGroupBox.Controls.Add(this.thirdExtraCheckBox);
+			this.bodyGroupBox.Controls.Add(this.thirdPickerCheckBox);
+			this.bodyGroupBox.Controls.Add(this.thirdPickerBox);
+			this.bodyGroupBox.Controls.Add(this.secondExtraCheckBox);
+			this.bodyGroupBox.Controls.Add(this.secondPickerCheckBox);
+			this.bodyGroupBox.Controls.Add(this.secondPickerBox);
+			this.bodyGroupBox.Controls.Add(this.firstExtraCheckBox);
+			this.bodyGroupBox.Controls.Add(this.firstPickerCheckBox);
+			this.bodyGroupBox.Controls.Add(this.firstPickerBox);
+			this.bodyGroupBox.Controls.Add(this.subjectExtraCheckBox);
+			this.bodyGroupBox.Controls.Add(this.subjectTextBox);
+			this.bodyGroupBox.Controls.Add(this.subjectCheckBox);
+			this.bodyGroupBox.Location = new System.Drawing.Point(16, 381);
+			this.bodyGroupBox.Name = StringTable.Get(-954630511);
+			this.bodyGroupBox.Size = new System.Drawing.Size(611, 196);
+			this.bodyGroupBox.TabIndex = 10;
+			this.bodyGroupBox.TabStop = false;
+			this.bodyGroupBox.Text = StringTable.Get(-954598918);
+			// 
+			// bodyHintLabel
+			// 
+			this.bodyHintLabel.ForeColor = System.Drawing.Color.Gray;
+			this.bodyHintLabel.Location = new System.Drawing.Point(28, 154);
+			this.bodyHintLabel.Name = StringTable.Get(-954642968);
+			this.bodyHintLabel.Size = new System.Drawing.Size(500, 33);
+			this.bodyHintLabel.TabIndex = 13;
+			this.bodyHintLabel.Text = StringTable.Get(-954626106);
+			// 
+			// subjectHintLabel
+			// 
+			this.subjectHintLabel.AutoSize = true;
+			this.subjectHintLabel.ForeColor = System.Drawing.Color.Gray;
+			this.subjectHintLabel.Location = new System.Drawing.Point(28, 50);
+			this.subjectHintLabel.Name = StringTable.Get(-954643048);
+			this.subjectHintLabel.Size = new System.Drawing.Size(515, 15);
+			this.subjectHintLabel.TabIndex = 12;
+			this.subjectHintLabel.Text = StringTable.Get(-954617575);
+			// 
+			// thirdExtraCheckBox
+			// 
+			this.thirdExtraCheckBox.AutoSize = true;
+			this.thirdExtraCheckBox.Location = new System.Drawing.Point(540, 125);
+			this.thirdExtraCheckBox.Name = StringTable.Get(-954617390);
+			this.thirdExtraCheckBox.Size = new System.Drawing.Size(64, 19);
+			this.thirdExtraCheckBox.TabIndex = 11;
+			this.thirdExtraCheckBox.Text = StringTable.Get(-954617350);
+			this.thirdExtraCheckBox.UseVisualStyleBackColor = true;
+			// 
+			// thirdPickerCheckBox
+			// 
+			this.thirdPickerCheckBox.AutoSize = true;
+			this.thirdPickerCheckBox.Location = new System.Drawing.Point(8, 125);
+			this.thirdPickerCheckBox.Name = StringTable.Get(-954617353);
+			this.thirdPickerCheckBox.Size = new System.Drawing.Size(100, 19);
+			this.thirdPickerCheckBox.TabIndex = 10;
+			this.thirdPickerCheckBox.Text = StringTable.Get(-954617832);
+			this.thirdPickerCheckBox.UseVisualStyleBackColor = true;
+			this.thirdPickerCheckBox.CheckedChanged += OnThirdPickerCheckedChanged;
+			// 
+			// thirdPickerBox
+			// 
+			this.thirdPickerBox.Value(string.Empty);
+			this.thirdPickerBox.TextReadOnly(true);
+			this.thirdPickerBox.Font = new System.Drawing.Font(StringTable.Get(-954642152), 9F);
+			this.thirdPickerBox.Location = new System.Drawing.Point(156, 122);
+			this.thirdPickerBox.MaximumSize = new System.Drawing.Size(2000, 24);
+			this.thirdPickerBox.MaxLength(32767);
+			this.thirdPickerBox.Name = StringTable.Get(-954617795);
+			this.thirdPickerBox.ButtonEnabled(true);
+			this.thirdPickerBox.ButtonImage(((System.Drawing.Image)(resources.GetObject(StringTable.Get(-954617779)))));
+			this.thirdPickerBox.Size = new System.Drawing.Size(372, 24);
+			this.thirdPickerBox.TabIndex = 9;
+			this.thirdPickerBox.ButtonText(null);
+			this.thirdPickerBox.AddButtonClicked(OnThirdPickerButtonClick);
+			// 
+			// secondExtraCheckBox
+			// 
+			this.secondExtraCheckBox.AutoSize = true;
+			this.secondExtraCheckBox.Location = new System.Drawing.Point(540, 101);
+			this.secondExtraCheckBox.Name = StringTable.Get(-954617757);
+			this.secondExtraCheckBox.Size = new System.Drawing.Size(64, 19);
+			this.secondExtraCheckBox.TabIndex = 8;
+			this.secondExtraCheckBox.Text = StringTable.Get(-954617350);
+			this.secondExtraCheckBox.UseVisualStyleBackColor = true;
+			// 
+			// secondPickerCheckBox
+			// 
+			this.secondPickerCheckBox.AutoSize = true;
+			this.secondPickerCheckBox.Location = new System.Drawing.Point(8, 101);
+			this.secondPickerCheckBox.Name = StringTable.Get(-954617717);
+			this.secondPickerCheckBox.Size = new System.Drawing.Size(98, 19);
+			this.secondPickerCheckBox.TabIndex = 7;
+			this.secondPickerCheckBox.Text = StringTable.Get(-954617700);
+			this.secondPickerCheckBox.UseVisualStyleBackColor = true;
+			this.secondPickerCheckBox.CheckedChanged += OnSecondPickerCheckedChanged;
+			// 
+			// secondPickerBox
+			// 
+			this.secondPickerBox.Value(string.Empty);
+			this.secondPickerBox.TextReadOnly(true);
+			this.secondPickerBox.Font = new System.Drawing.Font(StringTable.Get(-954642152), 9F);
+			this.secondPickerBox.Location = new System.Drawing.Point(156, 98);
+			this.secondPickerBox.MaximumSize = new System.Drawing.Size(2000, 24);
+			this.secondPickerBox.MaxLength(32767);
+			this.secondPickerBox.Name = StringTable.Get(-954617695);
+			this.secondPickerBox.ButtonEnabled(true);
+			this.secondPickerBox.ButtonImage(((System.Drawing.Image)(resources.GetObject(StringTable.Get(-954617679)))));
+			this.secondPickerBox.Size = new System.Drawing.Size(372, 24);
+			this.secondPickerBox.TabIndex = 6;
+			this.secondPickerBox.ButtonText(null);
+			this.secondPickerBox.AddButtonClicked(OnSecondPickerButtonClick);
+			// 
+			// firstExtraCheckBox
+			// 
+			this.firstExtraCheckBox.AutoSize = true;
+			this.firstExtraCheckBox.Location = new System.Drawing.Point(540, 77);
+			this.firstExtraCheckBox.Name = StringTable.Get(-954617641);
+			this.firstExtraCheckBox.Size = new System.Drawing.Size(64, 19);
+			this.firstExtraCheckBox.TabIndex = 5;
+			this.firstExtraCheckBox.Text = StringTable.Get(-954617350);
+			this.firstExtraCheckBox.UseVisualStyleBackColor = true;
+			// 
+			// firstPickerCheckBox
+			// 
+			this.firstPickerCheckBox.AutoSize = true;
+			this.firstPickerCheckBox.Location = new System.Drawing.Point(8, 77);
+			this.firstPickerCheckBox.Name = StringTable.Get(-954617603);
+			this.firstPickerCheckBox.Size = new System.Drawing.Size(104, 19);
+			this.firstPickerCheckBox.TabIndex = 4;
+			this.firstPickerCheckBox.Text = StringTable.Get(-954617084);
+			this.firstPickerCheckBox.UseVisualStyleBackColor = true;
+			this.firstPickerCheckBox.CheckedChanged += OnFirstPickerCheckedChanged;
+			// 
+			// firstPickerBox
+			// 
+			this.firstPickerBox.Value(string.Empty);
+			this.firstPickerBox.TextReadOnly(true);
+			this.firstPickerBox.Font = new System.Drawing.Font(StringTable.Get(-954642152), 9F);
+			this.firstPickerBox.Location = new System.Drawing.Point(156, 74);
+			this.firstPickerBox.MaximumSize = new System.Drawing.Size(2000, 24);
+			this.firstPickerBox.MaxLength(32767);
+			this.firstPickerBox.Name = StringTable.Get(-954617025);
+			this.firstPickerBox.ButtonEnabled(true);
+			this.firstPickerBox.ButtonImage(((System.Drawing.Image)(resources.GetObject(StringTable.Get(-954617011)))));
+			this.firstPickerBox.Size = new System.Drawing.Size(372, 24);
+			this.firstPickerBox.TabIndex = 3;
+			this.firstPickerBox.ButtonText(null);
+			this.firstPickerBox.AddButtonClicked(OnFirstPickerButtonClick);
+			// 
+			// subjectExtraCheckBox
+			// 
+			this.subjectExtraCheckBox.AutoSize = true;
+			this.subjectExtraCheckBox.Location = new System.Drawing.Point(540, 29);
+			this.subjectExtraCheckBox.Name = StringTable.Get(-954616991);
+			this.subjectExtraCheckBox.Size = new System.Drawing.Size(64, 19);
+			this.subjectExtraCheckBox.TabIndex = 2;
+			this.subjectExtraCheckBox.Text = StringTable.Get(-954617350);
+			this.subjectExtraCheckBox.UseVisualStyleBackColor = true;
+			// 
+			// subjectTextBox
+			// 
+			this.subjectTextBox.Location = new System.Drawing.Point(156, 26);
+			this.subjectTextBox.Name = StringTable.Get(-954616948);
+			this.subjectTextBox.Size = new System.Drawing.Size(372, 23);
+			this.subjectTextBox.TabIndex = 1;
+			// 
+			// subjectCheckBox
+			// 
+			this.subjectCheckBox.AutoSize = true;
+			this.subjectCheckBox.Location = new System.Drawing.Point(8, 29);
+			this.subjectCheckBox.Name = StringTable.Get(-954616941);
+			this.subjectCheckBox.Size = new System.Drawing.Size(146, 19);
+			this.subjectCheckBox.TabIndex = 0;
+			this.subjectCheckBox.Text = StringTable.Get(-954616901);
+			this.subjectCheckBox.UseVisualStyleBackColor = true;
+			this.subjectCheckBox.CheckedChanged += OnSubjectCheckedChanged;
+			// 
+			// scheduleGroupBox
+			// 
+			this.scheduleGroupBox.Controls.Add(this.recipientComboBox);
+			this.scheduleGroupBox.Controls.Add(this.scheduleLabel);
+			this.scheduleGroupBox.Controls.Add(this.scheduleComboBox);
+			this.scheduleGroupBox.Controls.Add(this.scheduleBevel);
+			this.scheduleGroupBox.Controls.Add(this.zeroCapitalOnlyCheckBox);
+			this.scheduleGroupBox.Controls.Add(this.zeroCapitalToFcrCheckBox);
+			this.scheduleGroupBox.Controls.Add(this.attachBasicDataCheckBox);
+			this.scheduleGroupBox.Controls.Add(this.sendLabel);
+			this.scheduleGroupBox.Controls.Add(this.sendZeroCapitalCheckBox);
+			this.scheduleGroupBox.Location = new System.Drawing.Point(16, 32);
+			this.scheduleGroupBox.Name = StringTable.Get(-954631389);
+			this.scheduleGroupBox.Size = new System.Drawing.Size(611, 74);
+			this.scheduleGroupBox.TabIndex = 9;
+			this.scheduleGroupBox.TabStop = false;
+			this.scheduleGroupBox.Text = StringTable.Get(-954638162);
+			// 
+			// recipientComboBox
+			// 
+			this.recipientComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.recipientComboBox.FormattingEnabled = true;
+            this.recipientComboBox.Items.AddRange(new object[] {
+            StringTable.Get(-954646464),
+            StringTable.Get(-954646403)});
+			this.recipientComboBox.Location = new System.Drawing.Point(181, 18);
+			this.recipientComboBox.Name = StringTable.Get(-954616852);
+			this.recipientComboBox.Size = new System.Drawing.Size(76, 23);
+			this.recipientComboBox.TabIndex = 8;
+			// 
+			// scheduleLabel
+			// 
+			this.scheduleLabel.AutoSize = true;
+			this.scheduleLabel.BackColor = System.Drawing.Color.DarkGray;
+			this.scheduleLabel.ForeColor = System.Drawing.Color.White;
+			this.scheduleLabel.Location = new System.Drawing.Point(8, 22);
+			this.scheduleLabel.Name = StringTable.Get(-954643154);
+			this.scheduleLabel.Size = new System.Drawing.Size(63, 15);
+			this.scheduleLabel.TabIndex = 0;
+			this.scheduleLabel.Text = StringTable.Get(-954628904);
+			// 
+			// scheduleComboBox
+			// 
+			this.scheduleComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.scheduleComboBox.FormattingEnabled = true;
+            this.scheduleComboBox.Items.AddRange(new object[] {
+            StringTable.Get(-954628887),
+            StringTable.Get(-954628344)});
+			this.scheduleComboBox.Location = new System.Drawing.Point(78, 18);
+			this.scheduleComboBox.Name = StringTable.Get(-954628321);
+			this.scheduleComboBox.Size = new System.Drawing.Size(97, 23);
+			this.scheduleComboBox.TabIndex = 1;
+			this.scheduleComboBox.SelectedIndexChanged += OnScheduleChanged;
+			// 
+			// scheduleBevel
+			// 
+			this.scheduleBevel.BackColor = System.Drawing.Color.DarkGray;
+			this.scheduleBevel.BevelStyle = Bevel.BevelStyle.Raised;
+			this.scheduleBevel.BevelType = Bevel.BevelType.TopSquare;
+			this.scheduleBevel.HighlightColor = System.Drawing.Color.DarkGray;
+			this.scheduleBevel.Location = new System.Drawing.Point(5, 17);
+			this.scheduleBevel.Name = StringTable.Get(-954644275);
+			this.scheduleBevel.ShadowColor = System.Drawing.Color.DarkGray;
+			this.scheduleBevel.Size = new System.Drawing.Size(70, 23);
+			this.scheduleBevel.TabIndex = 7;
+			this.scheduleBevel.Text = StringTable.Get(-954644275);
+			// 
+			// zeroCapitalOnlyCheckBox
+			// 
+			this.zeroCapitalOnlyCheckBox.AutoSize = true;
+			this.zeroCapitalOnlyCheckBox.Location = new System.Drawing.Point(322, 23);
+			this.zeroCapitalOnlyCheckBox.Name = StringTable.Get(-954630839);
+			this.zeroCapitalOnlyCheckBox.Size = new System.Drawing.Size(106, 19);
+			this.zeroCapitalOnlyCheckBox.TabIndex = 6;
+			this.zeroCapitalOnlyCheckBox.Text = StringTable.Get(-954628318);
+			this.zeroCapitalOnlyCheckBox.UseVisualStyleBackColor = true;
+			// 
+			// zeroCapitalToFcrCheckBox
+			// 
+			this.zeroCapitalToFcrCheckBox.AutoSize = true;
+			this.zeroCapitalToFcrCheckBox.Location = new System.Drawing.Point(322, 46);
+			this.zeroCapitalToFcrCheckBox.Name = StringTable.Get(-954628283);
+			this.zeroCapitalToFcrCheckBox.Size = new System.Drawing.Size(134, 19);
+			this.zeroCapitalToFcrCheckBox.TabIndex = 5;
+			this.zeroCapitalToFcrCheckBox.Text = StringTable.Get(-954628249);
+			this.zeroCapitalToFcrCheckBox.UseVisualStyleBackColor = true;
+			// 
+			// attachBasicDataCheckBox
+			// 
+			this.attachBasicDataCheckBox.AutoSize = true;
+			this.attachBasicDataCheckBox.Location = new System.Drawing.Point(460, 22);
+			this.attachBasicDataCheckBox.Name = StringTable.Get(-954628211);
+			this.attachBasicDataCheckBox.Size = new System.Drawing.Size(130, 19);
+			this.attachBasicDataCheckBox.TabIndex = 4;
+			this.attachBasicDataCheckBox.Text = StringTable.Get(-954628184);
+			this.attachBasicDataCheckBox.UseVisualStyleBackColor = true;
+			// 
+			// sendLabel
+			// 
+			this.sendLabel.AutoSize = true;
+			this.sendLabel.Location = new System.Drawing.Point(267, 23);
+			this.sendLabel.Name = StringTable.Get(-954643148);
+			this.sendLabel.Size = new System.Drawing.Size(52, 15);
+			this.sendLabel.TabIndex = 3;
+			this.sendLabel.Text = StringTable.Get(-954628175);
+			// 
+			// sendZeroCapitalCheckBox
+			// 
+			this.sendZeroCapitalCheckBox.AutoSize = true;
+			this.sendZeroCapitalCheckBox.Location = new System.Drawing.Point(322, 23);
+			this.sendZeroCapitalCheckBox.Name = StringTable.Get(-954630784);
+			this.sendZeroCapitalCheckBox.Size = new System.Drawing.Size(125, 19);
+			this.sendZeroCapitalCheckBox.TabIndex = 2;
+			this.sendZeroCapitalCheckBox.Text = StringTable.Get(-954628130);
+			this.sendZeroCapitalCheckBox.UseVisualStyleBackColor = true;
+			// 
+			// ccGroupBox
+			// 
+			this.ccGroupBox.Controls.Add(this.otherRadioButton);
+			this.ccGroupBox.Controls.Add(this.selectionRadioButton);
+			this.ccGroupBox.Controls.Add(this.ccComboBox);
+			this.ccGroupBox.Controls.Add(this.ccLabel);
+			this.ccGroupBox.Controls.Add(this.ccEnabledCheckBox);
+			this.ccGroupBox.Location = new System.Drawing.Point(368, 276);
+			this.ccGroupBox.Name = StringTable.Get(-954632736);
+			this.ccGroupBox.Size = new System.Drawing.Size(259, 98);
+			this.ccGroupBox.TabIndex = 8;
+			this.ccGroupBox.TabStop = false;
+			this.ccGroupBox.Text = StringTable.Get(-954661631);
+			// 
+			// otherRadioButton
+			// 
+			this.otherRadioButton.AutoSize = true;
+			this.otherRadioButton.Location = new System.Drawing.Point(154, 70);
+			this.otherRadioButton.Name = StringTable.Get(-954628121);
+			this.otherRadioButton.Size = new System.Drawing.Size(75, 19);
+			this.otherRadioButton.TabIndex = 7;
+			this.otherRadioButton.TabStop = true;
+			this.otherRadioButton.Text = StringTable.Get(-954628108);
+			this.otherRadioButton.UseVisualStyleBackColor = true;
+			// 
+			// selectionRadioButton
+			// 
+			this.selectionRadioButton.AutoSize = true;
+			this.selectionRadioButton.Location = new System.Drawing.Point(154, 48);
+			this.selectionRadioButton.Name = StringTable.Get(-954628579);
+			this.selectionRadioButton.Size = new System.Drawing.Size(98, 19);
+			this.selectionRadioButton.TabIndex = 6;
+			this.selectionRadioButton.TabStop = true;
+			this.selectionRadioButton.Text = StringTable.Get(-954628576);
+			this.selectionRadioButton.UseVisualStyleBackColor = true;
+			// 
+			// ccComboBox
+			// 
+			this.ccComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.ccComboBox.FormattingEnabled = true;
+			this.ccComboBox.Location = new System.Drawing.Point(154, 16);
+			this.ccComboBox.Name = StringTable.Get(-954628531);
+			this.ccComboBox.Size = new System.Drawing.Size(98, 23);
+			this.ccComboBox.TabIndex = 3;
+			// 
+			// ccLabel
+			// 
+			this.ccLabel.AutoSize = true;
+			this.ccLabel.Location = new System.Drawing.Point(37, 50);
+			this.ccLabel.Name = StringTable.Get(-954643023);
+			this.ccLabel.Size = new System.Drawing.Size(111, 15);
+			this.ccLabel.TabIndex = 5;
+			this.ccLabel.Text = StringTable.Get(-954628527);
+			// 
+			// ccEnabledCheckBox
+			// 
+			this.ccEnabledCheckBox.AutoSize = true;
+			this.ccEnabledCheckBox.Location = new System.Drawing.Point(8, 18);
+			this.ccEnabledCheckBox.Name = StringTable.Get(-954628478);
+			this.ccEnabledCheckBox.Size = new System.Drawing.Size(145, 19);
+			this.ccEnabledCheckBox.TabIndex = 4;
+			this.ccEnabledCheckBox.Text = StringTable.Get(-954628438);
+			this.ccEnabledCheckBox.UseVisualStyleBackColor = true;
+			this.ccEnabledCheckBox.CheckedChanged += OnCcCheckedChanged;
+			// 
+			// outputFormatGroupBox
+			// 
+			this.outputFormatGroupBox.Controls.Add(this.alternateFormatRadioButton);
+			this.outputFormatGroupBox.Controls.Add(this.outputFormatHintLabel);
+			this.outputFormatGroupBox.Controls.Add(this.standardFormatRadioButton);
+			this.outputFormatGroupBox.Location = new System.Drawing.Point(16, 276);
+			this.outputFormatGroupBox.Name = StringTable.Get(-954630166);
+			this.outputFormatGroupBox.Size = new System.Drawing.Size(343, 97);
+			this.outputFormatGroupBox.TabIndex = 7;
+			this.outputFormatGroupBox.TabStop = false;
+			this.outputFormatGroupBox.Text = StringTable.Get(-954616835);
+			// 
+			// alternateFormatRadioButton
+			// 
+			this.alternateFormatRadioButton.AutoSize = true;
+			this.alternateFormatRadioButton.Location = new System.Drawing.Point(8, 23);
+			this.alternateFormatRadioButton.Name = StringTable.Get(-954617340);
+			this.alternateFormatRadioButton.Size = new System.Drawing.Size(78, 19);
+			this.alternateFormatRadioButton.TabIndex = 1;
+			this.alternateFormatRadioButton.TabStop = true;
+			this.alternateFormatRadioButton.Text = StringTable.Get(-954617302);
+			this.alternateFormatRadioButton.UseVisualStyleBackColor = true;
+			// 
+			// outputFormatHintLabel
+			// 
+			this.outputFormatHintLabel.ForeColor = System.Drawing.Color.Gray;
+			this.outputFormatHintLabel.Location = new System.Drawing.Point(6, 43);
+			this.outputFormatHintLabel.Name = StringTable.Get(-954643186);
+			this.outputFormatHintLabel.Size = new System.Drawing.Size(331, 46);
+			this.outputFormatHintLabel.TabIndex = 6;
+			this.outputFormatHintLabel.Text = StringTable.Get(-954617293);
+			// 
+			// standardFormatRadioButton
+			// 
+			this.standardFormatRadioButton.AutoSize = true;
+			this.standardFormatRadioButton.Location = new System.Drawing.Point(94, 23);
+			this.standardFormatRadioButton.Name = StringTable.Get(-954616478);
+			this.standardFormatRadioButton.Size = new System.Drawing.Size(169, 19);
+			this.standardFormatRadioButton.TabIndex = 0;
+			this.standardFormatRadioButton.TabStop = true;
+			this.standardFormatRadioButton.Text = StringTable.Get(-954616458);
+			this.standardFormatRadioButton.UseVisualStyleBackColor = true;
+			// 
+			// dateGroupBox
+			// 
+			this.dateGroupBox.Controls.Add(this.dateRangeEditor);
+			this.dateGroupBox.Controls.Add(this.dateHintLabel);
+			this.dateGroupBox.Controls.Add(this.fromDateCheckBox);
+			this.dateGroupBox.Location = new System.Drawing.Point(16, 114);
+			this.dateGroupBox.Name = StringTable.Get(-954630711);
+			this.dateGroupBox.Size = new System.Drawing.Size(611, 109);
+			this.dateGroupBox.TabIndex = 5;
+			this.dateGroupBox.TabStop = false;
+			this.dateGroupBox.Text = StringTable.Get(-954630695);
+			// 
+			// dateRangeEditor
+			// 
+			this.dateRangeEditor.FromDate(new System.DateTime(2020, 8, 11, 0, 0, 0, 0));
+			this.dateRangeEditor.ToDate(new System.DateTime(2020, 8, 11, 0, 0, 0, 0));
+			this.dateRangeEditor.UseRange(true);
+			this.dateRangeEditor.Font = new System.Drawing.Font(StringTable.Get(-954642152), 9F);
+			this.dateRangeEditor.Location = new System.Drawing.Point(168, 26);
+			this.dateRangeEditor.MaximumSize = new System.Drawing.Size(439, 25);
+			this.dateRangeEditor.MinimumSize = new System.Drawing.Size(439, 25);
+			this.dateRangeEditor.Name = StringTable.Get(-954630688);
+			this.dateRangeEditor.Format(DisplayFormat.Custom);
+			this.dateRangeEditor.Size = new System.Drawing.Size(439, 25);
+			this.dateRangeEditor.TabIndex = 5;
+			// 
+			// dateHintLabel
+			// 
+			this.dateHintLabel.ForeColor = System.Drawing.Color.Gray;
+			this.dateHintLabel.Location = new System.Drawing.Point(16, 59);
+			this.dateHintLabel.Name = StringTable.Get(-954641560);
+			this.dateHintLabel.Size = new System.Drawing.Size(589, 46);
+			this.dateHintLabel.TabIndex = 4;
+			this.dateHintLabel.Text = resources.GetString(StringTable.Get(-954632445));
+			// 
+			// fromDateCheckBox
+			// 
+			this.fromDateCheckBox.AutoSize = true;
+			this.fromDateCheckBox.Location = new System.Drawing.Point(8, 29);
+			this.fromDateCheckBox.Name = StringTable.Get(-954630668);
+			this.fromDateCheckBox.Size = new System.Drawing.Size(157, 19);
+			this.fromDateCheckBox.TabIndex = 0;
+			this.fromDateCheckBox.Text = StringTable.Get(-954631137);
+			this.fromDateCheckBox.UseVisualStyleBackColor = true;
+			this.fromDateCheckBox.CheckedChanged += OnFromDateCheckedChanged;
+			// 
+			// generalHeader
+			// 
+			this.generalHeader.BackColor = System.Drawing.Color.Transparent;
+			this.generalHeader.LineColor(System.Drawing.Color.SteelBlue);
+			this.generalHeader.ForeColor = System.Drawing.Color.SteelBlue;
+			this.generalHeader.Location = new System.Drawing.Point(12, 12);
+			this.generalHeader.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
+			this.generalHeader.Name = StringTable.Get(-954616399);
+			this.generalHeader.Size = new System.Drawing.Size(617, 16);
+			this.generalHeader.TabIndex = 0;
+			this.generalHeader.TabStop = false;
+			this.generalHeader.Text = StringTable.Get(-954616358);
+			this.generalHeader.ShowLine(false);
+			// 
+			// headerPanel
+			// 
+			this.headerPanel.BackColor = System.Drawing.SystemColors.Control;
+			this.headerPanel.Controls.Add(this.descriptionLabel);
+			this.headerPanel.Controls.Add(this.titleLabel);
+			this.headerPanel.Controls.Add(this.iconPictureBox);
+			this.headerPanel.Dock = System.Windows.Forms.DockStyle.Top;
+			this.headerPanel.Location = new System.Drawing.Point(0, 25);
+			this.headerPanel.Name = StringTable.Get(-954598549);
+			this.headerPanel.Size = new System.Drawing.Size(641, 45);
+			this.headerPanel.TabIndex = 2;
+			// 
+			// descriptionLabel
+			// 
+			this.descriptionLabel.AutoSize = true;
+			this.descriptionLabel.Location = new System.Drawing.Point(52, 24);
+			this.descriptionLabel.Name = StringTable.Get(-954644412);
+			this.descriptionLabel.Size = new System.Drawing.Size(335, 15);
+			this.descriptionLabel.TabIndex = 2;
+			this.descriptionLabel.Text = StringTable.Get(-954616333);
+			// 
+			// titleLabel
+			// 
+			this.titleLabel.AutoSize = true;
+			this.titleLabel.Font = new System.Drawing.Font(StringTable.Get(-954642152), 9F, System.Drawing.FontStyle.Bold);
+			this.titleLabel.ForeColor = System.Drawing.Color.Gray;
+			this.titleLabel.Location = new System.Drawing.Point(52, 8);
+			this.titleLabel.Name = StringTable.Get(-954616716);
+			this.titleLabel.Size = new System.Drawing.Size(366, 15);
+			this.titleLabel.TabIndex = 1;
+			this.titleLabel.Text = StringTable.Get(-954616678);
+			// 
+			// iconPictureBox
+			// 
+			this.iconPictureBox.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.Get(-954616039))));
+			this.iconPictureBox.Location = new System.Drawing.Point(12, 6);
+			this.iconPictureBox.Name = StringTable.Get(-954616031);
+			this.iconPictureBox.Size = new System.Drawing.Size(32, 32);
+			this.iconPictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+			this.iconPictureBox.TabIndex = 0;
+			this.iconPictureBox.TabStop = false;
+			// 
+			// OptionsForm
+			// 
+			this.ClientSize = new System.Drawing.Size(641, 659);
+			this.Controls.Add(this.mainPanel);
+			this.Controls.Add(this.headerPanel);
+			this.Controls.Add(this.toolStrip);
+			this.Font = new System.Drawing.Font(StringTable.Get(-954642152), 9F);
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+			this.Icon = ((System.Drawing.Icon)(resources.GetObject(StringTable.Get(-954639057))));
+			this.KeyPreview = true;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.Name = StringTable.Get(-954616009);
+			this.ShowInTaskbar = false;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.Text = StringTable.Get(-954615960);
+			this.Load += OnFormLoad;
+			this.Shown += OnFormShown;
+			this.KeyDown += OnFormKeyDown;
+			this.toolStrip.ResumeLayout(false);
+			this.toolStrip.PerformLayout();
+			this.mainPanel.ResumeLayout(false);
+			this.bodyGroupBox.ResumeLayout(false);
+			this.bodyGroupBox.PerformLayout();
+			this.scheduleGroupBox.ResumeLayout(false);
+			this.scheduleGroupBox.PerformLayout();
+			this.ccGroupBox.ResumeLayout(false);
+			this.ccGroupBox.PerformLayout();
+			this.outputFormatGroupBox.ResumeLayout(false);
+			this.outputFormatGroupBox.PerformLayout();
+			this.dateGroupBox.ResumeLayout(false);
+			this.dateGroupBox.PerformLayout();
+			this.headerPanel.ResumeLayout(false);
+			this.headerPanel.PerformLayout();
+			((System.ComponentModel.ISupportInitialize)(this.iconPictureBox)).EndInit();
+			this.ResumeLayout(false);
+			this.PerformLayout();
+		}
+#endregion
+ 
+	#endregion Methods 
+}

@@ -1,0 +1,207 @@
+using System;
+using System.Windows.Forms;
+
+/// <summary>
+/// Immutable breakdown: every value is fixed in the constructor and the setters are private.
+/// </summary>
+sealed class AmountBreakdown
+{
+    private decimal _Principal;
+    private decimal _Interest;
+    private decimal _Fee;
+    private decimal _Subtotal;
+    private decimal _Credit;
+    private decimal _Debit;
+    private decimal _Net;
+    private int _Quantity;
+
+    public AmountBreakdown(decimal Principal, decimal Interest, decimal Fee, decimal Credit, decimal Debit, int Quantity)
+    {
+        this.Principal(Principal);
+        this.Interest(Interest);
+        this.Fee(Fee);
+        // Subtotal is Interest plus Fee only, with Principal excluded; for example, Interest 3 and
+        // Fee 2 give 5.
+        this.Subtotal(this.Interest() + this.Fee());
+        this.Credit(Credit);
+        this.Debit(Debit);
+        // Net is Credit plus Debit as passed, with no sign flip, so a caller wanting a difference
+        // must pass Debit as a negative number.
+        this.Net(this.Credit() + this.Debit());
+        this.Quantity(Quantity);
+    }
+
+    public decimal Principal()
+    {
+        return _Principal;
+    }
+    private void Principal(decimal value)
+    {
+        _Principal = value;
+    }
+
+    public decimal Interest()
+    {
+        return _Interest;
+    }
+    private void Interest(decimal value)
+    {
+        _Interest = value;
+    }
+
+    public decimal Fee()
+    {
+        return _Fee;
+    }
+    private void Fee(decimal value)
+    {
+        _Fee = value;
+    }
+
+    public decimal Subtotal()
+    {
+        return _Subtotal;
+    }
+    private void Subtotal(decimal value)
+    {
+        _Subtotal = value;
+    }
+
+    public decimal Credit()
+    {
+        return _Credit;
+    }
+    private void Credit(decimal value)
+    {
+        _Credit = value;
+    }
+
+    public decimal Debit()
+    {
+        return _Debit;
+    }
+    private void Debit(decimal value)
+    {
+        _Debit = value;
+    }
+
+    public decimal Net()
+    {
+        return _Net;
+    }
+    private void Net(decimal value)
+    {
+        _Net = value;
+    }
+
+    public int Quantity()
+    {
+        return _Quantity;
+    }
+    private void Quantity(int value)
+    {
+        _Quantity = value;
+    }
+}
+
+/// <summary>
+/// Embeds a SelectionForm inside a caller-supplied control instead of opening a separate window.
+/// </summary>
+sealed class FormHost : IInputControl
+{
+
+    SelectionForm Form_Selection;
+    AppContext _Context;
+
+    public FormHost(AppContext Context)
+    {
+        SetContext(Context);
+    }
+
+    public AppContext GetContext()
+    {
+        return _Context;
+    }
+
+    public void SetContext(AppContext value)
+    {
+        _Context = value;
+    }
+
+    # region 画面機能
+
+    public ActionCode Action
+    {
+        get
+        {
+            return ActionCode.None;
+        }
+    }
+
+    /// <summary>
+    /// Returns false without showing the form when AllowClose refuses. By then the form is already
+    /// created and parented, and the panel state has already been reset.
+    /// </summary>
+    public bool IsApplicableTo(Control ControlID)
+    {
+        // 成功=true, 失敗=false
+        bool r_OK = false;
+
+        // 処理開始位置へ戻す =================
+        GetContext().GotoStartingPosition();
+
+        GetContext().GetMainPanel().BackgroundImage = null;      // 背景画像を消去する
+
+        GetContext().SetFormVisible(StringTable.Get(-954637961), false);
+
+        Form_Selection = new SelectionForm();
+
+        // 親フォームのオブジェクトを使用できるようにするために
+        Form_Selection.SetParentWindow(this);
+
+        // 以下でフォームを開く
+        Form_Selection.TopLevel = false;
+        // The form must be non-top-level before Parent is set, because a top-level form cannot be
+        // parented to a control.
+        Form_Selection.Parent = ControlID;
+        Form_Selection.FormBorderStyle = FormBorderStyle.None;
+        Form_Selection.Dock = DockStyle.Fill;
+
+
+        if (!Form_Selection.AllowClose())
+        {
+
+            return r_OK;
+        };
+
+        // Pending messages are pumped before Show, so other UI events can run here.
+        Application.DoEvents();
+        Form_Selection.Show();
+
+        GetContext().ShowForms();
+
+        r_OK = true;
+        return r_OK;
+    }
+
+    /// <summary>
+    /// Safe to call repeatedly; the null check and reset make later calls no-ops.
+    /// </summary>
+    public void CloseForm()
+    {
+        if (Form_Selection != null)
+        {
+            Form_Selection.Close();
+            Form_Selection.Dispose();
+            Form_Selection = null;
+        }
+    }
+    
+    public void Bind(DialogSettings Settings)
+    {
+
+    }
+
+    # endregion
+
+}
