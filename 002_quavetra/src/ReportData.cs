@@ -1,0 +1,5 @@
+internal enum ReportData
+{
+	Cash = 0,
+	Card = 1
+}
