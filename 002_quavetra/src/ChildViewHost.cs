@@ -25,7 +25,7 @@ internal sealed class ChildViewHost : IInputControl
         owner = value;
     }
 
-    public ActionCode Code
+    public ActionCode Action
     {
         get
         {

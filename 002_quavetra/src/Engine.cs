@@ -104,4 +104,6 @@ internal interface IInputControl
 {
 	bool IsApplicableTo(Control control);
 	void Bind(DialogSettings settings);
+	ActionCode Action { get; }
+	void Close();
 }

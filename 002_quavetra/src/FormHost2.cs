@@ -62,7 +62,7 @@ internal sealed class FormHost2 : IInputControl
     /// Safe to call more than once; the reference is cleared after disposal, so Bind does nothing
     /// until a new view is built.
     /// </summary>
-    public void fn_bool_KillDsp()
+    public void Close()
     {
         if (frmmsgs_prequalif != null)
         {

@@ -187,7 +187,7 @@ sealed class FormHost : IInputControl
     /// <summary>
     /// Safe to call repeatedly; the null check and reset make later calls no-ops.
     /// </summary>
-    public void CloseForm()
+    public void Close()
     {
         if (Form_Selection != null)
         {

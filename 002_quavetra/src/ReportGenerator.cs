@@ -1,7 +1,7 @@
 internal sealed partial class ReportGenerator : IInputControl
 {
     /// <summary>
-    /// Form that hosts the grid. It is created in IsApplicableTo, and CloseProgressForm closes and
+    /// Form that hosts the grid. It is created in IsApplicableTo, and Close closes and
     /// disposes it, then resets it to null.
     /// </summary>
     private ReportGridForm gridForm;
@@ -329,7 +329,7 @@ internal sealed partial class ReportGenerator : IInputControl
         // DoEvents lets the form parenting and docking settle before the grid is filled.
         System.Windows.Forms.Application.DoEvents();
 
-        // A failed refresh leaves gridForm created but not shown. CloseProgressForm still disposes
+        // A failed refresh leaves gridForm created but not shown. Close still disposes
         // it.
         if (!(gridForm.Refresh()))
         {
@@ -350,7 +350,7 @@ internal sealed partial class ReportGenerator : IInputControl
     /// <summary>
     /// Safe to call more than once, because gridForm is set to null after disposal.
     /// </summary>
-    public void CloseProgressForm()
+    public void Close()
     {
         Session().afv(true);
 

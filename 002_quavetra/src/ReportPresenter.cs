@@ -243,7 +243,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			this.view = value;
 		}
 
-		public ActionCode Code
+		public ActionCode Action
 		{
 			get
 			{
@@ -420,7 +420,7 @@ internal sealed partial class ReportPresenter : IInputControl
 		/// <summary>
 		/// The form is closed, disposed and dropped, so calling this again does nothing.
 		/// </summary>
-		public void CloseProgressForm()
+		public void Close()
 		{
 			if (this.mainForm != null)
 			{
