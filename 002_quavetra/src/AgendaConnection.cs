@@ -1,0 +1,102 @@
+using System;
+using System.Collections.Generic;
+using MonS3API;
+
+/// <summary>
+/// The connection to the accounting data that the shell hands out: the database handle of the data file
+/// that Main opened, the bracket around a load, the current year, the selected company keys and the
+/// session values that the data file's Connection table holds (one row, a column per member).
+/// </summary>
+public class AgendaConnection
+{
+    public const string ConnectionTable = "Connection";
+    public const string CompaniesTable = "SelectedCompanies";
+
+    private readonly MonS3APIDataBase dataBase;
+    private int batchDepth;
+
+    public AgendaConnection(string dataFile)
+    {
+        dataBase = new MonS3APIDataBase(dataFile);
+    }
+
+    public MonS3APIDataBase DataBase()
+    {
+        return dataBase;
+    }
+
+    /// <summary>Opens a load; loads may nest.</summary>
+    public void BeginBatch()
+    {
+        batchDepth++;
+    }
+
+    /// <summary>Closes the innermost open load.</summary>
+    public void EndBatch()
+    {
+        if (batchDepth > 0)
+            batchDepth--;
+    }
+
+    /// <summary>Whether a load is open.</summary>
+    public bool InBatch()
+    {
+        return batchDepth > 0;
+    }
+
+    /// <summary>The current accounting year.</summary>
+    public MonS3APIYear cpr()
+    {
+        return dataBase.GetCurrentYear();
+    }
+
+    /// <summary>The keys of the selected companies.</summary>
+    public IEnumerable<string> cpm()
+    {
+        List<string> keys = new List<string>();
+        MonS3APIDataSelectResult rows = dataBase.GetRows(CompaniesTable, null, null, null, 0, -1);
+        while (rows.Next())
+            keys.Add(rows.GetColByName("Key").AsString);
+        return keys;
+    }
+
+    public decimal cpk()
+    {
+        return Value("cpk").AsDecimal;
+    }
+
+    /// <summary>Whether the session is restricted.</summary>
+    public bool cpn()
+    {
+        return Value("cpn").AsBool;
+    }
+
+    public bool cpt()
+    {
+        return Value("cpt").AsBool;
+    }
+
+    /// <summary>The agenda name.</summary>
+    public string aho()
+    {
+        return Value("aho").AsString;
+    }
+
+    /// <summary>The path prefix.</summary>
+    public string ahe()
+    {
+        return Value("ahe").AsString;
+    }
+
+    public string ahm()
+    {
+        return Value("ahm").AsString;
+    }
+
+    private MonS3APIValue Value(string column)
+    {
+        MonS3APIDataSelectResult row = dataBase.GetRows(ConnectionTable, null, null, null, 0, 1);
+        row.Next();
+        return row.GetColByName(column);
+    }
+}
