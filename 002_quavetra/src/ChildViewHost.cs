@@ -35,12 +35,12 @@ internal sealed class ChildViewHost : IInputControl
 
     public bool IsApplicableTo(Control parent)
     {
-        // On failure the owner still gets cpa, but not cow, and the created form stays referenced
+        // On failure the owner still gets HideProgress, but not EndWait, and the created form stays referenced
         // until Close.
         bool result = false;
-        Owner().coq().Visible = true;
-        Owner().cor().BackgroundImage = null;
-        Owner().afv(@"Now playing minimized", false);
+        Owner().ProgressPanel().Visible = true;
+        Owner().GetMainPanel().BackgroundImage = null;
+        Owner().UpdateStatus(@"Now playing minimized", false);
         embeddedForm = new EmbeddedForm();
         embeddedForm.blg(this);
         // A form must be non-top-level before it can be given a parent control and docked.
@@ -50,14 +50,14 @@ internal sealed class ChildViewHost : IInputControl
         embeddedForm.Dock = DockStyle.Fill;
         if (!embeddedForm.cxq())
         {
-            Owner().cpa();
+            Owner().HideProgress();
             return result;
         }
 
         Application.DoEvents();
         embeddedForm.Show();
-        Owner().cow();
-        Owner().cpa();
+        Owner().EndWait();
+        Owner().HideProgress();
         result = true;
         return result;
     }

@@ -35,9 +35,9 @@ internal sealed class FormHost2 : IInputControl
         // The session is written before the view is built and cleared only after the view
         // succeeds; if the grid fails to load, the method returns false with the session still
         // written.
-        this.Context().fn_bool_WriteSession();
-        this.Context().frm_Main().BackgroundImage = null;
-        this.Context().sub_SetStatus(StringTable.to(-954637961), false);
+        this.Context().HideProgress();
+        this.Context().GetMainPanel().BackgroundImage = null;
+        this.Context().UpdateStatus(StringTable.to(-954637961), false);
 
         frmmsgs_prequalif = new PreviewForm();
         frmmsgs_prequalif.SetHost(this);
@@ -52,7 +52,7 @@ internal sealed class FormHost2 : IInputControl
         System.Windows.Forms.Application.DoEvents();
         frmmsgs_prequalif.Show();
 
-        this.Context().fn_bool_ClearSession();
+        this.Context().EndWait();
         boolReturn = true;
 
         return boolReturn;

@@ -1,0 +1,34 @@
+using System.Windows.Forms;
+
+/// <summary>
+/// The view that ChildViewHost embeds: the host is attached first, the view is then prepared, and
+/// each section command it is handed is shown.
+/// </summary>
+internal sealed class EmbeddedForm : Form
+{
+	private ChildViewHost host;
+	private readonly Label commandLabel = new Label();
+
+	public EmbeddedForm()
+	{
+		commandLabel.Dock = DockStyle.Fill;
+		commandLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+		Controls.Add(commandLabel);
+	}
+
+	public void blg(ChildViewHost value)
+	{
+		host = value;
+	}
+
+	public bool cxq()
+	{
+		commandLabel.Text = host.Action.ToString();
+		return true;
+	}
+
+	public void blg(DialogSettings command)
+	{
+		commandLabel.Text = command.ToString();
+	}
+}
