@@ -157,7 +157,7 @@ internal sealed class AgendaTable
         }
         MonS3APIDataAgenda dbAgenda = this.Context().gem_Status().src_MsApiDb();
         strcFld = new string[] { StringTable.to(-954599560) };
-        dbsExistsRslt = DateHelper.Query(dbAgenda, StringTable.to(-954638367), DateHelper.QueryBuilder.Columns(strcFld), null, null, 0, -1);
+        dbsExistsRslt = DateHelper.SelectRows(dbAgenda, StringTable.to(-954638367), DateHelper.QueryBuilder.Columns(strcFld), null, null, 0, -1);
         // An empty query result counts as success and leaves the table unchanged.
         if (dbsExistsRslt == null)
             return true;
