@@ -80,7 +80,7 @@ internal sealed class BalanceAggregator
 	}
 	private bool Aggregate()
 	{
-		foreach (DataRow Row in this.GetDataSource().Data.Tables["Evidence"].Rows)
+		foreach (DataRow Row in this.GetDataSource().Data().Tables["Evidence"].Rows)
 		{
 			DataRow FskRow;
 			// Looks up an existing summary row for this code. Codes are unique in the summary

@@ -78,15 +78,15 @@ internal sealed class DataExplorerForm : Form
     private void ShowData()
     {
         BindingSource bindingSource = new BindingSource();
-        if (this.Data.Mode == DisplayMode.General)
+        if (this.Data.Mode() == DisplayMode.Summary)
         {
             // Only the first row that matches the filter is relabelled with the company name, and
             // nothing happens when no row matches.
-            DataRow[] rows = this.Data.Summary.Select(StringTable.Get(-954621667));
+            DataRow[] rows = this.Data.Summary().Select(StringTable.Get(-954621667));
             if (rows.Length > 0)
             {
                 rows[0].BeginEdit();
-                rows[0][StringTable.Get(-954639152)] = this.Data.Session.GetCompany().GetName();
+                rows[0][StringTable.Get(-954639152)] = this.Data.Session().GetCompany().GetName();
                 // AcceptChanges commits the new label so that the row is no longer marked as
                 // modified.
                 rows[0].AcceptChanges();
@@ -94,7 +94,7 @@ internal sealed class DataExplorerForm : Form
             // Tab selection goes through SetSelectedTab because the tab control has AllowSelection
             // set to false.
             this.tabControl.SetSelectedTab(this.summaryPage);
-            bindingSource.DataSource = this.Data.Summary;
+            bindingSource.DataSource = this.Data.Summary();
             // AutoGenerateColumns is turned off so that only the designer columns, matched by
             // DataPropertyName, are shown.
             this.summaryGrid.AutoGenerateColumns = false;
@@ -103,7 +103,7 @@ internal sealed class DataExplorerForm : Form
         else
         {
             this.tabControl.SetSelectedTab(this.detailPage);
-            bindingSource.DataSource = this.Data.Details;
+            bindingSource.DataSource = this.Data.Details();
             this.detailGrid.AutoGenerateColumns = false;
             this.detailGrid.DataSource = bindingSource;
         }
@@ -162,17 +162,17 @@ internal sealed class DataExplorerForm : Form
         string reportName = string.Empty;
         string reportType = string.Empty;
         ReportExporter exporter;
-        if (this.Data.Mode == DisplayMode.General)
+        if (this.Data.Mode() == DisplayMode.Summary)
         {
             reportName = StringTable.Get(-954621651);
             reportType = StringTable.Get(-954621648);
-            source = this.Data.Summary;
+            source = this.Data.Summary();
         }
         else
         {
             reportName = StringTable.Get(-954621625);
             reportType = StringTable.Get(-954621648);
-            source = this.Data.Details;
+            source = this.Data.Details();
         }
         // Clone copies only the schema, and ImportRow then copies each row with its values and
         // state. The exporter receives this separate copy inside a new DataSet, so the bound table
@@ -183,7 +183,7 @@ internal sealed class DataExplorerForm : Form
             copy.ImportRow(row);
         }
         dataSet.Tables.Add(copy);
-        exporter = new ReportExporter(this.Data.Session, dataSet);
+        exporter = new ReportExporter(this.Data.Session(), dataSet);
         exporter.SaveReport(reportName, reportType);
     }
 

@@ -53,8 +53,9 @@ internal sealed class ReportExporter
         {
             string templatefile = string.Empty;
             // The local copy drops the template name's first character, e.g. "xSales" gives Path +
-            // "Sales." + Extension; it is used whenever it exists, otherwise the full name is.
-            string templatelocalcopy = string.Format(@"{0}{1}.{2}", GetWorkspace().Path, reportTemplate.Remove(0, 1), GetWorkspace().Extension);
+            // "Sales." + Extension; it is used whenever it exists, otherwise the full name is. An
+            // empty name has no first character to drop.
+            string templatelocalcopy = string.Format(@"{0}{1}.{2}", GetWorkspace().GetTemplatePath(), reportTemplate.Substring(Math.Min(1, reportTemplate.Length)), GetWorkspace().Extension);
 
             if (System.IO.File.Exists(templatelocalcopy))
             {
@@ -62,7 +63,7 @@ internal sealed class ReportExporter
             }
             else
             {
-                templatefile = string.Format(@"{0}{1}.{2}", GetWorkspace().Path, reportTemplate, GetWorkspace().Extension);
+                templatefile = string.Format(@"{0}{1}.{2}", GetWorkspace().GetTemplatePath(), reportTemplate, GetWorkspace().Extension);
             }
 
             GetWorkspace().UpdateStatus("Generating PDF file, Please Wait...", false);
@@ -80,11 +81,11 @@ internal sealed class ReportExporter
             }
             catch (Exception ex)
             {
-                GetWorkspace().UpdateStatus(string.Format("Unable to Print {0}, {1}", sa.FileName, ex.Message));
+                GetWorkspace().ShowError(string.Format("Unable to Print {0}, {1}", sa.FileName, ex.Message));
             }
             report1 = null;
             // Runs after both success and failure, after any error text has been shown.
-            GetWorkspace().UpdateStatus();
+            GetWorkspace().EndWait();
         }
         return dsave;
     }

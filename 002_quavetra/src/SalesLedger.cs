@@ -60,7 +60,7 @@ internal sealed class SalesLedger
         }
         using (DataExplorerForm form = new DataExplorerForm())
         {
-            form.Data(this);
+            form.Data = this;
             if (form.ShowDialog() == DialogResult.OK)
             {
                 result = true;
