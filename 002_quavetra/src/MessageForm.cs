@@ -60,11 +60,11 @@ internal sealed class MessageForm : Form
   }
 
   /// <summary>
-  /// Clicking the link asks the host context to show details by calling afv(true).
+  /// Clicking the link sets the host context's cancel flag, which stops the running load.
   /// </summary>
   private void OnWhatHappenedClicked(object sender, LinkLabelLinkClickedEventArgs e)
   {
-    this.GetHostContext().afv(true);
+    this.GetHostContext().SetCancelled(true);
   }
 
   protected override void Dispose(bool disposing)

@@ -148,11 +148,11 @@ sealed class FormHost : IInputControl
         bool r_OK = false;
 
         // 処理開始位置へ戻す =================
-        GetContext().GotoStartingPosition();
+        GetContext().SetCancelled(false);
 
         GetContext().GetMainPanel().BackgroundImage = null;      // 背景画像を消去する
 
-        GetContext().SetFormVisible(StringTable.Get(-954637961), false);
+        GetContext().UpdateStatus(StringTable.Get(-954637961), false);
 
         Form_Selection = new SelectionForm();
 
@@ -178,7 +178,7 @@ sealed class FormHost : IInputControl
         Application.DoEvents();
         Form_Selection.Show();
 
-        GetContext().ShowForms();
+        GetContext().EndWait();
 
         r_OK = true;
         return r_OK;

@@ -330,33 +330,33 @@ internal sealed class S3ObjectOpener
 	{
 		// The call pair here and after the switch wraps the viewer. Every branch, including the
 		// empty ones, falls through to the closing call.
-		this.GetContext().coo().cpu();
+		this.GetContext().Connection().BeginBatch();
 
 		var fy = 0;
 		// The year passed to the viewer stays 0 when no filter value is given. Otherwise it is the
 		// year of the date parsed from that value.
 		if (!string.IsNullOrEmpty(this.GetFilterValue()))
-			fy = DateHelper.jq(this.GetContext().coo().cpq(), this.GetFilterValue()).Year;
+			fy = DateHelper.jq(this.GetContext().Connection().DataBase(), this.GetFilterValue()).Year;
 
 		switch (this.GetKind())
 		{
 			case RecordCategory.Obecne:
-				var s3s = new startup(this.GetContext().coo().cpq(), this.GetPayload(), this.GetContext().coo().cpk(), fy, this.GetOwner());
+				var s3s = new startup(this.GetContext().Connection().DataBase(), this.GetPayload(), this.GetContext().Connection().cpk(), fy, this.GetOwner());
 				s3s.InterlockingSignal = "StartupModel";
 				s3s.ShowObject(S3ObjectType.Model);
 				break;
 			case RecordCategory.Zakazky:
-				var s3s0 = new startup(this.GetContext().coo().cpq(), this.GetPayload(), this.GetContext().coo().cpk(), fy, this.GetOwner());
+				var s3s0 = new startup(this.GetContext().Connection().DataBase(), this.GetPayload(), this.GetContext().Connection().cpk(), fy, this.GetOwner());
 				s3s0.InterlockingSignal = "StartupModel";
 				s3s0.ShowObject(S3ObjectType.Projects);
 				break;
 			case RecordCategory.Strediska:
-				var s3s1 = new startup(this.GetContext().coo().cpq(), this.GetPayload(), this.GetContext().coo().cpk(), fy, this.GetOwner());
+				var s3s1 = new startup(this.GetContext().Connection().DataBase(), this.GetPayload(), this.GetContext().Connection().cpk(), fy, this.GetOwner());
 				s3s1.InterlockingSignal = "StartupModel";
 				s3s1.ShowObject(S3ObjectType.Organizations);
 				break;
 			case RecordCategory.Cinnosti:
-				var s3s2 = new startup(this.GetContext().coo().cpq(), this.GetPayload(), this.GetContext().coo().cpk(), fy, this.GetOwner());
+				var s3s2 = new startup(this.GetContext().Connection().DataBase(), this.GetPayload(), this.GetContext().Connection().cpk(), fy, this.GetOwner());
 				s3s2.InterlockingSignal = "StartupModel";
 				s3s2.ShowObject(S3ObjectType.Activities);
 				break;
@@ -401,7 +401,7 @@ internal sealed class S3ObjectOpener
 						s3OT = S3ObjectType.OrdersIssued;
 						break;
 				}
-				var s3s4 = new startup(this.GetContext().coo().cpq(), this.GetPayload(), this.GetContext().coo().cpk(), fy, this.GetOwner());
+				var s3s4 = new startup(this.GetContext().Connection().DataBase(), this.GetPayload(), this.GetContext().Connection().cpk(), fy, this.GetOwner());
 				s3s4.InterlockingSignal = "StartupModel";
 				s3s4.ShowObject(s3OT);
 				break;
@@ -414,7 +414,7 @@ internal sealed class S3ObjectOpener
 				break;
 		}
 
-		this.GetContext().coo().cps();
+		this.GetContext().Connection().EndBatch();
 	}
 }
 
@@ -428,7 +428,7 @@ internal sealed class NoticeDialog : Form
 	Timer ActivateTimer;
 	Label DallText0;
 	LinkLabel DallLink;
-	AppInfo _NP;
+	AppInfo2 _NP;
 	string _DallText;
 	string _DallLinkText;
 
@@ -446,12 +446,12 @@ internal sealed class NoticeDialog : Form
 		InitializeComponent();
 	}
 
-	public AppInfo GetInfo()
+	public AppInfo2 GetInfo()
 	{
 		return _NP;
 	}
 
-	public void SetInfo(AppInfo value)
+	public void SetInfo(AppInfo2 value)
 	{
 		_NP = value;
 	}
@@ -744,7 +744,7 @@ internal sealed class SelectionForm : Form
 	/// </summary>
 	void RenewLicense()
 	{
-		this.GetParentWindow().GetContext().afv().Invoke(ActionCode.RenewLicense, false);
+		this.GetParentWindow().GetContext().GetActionHandler().Invoke(ActionCode.RenewLicense, false);
 	}
 
 	private void LicenseChange_Click(object sender, EventArgs e)
@@ -754,7 +754,7 @@ internal sealed class SelectionForm : Form
 
 	void ChangeLicense()
 	{
-		this.GetParentWindow().GetContext().afv().Invoke(ActionCode.ChangeLicense, false);
+		this.GetParentWindow().GetContext().GetActionHandler().Invoke(ActionCode.ChangeLicense, false);
 	}
 
 	private void CancelBtn_Click(object sender, EventArgs e)
@@ -764,7 +764,7 @@ internal sealed class SelectionForm : Form
 
 	void ContactSupport()
 	{
-		this.GetParentWindow().GetContext().afv().Invoke(ActionCode.ContactSupport, false);
+		this.GetParentWindow().GetContext().GetActionHandler().Invoke(ActionCode.ContactSupport, false);
 	}
 
 	protected override void Dispose(bool disposing)
