@@ -3,5 +3,6 @@
 /// </summary>
 internal enum LoadingStatus
 {
-	SUCCESS
+	SUCCESS,
+	NOT_LOADED
 }
