@@ -291,15 +291,15 @@ internal sealed class ActivityImporter
   {
     bool result = false;
     this.SetBusy(false);
-    this.GetContext().coq().Visible = true;
-    this.GetContext().cor().BackgroundImage = null;
-    this.GetContext().afv("Startuji modul...", false);
+    this.GetContext().ProgressPanel().Visible = true;
+    this.GetContext().GetMainPanel().BackgroundImage = null;
+    this.GetContext().UpdateStatus("Startuji modul...", false);
     if (!this.ImportWithLock())
     {
       // Closes the progress state on the failed-load path too, so the host does not stay in its
       // busy display.
-      this.GetContext().cow();
-      this.GetContext().cpa();
+      this.GetContext().EndWait();
+      this.GetContext().HideProgress();
       return result;
     }
     this.lookupForm = new LookupForm();
@@ -317,22 +317,22 @@ internal sealed class ActivityImporter
     // Lets pending messages run so the parent repaints before the embedded form is shown.
     Application.DoEvents();
     this.lookupForm.Show();
-    this.GetContext().cow();
-    this.GetContext().cpa();
+    this.GetContext().EndWait();
+    this.GetContext().HideProgress();
     result = true;
     return result;
   }
 
   /// <summary>
-  /// Runs the whole load between the cpu and cps calls on the same object, so they bracket every
+  /// Runs the whole load between the BeginBatch and EndBatch calls on the same object, so they bracket every
   /// query the load makes.
   /// </summary>
   public bool ImportWithLock()
   {
     bool result = false;
-    this.GetContext().coo().cpu();
+    this.GetContext().Connection().BeginBatch();
     result = this.LoadActivities();
-    this.GetContext().coo().cps();
+    this.GetContext().Connection().EndBatch();
     return result;
   }
 
@@ -361,17 +361,17 @@ internal sealed class ActivityImporter
 
   /// <summary>
   /// Full reload. It reads the settings, resets the table and counters, and queries only the kinds
-  /// the settings enable. Returns false on bad settings or when cancelled through cok.
+  /// the settings enable. Returns false on bad settings or when cancelled through IsCancelled.
   /// </summary>
   private bool LoadActivities()
   {
     bool result = false;
-    this.GetContext().afv("Vybírám aktivity, čekejte prosím...", false);
-    this.GetContext().afv(false);
+    this.GetContext().UpdateStatus("Vybírám aktivity, čekejte prosím...", false);
+    this.GetContext().SetCancelled(false);
     this.SetSession(new PageSettings(this.GetContext()));
     if (!this.GetSession().ReadSettings())
     {
-      this.GetContext().afw(string.Format("Po nastavené datum je v kontaktech zobrazeny příliš velký počet aktivit ({0:### ### ##0} aktivit).\r\nVyhledání Aktivit přeruším.\r\nProsím, upravte nastavení aktivit téhle sady.\r\n\r\nNemám vybrány oblasti pro vyhledani.\r\nProsím, upravte nastavení aktivity.", this.GetSession().Message()));
+      this.GetContext().ShowError(string.Format("Po nastavené datum je v kontaktech zobrazeny příliš velký počet aktivit ({0:### ### ##0} aktivit).\r\nVyhledání Aktivit přeruším.\r\nProsím, upravte nastavení aktivit téhle sady.\r\n\r\nNemám vybrány oblasti pro vyhledani.\r\nProsím, upravte nastavení aktivity.", this.GetSession().Message()));
       return result;
     }
     if (!this.GetSession().ValidateSettings(true))
@@ -415,14 +415,14 @@ internal sealed class ActivityImporter
         return result;
       }
     }
-    this.GetContext().cow();
+    this.GetContext().EndWait();
     bool flag = false;
-    if (this.GetContext().cou() == 1)
+    if (this.GetContext().LinkState() == 1)
     {
       flag = true;
-      this.GetContext().cpf("Je propojena s horikem starší verzí 3.3.x.\r\nPropojení s horikem bude aktivovano v dalším spouštění CRM");
+      this.GetContext().ShowInfo("Je propojena s horikem starší verzí 3.3.x.\r\nPropojení s horikem bude aktivovano v dalším spouštění CRM");
     }
-    if (this.GetContext().cou() == 2 && !FileAgeChecker.ala(this.GetContext().agg(), FileSystemPaths.GridExporter.ajs(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + "/lcs3/synchr_main.sqlite", 30))
+    if (this.GetContext().LinkState() == 2 && !FileAgeChecker.ala(this.GetContext().LinkFile(), FileSystemPaths.GridExporter.ajs(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + "/lcs3/synchr_main.sqlite", 30))
     {
       flag = true;
     }
@@ -476,11 +476,11 @@ internal sealed class ActivityImporter
     {
       documentTypes.Add("000");
     }
-    foreach (MonS3APIYear year in DateHelper.jq(this.GetContext().coo().cpq(), true, this.GetCutoffDate()))
+    foreach (MonS3APIYear year in DateHelper.jq(this.GetContext().Connection().DataBase(), true, this.GetCutoffDate()))
     {
       // Cancellation is checked at year, type and row level, so a cancel stops the load within one
       // row.
-      if (this.GetContext().cok())
+      if (this.GetContext().IsCancelled())
       {
         break;
       }
@@ -494,12 +494,12 @@ internal sealed class ActivityImporter
         conditions[2] = string.Format("DA_DATUM_REALIZACE>={0}", DateHelper.QueryBuilder.js(new DateTime(1, 1, 1)));
         conditions[3] = string.Format("DA_DATUM_REALIZACE<{0}", DateHelper.QueryBuilder.js(this.GetCutoffDate()));
         MonS3APIDataWhereList monS3APIDataWhereList = DateHelper.QueryBuilder.jr(conditions);
-        MonS3APIDataSelectResult monS3APIDataSelectResult = DateHelper.jq(this.GetContext().coo().cpq(), "DA_ID_GLOB;DA_TYP;DA_DATUM_REALIZACE;DA_CAS_REALIZACE;DA_PLAN_DO_DATUM;DA_CAS_DO;DA_UDALOST;DA_POPIS;DA_DALSI_INFO;DA_USER;DA_NAZEV;DA_ARCH_FLAG;FIRM_CELE_JMENO_FIRMY;OSOB_BUS_CELE_JMENO;DA_ARCH_USER;ID_AGENDA", monS3APIDataWhereList, null, null, 0, -1);
+        MonS3APIDataSelectResult monS3APIDataSelectResult = DateHelper.SelectRows(this.GetContext().Connection().DataBase(), "DA_ID_GLOB;DA_TYP;DA_DATUM_REALIZACE;DA_CAS_REALIZACE;DA_PLAN_DO_DATUM;DA_CAS_DO;DA_UDALOST;DA_POPIS;DA_DALSI_INFO;DA_USER;DA_NAZEV;DA_ARCH_FLAG;FIRM_CELE_JMENO_FIRMY;OSOB_BUS_CELE_JMENO;DA_ARCH_USER;ID_AGENDA", monS3APIDataWhereList, null, null, 0, -1);
         if (monS3APIDataSelectResult != null)
         {
           do
           {
-            if (this.GetContext().cok())
+            if (this.GetContext().IsCancelled())
             {
               break;
             }
@@ -512,13 +512,13 @@ internal sealed class ActivityImporter
           while (monS3APIDataSelectResult.Next());
         }
       }
-      if (this.GetContext().cok())
+      if (this.GetContext().IsCancelled())
       {
         break;
       }
     }
     // A cancelled load returns false even though some rows may already be in the table.
-    if (!this.GetContext().cok())
+    if (!this.GetContext().IsCancelled())
     {
       result = true;
     }
@@ -640,12 +640,12 @@ internal sealed class ActivityImporter
           "AGD_AKTIVNI_FLAG=1"
         });
       }
-      monS3APIDataSelectResult = DateHelper.jq(this.GetContext().coo().cpq(), "AC;AGD_ID_GLOB;AGD_PRIJMENI;AGD_JMENO;AGD_AKTIVNI_FLAG;DA_TYP;DA_PLAN_DO_DATUM;DA_PLAN_DO_HODINA;DA_PLAN_DO_MINUTA;DA_UDALOST;DA_POPIS;DA_DO_USER;FIRM_CELE_JMENO_FIRMY;OSOB_CEL_JMENO;ID_AGENDA", monS3APIDataWhereList, null, null, 0, -1);
+      monS3APIDataSelectResult = DateHelper.SelectRows(this.GetContext().Connection().DataBase(), "AC;AGD_ID_GLOB;AGD_PRIJMENI;AGD_JMENO;AGD_AKTIVNI_FLAG;DA_TYP;DA_PLAN_DO_DATUM;DA_PLAN_DO_HODINA;DA_PLAN_DO_MINUTA;DA_UDALOST;DA_POPIS;DA_DO_USER;FIRM_CELE_JMENO_FIRMY;OSOB_CEL_JMENO;ID_AGENDA", monS3APIDataWhereList, null, null, 0, -1);
       if (monS3APIDataSelectResult != null)
       {
         do
         {
-          if (this.GetContext().cok())
+          if (this.GetContext().IsCancelled())
           {
             break;
           }
@@ -658,7 +658,7 @@ internal sealed class ActivityImporter
     {
       foreach (int current in this.GetSelectedIds())
       {
-        if (this.GetContext().cok())
+        if (this.GetContext().IsCancelled())
         {
           break;
         }
@@ -677,12 +677,12 @@ internal sealed class ActivityImporter
             "AGD_AKTIVNI_FLAG=1"
           });
         }
-        monS3APIDataSelectResult = DateHelper.jq(this.GetContext().coo().cpq(), "AC;AGD_ID_GLOB;AGD_PRIJMENI;AGD_JMENO;AGD_AKTIVNI_FLAG;DA_TYP;DA_PLAN_DO_DATUM;DA_PLAN_DO_HODINA;DA_PLAN_DO_MINUTA;DA_UDALOST;DA_POPIS;DA_DO_USER;FIRM_CELE_JMENO_FIRMY;OSOB_CEL_JMENO;ID_AGENDA", monS3APIDataWhereList2, null, null, 0, -1);
+        monS3APIDataSelectResult = DateHelper.SelectRows(this.GetContext().Connection().DataBase(), "AC;AGD_ID_GLOB;AGD_PRIJMENI;AGD_JMENO;AGD_AKTIVNI_FLAG;DA_TYP;DA_PLAN_DO_DATUM;DA_PLAN_DO_HODINA;DA_PLAN_DO_MINUTA;DA_UDALOST;DA_POPIS;DA_DO_USER;FIRM_CELE_JMENO_FIRMY;OSOB_CEL_JMENO;ID_AGENDA", monS3APIDataWhereList2, null, null, 0, -1);
         if (monS3APIDataSelectResult != null)
         {
           do
           {
-            if (this.GetContext().cok())
+            if (this.GetContext().IsCancelled())
             {
               break;
             }
@@ -692,7 +692,7 @@ internal sealed class ActivityImporter
         }
       }
     }
-    if (!this.GetContext().cok())
+    if (!this.GetContext().IsCancelled())
     {
       result = true;
     }
@@ -734,7 +734,7 @@ internal sealed class ActivityImporter
     // The name lookup runs only for a positive agenda ID. Otherwise key2 stays empty.
     if (asInt > 0)
     {
-      MonS3APIDataSelectResult monS3APIDataSelectResult = DateHelper.jq(this.GetContext().coo().cpq(), "AGDJMN", DateHelper.QueryBuilder.jr(new string[]
+      MonS3APIDataSelectResult monS3APIDataSelectResult = DateHelper.SelectRows(this.GetContext().Connection().DataBase(), "AGDJMN", DateHelper.QueryBuilder.jr(new string[]
       {
         $"AC=\"AC{asInt}\""
       }), null, null, 0, -1);

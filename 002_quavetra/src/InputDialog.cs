@@ -60,7 +60,7 @@ internal sealed class InputDialog : Form
         // instead of saving.
         if (string.IsNullOrEmpty(textBox.Text.Trim()))
         {
-            Controller().ail().cpf(@"Saat-ı Hicrî için bir ekran yazısı belirlemelisiniz.");
+            Controller().ail().ShowInfo(@"Saat-ı Hicrî için bir ekran yazısı belirlemelisiniz.");
             return result;
         }
 

@@ -93,7 +93,7 @@ internal sealed class LookupForm : System.Windows.Forms.Form
 		if (bindingSource != null)
 		{
 			DataRequest request = new DataRequest(Context().GetContext(), Name);
-			request.SetValue(StringTable.Get(-954611646), ValueKind.Text, GridExporter.GetLayout(grid.dgwMain));
+			request.SetValue(StringTable.Get(-954611646), ValueKind.String, GridExporter.GetLayout(grid.dgwMain));
 			request.Close();
 			request = null;
 		}
@@ -136,7 +136,7 @@ internal sealed class LookupForm : System.Windows.Forms.Form
 	/// </summary>
 	private void InitializeView()
 	{
-		Context().GetContext().LogOpen(StringTable.Get(-954637961), integOnly: false);
+		Context().GetContext().UpdateStatus(StringTable.Get(-954637961), integOnly: false);
 		// Select and Close only make sense when the importer is busy picking a row. Double-click,
 		// Enter and Escape check the same flag.
 		selectButton.Visible = Context().GetBusy();
@@ -181,7 +181,7 @@ internal sealed class LookupForm : System.Windows.Forms.Form
 		grid.dgwMain.DataSource = bindingSource;
 		detailTextBox.DataBindings.Add(StringTable.Get(-954658920), bindingSource, StringTable.Get(-954634802));
 		DataRequest request = new DataRequest(Context().GetContext(), Name);
-		GridExporter.ApplyLayout(grid.dgwMain, request.GetValue(StringTable.Get(-954611646), ValueKind.Text, string.Empty).ToString());
+		GridExporter.ApplyLayout(grid.dgwMain, request.GetValue(StringTable.Get(-954611646), ValueKind.String, string.Empty).ToString());
 		System.ComponentModel.ListSortDirection direction = System.ComponentModel.ListSortDirection.Descending;
 		grid.SortColumn(StringTable.Get(-954654818), direction);
 		request.Close();
@@ -405,7 +405,7 @@ internal sealed class LookupForm : System.Windows.Forms.Form
 	/// </summary>
 	private void ImportIfAvailable()
 	{
-		if (Context().GetSession().CanImport())
+		if (Context().GetSession().EditPages())
 		{
 			ReloadData();
 		}

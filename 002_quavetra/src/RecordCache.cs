@@ -135,13 +135,13 @@ internal sealed class RecordCache
     public string GetCachePath()
     {
         string format = @"{0}Ayarlar_HQ000001.aKe";
-        return string.Format(format, Window().coo().ahe());
+        return string.Format(format, Window().Connection().ahe());
     }
 
     public string GetIndexPath()
     {
         string format = @"{0}Talvifen000001.aKe";
-        return string.Format(format, Window().coo().ahe());
+        return string.Format(format, Window().Connection().ahe());
     }
 
     public int GetCacheVersion()
@@ -161,8 +161,8 @@ internal sealed class RecordCache
 
         using (ImportForm form = new ImportForm())
         {
-            form.bkt(this);
-            form.cxn();
+            form.Context(this);
+            form.PrepareForShow();
             if (form.ShowDialog() == DialogResult.OK)
             {
                 result = true;
@@ -176,32 +176,32 @@ internal sealed class RecordCache
     {
         bool result = false;
         IsRunning(false);
-        Window().coq().Visible = true;
-        Window().cor().BackgroundImage = null;
-        Window().afv(@"Now playing minimized", false);
+        Window().ProgressPanel().Visible = true;
+        Window().GetMainPanel().BackgroundImage = null;
+        Window().UpdateStatus(@"Now playing minimized", false);
         if (!PrepareCache())
         {
-            Window().cpa();
+            Window().HideProgress();
             return result;
         }
 
         importForm = new ImportForm();
-        importForm.bkt(this);
+        importForm.Context(this);
         importForm.TopLevel = false;
         importForm.Parent = parent;
         importForm.FormBorderStyle = FormBorderStyle.None;
         importForm.Dock = DockStyle.Fill;
-        if (!importForm.cxn())
+        if (!importForm.PrepareForShow())
         {
-            Window().cpa();
+            Window().HideProgress();
             return result;
         }
 
         // Lets pending messages run before the embedded form is shown.
         Application.DoEvents();
         importForm.Show();
-        Window().cow();
-        Window().cpa();
+        Window().EndWait();
+        Window().HideProgress();
         result = true;
         return result;
     }
@@ -209,9 +209,9 @@ internal sealed class RecordCache
     public bool PrepareCache()
     {
         bool result = false;
-        Window().coo().cpu();
+        Window().Connection().BeginBatch();
         result = LoadRecords();
-        Window().coo().cps();
+        Window().Connection().EndBatch();
         return result;
     }
 
@@ -219,7 +219,7 @@ internal sealed class RecordCache
     {
         if (importForm != null)
         {
-            importForm.bkt(settings);
+            importForm.HandleCommand(settings);
         }
     }
 
@@ -227,7 +227,7 @@ internal sealed class RecordCache
     {
         if (importForm != null)
         {
-            importForm.bku();
+            importForm.SaveLayout();
         }
     }
 
@@ -235,9 +235,9 @@ internal sealed class RecordCache
     {
         bool result = false;
         // Without a selected screen nothing is loaded and the table keeps its previous rows.
-        if (Window().cot().byc() == 0)
+        if (Window().Current().byc() == 0)
         {
-            Window().afw(@"Ekran ayarları yapılmadıysa yazı bilgisini göstermek için bir ekran seçmelisiniz!");
+            Window().ShowError(@"Ekran ayarları yapılmadıysa yazı bilgisini göstermek için bir ekran seçmelisiniz!");
             return result;
         }
 
@@ -260,15 +260,15 @@ internal sealed class RecordCache
         }
 
         string status = (fromCache ? @"Now playing from tunefile" : @"Now playing from agenda");
-        Window().afv(false);
-        Window().afv(status, true);
-        Window().coo().cpu();
+        Window().SetCancelled(false);
+        Window().UpdateStatus(status, true);
+        Window().Connection().BeginBatch();
         MonS3APIDataSortList sort = new MonS3APIDataSortList();
-        sort.AddSort(@"date", MonS3APIDataSortType.descending);
-        sort.AddSort(@"time", MonS3APIDataSortType.descending);
+        sort.AddSort(@"date", MonS3APIDataSortType.Descending);
+        sort.AddSort(@"time", MonS3APIDataSortType.Descending);
         // Rows come sorted newest first by date and time, which the incremental stop below depends
         // on.
-        MonS3APIDataSelectResult agenda = DateHelper.jq(Window().coo().cpq(), @"ContentType IN (?)", DateHelper.QueryBuilder.jr(new string[]
+        MonS3APIDataSelectResult agenda = DateHelper.SelectRows(Window().Connection().DataBase(), @"ContentType IN (?)", DateHelper.QueryBuilder.jr(new string[]
         {
             @"Content"
         }), null, sort, 0, -1);
@@ -296,7 +296,7 @@ internal sealed class RecordCache
                 Application.DoEvents();
                 // Checked on every row so a cancel can end the loop, which then returns false
                 // without saving.
-                if (Window().cok())
+                if (Window().IsCancelled())
                 {
                     break;
                 }
@@ -356,7 +356,7 @@ internal sealed class RecordCache
             while (agenda.Next());
         }
 
-        if (Window().cok())
+        if (Window().IsCancelled())
         {
             return result;
         }
@@ -367,7 +367,7 @@ internal sealed class RecordCache
             SaveCache(newestTime, newestContentId);
         }
 
-        Window().cow();
+        Window().EndWait();
         result = true;
         return result;
     }
@@ -375,7 +375,7 @@ internal sealed class RecordCache
     private bool LoadCache()
     {
         bool result = false;
-        XmlSettings settings = new XmlSettings(GetIndexPath(), true);
+        XmlSettings settings = new XmlSettings(GetIndexPath(), null, false, true);
         // A missing entry reads as DateTime.MinValue, so every agenda row counts as newer.
         lastModified = XmlConvert.ToDateTime(settings.ReadValue(@"data", @"lastmodified", XmlConvert.ToString(DateTime.MinValue, XmlDateTimeSerializationMode.Local)), XmlDateTimeSerializationMode.Local);
         lastContentId = settings.ReadInt(@"data", @"lastcontentid", 0);
@@ -439,7 +439,7 @@ internal sealed class RecordCache
             return result;
         }
 
-        XmlSettings settings = new XmlSettings(GetIndexPath(), true);
+        XmlSettings settings = new XmlSettings(GetIndexPath(), null, false, true);
         settings.WriteValue(@"data", @"lastmodified", XmlConvert.ToString(newestTime, XmlDateTimeSerializationMode.Local), false);
         settings.WriteInt(@"data", @"lastcontentid", newestContentId, false);
         settings.WriteInt(@"data", @"version", GetCacheVersion(), false);

@@ -59,7 +59,7 @@ internal sealed class TextEntryDialog : Form {
         // Whitespace-only input is rejected with a warning. Accepted input is stored as typed,
         // without trimming.
         if (string.IsNullOrEmpty(textCislovanie.Text.Trim())) {
-            GetModel().GetNotifier().ShowWarning(LcsMessages.form_Numbering_warning);
+            GetModel().GetNotifier().ShowError(LcsMessages.form_Numbering_warning);
             return success;
         }
         GetModel().SetNumberPattern(textCislovanie.Text);

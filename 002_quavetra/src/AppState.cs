@@ -1,0 +1,43 @@
+/// <summary>
+/// The display text that InputDialog edits, and the shell that shows its messages: cpv() reads the
+/// text, ail(text) sets it, ail() gives the shell. Execute opens the dialog on this state.
+/// </summary>
+internal sealed class AppState
+{
+	private AppContext context;
+
+	private string text = string.Empty;
+
+	public AppState(AppContext context)
+	{
+		this.context = context;
+	}
+
+	public AppContext ail()
+	{
+		return context;
+	}
+
+	public string cpv()
+	{
+		return text;
+	}
+
+	public void ail(string value)
+	{
+		text = value;
+	}
+
+	/// <summary>
+	/// Returns true only when the dialog was closed with OK, which it allows only for a non-blank
+	/// text.
+	/// </summary>
+	public bool Execute()
+	{
+		using (InputDialog dialog = new InputDialog())
+		{
+			dialog.Controller(this);
+			return dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK;
+		}
+	}
+}
