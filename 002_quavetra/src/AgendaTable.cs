@@ -106,14 +106,14 @@ internal sealed class AgendaTable
         // A user track id of zero blocks the chooser before any data is loaded.
         if (this.Context().Current().UserTrackID() == 0)
         {
-            this.Context().sub_ShowErrorMsg(StringTable.to(-954600433));
+            this.Context().ShowError(StringTable.to(-954600433));
             return boolReturn;
         }
         // On a failed load, ErrorText is shown; nothing in the loading code shown here sets it, so
         // it may still be null at this point.
         if (!Load())
         {
-            this.Context().sub_ShowErrorMsg(ErrorText());
+            this.Context().ShowError(ErrorText());
             return boolReturn;
         }
 
@@ -135,9 +135,9 @@ internal sealed class AgendaTable
     public bool Load()
     {
         bool boolReturn = false;
-        this.Context().gem_Status().spn_Clear();
+        this.Context().Connection().BeginBatch();
         boolReturn = fn_bool_PrepareTables();
-        this.Context().gem_Status().spn_Hide();
+        this.Context().Connection().EndBatch();
         return boolReturn;
     }
 
@@ -155,7 +155,7 @@ internal sealed class AgendaTable
             if (!this.Context().Current().fn_bool_HasValue(StringTable.to(-954599591)))
                 intUserTrackID = Convert.ToInt32(this.Context().Current().fn_GetValue(StringTable.to(-954599575)));
         }
-        MonS3APIDataAgenda dbAgenda = this.Context().gem_Status().src_MsApiDb();
+        MonS3APIDataAgenda dbAgenda = this.Context().Connection().DataBase();
         strcFld = new string[] { StringTable.to(-954599560) };
         dbsExistsRslt = DateHelper.SelectRows(dbAgenda, StringTable.to(-954638367), DateHelper.QueryBuilder.Columns(strcFld), null, null, 0, -1);
         // An empty query result counts as success and leaves the table unchanged.

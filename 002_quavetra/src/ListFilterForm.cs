@@ -66,12 +66,12 @@ internal sealed partial class ListFilterForm : Form
 		lcGrid1.AddColumn("SetNr", "Nr.", true, 90);
 
 		_bindingSource = new BindingSource();
-		_bindingSource.DataSource = this.GetContext().Table;
+		_bindingSource.DataSource = this.GetContext().Table();
 		lcGrid1.dgwMain.DataSource = _bindingSource;
 
 		// The section name matches the form's designer Name. SaveDataOfControls writes under the
 		// same section and keys, so renaming one side loses the remembered values.
-		DataRequest LCReg = new DataRequest(this.GetContext().Context, "FormEditDataProviderParams");
+		DataRequest LCReg = new DataRequest(this.GetContext().Context(), "FormEditDataProviderParams");
 		FileSystemPaths.GridExporter.SetColumnVisibleIndex(_bindingSource, "SetNr", (int)LCReg.GetValue("NrColumnVisibleIndex", ValueKind.Integer, 0));
 		checkBox1.Checked = (bool)LCReg.GetValue("CheckBox1Checked", ValueKind.Boolean, true);
 		// SelectedIndex is later cast straight to PricingMode. The combo items must stay in enum
@@ -88,26 +88,26 @@ internal sealed partial class ListFilterForm : Form
 	{
 		// Assumes a row is current. OK is disabled whenever the grid has no rows (see
 		// RefreshCommandButtons), so confirming from an empty list is blocked.
-		this.GetContext().Index = (int)((DataRowView)_bindingSource.Current).Row["SetNr"];
-		this.GetContext().Filter = ((DataRowView)_bindingSource.Current).Row["NazevSeznamu"].ToString();
-		this.GetContext().IsLoaded = this.checkBox1.Checked;
+		this.GetContext().Index((int)((DataRowView)_bindingSource.Current).Row["SetNr"]);
+		this.GetContext().Filter(((DataRowView)_bindingSource.Current).Row["NazevSeznamu"].ToString());
+		this.GetContext().IsLoaded(this.checkBox1.Checked);
 		// A direct cast with no range check. It relies on the combo item order matching
 		// PricingMode.
-		this.GetContext().Item = (PricingMode)comboBox1.SelectedIndex;
+		this.GetContext().Item((PricingMode)comboBox1.SelectedIndex);
 
 		//UlozeniDatProDalsiPouzti
-		DataRequest LCReg = new DataRequest(this.GetContext().Context, "FormEditDataProviderParams");
+		DataRequest LCReg = new DataRequest(this.GetContext().Context(), "FormEditDataProviderParams");
 		// These keys are read back in SetControls, so they must keep the same names and ValueKind.
-		LCReg.SetValue("NrColumnVisibleIndex", ValueKind.Integer, this.GetContext().Index);
-		LCReg.SetValue("CheckBox1Checked", ValueKind.Boolean, this.GetContext().IsLoaded);
-		LCReg.SetValue("DocumentsInDataSeriesSelectedIndex", ValueKind.Integer, (int)this.GetContext().Item);
+		LCReg.SetValue("NrColumnVisibleIndex", ValueKind.Integer, this.GetContext().Index());
+		LCReg.SetValue("CheckBox1Checked", ValueKind.Boolean, this.GetContext().IsLoaded());
+		LCReg.SetValue("DocumentsInDataSeriesSelectedIndex", ValueKind.Integer, (int)this.GetContext().Item());
 		LCReg.Close();
 		LCReg = null;
 
 		// GrantControl runs only for users whose isDialogSchemeAll is false.
-		if (!this.GetContext().Context.CurrentUser.isDialogSchemeAll)
+		if (!this.GetContext().Context().Current().isDialogSchemeAll())
 		{
-			this.GetContext().Context.GrantControl("UlozeniNastaveni");
+			this.GetContext().Context().GrantControl("UlozeniNastaveni");
 		}
 
 		return true;
