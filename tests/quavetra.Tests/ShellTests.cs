@@ -1,0 +1,192 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+public class ShellTests
+{
+	static void Click(Control control)
+	{
+		MethodInfo onClick = typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
+		onClick.Invoke(control, new object[] { EventArgs.Empty });
+	}
+
+	static SelectionForm LicenceScreen(AppContext shell)
+	{
+		return shell.GetMainPanel().Controls.OfType<SelectionForm>().Single();
+	}
+
+	[Fact]
+	public void StartShowsTheLicenceScreenWhoseButtonsReachTheShell()
+	{
+		AppContext shell = new AppContext(new[] { "sample.xml" });
+		try
+		{
+			shell.Show();
+			Application.DoEvents();
+			SelectionForm screen = LicenceScreen(shell);
+			Assert.True(screen.Visible);
+
+			// Renew and change ask the licence again; it refuses, so a fresh licence screen replaces the old one.
+			foreach (string button in new[] { "DallToS0", "DallToF" })
+			{
+				SelectionForm before = LicenceScreen(shell);
+				Click(before.Controls[button]);
+				Assert.True(before.IsDisposed);
+				Assert.NotSame(before, LicenceScreen(shell));
+			}
+
+			// Contact support opens the notice modally; a timer inside its message loop closes it.
+			NoticeDialog notice = null;
+			Timer timer = new Timer();
+			timer.Interval = 50;
+			timer.Tick += delegate
+			{
+				notice = Application.OpenForms.OfType<NoticeDialog>().FirstOrDefault();
+				if (notice != null)
+				{
+					timer.Stop();
+					notice.DialogResult = DialogResult.No;
+				}
+			};
+			timer.Start();
+			Click(LicenceScreen(shell).Controls["DallToS00"]);
+			timer.Stop();
+			Assert.NotNull(notice);
+			Assert.True(notice.IsDisposed);
+		}
+		finally
+		{
+			shell.Close();
+		}
+	}
+
+	class Module : IInputControl
+	{
+		public Control Panel;
+		public bool Closed;
+		public DialogSettings? Bound;
+
+		public ActionCode Action { get { return ActionCode.None; } }
+
+		public bool IsApplicableTo(Control control)
+		{
+			Panel = control;
+			return true;
+		}
+
+		public void Bind(DialogSettings settings)
+		{
+			Bound = settings;
+		}
+
+		public void Close()
+		{
+			Closed = true;
+		}
+	}
+
+	[Fact]
+	public void SwitchingModulesClosesTheCurrentOneAndSectionsGoToTheNext()
+	{
+		using (AppContext shell = new AppContext(new string[0]))
+		{
+			Module first = new Module();
+			Module next = new Module();
+			shell.OpenModule(first);
+			shell.OpenModule(next);
+			Assert.True(first.Closed);
+			Assert.False(next.Closed);
+			Assert.Same(shell.GetMainPanel(), next.Panel);
+
+			((ToolStripButton)shell.SectionBar().Items[(int)DialogSettings.Doklady]).PerformClick();
+			Assert.Equal(DialogSettings.Doklady, next.Bound);
+			Assert.Null(first.Bound);
+		}
+	}
+
+	[Fact]
+	public void WaitWindowShowsTheStatusAndItsLinkCancels()
+	{
+		AppContext shell = new AppContext(new string[0]);
+		try
+		{
+			shell.Show();
+			shell.SetCancelled(false);
+			shell.UpdateStatus("s1", true);
+			MessageForm wait = shell.OwnedForms.OfType<MessageForm>().Single();
+			Assert.True(wait.Visible);
+			Assert.Equal("s1", wait.GetMessage());
+			Assert.True(wait.GetLinkVisible());
+
+			LinkLabel link = wait.Controls[0].Controls.OfType<LinkLabel>().Single();
+			typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+				.Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+			Assert.True(shell.IsCancelled());
+
+			shell.EndWait();
+			Assert.False(wait.Visible);
+		}
+		finally
+		{
+			shell.Close();
+		}
+	}
+
+	[Fact]
+	public void OpeningARecordShowsTheViewerOnTheKindItsDocumentMapsTo()
+	{
+		string data = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+		File.WriteAllText(data, "<NewDataSet><Years><Year>2024</Year><Ext>24</Ext></Years><Connection><cpk>1.0</cpk></Connection></NewDataSet>");
+		try
+		{
+			using (AppContext shell = new AppContext(new[] { data }))
+			{
+				new S3ObjectOpener(shell, RecordCategory.Doklady, ModuleKind.SkladoveDoklady, "24", CounterpartyRef.ReceiptSlip, 42, shell).OpenObject();
+				Form viewer = Application.OpenForms.Cast<Form>().Single(f => f.Name == "lcs3view");
+				Assert.Equal("ReceiptSlips\r\n42\r\n2024", viewer.Controls["record"].Text);
+				viewer.Close();
+			}
+		}
+		finally
+		{
+			File.Delete(data);
+		}
+	}
+
+	[Fact]
+	public void XmlSettingsReadDefaultsThenWriteSaveAndReload()
+	{
+		string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+		try
+		{
+			XmlSettings settings = new XmlSettings(path, "Root", true, true);
+			Assert.Equal("d", settings.ReadValue("Sec", "Name", "d"));
+			Assert.Equal(7, settings.ReadInt("Sec", "Count", 7));
+			Assert.True(settings.ReadBool("Sec", "Flag", true));
+
+			settings.WriteValue("Sec", "Name", "x", false);
+			settings.WriteInt("Sec", "Count", 12, false);
+			settings.WriteBool("Sec", "Flag", false, false);
+			Assert.False(File.Exists(path));
+			settings.Save();
+
+			// Lower-case mode finds the values whatever the case of the names.
+			XmlSettings reloaded = new XmlSettings(path, "Root", true, true);
+			Assert.Equal("x", reloaded.ReadValue("SEC", "NAME", "d"));
+			Assert.Equal(12, reloaded.ReadInt("sec", "count", 0));
+			Assert.False(reloaded.ReadBool("Sec", "Flag", true));
+
+			// String mode keeps the document in memory: Save hands the text back instead of writing a file.
+			XmlSettings text = new XmlSettings(null, null, false, false);
+			text.WriteInt("A", "B", 5, true);
+			Assert.Equal(5, new XmlSettings(text.GetLastValue(), null, false, false).ReadInt("A", "B", 0));
+		}
+		finally
+		{
+			File.Delete(path);
+		}
+	}
+}
