@@ -96,9 +96,449 @@ internal sealed partial class ReportPresenter : IInputControl
 			private string activity;
 
 			private int reminderCount;
+
+			public string InvoiceName()
+			{
+				return this.invoiceName;
+			}
+
+			public void SetInvoiceName(string value)
+			{
+				this.invoiceName = value;
+			}
+
+			public string InvoiceStreet()
+			{
+				return this.invoiceStreet;
+			}
+
+			public void SetInvoiceStreet(string value)
+			{
+				this.invoiceStreet = value;
+			}
+
+			public string InvoiceCity()
+			{
+				return this.invoiceCity;
+			}
+
+			public void SetInvoiceCity(string value)
+			{
+				this.invoiceCity = value;
+			}
+
+			public string InvoiceZip()
+			{
+				return this.invoiceZip;
+			}
+
+			public void SetInvoiceZip(string value)
+			{
+				this.invoiceZip = value;
+			}
+
+			public string InvoiceCountry()
+			{
+				return this.invoiceCountry;
+			}
+
+			public void SetInvoiceCountry(string value)
+			{
+				this.invoiceCountry = value;
+			}
+
+			public string PostalName()
+			{
+				return this.postalName;
+			}
+
+			public void SetPostalName(string value)
+			{
+				this.postalName = value;
+			}
+
+			public string PostalStreet()
+			{
+				return this.postalStreet;
+			}
+
+			public void SetPostalStreet(string value)
+			{
+				this.postalStreet = value;
+			}
+
+			public string PostalCity()
+			{
+				return this.postalCity;
+			}
+
+			public void SetPostalCity(string value)
+			{
+				this.postalCity = value;
+			}
+
+			public string PostalZip()
+			{
+				return this.postalZip;
+			}
+
+			public void SetPostalZip(string value)
+			{
+				this.postalZip = value;
+			}
+
+			public string PostalCountry()
+			{
+				return this.postalCountry;
+			}
+
+			public void SetPostalCountry(string value)
+			{
+				this.postalCountry = value;
+			}
+
+			public bool PostalDiffers()
+			{
+				return this.postalDiffers;
+			}
+
+			public void SetPostalDiffers(bool value)
+			{
+				this.postalDiffers = value;
+			}
+
+			public string DeliveryName()
+			{
+				return this.deliveryName;
+			}
+
+			public void SetDeliveryName(string value)
+			{
+				this.deliveryName = value;
+			}
+
+			public string DeliveryStreet()
+			{
+				return this.deliveryStreet;
+			}
+
+			public void SetDeliveryStreet(string value)
+			{
+				this.deliveryStreet = value;
+			}
+
+			public string DeliveryCity()
+			{
+				return this.deliveryCity;
+			}
+
+			public void SetDeliveryCity(string value)
+			{
+				this.deliveryCity = value;
+			}
+
+			public string DeliveryZip()
+			{
+				return this.deliveryZip;
+			}
+
+			public void SetDeliveryZip(string value)
+			{
+				this.deliveryZip = value;
+			}
+
+			public string DeliveryCountry()
+			{
+				return this.deliveryCountry;
+			}
+
+			public void SetDeliveryCountry(string value)
+			{
+				this.deliveryCountry = value;
+			}
+
+			public bool DeliveryDiffers()
+			{
+				return this.deliveryDiffers;
+			}
+
+			public void SetDeliveryDiffers(bool value)
+			{
+				this.deliveryDiffers = value;
+			}
+
+			public int ReceivableCount()
+			{
+				return this.receivableCount;
+			}
+
+			public void SetReceivableCount(int value)
+			{
+				this.receivableCount = value;
+			}
+
+			public decimal ReceivableTotal()
+			{
+				return this.receivableTotal;
+			}
+
+			public void SetReceivableTotal(decimal value)
+			{
+				this.receivableTotal = value;
+			}
+
+			public decimal ReceivableOverdue()
+			{
+				return this.receivableOverdue;
+			}
+
+			public void SetReceivableOverdue(decimal value)
+			{
+				this.receivableOverdue = value;
+			}
+
+			public decimal ReceivableOverdue30()
+			{
+				return this.receivableOverdue30;
+			}
+
+			public void SetReceivableOverdue30(decimal value)
+			{
+				this.receivableOverdue30 = value;
+			}
+
+			public int PayableCount()
+			{
+				return this.payableCount;
+			}
+
+			public void SetPayableCount(int value)
+			{
+				this.payableCount = value;
+			}
+
+			public decimal PayableTotal()
+			{
+				return this.payableTotal;
+			}
+
+			public void SetPayableTotal(decimal value)
+			{
+				this.payableTotal = value;
+			}
+
+			public decimal PayableOverdue()
+			{
+				return this.payableOverdue;
+			}
+
+			public void SetPayableOverdue(decimal value)
+			{
+				this.payableOverdue = value;
+			}
+
+			public decimal PayableOverdue30()
+			{
+				return this.payableOverdue30;
+			}
+
+			public void SetPayableOverdue30(decimal value)
+			{
+				this.payableOverdue30 = value;
+			}
+
+			public string Code()
+			{
+				return this.code;
+			}
+
+			public void SetCode(string value)
+			{
+				this.code = value;
+			}
+
+			public string RegistrationNumber()
+			{
+				return this.registrationNumber;
+			}
+
+			public void SetRegistrationNumber(string value)
+			{
+				this.registrationNumber = value;
+			}
+
+			public string TaxNumber()
+			{
+				return this.taxNumber;
+			}
+
+			public void SetTaxNumber(string value)
+			{
+				this.taxNumber = value;
+			}
+
+			public string BankAccount()
+			{
+				return this.bankAccount;
+			}
+
+			public void SetBankAccount(string value)
+			{
+				this.bankAccount = value;
+			}
+
+			public string BankCode()
+			{
+				return this.bankCode;
+			}
+
+			public void SetBankCode(string value)
+			{
+				this.bankCode = value;
+			}
+
+			public bool HasDueDays()
+			{
+				return this.hasDueDays;
+			}
+
+			public void SetHasDueDays(bool value)
+			{
+				this.hasDueDays = value;
+			}
+
+			public decimal DueDays()
+			{
+				return this.dueDays;
+			}
+
+			public void SetDueDays(decimal value)
+			{
+				this.dueDays = value;
+			}
+
+			public bool HasDiscount()
+			{
+				return this.hasDiscount;
+			}
+
+			public void SetHasDiscount(bool value)
+			{
+				this.hasDiscount = value;
+			}
+
+			public decimal Discount()
+			{
+				return this.discount;
+			}
+
+			public void SetDiscount(decimal value)
+			{
+				this.discount = value;
+			}
+
+			public string Note()
+			{
+				return this.note;
+			}
+
+			public void SetNote(string value)
+			{
+				this.note = value;
+			}
+
+			public string Phone()
+			{
+				return this.phone;
+			}
+
+			public void SetPhone(string value)
+			{
+				this.phone = value;
+			}
+
+			public string Mobile()
+			{
+				return this.mobile;
+			}
+
+			public void SetMobile(string value)
+			{
+				this.mobile = value;
+			}
+
+			public string Fax()
+			{
+				return this.fax;
+			}
+
+			public void SetFax(string value)
+			{
+				this.fax = value;
+			}
+
+			public string Email()
+			{
+				return this.email;
+			}
+
+			public void SetEmail(string value)
+			{
+				this.email = value;
+			}
+
+			public string Web()
+			{
+				return this.web;
+			}
+
+			public void SetWeb(string value)
+			{
+				this.web = value;
+			}
+
+			public string PriceGroups()
+			{
+				return this.priceGroups;
+			}
+
+			public void SetPriceGroups(string value)
+			{
+				this.priceGroups = value;
+			}
+
+			public string PriceLists()
+			{
+				return this.priceLists;
+			}
+
+			public void SetPriceLists(string value)
+			{
+				this.priceLists = value;
+			}
+
+			public string Activity()
+			{
+				return this.activity;
+			}
+
+			public void SetActivity(string value)
+			{
+				this.activity = value;
+			}
+
+			public int ReminderCount()
+			{
+				return this.reminderCount;
+			}
+
+			public void SetReminderCount(int value)
+			{
+				this.reminderCount = value;
+			}
 		}
 
-		private sealed partial class FieldNames
+		internal sealed partial class FieldNames
 		{
 			private ModuleKind kind;
 
@@ -185,6 +625,431 @@ internal sealed partial class ReportPresenter : IInputControl
 			private string itemsContractColumn;
 
 			private string itemsActivityColumn;
+
+			public ModuleKind Kind()
+			{
+				return this.kind;
+			}
+
+			public void SetKind(ModuleKind value)
+			{
+				this.kind = value;
+			}
+
+			public string Agenda()
+			{
+				return this.agenda;
+			}
+
+			public void SetAgenda(string value)
+			{
+				this.agenda = value;
+			}
+
+			public void SetActive(bool value)
+			{
+				this.active = value;
+			}
+
+			public string IdColumn()
+			{
+				return this.idColumn;
+			}
+
+			public void SetIdColumn(string value)
+			{
+				this.idColumn = value;
+			}
+
+			public string DateColumn()
+			{
+				return this.dateColumn;
+			}
+
+			public void SetDateColumn(string value)
+			{
+				this.dateColumn = value;
+			}
+
+			public string NumberColumn()
+			{
+				return this.numberColumn;
+			}
+
+			public void SetNumberColumn(string value)
+			{
+				this.numberColumn = value;
+			}
+
+			public string CompanyIdColumn()
+			{
+				return this.companyIdColumn;
+			}
+
+			public void SetCompanyIdColumn(string value)
+			{
+				this.companyIdColumn = value;
+			}
+
+			public string UserNameColumn()
+			{
+				return this.userNameColumn;
+			}
+
+			public void SetUserNameColumn(string value)
+			{
+				this.userNameColumn = value;
+			}
+
+			public string FilterColumn()
+			{
+				return this.filterColumn;
+			}
+
+			public void SetFilterColumn(string value)
+			{
+				this.filterColumn = value;
+			}
+
+			public string FilterValue()
+			{
+				return this.filterValue;
+			}
+
+			public void SetFilterValue(string value)
+			{
+				this.filterValue = value;
+			}
+
+			public string TextColumn()
+			{
+				return this.textColumn;
+			}
+
+			public void SetTextColumn(string value)
+			{
+				this.textColumn = value;
+			}
+
+			public string ConditionColumn()
+			{
+				return this.conditionColumn;
+			}
+
+			public void SetConditionColumn(string value)
+			{
+				this.conditionColumn = value;
+			}
+
+			public string CurrencyColumn()
+			{
+				return this.currencyColumn;
+			}
+
+			public void SetCurrencyColumn(string value)
+			{
+				this.currencyColumn = value;
+			}
+
+			public string RemainingColumn()
+			{
+				return this.remainingColumn;
+			}
+
+			public void SetRemainingColumn(string value)
+			{
+				this.remainingColumn = value;
+			}
+
+			public string RemainingForeignColumn()
+			{
+				return this.remainingForeignColumn;
+			}
+
+			public void SetRemainingForeignColumn(string value)
+			{
+				this.remainingForeignColumn = value;
+			}
+
+			public string DueDateColumn()
+			{
+				return this.dueDateColumn;
+			}
+
+			public void SetDueDateColumn(string value)
+			{
+				this.dueDateColumn = value;
+			}
+
+			public string PaidDateColumn()
+			{
+				return this.paidDateColumn;
+			}
+
+			public void SetPaidDateColumn(string value)
+			{
+				this.paidDateColumn = value;
+			}
+
+			public string PaymentColumn()
+			{
+				return this.paymentColumn;
+			}
+
+			public void SetPaymentColumn(string value)
+			{
+				this.paymentColumn = value;
+			}
+
+			public string CompanyColumn()
+			{
+				return this.companyColumn;
+			}
+
+			public void SetCompanyColumn(string value)
+			{
+				this.companyColumn = value;
+			}
+
+			public string StreetColumn()
+			{
+				return this.streetColumn;
+			}
+
+			public void SetStreetColumn(string value)
+			{
+				this.streetColumn = value;
+			}
+
+			public string CityColumn()
+			{
+				return this.cityColumn;
+			}
+
+			public void SetCityColumn(string value)
+			{
+				this.cityColumn = value;
+			}
+
+			public string ZipColumn()
+			{
+				return this.zipColumn;
+			}
+
+			public void SetZipColumn(string value)
+			{
+				this.zipColumn = value;
+			}
+
+			public string CreditNoteColumn()
+			{
+				return this.creditNoteColumn;
+			}
+
+			public void SetCreditNoteColumn(string value)
+			{
+				this.creditNoteColumn = value;
+			}
+
+			public string CancellationColumn()
+			{
+				return this.cancellationColumn;
+			}
+
+			public void SetCancellationColumn(string value)
+			{
+				this.cancellationColumn = value;
+			}
+
+			public string KindColumn()
+			{
+				return this.kindColumn;
+			}
+
+			public void SetKindColumn(string value)
+			{
+				this.kindColumn = value;
+			}
+
+			public string CentreColumn()
+			{
+				return this.centreColumn;
+			}
+
+			public void SetCentreColumn(string value)
+			{
+				this.centreColumn = value;
+			}
+
+			public string ContractColumn()
+			{
+				return this.contractColumn;
+			}
+
+			public void SetContractColumn(string value)
+			{
+				this.contractColumn = value;
+			}
+
+			public string ActivityColumn()
+			{
+				return this.activityColumn;
+			}
+
+			public void SetActivityColumn(string value)
+			{
+				this.activityColumn = value;
+			}
+
+			public string ItemsAgenda()
+			{
+				return this.itemsAgenda;
+			}
+
+			public void SetItemsAgenda(string value)
+			{
+				this.itemsAgenda = value;
+			}
+
+			public string ItemsParentColumn()
+			{
+				return this.itemsParentColumn;
+			}
+
+			public void SetItemsParentColumn(string value)
+			{
+				this.itemsParentColumn = value;
+			}
+
+			public string ItemsKindColumn()
+			{
+				return this.itemsKindColumn;
+			}
+
+			public void SetItemsKindColumn(string value)
+			{
+				this.itemsKindColumn = value;
+			}
+
+			public string ItemsSkipColumn()
+			{
+				return this.itemsSkipColumn;
+			}
+
+			public void SetItemsSkipColumn(string value)
+			{
+				this.itemsSkipColumn = value;
+			}
+
+			public string ItemsTextColumn()
+			{
+				return this.itemsTextColumn;
+			}
+
+			public void SetItemsTextColumn(string value)
+			{
+				this.itemsTextColumn = value;
+			}
+
+			public string ItemsCodeColumn()
+			{
+				return this.itemsCodeColumn;
+			}
+
+			public void SetItemsCodeColumn(string value)
+			{
+				this.itemsCodeColumn = value;
+			}
+
+			public string ItemsQuantityColumn()
+			{
+				return this.itemsQuantityColumn;
+			}
+
+			public void SetItemsQuantityColumn(string value)
+			{
+				this.itemsQuantityColumn = value;
+			}
+
+			public string ItemsPriceColumn()
+			{
+				return this.itemsPriceColumn;
+			}
+
+			public void SetItemsPriceColumn(string value)
+			{
+				this.itemsPriceColumn = value;
+			}
+
+			public string ItemsForeignPriceColumn()
+			{
+				return this.itemsForeignPriceColumn;
+			}
+
+			public void SetItemsForeignPriceColumn(string value)
+			{
+				this.itemsForeignPriceColumn = value;
+			}
+
+			public string ItemsPriceTypeColumn()
+			{
+				return this.itemsPriceTypeColumn;
+			}
+
+			public void SetItemsPriceTypeColumn(string value)
+			{
+				this.itemsPriceTypeColumn = value;
+			}
+
+			public string ItemsVatRateColumn()
+			{
+				return this.itemsVatRateColumn;
+			}
+
+			public void SetItemsVatRateColumn(string value)
+			{
+				this.itemsVatRateColumn = value;
+			}
+
+			public string ItemsUnitColumn()
+			{
+				return this.itemsUnitColumn;
+			}
+
+			public void SetItemsUnitColumn(string value)
+			{
+				this.itemsUnitColumn = value;
+			}
+
+			public string ItemsCentreColumn()
+			{
+				return this.itemsCentreColumn;
+			}
+
+			public void SetItemsCentreColumn(string value)
+			{
+				this.itemsCentreColumn = value;
+			}
+
+			public string ItemsContractColumn()
+			{
+				return this.itemsContractColumn;
+			}
+
+			public void SetItemsContractColumn(string value)
+			{
+				this.itemsContractColumn = value;
+			}
+
+			public string ItemsActivityColumn()
+			{
+				return this.itemsActivityColumn;
+			}
+
+			public void SetItemsActivityColumn(string value)
+			{
+				this.itemsActivityColumn = value;
+			}
 		}
 
 		private MainForm mainForm;
@@ -370,7 +1235,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			this.HighlightSection(category);
 			if (this.mainForm != null)
 			{
-				this.mainForm.cmq();
+				this.mainForm.ShowSection();
 			}
 		}
 
@@ -382,18 +1247,18 @@ internal sealed partial class ReportPresenter : IInputControl
 		public bool IsApplicableTo(Control parent)
 		{
 			bool result = false;
-			this.View().afv(false);
+			this.View().SetCancelled(false);
 			if (!this.LoadData())
 			{
-				this.View().cpa();
-				this.View().cor().BackgroundImage = null;
+				this.View().HideProgress();
+				this.View().GetMainPanel().BackgroundImage = null;
 				result = false;
 			}
 			else
 			{
-				this.View().cpa();
-				this.View().cor().BackgroundImage = null;
-				this.View().afv(StringTable.to(-954637961), false);
+				this.View().HideProgress();
+				this.View().GetMainPanel().BackgroundImage = null;
+				this.View().UpdateStatus(StringTable.to(-954637961), false);
 				this.mainForm = new MainForm();
 				this.mainForm.SetActiveView(this);
 				this.mainForm.TopLevel = false;
@@ -410,7 +1275,7 @@ internal sealed partial class ReportPresenter : IInputControl
 					// display finishes redrawing first.
 					Application.DoEvents();
 					this.mainForm.Show();
-					this.View().cow();
+					this.View().EndWait();
 					result = true;
 				}
 			}
@@ -474,9 +1339,9 @@ internal sealed partial class ReportPresenter : IInputControl
 		public bool LoadData()
 		{
 			bool result = false;
-			this.View().coo().cpu();
+			this.View().Connection().BeginBatch();
 			result = this.LoadCore();
-			this.View().coo().cps();
+			this.View().Connection().EndBatch();
 			return result;
 		}
 
@@ -788,11 +1653,11 @@ internal sealed partial class ReportPresenter : IInputControl
 		public bool RunExport(AgendaTable agenda, string title)
 		{
 			bool result = false;
-			this.View().coo().cpu();
-			this.View().afv(false);
+			this.View().Connection().BeginBatch();
+			this.View().SetCancelled(false);
 			result = this.BuildExport(agenda, title);
-			this.View().cow();
-			this.View().coo().cps();
+			this.View().EndWait();
+			this.View().Connection().EndBatch();
 			return result;
 		}
 
@@ -818,10 +1683,10 @@ internal sealed partial class ReportPresenter : IInputControl
 			List<int> priceLists = this.FilterValidPriceLists(this.Totals().PriceLists());
 			List<string> priceGroups = this.ExpandPriceGroups(this.Totals().PriceGroups());
 			DataTable exportTable = this.Data().Tables[StringTable.to(-954638709)];
-			HierarchyLoader loader = new HierarchyLoader(this.View().coo().cpq(), this.View().coo().cpk(), false);
+			HierarchyLoader loader = new HierarchyLoader(this.View().Connection().DataBase(), this.View().Connection().cpk(), false);
 			if (!loader.LoadHierarchy())
 			{
-				this.View().afw(loader.GetLabel());
+				this.View().ShowError(loader.GetLabel());
 				return result;
 			}
 			DataTable groupTable = this.Data().Tables[StringTable.to(-954636994)];
@@ -839,7 +1704,7 @@ internal sealed partial class ReportPresenter : IInputControl
 				dataRow[StringTable.to(-954638352)] = source[StringTable.to(-954638352)];
 				groupTable.Rows.Add(dataRow);
 			}
-			MonS3API.MonS3APIDataSelectResult items = DateHelper.jq(this.View().coo().cpq(), StringTable.to(-954636953), DateHelper.QueryBuilder.jr(new string[]
+			MonS3API.MonS3APIDataSelectResult items = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954636953), DateHelper.QueryBuilder.jr(new string[]
 			{
 				string.Format(StringTable.to(-954636938), agenda.Index()),
 				StringTable.to(-954636924)
@@ -850,7 +1715,7 @@ internal sealed partial class ReportPresenter : IInputControl
 				do
 				{
 					count++;
-					if (this.View().cok())
+					if (this.View().IsCancelled())
 					{
 						return result;
 					}
@@ -858,9 +1723,9 @@ internal sealed partial class ReportPresenter : IInputControl
 					// cancel check runs on every item.
 					if (count % 50 == 0)
 					{
-						this.View().afv(string.Format(StringTable.to(-954636888), count, items.Count), true);
+						this.View().UpdateStatus(string.Format(StringTable.to(-954636888), count, items.Count), true);
 					}
-					MonS3API.MonS3APIDataSelectResult card = DateHelper.jq(this.View().coo().cpq(), StringTable.to(-954637281), DateHelper.QueryBuilder.jr(new string[]
+					MonS3API.MonS3APIDataSelectResult card = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954637281), DateHelper.QueryBuilder.jr(new string[]
 					{
 						string.Format(StringTable.to(-954637266), items.GetColByName(StringTable.to(-954638352)).AsInt)
 					}), null, null, 0, -1);
@@ -891,7 +1756,7 @@ internal sealed partial class ReportPresenter : IInputControl
 						dataRow[StringTable.to(-954636417)] = vatRate;
 						// The purchase price is filled only when this setting is on. Otherwise
 						// purchase price, markup and difference are all exported as 0.
-						if (!this.View().cot().dac())
+						if (!this.View().Current().IsConfigured())
 						{
 							dataRow[StringTable.to(-954636402)] = 0;
 						}
@@ -923,7 +1788,7 @@ internal sealed partial class ReportPresenter : IInputControl
 						// discount, both read back from the row just filled. This keeps it
 						// consistent with what the row shows.
 						dataRow[StringTable.to(-954636772)] = this.PercentDifference((decimal)dataRow[StringTable.to(-954636467)], (decimal)dataRow[StringTable.to(-954636381)]);
-						if (!this.View().cot().dac())
+						if (!this.View().Current().IsConfigured())
 						{
 							dataRow[StringTable.to(-954636755)] = 0;
 							dataRow[StringTable.to(-954636743)] = 0;
@@ -969,7 +1834,7 @@ internal sealed partial class ReportPresenter : IInputControl
 		private decimal MarkupOrMargin(decimal salePrice, decimal purchasePrice, PricingMode mode)
 		{
 			decimal result = new decimal(0);
-			if (mode == PricingMode.Markup)
+			if (mode == PricingMode.Money)
 			{
 				if (purchasePrice == new decimal(0))
 				{
@@ -1001,7 +1866,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			int lastNumber = 0;
 			MonS3API.MonS3APIDataSortList sortList = new MonS3API.MonS3APIDataSortList();
 			sortList.AddSort(StringTable.to(-954636748), MonS3API.MonS3APIDataSortType.Descending);
-			MonS3API.MonS3APIDataSelectResult receipts = DateHelper.jq(this.View().coo().cpq(), StringTable.to(-954636732), DateHelper.QueryBuilder.jr(new string[]
+			MonS3API.MonS3APIDataSelectResult receipts = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954636732), DateHelper.QueryBuilder.jr(new string[]
 			{
 				string.Format(StringTable.to(-954636713), storeId),
 				string.Format(StringTable.to(-954636677), itemId),
@@ -1064,7 +1929,7 @@ internal sealed partial class ReportPresenter : IInputControl
 		/// </summary>
 		private SummaryMode GetSummaryMode(int agendaIndex)
 		{
-			MonS3API.MonS3APIDataSelectResult agenda = DateHelper.jq(this.View().coo().cpq(), StringTable.to(-954638367), DateHelper.QueryBuilder.jr(new string[]
+			MonS3API.MonS3APIDataSelectResult agenda = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954638367), DateHelper.QueryBuilder.jr(new string[]
 			{
 				string.Format(StringTable.to(-954637266), agendaIndex)
 			}), null, null, 0, -1);
@@ -1111,7 +1976,7 @@ internal sealed partial class ReportPresenter : IInputControl
 				bool valid = false;
 				if (int.TryParse(text, out id))
 				{
-					MonS3API.MonS3APIDataSelectResult priceList = DateHelper.jq(this.View().coo().cpq(), StringTable.to(-954638367), DateHelper.QueryBuilder.jr(new string[]
+					MonS3API.MonS3APIDataSelectResult priceList = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954638367), DateHelper.QueryBuilder.jr(new string[]
 					{
 						string.Format(StringTable.to(-954637266), id)
 					}), null, null, 0, -1);
@@ -1171,7 +2036,7 @@ internal sealed partial class ReportPresenter : IInputControl
 				// record is missing is dropped.
 				if (!string.IsNullOrEmpty(text))
 				{
-					MonS3API.MonS3APIDataSelectResult group = DateHelper.jq(this.View().coo().cpq(), StringTable.to(-954636000), DateHelper.QueryBuilder.jr(new string[]
+					MonS3API.MonS3APIDataSelectResult group = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954636000), DateHelper.QueryBuilder.jr(new string[]
 					{
 						string.Format(StringTable.to(-954635981), text)
 					}), null, null, 0, -1);
@@ -1231,7 +2096,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			// when none of the customer's lists contains it.
 			foreach (int listId in priceLists)
 			{
-				MonS3API.MonS3APIDataSelectResult listItem = DateHelper.jq(this.View().coo().cpq(), StringTable.to(-954636953), DateHelper.QueryBuilder.jr(new string[]
+				MonS3API.MonS3APIDataSelectResult listItem = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954636953), DateHelper.QueryBuilder.jr(new string[]
 				{
 					string.Format(StringTable.to(-954636938), listId),
 					string.Format(StringTable.to(-954637266), item.GetColByName(StringTable.to(-954638352)).AsInt)
@@ -1377,16 +2242,16 @@ internal sealed partial class ReportPresenter : IInputControl
 		private bool LoadCore()
 		{
 			bool result = false;
-			this.View().afv(StringTable.to(-954636251), true, false);
-			this.View().cor().BackgroundImage = ImageResources.GetBitmapThree();
-			this.SetSession(new ReportSession(this.View().coo().cpq(), string.Empty));
-			if (this.Session().cqj())
+			this.View().UpdateStatus(StringTable.to(-954636251), true, false);
+			this.View().GetMainPanel().BackgroundImage = ImageResources.GetBitmapThree();
+			this.SetSession(new ReportSession(this.View().Connection().DataBase(), string.Empty));
+			if (this.Session().Open())
 			{
 				this.calculator = new AmountCalculator();
 			}
 			else
 			{
-				this.View().afw(StringTable.to(-954636206));
+				this.View().ShowError(StringTable.to(-954636206));
 				return result;
 			}
 			if (!this.LoadCompany())
@@ -1395,10 +2260,10 @@ internal sealed partial class ReportPresenter : IInputControl
 			}
 			// The loaded years follow the adjustment setting and its start date. When none are
 			// returned, the current year is used, so the module loops always run at least once.
-			this.SetYears(DateHelper.jq(this.View().coo().cpq(), this.Filter().IncludeAdjustments(), this.Filter().FromDate()));
+			this.SetYears(DateHelper.jq(this.View().Connection().DataBase(), this.Filter().IncludeAdjustments(), this.Filter().FromDate()));
 			if (this.Years().Count < 1)
 			{
-				this.Years().Add(this.View().coo().cpr());
+				this.Years().Add(this.View().Connection().cpr());
 			}
 			// The modules are loaded in a fixed order. The first failure or cancel stops the whole
 			// load, and modules already loaded keep their rows.
@@ -1434,18 +2299,18 @@ internal sealed partial class ReportPresenter : IInputControl
 			{
 				return result;
 			}
-			this.View().afv(StringTable.to(-954636251), true, false);
-			this.View().cow();
+			this.View().UpdateStatus(StringTable.to(-954636251), true, false);
+			this.View().EndWait();
 			bool reset = false;
 			// Mode 1 always resets after showing its message. Mode 2 resets when the age check on
 			// the shared file returns false. Either way the loaded tables are emptied before the
 			// report is shown.
-			if (this.View().cou() == 1)
+			if (this.View().LinkState() == 1)
 			{
 				reset = true;
-				this.View().cpf(StringTable.to(-954636099));
+				this.View().ShowInfo(StringTable.to(-954636099));
 			}
-			if (this.View().cou() == 2 && !FileAgeChecker.ala(this.View().agg(), FileSystemPaths.GridExporter.ajs(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + StringTable.to(-954635735), 30))
+			if (this.View().LinkState() == 2 && !FileAgeChecker.ala(this.View().LinkFile(), FileSystemPaths.GridExporter.ajs(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + StringTable.to(-954635735), 30))
 			{
 				reset = true;
 			}
@@ -1522,7 +2387,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			// The button name is built from the category name in lower case. Only buttons with
 			// this prefix are reset to the toolbar colour, and other buttons keep their colour.
 			string buttonName = string.Format(StringTable.to(-954635690), category.ToString()).ToLower();
-			foreach (ToolStripItem toolStripItem in this.View().cos().Items)
+			foreach (ToolStripItem toolStripItem in this.View().SectionBar().Items)
 			{
 				if (!(toolStripItem is ToolStripButton))
 				{
@@ -1534,7 +2399,7 @@ internal sealed partial class ReportPresenter : IInputControl
 				}
 				else if (toolStripItem.Name.ToLower().StartsWith(StringTable.to(-954635657)))
 				{
-					((ToolStripButton)toolStripItem).BackColor = this.View().cos().BackColor;
+					((ToolStripButton)toolStripItem).BackColor = this.View().SectionBar().BackColor;
 				}
 			}
 		}
@@ -1544,15 +2409,15 @@ internal sealed partial class ReportPresenter : IInputControl
 			bool result = false;
 			// Every key is processed, but each one replaces Totals and the selected index. Only
 			// the last company's details remain, while every id is added to the processed list.
-			foreach (string key in this.View().coo().cpm())
+			foreach (string key in this.View().Connection().cpm())
 			{
-				MonS3API.MonS3APIDataSelectResult company = DateHelper.jq(this.View().coo().cpq(), StringTable.to(-954635644), DateHelper.QueryBuilder.jr(new string[]
+				MonS3API.MonS3APIDataSelectResult company = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954635644), DateHelper.QueryBuilder.jr(new string[]
 				{
 					string.Format(StringTable.to(-954635625), key)
 				}), null, null, 0, -1);
 				if (company == null)
 				{
-					this.View().afw(StringTable.to(-954635590));
+					this.View().ShowError(StringTable.to(-954635590));
 					return result;
 				}
 				this.SetSelectedIndex(company.GetColByName(StringTable.to(-954638352)).AsInt);
@@ -1619,7 +2484,7 @@ internal sealed partial class ReportPresenter : IInputControl
 				// first match's details have already been stored by then.
 				if (company.Count > 1)
 				{
-					this.View().afw(string.Format(StringTable.to(-954635143), this.Caption(), key));
+					this.View().ShowError(string.Format(StringTable.to(-954635143), this.Caption(), key));
 					return result;
 				}
 			}
@@ -1637,18 +2502,18 @@ internal sealed partial class ReportPresenter : IInputControl
 			foreach (MonS3API.MonS3APIYear year in this.Years())
 			{
 				this.currentYear = year;
-				this.View().cop().Value = 0;
+				this.View().Progress().Value = 0;
 				if (!this.CollectDocumentIds(ids))
 				{
 					return false;
 				}
-				this.View().cop().Maximum = ids.Count;
-				this.View().cop().Value = 0;
+				this.View().Progress().Maximum = ids.Count;
+				this.View().Progress().Value = 0;
 				foreach (int id in ids)
 				{
 					// Each document is fetched again by year and id, so the full set of columns is
 					// read one record at a time.
-					MonS3API.MonS3APIDataSelectResult document = DateHelper.jq(this.View().coo().cpq(), this.fields.Agenda(), DateHelper.QueryBuilder.jr(new string[]
+					MonS3API.MonS3APIDataSelectResult document = DateHelper.SelectRows(this.View().Connection().DataBase(), this.fields.Agenda(), DateHelper.QueryBuilder.jr(new string[]
 					{
 						string.Format(StringTable.to(-954634290), year.Year),
 						string.Format(StringTable.to(-954634273), this.fields.IdColumn(), id)
@@ -1659,17 +2524,17 @@ internal sealed partial class ReportPresenter : IInputControl
 					}
 					// A cancel stops only this year's loop. The check after the year loop then
 					// makes the method return false.
-					if (this.View().cok())
+					if (this.View().IsCancelled())
 					{
 						break;
 					}
-					this.View().cop().Value += 1;
+					this.View().Progress().Value += 1;
 					Application.DoEvents();
 				}
-				this.View().cop().Value = this.View().cop().Maximum;
+				this.View().Progress().Value = this.View().Progress().Maximum;
 				Application.DoEvents();
 			}
-			if (!this.View().cok())
+			if (!this.View().IsCancelled())
 			{
 				result = true;
 			}
@@ -1738,7 +2603,7 @@ internal sealed partial class ReportPresenter : IInputControl
 					StringTable.to(-954634620)
 				};
 				DateHelper.QueryBuilder.js(ref whereList, value5);
-				if (this.View().cot().dac())
+				if (this.View().Current().IsConfigured())
 				{
 					whereList.AddOperatorOR();
 					string[] value6 = new string[]
@@ -1764,7 +2629,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			{
 				foreach (int companyId in this.ProcessedIds())
 				{
-					if (this.View().cok())
+					if (this.View().IsCancelled())
 					{
 						break;
 					}
@@ -1779,10 +2644,10 @@ internal sealed partial class ReportPresenter : IInputControl
 						string.Format(StringTable.to(-954634273), this.fields.CompanyIdColumn(), companyId)
 					};
 					DateHelper.QueryBuilder.jr(ref companyWhereList, value8);
-					MonS3API.MonS3APIDataSelectResult documents = DateHelper.jq(this.View().coo().cpq(), this.fields.Agenda(), companyWhereList, null, null, 0, -1);
+					MonS3API.MonS3APIDataSelectResult documents = DateHelper.SelectRows(this.View().Connection().DataBase(), this.fields.Agenda(), companyWhereList, null, null, 0, -1);
 					if (documents != null)
 					{
-						this.View().cop().Maximum = documents.Count;
+						this.View().Progress().Maximum = documents.Count;
 						count = 0;
 						do
 						{
@@ -1792,8 +2657,8 @@ internal sealed partial class ReportPresenter : IInputControl
 							// therefore take up to 10 more records to take effect.
 							if (count % 10 == 0)
 							{
-								this.View().cop().Value = count;
-								if (this.View().cok())
+								this.View().Progress().Value = count;
+								if (this.View().IsCancelled())
 								{
 									break;
 								}
@@ -1820,10 +2685,10 @@ internal sealed partial class ReportPresenter : IInputControl
 					whereList.AddOperatorAND();
 					whereList.AddWhere(this.fields.CompanyColumn(), MonS3API.MonS3APIDataWhereOperator.PloseSeznamProhledavaVText, MonS3API.MonS3APIValue.CreateString(this.Filter().Filter()));
 				}
-				MonS3API.MonS3APIDataSelectResult documents = DateHelper.jq(this.View().coo().cpq(), this.fields.Agenda(), whereList, null, null, 0, -1);
+				MonS3API.MonS3APIDataSelectResult documents = DateHelper.SelectRows(this.View().Connection().DataBase(), this.fields.Agenda(), whereList, null, null, 0, -1);
 				if (documents != null)
 				{
-					this.View().cop().Maximum = documents.Count;
+					this.View().Progress().Maximum = documents.Count;
 					count = 0;
 					do
 					{
@@ -1831,8 +2696,8 @@ internal sealed partial class ReportPresenter : IInputControl
 						count++;
 						if (count % 10 == 0)
 						{
-							this.View().cop().Value = count;
-							if (this.View().cok())
+							this.View().Progress().Value = count;
+							if (this.View().IsCancelled())
 							{
 								break;
 							}
@@ -1842,9 +2707,9 @@ internal sealed partial class ReportPresenter : IInputControl
 					while (documents.Next());
 				}
 			}
-			this.View().cop().Value = this.View().cop().Maximum;
+			this.View().Progress().Value = this.View().Progress().Maximum;
 			Application.DoEvents();
-			if (!this.View().cok())
+			if (!this.View().IsCancelled())
 			{
 				result = true;
 			}
@@ -2201,7 +3066,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			{
 				return result;
 			}
-			MonS3API.MonS3APIDataSelectResult link = DateHelper.jq(this.View().coo().cpq(), StringTable.to(-954658022), DateHelper.QueryBuilder.jr(new string[]
+			MonS3API.MonS3APIDataSelectResult link = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954658022), DateHelper.QueryBuilder.jr(new string[]
 			{
 				StringTable.to(-954658006),
 				string.Format(StringTable.to(-954657989), moduleCode),
@@ -2343,7 +3208,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			default:
 				return;
 			}
-			MonS3API.MonS3APIDataSelectResult movements = DateHelper.jq(this.View().coo().cpq(), StringTable.to(-954658212), DateHelper.QueryBuilder.jr(new string[]
+			MonS3API.MonS3APIDataSelectResult movements = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954658212), DateHelper.QueryBuilder.jr(new string[]
 			{
 				string.Format(StringTable.to(-954634290), this.currentYear.Year),
 				string.Format(StringTable.to(-954658193), movementKind),
@@ -2634,7 +3499,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			dataRow[StringTable.to(-954657110)] = 0;
 			dataRow[StringTable.to(-954657101)] = 0;
 			dataRow[StringTable.to(-954657062)] = 0;
-			MonS3API.MonS3APIDataSelectResult item = DateHelper.jq(this.View().coo().cpq(), StringTable.to(-954636953), DateHelper.QueryBuilder.jr(new string[]
+			MonS3API.MonS3APIDataSelectResult item = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954636953), DateHelper.QueryBuilder.jr(new string[]
 			{
 				string.Format(StringTable.to(-954636938), storeId),
 				string.Format(StringTable.to(-954637266), itemId)
@@ -2680,7 +3545,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			dataRow[StringTable.to(-954657139)] = 0;
 			dataRow[StringTable.to(-954657110)] = 0;
 			dataRow[StringTable.to(-954657062)] = 0;
-			MonS3API.MonS3APIDataSelectResult group = DateHelper.jq(this.View().coo().cpq(), StringTable.to(-954638811), DateHelper.QueryBuilder.jr(new string[]
+			MonS3API.MonS3APIDataSelectResult group = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954638811), DateHelper.QueryBuilder.jr(new string[]
 			{
 				string.Format(StringTable.to(-954636938), storeId),
 				string.Format(StringTable.to(-954637266), groupId)
@@ -2717,7 +3582,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			dataRow[StringTable.to(-954657139)] = 0;
 			dataRow[StringTable.to(-954657110)] = 0;
 			dataRow[StringTable.to(-954657062)] = 0;
-			MonS3API.MonS3APIDataSelectResult store = DateHelper.jq(this.View().coo().cpq(), StringTable.to(-954638367), DateHelper.QueryBuilder.jr(new string[]
+			MonS3API.MonS3APIDataSelectResult store = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954638367), DateHelper.QueryBuilder.jr(new string[]
 			{
 				string.Format(StringTable.to(-954637266), storeId)
 			}), null, null, 0, -1);
@@ -2757,7 +3622,7 @@ internal sealed partial class ReportPresenter : IInputControl
 				};
 				DateHelper.QueryBuilder.jr(ref whereList, kindConditions);
 			}
-			MonS3API.MonS3APIDataSelectResult items = DateHelper.jq(this.View().coo().cpq(), this.fields.ItemsAgenda(), whereList, null, null, 0, -1);
+			MonS3API.MonS3APIDataSelectResult items = DateHelper.SelectRows(this.View().Connection().DataBase(), this.fields.ItemsAgenda(), whereList, null, null, 0, -1);
 			// A document without items still reaches the dimension totals, using its domestic
 			// document amounts as a single entry.
 			if (items == null)
@@ -3029,10 +3894,10 @@ internal sealed partial class ReportPresenter : IInputControl
 					{
 						string[] value = new string[]
 						{
-							string.Format(StringTable.to(-954634290), this.View().coo().cpr().Year),
+							string.Format(StringTable.to(-954634290), this.View().Connection().cpr().Year),
 							string.Format(StringTable.to(-954635981), dataRow[StringTable.to(-954638727)].ToString())
 						};
-						MonS3API.MonS3APIDataSelectResult record = DateHelper.jq(this.View().coo().cpq(), agenda, DateHelper.QueryBuilder.jr(value), null, null, 0, -1);
+						MonS3API.MonS3APIDataSelectResult record = DateHelper.SelectRows(this.View().Connection().DataBase(), agenda, DateHelper.QueryBuilder.jr(value), null, null, 0, -1);
 						if (record != null)
 						{
 							dataRow[StringTable.to(-954638807)] = record.GetColByName(StringTable.to(-954638807)).AsString;
