@@ -32,7 +32,7 @@ internal sealed partial class MainForm : Form
 		// The saved category is read and applied first, because everything below reads
 		// GetActiveView().Category() and would otherwise build against the category that was
 		// active before loading. The default of 9 is used when nothing was saved.
-		DataRequest request = new DataRequest(GetActiveView().Category(), Name); GetActiveView().Category((RecordCategory)request.GetValue(StringTable.Get(-954662578), ValueKind.Integer, 9));
+		DataRequest request = new DataRequest(GetActiveView().View(), Name); GetActiveView().SetSection((RecordCategory)request.GetValue(StringTable.Get(-954662578), ValueKind.Integer, 9));
 
 		// All toolbars are made visible before UpdateToolStripLayout runs, so the layout pass
 		// measures every strip. Showing a strip after that call would leave it out of the computed
@@ -44,53 +44,51 @@ internal sealed partial class MainForm : Form
 
 		// Export titles are formatted from statusLabel2.Text as it stands at this moment. Changing
 		// that label later does not update titles already set.
-		fourthSearchBox.SetExportTitle(string.Format(StringTable.Get(-954662543), statusLabel2.Text)); fourthFilterBox.SetExportTitle(string.Format(StringTable.Get(-954662501), statusLabel2.Text)); fifthFilter.SetExportTitle(string.Format(StringTable.Get(-954662479), statusLabel2.Text));
+		fourthSearchBox.Title(string.Format(StringTable.Get(-954662543), statusLabel2.Text)); fourthFilterBox.Title(string.Format(StringTable.Get(-954662501), statusLabel2.Text)); fifthFilter.Title(string.Format(StringTable.Get(-954662479), statusLabel2.Text));
 
 		// The summary panels are filled only in mode 0 and only when the category has a company.
 		// Every other case takes the else branch, which disables the panels and shows placeholder
 		// text instead of summary values.
-		if ((int)GetActiveView().Settings().Mode() == 0 && !GetActiveView().Category().Company().IsEmpty())
-		{ sideOptionThree.Title(GetActiveView().Summary().ThirdTitle()); sideOptionThree.LineOne(GetActiveView().Summary().ThirdLineOne()); sideOptionThree.LineTwo(GetActiveView().Summary().ThirdLineTwo()); sideOptionThree.LineThree(GetActiveView().Summary().ThirdLineThree()); sideOptionThree.LineFour(GetActiveView().Summary().ThirdLineFour());
-			sideOptionTwo.Title(GetActiveView().Summary().SecondTitle()); sideOptionTwo.LineOne(GetActiveView().Summary().SecondLineOne()); sideOptionTwo.LineTwo(GetActiveView().Summary().SecondLineTwo()); sideOptionTwo.LineThree(GetActiveView().Summary().SecondLineThree()); sideOptionTwo.LineFour(GetActiveView().Summary().SecondLineFour());
+		if (GetActiveView().View().LinkState() == 0 && !GetActiveView().View().GetCompany().IsEmpty())
+		{ sideOptionThree.FirstValue(GetActiveView().Totals().InvoiceName()); sideOptionThree.Query(GetActiveView().Totals().InvoiceStreet()); sideOptionThree.ValueText(GetActiveView().Totals().InvoiceCity()); sideOptionThree.CodeValue(GetActiveView().Totals().InvoiceZip()); sideOptionThree.FourthValue(GetActiveView().Totals().InvoiceCountry());
+			sideOptionTwo.FirstValue(GetActiveView().Totals().PostalName()); sideOptionTwo.Query(GetActiveView().Totals().PostalStreet()); sideOptionTwo.ValueText(GetActiveView().Totals().PostalCity()); sideOptionTwo.CodeValue(GetActiveView().Totals().PostalZip()); sideOptionTwo.FourthValue(GetActiveView().Totals().PostalCountry());
 			// The highlight is only ever set here and never cleared in this method. A panel that
 			// was highlighted before keeps its colour when the flag is false.
-			if (GetActiveView().Summary().SecondHighlighted()) sideOptionTwo.HighlightColor(System.Drawing.Color.DarkOrange);
-			sideOptionOne.Title(GetActiveView().Summary().FirstTitle()); sideOptionOne.LineOne(GetActiveView().Summary().FirstLineOne()); sideOptionOne.LineTwo(GetActiveView().Summary().FirstLineTwo()); sideOptionOne.LineThree(GetActiveView().Summary().FirstLineThree()); sideOptionOne.LineFour(GetActiveView().Summary().FirstLineFour());
-			if (GetActiveView().Summary().FirstHighlighted()) sideOptionOne.HighlightColor(System.Drawing.Color.DarkOrange);
-			sideState.NameValue(GetActiveView().Summary().InfoName()); sideState.CodeValue(GetActiveView().Summary().InfoCode()); sideState.KindValue(GetActiveView().Summary().InfoKind()); sideState.LocationValue(GetActiveView().Summary().InfoLocation()); sideState.NotesValue(GetActiveView().Summary().InfoNotes());
+			if (GetActiveView().Totals().PostalDiffers()) sideOptionTwo.AccentColor(System.Drawing.Color.DarkOrange);
+			sideOptionOne.FirstValue(GetActiveView().Totals().DeliveryName()); sideOptionOne.Query(GetActiveView().Totals().DeliveryStreet()); sideOptionOne.ValueText(GetActiveView().Totals().DeliveryCity()); sideOptionOne.CodeValue(GetActiveView().Totals().DeliveryZip()); sideOptionOne.FourthValue(GetActiveView().Totals().DeliveryCountry());
+			if (GetActiveView().Totals().DeliveryDiffers()) sideOptionOne.AccentColor(System.Drawing.Color.DarkOrange);
+			sideState.NameValue(GetActiveView().Totals().Code()); sideState.CodeValue(GetActiveView().Totals().RegistrationNumber()); sideState.KindValue(GetActiveView().Totals().TaxNumber()); sideState.LocationValue(GetActiveView().Totals().BankAccount()); sideState.NotesValue(GetActiveView().Totals().BankCode());
 			// statusPanel and ownerPanel are both just sideState under another name, so these
 			// values go to the same panel as the lines above.
 			InfoPanel statusPanel = sideState;
 			string statusText;
 			// When there is no status, a fixed text is shown instead of an amount. The owner value
 			// below reuses the same fixed text when there is no owner amount.
-			if (GetActiveView().Summary().HasStatus()) { statusText = string.Format(StringTable.Get(-954662415), GetActiveView().Summary().StatusAmount().ToString()); } else statusText = StringTable.Get(-954662408);
+			if (GetActiveView().Totals().HasDueDays()) { statusText = string.Format(StringTable.Get(-954662415), GetActiveView().Totals().DueDays().ToString()); } else statusText = StringTable.Get(-954662408);
 			statusPanel.StatusValue(statusText);
 			InfoPanel ownerPanel = sideState;
 			string ownerText;
 			// The owner amount is formatted with the same numeric format string that the money
 			// columns in the grids use, followed by the company currency.
-			if (GetActiveView().Summary().HasOwnerAmount()) { ownerText = string.Format(StringTable.Get(-954662906), GetActiveView().Summary().OwnerAmount().ToString(StringTable.Get(-954641060)), GetActiveView().Category().Company().Currency()); } else ownerText = StringTable.Get(-954662408);
+			if (GetActiveView().Totals().HasDiscount()) { ownerText = string.Format(StringTable.Get(-954662906), GetActiveView().Totals().Discount().ToString(StringTable.Get(-954641060)), GetActiveView().View().GetCompany().Currency()); } else ownerText = StringTable.Get(-954662408);
 			ownerPanel.OwnerValue(ownerText);
-			sideState.ContactValue(GetActiveView().Summary().InfoContact()); sideState.PrimaryValue(GetActiveView().Summary().InfoPrimary()); sideState.SecondaryValue(GetActiveView().Summary().InfoSecondary()); sideState.PrimaryLinkValue(GetActiveView().Summary().InfoPrimaryLink()); sideState.SecondaryLinkValue(GetActiveView().Summary().InfoSecondaryLink());
-			sideState.DetailOneValue(GetActiveView().Summary().InfoDetailOne()); sideState.DetailTwoValue(GetActiveView().Summary().InfoDetailTwo()); sideState.DetailThreeValue(GetActiveView().Summary().InfoDetailThree()); sideState.DetailFourValue(GetActiveView().Summary().InfoDetailFour());
+			sideState.ContactValue(GetActiveView().Totals().Note()); sideState.PrimaryValue(GetActiveView().Totals().Phone()); sideState.SecondaryValue(GetActiveView().Totals().Mobile()); sideState.PrimaryLinkValue(GetActiveView().Totals().Fax()); sideState.SecondaryLinkValue(GetActiveView().Totals().Email());
+			sideState.DetailOneValue(GetActiveView().Totals().Web()); sideState.DetailTwoValue(GetActiveView().Totals().PriceGroups()); sideState.DetailThreeValue(GetActiveView().Totals().PriceLists()); sideState.DetailFourValue(GetActiveView().Totals().Activity());
 		}
 		else
-		{ sideOptionThree.Title(StringTable.Get(-954662870)); sideOptionThree.Enabled = false; sideOptionTwo.Title(sideOptionThree.Title()); sideOptionTwo.Enabled = false;
-			sideOptionOne.Title(sideOptionThree.Title()); sideOptionOne.Enabled = false; sideState.NotesValue(StringTable.Get(-954662831)); sideState.Enabled = false; }
+		{ sideOptionThree.FirstValue(StringTable.Get(-954662870)); sideOptionThree.Enabled = false; sideOptionTwo.FirstValue(sideOptionThree.FirstValue()); sideOptionTwo.Enabled = false;
+			sideOptionOne.FirstValue(sideOptionThree.FirstValue()); sideOptionOne.Enabled = false; sideState.NotesValue(StringTable.Get(-954662831)); sideState.Enabled = false; }
 
-		// The currency group is always added first, before the summary's options. The OptionCount
-		// test on the next line therefore covers only the options and not the groups.
-		fourthOptionOne.AddGroup(GetActiveView().Category().Company().Currency()); fourthOptionOne.AddOption(GetActiveView().Summary().FirstOptionA()); fourthOptionOne.AddOption(GetActiveView().Summary().FirstOptionB()); fourthOptionOne.AddGroup(GetActiveView().Summary().FirstGroup()); fourthOptionOne.SetDefault(GetActiveView().Summary().FirstDefault());
-		// With no options to choose from, the first entry is selected so that the box is never
-		// left without a selection.
-		if (fourthOptionOne.OptionCount() == 0) fourthOptionOne.SelectFirst();
-		fourthOptionTwo.AddGroup(GetActiveView().Category().Company().Currency()); fourthOptionTwo.AddOption(GetActiveView().Summary().SecondOptionA()); fourthOptionTwo.AddOption(GetActiveView().Summary().SecondOptionB()); fourthOptionTwo.AddGroup(GetActiveView().Summary().SecondGroup()); fourthOptionTwo.SetDefault(GetActiveView().Summary().SecondDefault());
-		if (fourthOptionTwo.OptionCount() == 0) fourthOptionTwo.SelectFirst();
+		// The currency code is set first, because the amounts are formatted with it.
+		fourthOptionOne.CurrencyCode(GetActiveView().View().GetCompany().Currency()); fourthOptionOne.ItemCount(GetActiveView().Totals().ReceivableCount()); fourthOptionOne.Total(GetActiveView().Totals().ReceivableTotal()); fourthOptionOne.Balance(GetActiveView().Totals().ReceivableOverdue()); fourthOptionOne.Overdue(GetActiveView().Totals().ReceivableOverdue30());
+		// With no documents counted, the bar is greyed.
+		if (fourthOptionOne.ItemCount() == 0) fourthOptionOne.ResetColors();
+		fourthOptionTwo.CurrencyCode(GetActiveView().View().GetCompany().Currency()); fourthOptionTwo.ItemCount(GetActiveView().Totals().PayableCount()); fourthOptionTwo.Total(GetActiveView().Totals().PayableTotal()); fourthOptionTwo.Balance(GetActiveView().Totals().PayableOverdue()); fourthOptionTwo.Overdue(GetActiveView().Totals().PayableOverdue30());
+		if (fourthOptionTwo.ItemCount() == 0) fourthOptionTwo.ResetColors();
 		// fourthState is initialised with the currency before any rows are added. It is
 		// initialised again below with other arguments once every entry is in, so these calls must
 		// stay in this order.
-		fourthState.Initialize(GetActiveView().Category().Company().Currency());
+		fourthState.SetDefaultItemText(GetActiveView().View().GetCompany().Currency());
 		BindingSource documentsSource;
 		IEnumerator rowEnumerator = GetActiveView().Data().Tables[StringTable.Get(-954658283)].Rows.GetEnumerator();
 		// The enumerator is disposed only when it implements IDisposable; the as-cast gives null
@@ -99,36 +97,36 @@ internal sealed partial class MainForm : Form
 			while (rowEnumerator.MoveNext())
 			{
 				DataRow row = (DataRow)rowEnumerator.Current;
-				fourthState.AddEntry(row[StringTable.Get(-954658230)].ToString());
+				fourthState.AddItem(row[StringTable.Get(-954658230)].ToString());
 			}
 		// The saved settings are applied only after all entries are added, so each choice applies
 		// to the full list. The filter is cleared before it is switched on, so no stale text
 		// narrows the list.
-		fourthState.Initialize(false); fourthState.SetFilter(string.Empty); fourthState.SetFilter(true); fourthState.Initialize((ReportData)request.GetValue(StringTable.Get(-954661976), ValueKind.Integer, 0));
-		fourthState.OptionOne((bool)request.GetValue(StringTable.Get(-954661966), ValueKind.Boolean, true)); fourthState.AddEntry((bool)request.GetValue(StringTable.Get(-954661934), ValueKind.Boolean, true));
-		fourthState.OptionThree((bool)request.GetValue(StringTable.Get(-954661892), ValueKind.Boolean, true)); fourthState.OptionTwo((bool)request.GetValue(StringTable.Get(-954662372), ValueKind.Boolean, true));
+		fourthState.SetEnabled(false); fourthState.SetSelectedItemText(string.Empty); fourthState.SetSecondary(true); fourthState.SetMode((ReportData)request.GetValue(StringTable.Get(-954661976), ValueKind.Integer, 0));
+		fourthState.SetCompactChecked((bool)request.GetValue(StringTable.Get(-954661966), ValueKind.Boolean, true)); fourthState.CheckAltMode((bool)request.GetValue(StringTable.Get(-954661934), ValueKind.Boolean, true));
+		fourthState.SetFullChecked((bool)request.GetValue(StringTable.Get(-954661892), ValueKind.Boolean, true)); fourthState.SetExtraChecked((bool)request.GetValue(StringTable.Get(-954662372), ValueKind.Boolean, true));
 		// The handler is attached only after every saved option is set, so restoring those options
 		// does not raise changes. The direct call on the next line then runs it once with a null
 		// EventArgs; the handler must accept null.
-		fourthState.SetChangedHandler(new EventHandler(OnFourthStateChanged));
+		fourthState.AddContentChanged(new EventHandler(OnFourthStateChanged));
 		OnFourthStateChanged(this, null);
 		// These counters are taken from the tables as loaded, before any grid filter is applied.
 		// They do not follow later filtering in the grids.
-		fifthState.SetDocumentsCount(GetActiveView().Data().Tables[StringTable.Get(-954638162)].Rows.Count); fifthState.SetItemsCount(GetActiveView().Data().Tables[StringTable.Get(-954656363)].Rows.Count);
-		fifthState.SetExtraCount(GetActiveView().Summary().ExtraCount());
-		fifthState.SetRecordsCount(GetActiveView().Data().Tables[StringTable.Get(-954645800)].Rows.Count);
+		fifthState.SetDokladyCount(GetActiveView().Data().Tables[StringTable.Get(-954638162)].Rows.Count); fifthState.SetPolozkyDokladuCount(GetActiveView().Data().Tables[StringTable.Get(-954656363)].Rows.Count);
+		fifthState.SetUpominkyCount(GetActiveView().Totals().ReminderCount());
+		fifthState.SetZasobyCount(GetActiveView().Data().Tables[StringTable.Get(-954645800)].Rows.Count);
 		// Cost centres, projects and activities are counted with the same Select expression, so
 		// each of these three counters counts only the matching rows, not every row in its table.
-		fifthState.SetCostCentresCount(GetActiveView().Data().Tables[StringTable.Get(-954645671)].Select(StringTable.Get(-954662343)).Length);
-		fifthState.SetProjectsCount(GetActiveView().Data().Tables[StringTable.Get(-954645681)].Select(StringTable.Get(-954662343)).Length);
-		fifthState.SetActivitiesCount(GetActiveView().Data().Tables[StringTable.Get(-954645655)].Select(StringTable.Get(-954662343)).Length);
-		fifthState.SetCommentsCount(GetActiveView().Data().Tables[StringTable.Get(-954637044)].Rows.Count);
+		fifthState.SetStrediskaCount(GetActiveView().Data().Tables[StringTable.Get(-954645671)].Select(StringTable.Get(-954662343)).Length);
+		fifthState.SetZakazkyCount(GetActiveView().Data().Tables[StringTable.Get(-954645681)].Select(StringTable.Get(-954662343)).Length);
+		fifthState.SetCinnostiCount(GetActiveView().Data().Tables[StringTable.Get(-954645655)].Select(StringTable.Get(-954662343)).Length);
+		fifthState.SetKomentareCount(GetActiveView().Data().Tables[StringTable.Get(-954637044)].Rows.Count);
 
 		// Unlike fourthState, this handler is not invoked here, so it first runs on the first real
 		// change after load.
-		fifthState.SetChangedHandler(new EventHandler(OnFifthStateChanged));
+		fifthState.AddNavigated(new EventHandler(OnFifthStateChanged));
 
-		firstToolFilter.SetExportTitle(string.Format(StringTable.Get(-954662323), statusLabel2.Text));
+		firstToolFilter.Title(string.Format(StringTable.Get(-954662323), statusLabel2.Text));
 		LoadSummaryBoxes();
 		documentsGrid.InterlockingSignal = StringTable.Get(-954662279);
 		documentsGrid.SetGridSimpleColors(); documentsGrid.UseSimpleBackColor = true;
@@ -166,7 +164,7 @@ internal sealed partial class MainForm : Form
 		// The saved column layout is applied after all columns are added, because it can only
 		// place columns that already exist. An empty saved string is the default when nothing was
 		// stored.
-		FileSystemPaths.GridExporter.ApplyColumnLayout(documentsGrid.dgwMain, (string)request.GetValue(StringTable.Get(-954661708), ValueKind.String, string.Empty));
+		FileSystemPaths.GridExporter.ApplyLayout(documentsGrid.dgwMain, (string)request.GetValue(StringTable.Get(-954661708), ValueKind.String, string.Empty));
 
 		// The first column's width is forced back to 29 after the layout is restored, so a saved
 		// layout cannot widen it. The row headers borrow the default cell style so they look like
@@ -204,7 +202,7 @@ internal sealed partial class MainForm : Form
 		// it is.
 		if (documentsSource.Count > 0) documentsSource.MoveFirst();
 
-		secondToolFilter.SetExportTitle(string.Format(StringTable.Get(-954661114), statusLabel2.Text));
+		secondToolFilter.Title(string.Format(StringTable.Get(-954661114), statusLabel2.Text));
 
 		itemsGrid.dgwMain.CellMouseDoubleClick += OnItemsCellDoubleClick; itemsGrid.dgwMain.KeyPress += OnItemsKeyPress;
 		itemsGrid.ScrollDataChanged += OnItemsScrollDataChanged;
@@ -236,7 +234,7 @@ internal sealed partial class MainForm : Form
 		itemsGrid.AddColumn(StringTable.Get(-954658809), StringTable.Get(-954661826), true, 300);
 		itemsGrid.AddColumn(StringTable.Get(-954658501), StringTable.Get(-954661817), true, 150);
 
-		FileSystemPaths.GridExporter.ApplyColumnLayout(itemsGrid.dgwMain, (string)request.GetValue(StringTable.Get(-954660883), ValueKind.String, string.Empty));
+		FileSystemPaths.GridExporter.ApplyLayout(itemsGrid.dgwMain, (string)request.GetValue(StringTable.Get(-954660883), ValueKind.String, string.Empty));
 		itemsGrid.dgwMain.RowHeadersDefaultCellStyle = itemsGrid.dgwMain.DefaultCellStyle;
 		// The nested blocks only limit scope; each later grid is set up inside the block of the
 		// one before it.
@@ -254,7 +252,7 @@ internal sealed partial class MainForm : Form
 			// moduleFilterCombo gets the same enum captions as documentFilterCombo and also starts
 			// at the first filter.
 			moduleFilterCombo.SelectedIndex = 0;
-			secondToolFilterTwo.SetExportTitle(string.Format(StringTable.Get(-954661367), statusLabel2.Text));
+			secondToolFilterTwo.Title(string.Format(StringTable.Get(-954661367), statusLabel2.Text));
 
 			issuedResourcesGrid.InterlockingSignal = StringTable.Get(-954662279);
 			issuedResourcesGrid.SetGridSimpleColors(); issuedResourcesGrid.UseSimpleBackColor = true;
@@ -285,7 +283,7 @@ internal sealed partial class MainForm : Form
 			issuedResourcesGrid.AddColumn(StringTable.Get(-954657110), StringTable.Get(-954660555), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, StringTable.Get(-954641060), false, 150);
 			// This grid gets no data source in this method; only its columns and saved layout are
 			// set here.
-			FileSystemPaths.GridExporter.ApplyColumnLayout(issuedResourcesGrid.dgwMain, (string)request.GetValue(StringTable.Get(-954660525), ValueKind.String, string.Empty));
+			FileSystemPaths.GridExporter.ApplyLayout(issuedResourcesGrid.dgwMain, (string)request.GetValue(StringTable.Get(-954660525), ValueKind.String, string.Empty));
 			resourcesGrid.InterlockingSignal = StringTable.Get(-954662279);
 			resourcesGrid.SetGridSimpleColors(); resourcesGrid.UseSimpleBackColor = true;
 			resourcesGrid.UseClasicDataGridViewMouseWheel = true; resourcesGrid.AllowSelectRows = true;
@@ -319,7 +317,7 @@ internal sealed partial class MainForm : Form
 			resourcesGrid.AddColumn(StringTable.Get(-954657062), StringTable.Get(-954661126), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, StringTable.Get(-954660945), true, 150);
 			resourcesGrid.AddColumn(StringTable.Get(-954657139), StringTable.Get(-954660567), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, StringTable.Get(-954641060), true, 150);
 			resourcesGrid.AddColumn(StringTable.Get(-954657110), StringTable.Get(-954660555), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, StringTable.Get(-954641060), false, 150);
-			FileSystemPaths.GridExporter.ApplyColumnLayout(resourcesGrid.dgwMain, (string)request.GetValue(StringTable.Get(-954660637), ValueKind.String, string.Empty));
+			FileSystemPaths.GridExporter.ApplyLayout(resourcesGrid.dgwMain, (string)request.GetValue(StringTable.Get(-954660637), ValueKind.String, string.Empty));
 
 			resourcesGrid.dgwMain.RowHeadersDefaultCellStyle = resourcesGrid.dgwMain.DefaultCellStyle;
 			resourcesGrid.dgwMain.CellBorderStyle = DataGridViewCellBorderStyle.None;
@@ -327,7 +325,7 @@ internal sealed partial class MainForm : Form
 			// The filter and details visibility are set before UpdateResourcesLayout, so the
 			// layout pass sees the restored state.
 			SetFilterVisible((bool)request.GetValue(StringTable.Get(-954660088), ValueKind.Boolean, false)); SetDetailsVisible((bool)request.GetValue(StringTable.Get(-954660074), ValueKind.Boolean, false)); UpdateResourcesLayout();
-			sideFilterTwo.SetExportTitle(string.Format(StringTable.Get(-954660035), statusLabel2.Text));
+			sideFilterTwo.Title(string.Format(StringTable.Get(-954660035), statusLabel2.Text));
 
 			priceListGrid.InterlockingSignal = StringTable.Get(-954662279);
 			priceListGrid.SetGridSimpleColors(); priceListGrid.UseSimpleBackColor = true;
@@ -384,7 +382,7 @@ internal sealed partial class MainForm : Form
 			priceListItemsGrid.AddColumn(StringTable.Get(-954636402), StringTable.Get(-954660251), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, StringTable.Get(-954641060), true, 160);
 			priceListItemsGrid.AddColumn(StringTable.Get(-954636755), StringTable.Get(-954660219), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, StringTable.Get(-954641060), true, 160);
 			priceListItemsGrid.AddColumn(StringTable.Get(-954636743), StringTable.Get(-954660148), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, StringTable.Get(-954641060), true, 160);
-			FileSystemPaths.GridExporter.ApplyColumnLayout(priceListItemsGrid.dgwMain, (string)request.GetValue(StringTable.Get(-954660120), ValueKind.String, string.Empty));
+			FileSystemPaths.GridExporter.ApplyLayout(priceListItemsGrid.dgwMain, (string)request.GetValue(StringTable.Get(-954660120), ValueKind.String, string.Empty));
 
 			priceListItemsGrid.dgwMain.RowHeadersDefaultCellStyle = priceListItemsGrid.dgwMain.DefaultCellStyle;
 			priceListItemsGrid.dgwMain.CellBorderStyle = DataGridViewCellBorderStyle.None;
@@ -396,7 +394,7 @@ internal sealed partial class MainForm : Form
 			// The secondary visibility is restored before UpdatePriceListLayout for the same
 			// reason as the resources layout above.
 			SetSecondaryVisible((bool)request.GetValue(StringTable.Get(-954660112), ValueKind.Boolean, false)); UpdatePriceListLayout();
-			sixthFilter.SetExportTitle(string.Format(StringTable.Get(-954659554), statusLabel2.Text));
+			sixthFilter.Title(string.Format(StringTable.Get(-954659554), statusLabel2.Text));
 
 			costCentresGrid.InterlockingSignal = StringTable.Get(-954662279);
 			costCentresGrid.SetGridSimpleColors(); costCentresGrid.UseSimpleBackColor = true;
@@ -414,7 +412,7 @@ internal sealed partial class MainForm : Form
 			costCentresGrid.AddColumn(StringTable.Get(-954656701), StringTable.Get(-954659403), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, StringTable.Get(-954641060), true, 150);
 			costCentresGrid.AddColumn(StringTable.Get(-954656662), StringTable.Get(-954659354), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, StringTable.Get(-954641060), true, 150);
 			costCentresGrid.AddColumn(StringTable.Get(-954656643), StringTable.Get(-954659838), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, StringTable.Get(-954641060), true, 150);
-			FileSystemPaths.GridExporter.ApplyColumnLayout(costCentresGrid.dgwMain, (string)request.GetValue(StringTable.Get(-954659800), ValueKind.String, string.Empty));
+			FileSystemPaths.GridExporter.ApplyLayout(costCentresGrid.dgwMain, (string)request.GetValue(StringTable.Get(-954659800), ValueKind.String, string.Empty));
 
 			costCentresGrid.dgwMain.RowHeadersDefaultCellStyle = costCentresGrid.dgwMain.DefaultCellStyle;
 			costCentresGrid.dgwMain.CellBorderStyle = DataGridViewCellBorderStyle.None;
@@ -426,7 +424,7 @@ internal sealed partial class MainForm : Form
 
 				costCentresGrid.dgwMain.DataSource = costCentresSource;
 
-				seventhFilter.SetExportTitle(string.Format(StringTable.Get(-954659789), statusLabel2.Text));
+				seventhFilter.Title(string.Format(StringTable.Get(-954659789), statusLabel2.Text));
 
 				projectsGrid.InterlockingSignal = StringTable.Get(-954662279);
 				projectsGrid.SetGridSimpleColors(); projectsGrid.UseSimpleBackColor = true;
@@ -444,7 +442,7 @@ internal sealed partial class MainForm : Form
 				projectsGrid.AddColumn(StringTable.Get(-954656701), StringTable.Get(-954659403), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, StringTable.Get(-954641060), true, 150);
 				projectsGrid.AddColumn(StringTable.Get(-954656662), StringTable.Get(-954659354), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, StringTable.Get(-954641060), true, 150);
 				projectsGrid.AddColumn(StringTable.Get(-954656643), StringTable.Get(-954659838), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, StringTable.Get(-954641060), true, 150);
-				FileSystemPaths.GridExporter.ApplyColumnLayout(projectsGrid.dgwMain, (string)request.GetValue(StringTable.Get(-954659725), ValueKind.String, string.Empty));
+				FileSystemPaths.GridExporter.ApplyLayout(projectsGrid.dgwMain, (string)request.GetValue(StringTable.Get(-954659725), ValueKind.String, string.Empty));
 
 				projectsGrid.dgwMain.RowHeadersDefaultCellStyle = projectsGrid.dgwMain.DefaultCellStyle;
 				projectsGrid.dgwMain.CellBorderStyle = DataGridViewCellBorderStyle.None;
@@ -456,7 +454,7 @@ internal sealed partial class MainForm : Form
 
 					projectsGrid.dgwMain.DataSource = projectsSource;
 
-					eighthFilter.SetExportTitle(string.Format(StringTable.Get(-954659708), statusLabel2.Text));
+					eighthFilter.Title(string.Format(StringTable.Get(-954659708), statusLabel2.Text));
 
 					activitiesGrid.InterlockingSignal = StringTable.Get(-954662279);
 					activitiesGrid.SetGridSimpleColors(); activitiesGrid.UseSimpleBackColor = true;
@@ -474,7 +472,7 @@ internal sealed partial class MainForm : Form
 					activitiesGrid.AddColumn(StringTable.Get(-954656701), StringTable.Get(-954659403), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, StringTable.Get(-954641060), true, 150);
 					activitiesGrid.AddColumn(StringTable.Get(-954656662), StringTable.Get(-954659354), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, StringTable.Get(-954641060), true, 150);
 					activitiesGrid.AddColumn(StringTable.Get(-954656643), StringTable.Get(-954659838), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, StringTable.Get(-954641060), true, 150);
-					FileSystemPaths.GridExporter.ApplyColumnLayout(activitiesGrid.dgwMain, (string)request.GetValue(StringTable.Get(-954659058), ValueKind.String, string.Empty));
+					FileSystemPaths.GridExporter.ApplyLayout(activitiesGrid.dgwMain, (string)request.GetValue(StringTable.Get(-954659058), ValueKind.String, string.Empty));
 
 					activitiesGrid.dgwMain.RowHeadersDefaultCellStyle = activitiesGrid.dgwMain.DefaultCellStyle;
 					activitiesGrid.dgwMain.CellBorderStyle = DataGridViewCellBorderStyle.None;
@@ -486,7 +484,7 @@ internal sealed partial class MainForm : Form
 
 						activitiesGrid.dgwMain.DataSource = activitiesSource;
 
-						ninthFilter.SetExportTitle(string.Format(StringTable.Get(-954659056), statusLabel2.Text));
+						ninthFilter.Title(string.Format(StringTable.Get(-954659056), statusLabel2.Text));
 
 						commentsGrid.InterlockingSignal = StringTable.Get(-954662279);
 						commentsGrid.SetGridSimpleColors();
@@ -520,7 +518,7 @@ internal sealed partial class MainForm : Form
 
 							// The view is attached to its host only after every grid is bound, so
 							// anything the attachment sets off finds the grids ready.
-							GetActiveView().Attach(GetActiveView().Host());
+							GetActiveView().ChangeSection(GetActiveView().Section());
 
 							// The settings request is closed only after all saved values have been
 							// read. isLoaded is cleared last, so any handler that runs during

@@ -65,42 +65,42 @@ sealed partial class MainForm : Form
 		FillSummaryRow(issuedInvoicesSummary, StringTable.to(-954650115), string.Format(StringTable.to(-954637604), 0.ToString(), 3.ToString()));
 		// The panel is only enabled when the active view's filter allows this document type. The
 		// same applies to every SetActive call below.
-		issuedInvoicesSummary.SetActive(GetActiveView().Filter().cyl());
+		issuedInvoicesSummary.SetActive(GetActiveView().Filter().IncludeSales());
 		FillSummaryRow(gridFilterOne, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.PrijateFaktury));
 		FillSummaryRow(gridFilterOne, StringTable.to(-954650157), string.Format(StringTable.to(-954637604), 1.ToString(), 1.ToString()));
 		FillSummaryRow(gridFilterOne, StringTable.to(-954650142), string.Format(StringTable.to(-954637604), 1.ToString(), 2.ToString()));
 		FillSummaryRow(gridFilterOne, StringTable.to(-954650115), string.Format(StringTable.to(-954637604), 1.ToString(), 3.ToString()));
-		gridFilterOne.SetActive(GetActiveView().Filter().cyo());
+		gridFilterOne.SetActive(GetActiveView().Filter().IncludeReturns());
 		FillSummaryRow(gridFilterThree, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.OstatniPohledavky));
 		FillSummaryRow(gridFilterThree, StringTable.to(-954650157), string.Format(StringTable.to(-954637604), 2.ToString(), 1.ToString()));
 		FillSummaryRow(gridFilterThree, StringTable.to(-954650115), string.Format(StringTable.to(-954637604), 2.ToString(), 3.ToString()));
-		gridFilterThree.SetActive(GetActiveView().Filter().cyq());
+		gridFilterThree.SetActive(GetActiveView().Filter().IncludeCredits());
 		FillSummaryRow(gridFilterTwo, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.OstatniZavazky));
 		FillSummaryRow(gridFilterTwo, StringTable.to(-954650157), string.Format(StringTable.to(-954637604), 3.ToString(), 1.ToString()));
 		FillSummaryRow(gridFilterTwo, StringTable.to(-954650115), string.Format(StringTable.to(-954637604), 3.ToString(), 3.ToString()));
-		gridFilterTwo.SetActive(GetActiveView().Filter().bqx());
+		gridFilterTwo.SetActive(GetActiveView().Filter().IncludeDiscounts());
 		FillSummaryRow(gridFilterFour, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.Prodejky));
 		// Panels with a single group hide their labels.
 		gridFilterFour.SetLabelsVisible(false);
-		gridFilterFour.SetActive(GetActiveView().Filter().bqy());
+		gridFilterFour.SetActive(GetActiveView().Filter().IncludeTaxes());
 		FillSummaryRow(gridFilterFive, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.VystaveneDodListy));
 		gridFilterFive.SetLabelsVisible(false);
-		gridFilterFive.SetActive(GetActiveView().Filter().bqy());
+		gridFilterFive.SetActive(GetActiveView().Filter().IncludeTaxes());
 		FillSummaryRow(gridFilterSix, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.PrijateDodListy));
 		gridFilterSix.SetLabelsVisible(false);
-		gridFilterSix.SetActive(GetActiveView().Filter().bqy());
+		gridFilterSix.SetActive(GetActiveView().Filter().IncludeTaxes());
 		// This check must run after the SetActive call above. It can only switch the panel off,
 		// never on, so the view-level condition overrides the filter.
-		if (!(GetActiveView().View().cot().dac()))
+		if (!(GetActiveView().View().Current().IsConfigured()))
 		{
 			gridFilterSix.SetActive(false);
 		}
 		FillSummaryRow(gridFilterSeven, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.PrijateObjednavky));
 		gridFilterSeven.SetLabelsVisible(false);
-		gridFilterSeven.SetActive(GetActiveView().Filter().bqz());
+		gridFilterSeven.SetActive(GetActiveView().Filter().IncludeFees());
 		FillSummaryRow(gridFilterEight, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.VystaveneObjednavky));
 		gridFilterEight.SetLabelsVisible(false);
-		gridFilterEight.SetActive(GetActiveView().Filter().bra());
+		gridFilterEight.SetActive(GetActiveView().Filter().IncludeRefunds());
 	}
 	/// <summary>
 	/// Adds one group to the panel under a new Guid, so repeated captions never merge into one
@@ -164,7 +164,7 @@ sealed partial class MainForm : Form
 			documentsGrid.CloseSearchBox();
 			documentsGrid.UnSelectAll();
 			ApplyDocumentsFilter((DokladyModuleFilter)(documentFilterCombo.SelectedIndex));
-			cms();
+			UpdateDocumentsButtons();
 		}
 	}
 	/// <summary>
@@ -195,7 +195,7 @@ sealed partial class MainForm : Form
 		{
 			itemsGrid.CloseSearchBox();
 			ApplyModuleFilter((DokladyModuleFilter)(moduleFilterCombo.SelectedIndex));
-			rt();
+			UpdateItemsButtons();
 		}
 	}
 	private void ApplyModuleFilter(DokladyModuleFilter filterValue)
@@ -205,17 +205,17 @@ sealed partial class MainForm : Form
 	private void OnToggleOneClick(object sender, EventArgs e)
 	{
 		SetDetailsVisible(!GetDetailsVisible());
-		sd();
+		UpdateResourcesLayout();
 	}
 	private void OnToggleTwoClick(object sender, EventArgs e)
 	{
 		SetFilterVisible(!GetFilterVisible());
-		sd();
+		UpdateResourcesLayout();
 	}
 	private void OnToggleThreeClick(object sender, EventArgs e)
 	{
 		SetSecondaryVisible(!GetSecondaryVisible());
-		sg();
+		UpdatePriceListLayout();
 	}
 	private void OnToggleFourClick(object sender, EventArgs e)
 	{
@@ -231,7 +231,7 @@ sealed partial class MainForm : Form
 	/// </summary>
 	private void BuildDocumentsReport()
 	{
-		SalesLedger ledger = new SalesLedger(GetActiveView().View(), DisplayMode.Documents);
+		SalesLedger ledger = new SalesLedger(GetActiveView().View(), DisplayMode.Summary);
 		if (documentsGrid.SelectedCount > 0)
 		{
 			DataRow[] selectedRows = documentsGrid.SelectedRows;
@@ -280,7 +280,7 @@ sealed partial class MainForm : Form
 	/// </summary>
 	private void BuildItemsReport()
 	{
-		SalesLedger ledger = new SalesLedger(GetActiveView().View(), DisplayMode.Items);
+		SalesLedger ledger = new SalesLedger(GetActiveView().View(), DisplayMode.DetailByItem);
 		DataRow[] rows = GetActiveView().Data().Tables[StringTable.to(-954656448)].Select();
 		foreach (DataRow row in rows)
 		{
@@ -298,7 +298,7 @@ sealed partial class MainForm : Form
 	/// </summary>
 	private void BuildProjectsReport()
 	{
-		SalesLedger ledger = new SalesLedger(GetActiveView().View(), DisplayMode.Projects);
+		SalesLedger ledger = new SalesLedger(GetActiveView().View(), DisplayMode.Detail);
 		if (issuedResourcesGrid.SelectedCount > 0)
 		{
 			DataRow[] selectedRows = issuedResourcesGrid.SelectedRows;
@@ -388,34 +388,34 @@ sealed partial class MainForm : Form
 	}
 	/// <summary>
 	/// Stores the layout and state of the form under the form's name. Each kn call records one key
-	/// with its value kind. Nothing is persisted until cmn() runs, so the order of the keys matters
+	/// with its value kind. Nothing is persisted until Close() runs, so the order of the keys matters
 	/// less than the final call.
 	/// </summary>
 	private void OnFormClosedSaveState(object sender, FormClosedEventArgs e)
 	{
 		DataRequest request = new DataRequest(GetActiveView().View(), this.Name);
-		request.kn(StringTable.to(-954662578), ValueKind.Integer, (object)((int)GetActiveView().Section()));
-		request.kn(StringTable.to(-954662574), ValueKind.Boolean, (object)(IsPanelExpanded()));
-		request.kn(StringTable.to(-954661976), ValueKind.Integer, (object)((int)fourthState.GetMode()));
-		request.kn(StringTable.to(-954661966), ValueKind.Boolean, (object)(fourthState.IsCompactChecked()));
-		request.kn(StringTable.to(-954661934), ValueKind.Boolean, (object)(fourthState.IsAltModeChecked()));
-		request.kn(StringTable.to(-954661892), ValueKind.Boolean, (object)(fourthState.IsFullChecked()));
-		request.kn(StringTable.to(-954662372), ValueKind.Boolean, (object)(fourthState.IsExtraChecked()));
+		request.SetValue(StringTable.to(-954662578), ValueKind.Integer, (object)((int)GetActiveView().Section()));
+		request.SetValue(StringTable.to(-954662574), ValueKind.Boolean, (object)(IsPanelExpanded()));
+		request.SetValue(StringTable.to(-954661976), ValueKind.Integer, (object)((int)fourthState.GetMode()));
+		request.SetValue(StringTable.to(-954661966), ValueKind.Boolean, (object)(fourthState.IsCompactChecked()));
+		request.SetValue(StringTable.to(-954661934), ValueKind.Boolean, (object)(fourthState.IsAltModeChecked()));
+		request.SetValue(StringTable.to(-954661892), ValueKind.Boolean, (object)(fourthState.IsFullChecked()));
+		request.SetValue(StringTable.to(-954662372), ValueKind.Boolean, (object)(fourthState.IsExtraChecked()));
 		// Grid layouts are serialized to strings, one key per grid.
-		request.kn(StringTable.to(-954661708), ValueKind.String, (object)(FileSystemPaths.GridExporter.ajs(documentsGrid.dgwMain)));
-		request.kn(StringTable.to(-954661671), ValueKind.Boolean, (object)(GetLeftPaneVisible()));
-		request.kn(StringTable.to(-954661637), ValueKind.Boolean, (object)(GetAutoRefresh()));
-		request.kn(StringTable.to(-954660883), ValueKind.String, (object)(FileSystemPaths.GridExporter.ajs(itemsGrid.dgwMain)));
-		request.kn(StringTable.to(-954660525), ValueKind.String, (object)(FileSystemPaths.GridExporter.ajs(issuedResourcesGrid.dgwMain)));
-		request.kn(StringTable.to(-954660637), ValueKind.String, (object)(FileSystemPaths.GridExporter.ajs(resourcesGrid.dgwMain)));
-		request.kn(StringTable.to(-954660088), ValueKind.Boolean, (object)(GetFilterVisible()));
-		request.kn(StringTable.to(-954660074), ValueKind.Boolean, (object)(GetDetailsVisible()));
-		request.kn(StringTable.to(-954660120), ValueKind.String, (object)(FileSystemPaths.GridExporter.ajs(priceListItemsGrid.dgwMain)));
-		request.kn(StringTable.to(-954660112), ValueKind.Boolean, (object)(GetSecondaryVisible()));
-		request.kn(StringTable.to(-954659800), ValueKind.String, (object)(FileSystemPaths.GridExporter.ajs(costCentresGrid.dgwMain)));
-		request.kn(StringTable.to(-954659725), ValueKind.String, (object)(FileSystemPaths.GridExporter.ajs(projectsGrid.dgwMain)));
-		request.kn(StringTable.to(-954659058), ValueKind.String, (object)(FileSystemPaths.GridExporter.ajs(activitiesGrid.dgwMain)));
-		request.cmn();
+		request.SetValue(StringTable.to(-954661708), ValueKind.String, (object)(FileSystemPaths.GridExporter.GetLayout(documentsGrid.dgwMain)));
+		request.SetValue(StringTable.to(-954661671), ValueKind.Boolean, (object)(GetLeftPaneVisible()));
+		request.SetValue(StringTable.to(-954661637), ValueKind.Boolean, (object)(GetAutoRefresh()));
+		request.SetValue(StringTable.to(-954660883), ValueKind.String, (object)(FileSystemPaths.GridExporter.GetLayout(itemsGrid.dgwMain)));
+		request.SetValue(StringTable.to(-954660525), ValueKind.String, (object)(FileSystemPaths.GridExporter.GetLayout(issuedResourcesGrid.dgwMain)));
+		request.SetValue(StringTable.to(-954660637), ValueKind.String, (object)(FileSystemPaths.GridExporter.GetLayout(resourcesGrid.dgwMain)));
+		request.SetValue(StringTable.to(-954660088), ValueKind.Boolean, (object)(GetFilterVisible()));
+		request.SetValue(StringTable.to(-954660074), ValueKind.Boolean, (object)(GetDetailsVisible()));
+		request.SetValue(StringTable.to(-954660120), ValueKind.String, (object)(FileSystemPaths.GridExporter.GetLayout(priceListItemsGrid.dgwMain)));
+		request.SetValue(StringTable.to(-954660112), ValueKind.Boolean, (object)(GetSecondaryVisible()));
+		request.SetValue(StringTable.to(-954659800), ValueKind.String, (object)(FileSystemPaths.GridExporter.GetLayout(costCentresGrid.dgwMain)));
+		request.SetValue(StringTable.to(-954659725), ValueKind.String, (object)(FileSystemPaths.GridExporter.GetLayout(projectsGrid.dgwMain)));
+		request.SetValue(StringTable.to(-954659058), ValueKind.String, (object)(FileSystemPaths.GridExporter.GetLayout(activitiesGrid.dgwMain)));
+		request.Close();
 		request = null;
 	}
 	private void OnOpenSelectedClick(object sender, EventArgs e)
@@ -452,7 +452,7 @@ sealed partial class MainForm : Form
 		// opening anything.
 		if ((Guid)(current[string.Format(StringTable.to(-954657768), columnKey)]) == (Guid.Empty))
 		{
-			GetActiveView().View().cpf(string.Format(StringTable.to(-954649691), messageKey));
+			GetActiveView().View().ShowInfo(string.Format(StringTable.to(-954649691), messageKey));
 		}
 		else
 		{
@@ -476,11 +476,11 @@ sealed partial class MainForm : Form
 		DataRow row = ((DataRowView)(((BindingSource)(projectsGrid.dgwMain.DataSource)).Current)).Row;
 		if (string.IsNullOrEmpty(row[StringTable.to(-954638727)].ToString()))
 		{
-			GetActiveView().View().cpf(StringTable.to(-954650002));
+			GetActiveView().View().ShowInfo(StringTable.to(-954650002));
 		}
 		else
 		{
-			S3ObjectOpener opener = new S3ObjectOpener(GetActiveView().View(), RecordCategory.Zakazky, ModuleKind.OstatniPohledavky, GetActiveView().View().coo().ahm(), CounterpartyRef.None, row[StringTable.to(-954638727)].ToString(), this);
+			S3ObjectOpener opener = new S3ObjectOpener(GetActiveView().View(), RecordCategory.Zakazky, ModuleKind.OstatniPohledavky, GetActiveView().View().Connection().ahm(), CounterpartyRef.None, row[StringTable.to(-954638727)].ToString(), this);
 			opener.OpenObject();
 		}
 	}
@@ -493,11 +493,11 @@ sealed partial class MainForm : Form
 		DataRow row = ((DataRowView)(((BindingSource)(costCentresGrid.dgwMain.DataSource)).Current)).Row;
 		if (string.IsNullOrEmpty(row[StringTable.to(-954638727)].ToString()))
 		{
-			GetActiveView().View().cpf(StringTable.to(-954649907));
+			GetActiveView().View().ShowInfo(StringTable.to(-954649907));
 		}
 		else
 		{
-			S3ObjectOpener opener = new S3ObjectOpener(GetActiveView().View(), RecordCategory.Strediska, ModuleKind.OstatniPohledavky, GetActiveView().View().coo().ahm(), CounterpartyRef.None, row[StringTable.to(-954638727)].ToString(), this);
+			S3ObjectOpener opener = new S3ObjectOpener(GetActiveView().View(), RecordCategory.Strediska, ModuleKind.OstatniPohledavky, GetActiveView().View().Connection().ahm(), CounterpartyRef.None, row[StringTable.to(-954638727)].ToString(), this);
 			opener.OpenObject();
 		}
 	}
@@ -510,11 +510,11 @@ sealed partial class MainForm : Form
 		DataRow row = ((DataRowView)(((BindingSource)(activitiesGrid.dgwMain.DataSource)).Current)).Row;
 		if (string.IsNullOrEmpty(row[StringTable.to(-954638727)].ToString()))
 		{
-			GetActiveView().View().cpf(StringTable.to(-954649308));
+			GetActiveView().View().ShowInfo(StringTable.to(-954649308));
 		}
 		else
 		{
-			S3ObjectOpener opener = new S3ObjectOpener(GetActiveView().View(), RecordCategory.Cinnosti, ModuleKind.OstatniPohledavky, GetActiveView().View().coo().ahm(), CounterpartyRef.None, row[StringTable.to(-954638727)].ToString(), this);
+			S3ObjectOpener opener = new S3ObjectOpener(GetActiveView().View(), RecordCategory.Cinnosti, ModuleKind.OstatniPohledavky, GetActiveView().View().Connection().ahm(), CounterpartyRef.None, row[StringTable.to(-954638727)].ToString(), this);
 			opener.OpenObject();
 		}
 	}
@@ -553,11 +553,11 @@ sealed partial class MainForm : Form
 		DataRow row = ((DataRowView)(((BindingSource)(documentsGrid.dgwMain.DataSource)).Current)).Row;
 		if ((int)(row[StringTable.to(-954658314)]) == 0)
 		{
-			GetActiveView().View().cpf(StringTable.to(-954649191));
+			GetActiveView().View().ShowInfo(StringTable.to(-954649191));
 		}
 		else
 		{
-			S3ObjectOpener opener = new S3ObjectOpener(GetActiveView().View(), RecordCategory.Obecne, ModuleKind.OstatniPohledavky, GetActiveView().View().coo().ahm(), CounterpartyRef.None, (int)(row[StringTable.to(-954658314)]), this);
+			S3ObjectOpener opener = new S3ObjectOpener(GetActiveView().View(), RecordCategory.Obecne, ModuleKind.OstatniPohledavky, GetActiveView().View().Connection().ahm(), CounterpartyRef.None, (int)(row[StringTable.to(-954658314)]), this);
 			opener.OpenObject();
 		}
 	}
@@ -573,7 +573,7 @@ sealed partial class MainForm : Form
 		DataRow row = ((DataRowView)(((BindingSource)(commentsGrid.dgwMain.DataSource)).Current)).Row;
 		if ((ModuleKind)(row[StringTable.to(-954658545)]) == ModuleKind.AdresarFirem)
 		{
-			GetActiveView().View().cpf(StringTable.to(-954649114));
+			GetActiveView().View().ShowInfo(StringTable.to(-954649114));
 		}
 		else
 		{
@@ -587,14 +587,14 @@ sealed partial class MainForm : Form
 	/// </summary>
 	private void OnLoadedRefreshAll(object sender, EventArgs e)
 	{
-		cms();
-		rt();
-		cmu();
-		rr();
-		rv();
-		rx();
-		rz();
-		sb();
+		UpdateDocumentsButtons();
+		UpdateItemsButtons();
+		UpdateResourcesButtons();
+		UpdatePriceListButtons();
+		UpdateCostCentresButtons();
+		UpdateProjectsButtons();
+		UpdateActivitiesButtons();
+		UpdateCommentsButtons();
 	}
 	private void OnPrintClick(object sender, EventArgs e)
 	{
@@ -630,14 +630,14 @@ sealed partial class MainForm : Form
 			case RecordCategory.Doklady:
 				reportName = StringTable.to(-954649476);
 				reportTitle = StringTable.to(-954649457);
-				mainTable = FileSystemPaths.GridExporter.ajs(documentsGrid, GetActiveView().Data().Tables[StringTable.to(-954638162)]);
+				mainTable = FileSystemPaths.GridExporter.ToDataTable(documentsGrid, GetActiveView().Data().Tables[StringTable.to(-954638162)]);
 				mainTable.TableName = StringTable.to(-954638162);
 				reportData.Tables.Add(mainTable);
 				break;
 			case RecordCategory.PolozkyDokladu:
 				reportName = StringTable.to(-954649447);
 				reportTitle = StringTable.to(-954649437);
-				mainTable = FileSystemPaths.GridExporter.ajs(itemsGrid, GetActiveView().Data().Tables[StringTable.to(-954656363)]);
+				mainTable = FileSystemPaths.GridExporter.ToDataTable(itemsGrid, GetActiveView().Data().Tables[StringTable.to(-954656363)]);
 				mainTable.TableName = StringTable.to(-954656363);
 				reportData.Tables.Add(mainTable);
 				break;
@@ -649,7 +649,7 @@ sealed partial class MainForm : Form
 				{
 					reportName = StringTable.to(-954649404);
 					reportTitle = StringTable.to(-954649362);
-					mainTable = FileSystemPaths.GridExporter.ajs(issuedResourcesGrid, GetActiveView().Data().Tables[StringTable.to(-954638625)]);
+					mainTable = FileSystemPaths.GridExporter.ToDataTable(issuedResourcesGrid, GetActiveView().Data().Tables[StringTable.to(-954638625)]);
 					mainTable.TableName = StringTable.to(-954638625);
 					reportData.Tables.Add(mainTable);
 					detailTable = new DataTable();
@@ -682,7 +682,7 @@ sealed partial class MainForm : Form
 				{
 					reportName = StringTable.to(-954648785);
 					reportTitle = StringTable.to(-954649362);
-					mainTable = FileSystemPaths.GridExporter.ajs(resourcesGrid, GetActiveView().Data().Tables[StringTable.to(-954645800)]);
+					mainTable = FileSystemPaths.GridExporter.ToDataTable(resourcesGrid, GetActiveView().Data().Tables[StringTable.to(-954645800)]);
 					mainTable.TableName = StringTable.to(-954645800);
 					reportData.Tables.Add(mainTable);
 					break;
@@ -693,7 +693,7 @@ sealed partial class MainForm : Form
 				{
 					reportName = StringTable.to(-954648775);
 					reportTitle = StringTable.to(-954648766);
-					mainTable = FileSystemPaths.GridExporter.ajs(priceListGrid, GetActiveView().Data().Tables[StringTable.to(-954636994)]);
+					mainTable = FileSystemPaths.GridExporter.ToDataTable(priceListGrid, GetActiveView().Data().Tables[StringTable.to(-954636994)]);
 					mainTable.TableName = StringTable.to(-954636994);
 					reportData.Tables.Add(mainTable);
 					detailTable = new DataTable();
@@ -723,7 +723,7 @@ sealed partial class MainForm : Form
 				{
 					reportName = StringTable.to(-954648718);
 					reportTitle = StringTable.to(-954648766);
-					mainTable = FileSystemPaths.GridExporter.ajs(priceListItemsGrid, GetActiveView().Data().Tables[StringTable.to(-954638709)]);
+					mainTable = FileSystemPaths.GridExporter.ToDataTable(priceListItemsGrid, GetActiveView().Data().Tables[StringTable.to(-954638709)]);
 					mainTable.TableName = StringTable.to(-954638709);
 					reportData.Tables.Add(mainTable);
 					break;
@@ -731,28 +731,28 @@ sealed partial class MainForm : Form
 			case RecordCategory.Strediska:
 				reportName = StringTable.to(-954648689);
 				reportTitle = StringTable.to(-954633530);
-				mainTable = FileSystemPaths.GridExporter.ajs(costCentresGrid, GetActiveView().Data().Tables[StringTable.to(-954645671)]);
+				mainTable = FileSystemPaths.GridExporter.ToDataTable(costCentresGrid, GetActiveView().Data().Tables[StringTable.to(-954645671)]);
 				mainTable.TableName = StringTable.to(-954645671);
 				reportData.Tables.Add(mainTable);
 				break;
 			case RecordCategory.Zakazky:
 				reportName = StringTable.to(-954648676);
 				reportTitle = StringTable.to(-954633489);
-				mainTable = FileSystemPaths.GridExporter.ajs(projectsGrid, GetActiveView().Data().Tables[StringTable.to(-954645681)]);
+				mainTable = FileSystemPaths.GridExporter.ToDataTable(projectsGrid, GetActiveView().Data().Tables[StringTable.to(-954645681)]);
 				mainTable.TableName = StringTable.to(-954645681);
 				reportData.Tables.Add(mainTable);
 				break;
 			case RecordCategory.Cinnosti:
 				reportName = StringTable.to(-954648657);
 				reportTitle = StringTable.to(-954633479);
-				mainTable = FileSystemPaths.GridExporter.ajs(activitiesGrid, GetActiveView().Data().Tables[StringTable.to(-954645655)]);
+				mainTable = FileSystemPaths.GridExporter.ToDataTable(activitiesGrid, GetActiveView().Data().Tables[StringTable.to(-954645655)]);
 				mainTable.TableName = StringTable.to(-954645655);
 				reportData.Tables.Add(mainTable);
 				break;
 			case RecordCategory.Komentare:
 				reportName = StringTable.to(-954648641);
 				reportTitle = StringTable.to(-954648628);
-				mainTable = FileSystemPaths.GridExporter.ajs(commentsGrid, GetActiveView().Data().Tables[StringTable.to(-954637044)]);
+				mainTable = FileSystemPaths.GridExporter.ToDataTable(commentsGrid, GetActiveView().Data().Tables[StringTable.to(-954637044)]);
 				mainTable.TableName = StringTable.to(-954637044);
 				reportData.Tables.Add(mainTable);
 				break;
@@ -805,8 +805,429 @@ sealed partial class MainForm : Form
 	private void ReloadData()
 	{
 		this.Cursor = Cursors.WaitCursor;
-		BalanceAggregator aggregator = new BalanceAggregator(GetActiveView().View(), ReportMode.Standard, GetActiveView());
+		BalanceAggregator aggregator = new BalanceAggregator(GetActiveView().View(), ReportMode.None, GetActiveView());
 		aggregator.ShowDialogAndCommit();
 		this.Cursor = Cursors.Default;
+	}
+
+	/// <summary>
+	/// Shows the tab of the presenter's current section (ReportPresenter.ChangeSection calls this).
+	/// Upominky has no tab of its own, so the tab shown stays as it is.
+	/// </summary>
+	internal void ShowSection()
+	{
+		switch (GetActiveView().Section())
+		{
+			case RecordCategory.Obecne:
+				mainModel.SetSelectedTab(fourthTab);
+				break;
+			case RecordCategory.Doklady:
+				mainModel.SetSelectedTab(mainTab);
+				break;
+			case RecordCategory.PolozkyDokladu:
+				mainModel.SetSelectedTab(secondTab);
+				break;
+			case RecordCategory.Zasoby:
+				mainModel.SetSelectedTab(thirdTab);
+				break;
+			case RecordCategory.Strediska:
+				mainModel.SetSelectedTab(fifthTab);
+				break;
+			case RecordCategory.Zakazky:
+				mainModel.SetSelectedTab(sixthTab);
+				break;
+			case RecordCategory.Cinnosti:
+				mainModel.SetSelectedTab(seventhTab);
+				break;
+			case RecordCategory.Komentare:
+				mainModel.SetSelectedTab(eighthTab);
+				break;
+			case RecordCategory.Info:
+				mainModel.SetSelectedTab(aboutTab);
+				break;
+			case RecordCategory.Cenik:
+				mainModel.SetSelectedTab(sideTab);
+				break;
+		}
+	}
+	/// <summary>
+	/// Recomputes the turnover summary from the options of fourthState and shows it there. The
+	/// Cash mode sums the issued invoices and sales, the Card mode the received invoices; e may be
+	/// null (LoadReport calls this directly).
+	/// </summary>
+	private void OnFourthStateChanged(object sender, EventArgs e)
+	{
+		bool cashMode = fourthState.GetMode() == ReportData.Cash;
+		GetActiveView().CalculateSummary(fourthState.IsExtraChecked(), fourthState.IsEnabled(), fourthState.GetSelectedItemText(), fourthState.IsSecondary(), cashMode && fourthState.IsCompactChecked(), cashMode && fourthState.IsFullChecked(), !cashMode && fourthState.IsAltModeChecked());
+		fourthState.BindData(GetActiveView().Data().Tables[StringTable.to(-954637451)]);
+	}
+	/// <summary>
+	/// The overview links pass the section they lead to as the sender.
+	/// </summary>
+	private void OnFifthStateChanged(object sender, EventArgs e)
+	{
+		GetActiveView().ChangeSection((RecordCategory)sender);
+	}
+	/// <summary>
+	/// Each section's refresher enables the buttons that act on the current row only while its
+	/// grid shows rows.
+	/// </summary>
+	private static bool HasRows(LCGrid grid)
+	{
+		BindingSource source = grid.dgwMain.DataSource as BindingSource;
+		return source != null && source.Count > 0;
+	}
+	private void UpdateDocumentsButtons()
+	{
+		bool hasRows = HasRows(documentsGrid);
+		secondToolButton.Enabled = hasRows;
+		thirdToolButton.Enabled = hasRows;
+		toolButtonThree.Enabled = hasRows;
+	}
+	private void UpdateItemsButtons()
+	{
+		secondToolButton2.Enabled = HasRows(itemsGrid);
+	}
+	private void UpdateResourcesButtons()
+	{
+		bool hasRows = HasRows(resourcesGrid);
+		thirdToolButtonThree.Enabled = hasRows;
+		toolButtonOne.Enabled = hasRows;
+		toolButtonTwo.Enabled = hasRows;
+	}
+	private void UpdatePriceListButtons()
+	{
+		sideToolButton.Enabled = HasRows(priceListItemsGrid);
+	}
+	private void UpdateCostCentresButtons()
+	{
+		fourthToolButton.Enabled = HasRows(costCentresGrid);
+	}
+	private void UpdateProjectsButtons()
+	{
+		fifthToolButton.Enabled = HasRows(projectsGrid);
+	}
+	private void UpdateActivitiesButtons()
+	{
+		sixthToolButton.Enabled = HasRows(activitiesGrid);
+	}
+	private void UpdateCommentsButtons()
+	{
+		seventhToolButton.Enabled = HasRows(commentsGrid);
+	}
+	/// <summary>
+	/// Lays out the section tool strips once they are all visible.
+	/// </summary>
+	private void UpdateToolStripLayout()
+	{
+		firstToolStrip.PerformLayout(); secondToolStrip.PerformLayout(); thirdToolStrip.PerformLayout(); sideToolStrip.PerformLayout();
+		fourthToolStrip.PerformLayout(); fifthToolStrip.PerformLayout(); sixthToolStrip.PerformLayout(); seventhToolStrip.PerformLayout();
+	}
+	/// <summary>
+	/// Binds the stock grids on first use (stock groups left, movements right). While the left
+	/// grid is shown, the movements are limited to its current row by the parent condition the
+	/// export uses.
+	/// </summary>
+	private void UpdateResourcesLayout()
+	{
+		if (resourcesGrid.dgwMain.DataSource == null)
+		{
+			BindingSource detailSource = new BindingSource();
+			detailSource.DataSource = GetActiveView().Data().Tables[StringTable.to(-954645800)];
+			resourcesGrid.dgwMain.DataSource = detailSource;
+			BindingSource masterSource = new BindingSource();
+			masterSource.DataSource = GetActiveView().Data().Tables[StringTable.to(-954638625)];
+			issuedResourcesGrid.dgwMain.DataSource = masterSource;
+		}
+		BindingSource details = (BindingSource)resourcesGrid.dgwMain.DataSource;
+		BindingSource master = issuedResourcesGrid.dgwMain.DataSource as BindingSource;
+		if (GetDetailsVisible() && master != null && master.Current != null)
+		{
+			details.Filter = string.Format(StringTable.to(-954648820), ((DataRowView)master.Current).Row[StringTable.to(-954638713)].ToString());
+		}
+		else
+		{
+			details.RemoveFilter();
+		}
+		UpdateResourcesButtons();
+	}
+	/// <summary>
+	/// Same as UpdateResourcesLayout for the price lists (left) and their items (right).
+	/// </summary>
+	private void UpdatePriceListLayout()
+	{
+		if (priceListItemsGrid.dgwMain.DataSource == null)
+		{
+			BindingSource detailSource = new BindingSource();
+			detailSource.DataSource = GetActiveView().Data().Tables[StringTable.to(-954638709)];
+			priceListItemsGrid.dgwMain.DataSource = detailSource;
+			BindingSource masterSource = new BindingSource();
+			masterSource.DataSource = GetActiveView().Data().Tables[StringTable.to(-954636994)];
+			priceListGrid.dgwMain.DataSource = masterSource;
+		}
+		BindingSource details = (BindingSource)priceListItemsGrid.dgwMain.DataSource;
+		BindingSource master = priceListGrid.dgwMain.DataSource as BindingSource;
+		if (GetSecondaryVisible() && master != null && master.Current != null)
+		{
+			details.Filter = string.Format(StringTable.to(-954648738), ((DataRowView)master.Current).Row[StringTable.to(-954638713)].ToString());
+		}
+		else
+		{
+			details.RemoveFilter();
+		}
+		UpdatePriceListButtons();
+	}
+	/// <summary>
+	/// Empties the price-list tables that the price export fills.
+	/// </summary>
+	private void ClearView()
+	{
+		GetActiveView().Data().Tables[StringTable.to(-954638709)].Clear();
+		GetActiveView().Data().Tables[StringTable.to(-954636994)].Clear();
+	}
+	/// <summary>
+	/// Shows the price-list tables again after the price export filled them.
+	/// </summary>
+	private void RefreshView()
+	{
+		UpdatePriceListLayout();
+	}
+	/// <summary>
+	/// Double-click on a row (not the header) and Enter do what the section's open button does.
+	/// </summary>
+	private void OnDocumentsCellDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
+	{
+		if (e.RowIndex == -1)
+		{
+			return;
+		}
+		secondToolButton.PerformClick();
+	}
+	private void OnDocumentsKeyPress(object sender, KeyPressEventArgs e)
+	{
+		if (e.KeyChar == (char)Keys.Enter)
+		{
+			secondToolButton.PerformClick();
+		}
+	}
+	private void OnItemsCellDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
+	{
+		if (e.RowIndex == -1)
+		{
+			return;
+		}
+		secondToolButton2.PerformClick();
+	}
+	private void OnItemsKeyPress(object sender, KeyPressEventArgs e)
+	{
+		if (e.KeyChar == (char)Keys.Enter)
+		{
+			secondToolButton2.PerformClick();
+		}
+	}
+	private void OnResourcesCellDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
+	{
+		if (e.RowIndex == -1)
+		{
+			return;
+		}
+		thirdToolButtonThree.PerformClick();
+	}
+	private void OnResourcesKeyPress(object sender, KeyPressEventArgs e)
+	{
+		if (e.KeyChar == (char)Keys.Enter)
+		{
+			thirdToolButtonThree.PerformClick();
+		}
+	}
+	private void OnCostCentresCellDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
+	{
+		if (e.RowIndex == -1)
+		{
+			return;
+		}
+		fourthToolButton.PerformClick();
+	}
+	private void OnCostCentresKeyPress(object sender, KeyPressEventArgs e)
+	{
+		if (e.KeyChar == (char)Keys.Enter)
+		{
+			fourthToolButton.PerformClick();
+		}
+	}
+	private void OnProjectsCellDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
+	{
+		if (e.RowIndex == -1)
+		{
+			return;
+		}
+		fifthToolButton.PerformClick();
+	}
+	private void OnProjectsKeyPress(object sender, KeyPressEventArgs e)
+	{
+		if (e.KeyChar == (char)Keys.Enter)
+		{
+			fifthToolButton.PerformClick();
+		}
+	}
+	private void OnActivitiesCellDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
+	{
+		if (e.RowIndex == -1)
+		{
+			return;
+		}
+		sixthToolButton.PerformClick();
+	}
+	private void OnActivitiesKeyPress(object sender, KeyPressEventArgs e)
+	{
+		if (e.KeyChar == (char)Keys.Enter)
+		{
+			sixthToolButton.PerformClick();
+		}
+	}
+	private void OnCommentsCellDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
+	{
+		if (e.RowIndex == -1)
+		{
+			return;
+		}
+		seventhToolButton.PerformClick();
+	}
+	private void OnCommentsKeyPress(object sender, KeyPressEventArgs e)
+	{
+		if (e.KeyChar == (char)Keys.Enter)
+		{
+			seventhToolButton.PerformClick();
+		}
+	}
+	/// <summary>
+	/// A grid's visible rows changed: its section's buttons follow, and a master grid limits its
+	/// detail grid to the new current row.
+	/// </summary>
+	private void OnDocumentsScrollDataChanged(object sender, EventArgs e)
+	{
+		UpdateDocumentsButtons();
+	}
+	private void OnItemsScrollDataChanged(object sender, EventArgs e)
+	{
+		UpdateItemsButtons();
+	}
+	private void OnIssuedResourcesScrollDataChanged(object sender, EventArgs e)
+	{
+		UpdateResourcesLayout();
+	}
+	private void OnResourcesScrollDataChanged(object sender, EventArgs e)
+	{
+		UpdateResourcesButtons();
+	}
+	private void OnPriceListScrollDataChanged(object sender, EventArgs e)
+	{
+		UpdatePriceListLayout();
+	}
+	private void OnPriceListItemsScrollDataChanged(object sender, EventArgs e)
+	{
+		UpdatePriceListButtons();
+	}
+	private void OnCostCentresScrollDataChanged(object sender, EventArgs e)
+	{
+		UpdateCostCentresButtons();
+	}
+	private void OnProjectsScrollDataChanged(object sender, EventArgs e)
+	{
+		UpdateProjectsButtons();
+	}
+	private void OnActivitiesScrollDataChanged(object sender, EventArgs e)
+	{
+		UpdateActivitiesButtons();
+	}
+	private void OnCommentsScrollDataChanged(object sender, EventArgs e)
+	{
+		UpdateCommentsButtons();
+	}
+	/// <summary>
+	/// Draws image imageIndex of iconList in the row header of a bound row.
+	/// </summary>
+	private void PaintRowIcon(DataGridViewCellPaintingEventArgs e, int imageIndex)
+	{
+		if (imageIndex < 0 || imageIndex >= iconList.Images.Count)
+		{
+			return;
+		}
+		e.PaintBackground(e.ClipBounds, false);
+		System.Drawing.Point position = e.CellBounds.Location;
+		position.X += 2;
+		position.Y += (e.CellBounds.Height - iconList.ImageSize.Height) / 2;
+		iconList.Draw(e.Graphics, position, imageIndex);
+		e.Handled = true;
+	}
+	private static DataRowView RowHeaderRow(LCGrid grid, DataGridViewCellPaintingEventArgs e)
+	{
+		if (e.RowIndex > -1 && e.ColumnIndex < 0)
+		{
+			return grid.dgwMain.Rows[e.RowIndex].DataBoundItem as DataRowView;
+		}
+		return null;
+	}
+	/// <summary>
+	/// Document rows carry their document kind's icon, comment rows their module's icon; the
+	/// stock-group and price-list rows the first icon.
+	/// </summary>
+	private void OnDocumentsCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+	{
+		DataRowView row = RowHeaderRow(documentsGrid, e);
+		if (row != null)
+		{
+			PaintRowIcon(e, (int)row[StringTable.to(-954658518)]);
+		}
+	}
+	private void OnCommentsCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+	{
+		DataRowView row = RowHeaderRow(commentsGrid, e);
+		if (row != null)
+		{
+			PaintRowIcon(e, (int)row[StringTable.to(-954658545)]);
+		}
+	}
+	private void OnIssuedResourcesCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+	{
+		if (RowHeaderRow(issuedResourcesGrid, e) != null)
+		{
+			PaintRowIcon(e, 0);
+		}
+	}
+	private void OnPriceListCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+	{
+		if (RowHeaderRow(priceListGrid, e) != null)
+		{
+			PaintRowIcon(e, 0);
+		}
+	}
+	/// <summary>
+	/// Document rows open on double-click, so the pointer shows a hand over them.
+	/// </summary>
+	private void OnDocumentsCellMouseEnter(object sender, DataGridViewCellEventArgs e)
+	{
+		if (e.RowIndex > -1)
+		{
+			documentsGrid.dgwMain.Cursor = Cursors.Hand;
+		}
+	}
+	private void OnDocumentsCellMouseLeave(object sender, DataGridViewCellEventArgs e)
+	{
+		documentsGrid.dgwMain.Cursor = Cursors.Default;
+	}
+	/// <summary>
+	/// A negative price difference (own price below the list price) is shown in red.
+	/// </summary>
+	private void OnPriceListItemsCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+	{
+		if (e.RowIndex < 0 || e.ColumnIndex < 0 || priceListItemsGrid.dgwMain.Columns[e.ColumnIndex].Name != StringTable.to(-954636772))
+		{
+			return;
+		}
+		if (e.Value is decimal && (decimal)e.Value < 0)
+		{
+			e.CellStyle.ForeColor = System.Drawing.Color.Red;
+		}
 	}
 }

@@ -342,7 +342,7 @@ internal sealed partial class MainForm : Form
 		mainModel.Name = StringTable.to(-954647649);
 		// Index 0 refers to the first page added above, fourthTab, not to mainTab.
 		mainModel.SetSelectedIndex(0);
-		mainModel.AllowSelection(false);
+		mainModel.AllowSelection = false;
 		mainModel.Size = new System.Drawing.Size(1393, 839);
 		mainModel.TabIndex = 0;
 		mainModel.TabStop = false;

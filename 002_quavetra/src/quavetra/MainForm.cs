@@ -2,14 +2,7 @@ using System;
 using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Windows.Forms;
-using lcpi.lib.dictionary3;
-using lcpi.lib.dictionary3.printers;
-using lcpi.lib.dictionary3.printers.old;
-using lcpi.lib.dictionary3.sources.fdb;
-using lcs3view.common;
 
-namespace quavetra
-{
 	internal sealed partial class MainForm : Form
 	{
 		private void OnSyncClick(object sender, EventArgs e)
@@ -24,21 +17,21 @@ namespace quavetra
 		{
 			// Only at NORMAL level are report options edited first; any other level shows the
 			// messages window at once.
-			if (this.GetActiveView().ccq().com() == MessageLevel.NORMAL)
+			if (this.GetActiveView().View().Level() == MessageLevel.NORMAL)
 			{
-				ReportOptions options = new ReportOptions(this.GetActiveView().ccq());
+				ReportOptions options = new ReportOptions(this.GetActiveView().View());
 				options.Caption("");
 				// When the options dialog is declined, the messages window is left unshown.
 				if (!options.EditOptions())
 				{
 					return;
 				}
-				this.GetActiveView().ccq().afv().Invoke(ActionCode.SHOW_MESSAGES_FORM_TOP, true);
+				this.GetActiveView().View().GetActionHandler().Invoke(ActionCode.SHOW_MESSAGES_FORM_TOP, true);
 				return;
 			}
 			else
 			{
-                this.GetActiveView().ccq().afv().Invoke(ActionCode.SHOW_MESSAGES_FORM_TOP, false);
+                this.GetActiveView().View().GetActionHandler().Invoke(ActionCode.SHOW_MESSAGES_FORM_TOP, false);
 			}
 		}
 
@@ -54,7 +47,7 @@ namespace quavetra
 
 		private void ShowHelp()
 		{
-			Help.ShowHelp(this, this.GetActiveView().ccq().agh(), "");
+			Help.ShowHelp(this, this.GetActiveView().View().HelpFile(), "");
 		}
 
 		private void OnSyncLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -71,25 +64,25 @@ namespace quavetra
 		{
 			// Opening is refused unless data loaded successfully and the other guard returns
 			// false.
-			if (this.GetActiveView().dav().cyk() != LoadingStatus.SUCCESS || this.GetActiveView().ccq().coo().cpn())
+			if (this.GetActiveView().Session().Status() != LoadingStatus.SUCCESS || this.GetActiveView().View().Connection().cpn())
 			{
-				this.GetActiveView().ccq().cpf("");
+				this.GetActiveView().View().ShowInfo("");
 				return;
 			}
-			if (this.GetActiveView().daw())
+			if (this.GetActiveView().Initialized())
 			{
-				this.GetActiveView().ccq().afw("");
+				this.GetActiveView().View().ShowError("");
 				return;
 			}
 			// The wait cursor is restored at the end on every path through the editor.
 			this.Cursor = Cursors.WaitCursor;
-			this.currentJob = new AgendaTable(this.GetActiveView().ccq());
+			this.currentJob = new AgendaTable(this.GetActiveView().View());
 			if (this.currentJob.ShowEditor())
 			{
 				// The view is cleared before loading, and again on failure, so no stale rows
 				// remain.
 				this.ClearView();
-				if (this.GetActiveView().ccq(this.currentJob, this.statusLabel2.Text))
+				if (this.GetActiveView().RunExport(this.currentJob, this.statusLabel2.Text))
 				{
 					// Marked dirty only after the table was applied.
 					this.isDirty = true;
@@ -111,13 +104,5 @@ namespace quavetra
             }
             base.Dispose(disposing);
         }
-
-        private AgendaTable currentJob;
-
-        private bool isDirty;
-
-        private IContainer components;
-
-        private ToolStripLabel statusLabel2;
 	}
-}
+
