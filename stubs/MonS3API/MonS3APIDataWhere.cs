@@ -30,7 +30,7 @@ namespace MonS3API
 				case ItemKind.Or: return " OR ";
 				case ItemKind.BracketStart: return "(";
 				case ItemKind.BracketEnd: return ")";
-				case ItemKind.Text: return "(" + Column + ")";
+				case ItemKind.Text: return "(" + Column.Replace('"', '\'') + ")"; // the API's "text" literals
 			}
 			if (!table.Columns.Contains(Column))
 			{
