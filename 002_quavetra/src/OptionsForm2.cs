@@ -41,7 +41,7 @@ sealed class OptionsForm2: Form
         m_bExpanded = value;
         // The toggle shows its "extended" text while the section is collapsed, so IsOn is the
         // inverse of the flag.
-        m_btnDCForClarroUi.IsOn = !m_bExpanded;
+        m_btnDCForClarroUi.IsOn( !m_bExpanded );
         m_bvlSepInfoParamsForm.Visible = m_bExpanded;
 
         if( m_bExpanded )
@@ -67,7 +67,7 @@ sealed class OptionsForm2: Form
     {
         // Basic sessions hide the auto-open checkbox; other sessions hide the advanced options
         // toolbar button instead.
-        if( m_Settings.Session.GetLicenseLevel() == LicenseLevel.Basic )
+        if( m_Settings.Session().GetLicenseLevel() == LicenseLevel.Basic )
         {
             m_lblInfoParamsECData.Text          = SR.GetString( SR.DarVal_ParamsForm_DescHFSPlus );
             m_chkOpenOptionFormOnError.Visible  = false;
@@ -78,51 +78,51 @@ sealed class OptionsForm2: Form
             m_switcher1.Visible         = false;
         }
         // An empty or null caption keeps the designer text of the process button.
-        if( !String.IsNullOrEmpty( m_Settings.Caption ) )
-            m_btnProcess.Text = m_Settings.Caption;
+        if( !String.IsNullOrEmpty( m_Settings.Caption() ) )
+            m_btnProcess.Text = m_Settings.Caption();
 
-        m_chkOpenOptionFormOnError.Checked = m_Settings.AutoFit;
+        m_chkOpenOptionFormOnError.Checked = m_Settings.AutoFit();
         // The Landscape setting holds whether the advanced section is expanded, and is saved back
         // from the same state.
-        SetAdvancedVisible( m_Settings.Landscape );
+        SetAdvancedVisible( m_Settings.Landscape() );
 
         // Opciones generales.
-        m_chkCorruptedFilesActivated.Checked    = m_Settings.IncludeSales;
-        m_chkPartialExecution.Checked           = m_Settings.IncludeReturns;
-        m_chkRequestDirectoryProcess.Checked    = m_Settings.IncludeCredits;
-        m_chkUseTempWorkDirectory.Checked       = m_Settings.IncludeDiscounts;
-        m_chkSTJustReportingDarVal.Checked      = m_Settings.IncludeTaxes;
-        m_chkSTOCRPIImageProc.Checked           = m_Settings.IncludeFees;
-        m_chkSTPrevDarVal.Checked               = m_Settings.IncludeRefunds;
+        m_chkCorruptedFilesActivated.Checked    = m_Settings.IncludeSales();
+        m_chkPartialExecution.Checked           = m_Settings.IncludeReturns();
+        m_chkRequestDirectoryProcess.Checked    = m_Settings.IncludeCredits();
+        m_chkUseTempWorkDirectory.Checked       = m_Settings.IncludeDiscounts();
+        m_chkSTJustReportingDarVal.Checked      = m_Settings.IncludeTaxes();
+        m_chkSTOCRPIImageProc.Checked           = m_Settings.IncludeFees();
+        m_chkSTPrevDarVal.Checked               = m_Settings.IncludeRefunds();
 
         // Opciones de ejecución.
-        m_chkConvOMEOptionActivated.Checked     = m_Settings.IncludeAdjustments;
-        m_panelExpander.Period                  = m_Settings.Period;
+        m_chkConvOMEOptionActivated.Checked     = m_Settings.IncludeAdjustments();
+        m_panelExpander.Period( m_Settings.Period() );
         // The range is loaded only for a Custom period; otherwise the editor keeps its designer
         // dates.
-        if( m_Settings.Period == DisplayFormat.Custom )
+        if( m_Settings.Period() == DisplayFormat.Custom )
         {
-            m_panelExpander.FromDate        = m_Settings.FromDate;
-            m_panelExpander.UseCustomRange  = m_Settings.UseCustomRange;
-            m_panelExpander.ToDate          = m_Settings.ToDate;
+            m_panelExpander.FromDate( m_Settings.FromDate() );
+            m_panelExpander.UseCustomRange( m_Settings.UseCustomRange() );
+            m_panelExpander.ToDate( m_Settings.ToDate() );
         }
 
         // Opciones de informes.
-        m_chkForcedCompleteReport.Checked   = m_Settings.ShowZeroRows;
-        m_chkRequestShowHTMLReport.Checked  = m_Settings.ShowSubtotals;
+        m_chkForcedCompleteReport.Checked   = m_Settings.ShowZeroRows();
+        m_chkRequestShowHTMLReport.Checked  = m_Settings.ShowSubtotals();
         // These two values have no control in this form; they are kept in fields and changed only
         // through the link sub-dialog.
-        m_bGroupByCategory                  = m_Settings.GroupByCategory;
-        m_bSortDescending                   = m_Settings.SortDescending;
+        m_bGroupByCategory                  = m_Settings.GroupByCategory();
+        m_bSortDescending                   = m_Settings.SortDescending();
 
         // Opciones de proceso.
-        m_rbnCompleteProcess.Checked        = m_Settings.Level == DataSourceKind.Complete;
-        m_rbnOnlyComparationCube.Checked    = m_Settings.Level == DataSourceKind.ComparationCube;
-        m_rbnOnlyFinalSummary.Checked       = m_Settings.Level == DataSourceKind.FinalSummary;
+        m_rbnCompleteProcess.Checked        = m_Settings.Level() == DataSourceKind.Default;
+        m_rbnOnlyComparationCube.Checked    = m_Settings.Level() == DataSourceKind.ById;
+        m_rbnOnlyFinalSummary.Checked       = m_Settings.Level() == DataSourceKind.ByUser;
 
-        m_chkIgnoreCasingConversionProc.Checked = m_Settings.PrintHeader;
-        m_chkReportAfterExcelAndPpt.Checked     = m_Settings.PrintFooter;
-        m_chkReportAfterComparison.Checked      = m_Settings.PrintPageNumbers;
+        m_chkIgnoreCasingConversionProc.Checked = m_Settings.PrintHeader();
+        m_chkReportAfterExcelAndPpt.Checked     = m_Settings.PrintFooter();
+        m_chkReportAfterComparison.Checked      = m_Settings.PrintPageNumbers();
     }
 
     // Recuperar las opciones introducidas en el diálogo de configuración.
@@ -132,51 +132,51 @@ sealed class OptionsForm2: Form
         // either case, so a caller that cancels later still sees the edited values.
         bool bRetValue = false;
 
-        m_Settings.AutoFit                  = m_chkOpenOptionFormOnError.Checked;
-        m_Settings.Landscape                = IsAdvancedVisible();
+        m_Settings.AutoFit( m_chkOpenOptionFormOnError.Checked );
+        m_Settings.Landscape( IsAdvancedVisible() );
 
         // Opciones generales.
-        m_Settings.IncludeSales             = m_chkCorruptedFilesActivated.Checked;
-        m_Settings.IncludeReturns           = m_chkPartialExecution.Checked;
-        m_Settings.IncludeCredits           = m_chkRequestDirectoryProcess.Checked;
-        m_Settings.IncludeDiscounts         = m_chkUseTempWorkDirectory.Checked;
-        m_Settings.IncludeTaxes             = m_chkSTJustReportingDarVal.Checked;
-        m_Settings.IncludeFees              = m_chkSTOCRPIImageProc.Checked;
-        m_Settings.IncludeRefunds           = m_chkSTPrevDarVal.Checked;
+        m_Settings.IncludeSales( m_chkCorruptedFilesActivated.Checked );
+        m_Settings.IncludeReturns( m_chkPartialExecution.Checked );
+        m_Settings.IncludeCredits( m_chkRequestDirectoryProcess.Checked );
+        m_Settings.IncludeDiscounts( m_chkUseTempWorkDirectory.Checked );
+        m_Settings.IncludeTaxes( m_chkSTJustReportingDarVal.Checked );
+        m_Settings.IncludeFees( m_chkSTOCRPIImageProc.Checked );
+        m_Settings.IncludeRefunds( m_chkSTPrevDarVal.Checked );
 
         // Opciones de ejecución.
-        m_Settings.IncludeAdjustments       = m_chkConvOMEOptionActivated.Checked;
+        m_Settings.IncludeAdjustments( m_chkConvOMEOptionActivated.Checked );
         // Dates are always written back, although they are only loaded into the editor when the
         // period is Custom; for other periods the editor's own dates are stored.
-        m_Settings.Period                   = m_panelExpander.Period;
-        m_Settings.FromDate                 = m_panelExpander.FromDate;
-        m_Settings.UseCustomRange           = m_panelExpander.UseCustomRange;
-        m_Settings.ToDate                   = m_panelExpander.ToDate;
+        m_Settings.Period( m_panelExpander.Period() );
+        m_Settings.FromDate( m_panelExpander.FromDate() );
+        m_Settings.UseCustomRange( m_panelExpander.UseCustomRange() );
+        m_Settings.ToDate( m_panelExpander.ToDate() );
 
         // Opciones de informes.
-        m_Settings.ShowZeroRows             = m_chkForcedCompleteReport.Checked;
-        m_Settings.ShowSubtotals            = m_chkRequestShowHTMLReport.Checked;
-        m_Settings.GroupByCategory          = m_bGroupByCategory;
-        m_Settings.SortDescending           = m_bSortDescending;
+        m_Settings.ShowZeroRows( m_chkForcedCompleteReport.Checked );
+        m_Settings.ShowSubtotals( m_chkRequestShowHTMLReport.Checked );
+        m_Settings.GroupByCategory( m_bGroupByCategory );
+        m_Settings.SortDescending( m_bSortDescending );
 
         // Opciones de proceso.
         if( m_rbnCompleteProcess.Checked )
-            m_Settings.Level = DataSourceKind.Complete;
+            m_Settings.Level( DataSourceKind.Default );
         else if( m_rbnOnlyComparationCube.Checked )
-            m_Settings.Level = DataSourceKind.ComparationCube;
+            m_Settings.Level( DataSourceKind.ById );
         else
-            m_Settings.Level = DataSourceKind.FinalSummary;
+            m_Settings.Level( DataSourceKind.ByUser );
 
-        m_Settings.PrintHeader              = m_chkIgnoreCasingConversionProc.Checked;
-        m_Settings.PrintFooter              = m_chkReportAfterExcelAndPpt.Checked;
-        m_Settings.PrintPageNumbers         = m_chkReportAfterComparison.Checked;
+        m_Settings.PrintHeader( m_chkIgnoreCasingConversionProc.Checked );
+        m_Settings.PrintFooter( m_chkReportAfterExcelAndPpt.Checked );
+        m_Settings.PrintPageNumbers( m_chkReportAfterComparison.Checked );
 
         // On failure the advanced section is expanded first so the invalid field is visible when
         // the error message appears.
         if( !m_Settings.Validate( false ) )
         {
             SetAdvancedVisible( true );
-            m_Settings.Session.ShowError( m_Settings.ErrorMessage );
+            m_Settings.Session().ShowError( m_Settings.ErrorMessage() );
             return bRetValue;
         }
 
@@ -223,8 +223,8 @@ sealed class OptionsForm2: Form
         {
             // A Basic session without entities keeps the dialog open with no result set, even
             // though the settings were already written back.
-            if( (m_Settings.Session.GetLicenseLevel() == LicenseLevel.Basic) &&
-                    (!m_Settings.Session.HasEntities()))
+            if( (m_Settings.Session().GetLicenseLevel() == LicenseLevel.Basic) &&
+                    (!m_Settings.Session().HasEntities()))
             {
                 return;
             }
@@ -284,7 +284,7 @@ sealed class OptionsForm2: Form
 
     private void DarValParamsForm_Shown_1(object sender, EventArgs e)
     {
-        if (this.m_Settings.Session.GetLicenseLevel() == LicenseLevel.Basic)
+        if (this.m_Settings.Session().GetLicenseLevel() == LicenseLevel.Basic)
         {
             // Only Basic license sessions get the delayed raise to the front.
             StartTimer();
@@ -349,8 +349,8 @@ sealed class OptionsForm2: Form
     {
         StopTimer();
 
-        ReportState lForm = new ReportState( m_Settings.Session );
-        lForm.Workspace     = m_bGroupByCategory;
+        ReportState lForm = new ReportState( m_Settings.Session() );
+        lForm.IsReadOnly    = m_bGroupByCategory;
         lForm.IsModified    = m_bSortDescending;
 
         // Fields are updated only when the sub-dialog reports a confirmed edit; a cancelled edit
@@ -393,7 +393,7 @@ sealed class OptionsForm2: Form
          StopTimer();
          // Opens the options through the session; the timer is stopped first so this form is not
          // raised over it.
-         m_Settings.Session.ShowOptions(true, true);
+         m_Settings.Session().ShowOptions(true, true);
     }
 
     #region Windows Form Designer generated code
@@ -639,15 +639,15 @@ sealed class OptionsForm2: Form
         // 
         // m_panelExpander
         // 
-        this.m_panelExpander.FromDate = new System.DateTime(2011, 11, 5, 0, 0, 0, 0);
-        this.m_panelExpander.ToDate = new System.DateTime(2011, 11, 5, 0, 0, 0, 0);
-        this.m_panelExpander.UseCustomRange = true;
+        this.m_panelExpander.FromDate(new System.DateTime(2011, 11, 5, 0, 0, 0, 0));
+        this.m_panelExpander.ToDate(new System.DateTime(2011, 11, 5, 0, 0, 0, 0));
+        this.m_panelExpander.UseCustomRange(true);
         this.m_panelExpander.Font = new System.Drawing.Font("Tahoma", 9F);
         this.m_panelExpander.Location = new System.Drawing.Point(181, 30);
         this.m_panelExpander.MaximumSize = new System.Drawing.Size(439, 25);
         this.m_panelExpander.MinimumSize = new System.Drawing.Size(439, 25);
         this.m_panelExpander.Name = "m_panelExpander";
-        this.m_panelExpander.Period = DisplayFormat.Custom;
+        this.m_panelExpander.Period(DisplayFormat.Custom);
         this.m_panelExpander.Size = new System.Drawing.Size(439, 25);
         this.m_panelExpander.TabIndex = 1;
         // 
@@ -871,11 +871,11 @@ sealed class OptionsForm2: Form
         this.m_btnDCForClarroUi.Location = new System.Drawing.Point(524, 283);
         this.m_btnDCForClarroUi.Name = "m_btnDCForClarroUi";
         this.m_btnDCForClarroUi.Size = new System.Drawing.Size(114, 21);
-        this.m_btnDCForClarroUi.IsOn = true;
+        this.m_btnDCForClarroUi.IsOn(true);
         this.m_btnDCForClarroUi.TabIndex = 7;
-        this.m_btnDCForClarroUi.OnText = "To extended mode";
-        this.m_btnDCForClarroUi.OffText = "To normal mode";
-        this.m_btnDCForClarroUi.Toggled += new System.EventHandler(this.Switch_ExtendedMode);
+        this.m_btnDCForClarroUi.OnText("To extended mode");
+        this.m_btnDCForClarroUi.OffText("To normal mode");
+        this.m_btnDCForClarroUi.AddToggled(new System.EventHandler(this.Switch_ExtendedMode));
         // 
         // m_chkOpenOptionFormOnError
         // 

@@ -91,7 +91,7 @@ sealed class OptionsForm3 : Form
         if (!this.GetSettings().ValidateSettings(false))
         {
             // On failure the settings' message is shown and the dialog stays open.
-            this.GetSettings().Context().afw(this.GetSettings().Message());
+            this.GetSettings().Context().ShowError(this.GetSettings().Message());
             return lRes;
         }
 

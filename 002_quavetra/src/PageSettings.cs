@@ -152,16 +152,16 @@ internal sealed class PageSettings
         DataRequest my_lctrn = new DataRequest(this.Context(), StringTable.to(-954613195));
         // Each key falls back to the given default when absent: 90 for the version and true for
         // every flag.
-        Version((int) my_lctrn.my_chk(StringTable.to(-954613166), ValueKind.e_Numeric, 90));
-        IsEnabled((bool) my_lctrn.my_chk(StringTable.to(-954613145), ValueKind.e_Bool, true));
-        IsVisible((bool) my_lctrn.my_chk(StringTable.to(-954613131), ValueKind.e_Bool, true));
-        IsLocked((bool) my_lctrn.my_chk(StringTable.to(-954613097), ValueKind.e_Bool, true));
-        IsHidden((bool) my_lctrn.my_chk(StringTable.to(-954613081), ValueKind.e_Bool, true));
-        IsReadOnly((bool) my_lctrn.my_chk(StringTable.to(-954613054), ValueKind.e_Bool, true));
-        IsDefault((bool) my_lctrn.my_chk(StringTable.to(-954613016), ValueKind.e_Bool, true));
+        Version((int) my_lctrn.GetValue(StringTable.to(-954613166), ValueKind.Integer, 90));
+        IsEnabled((bool) my_lctrn.GetValue(StringTable.to(-954613145), ValueKind.Boolean, true));
+        IsVisible((bool) my_lctrn.GetValue(StringTable.to(-954613131), ValueKind.Boolean, true));
+        IsLocked((bool) my_lctrn.GetValue(StringTable.to(-954613097), ValueKind.Boolean, true));
+        IsHidden((bool) my_lctrn.GetValue(StringTable.to(-954613081), ValueKind.Boolean, true));
+        IsReadOnly((bool) my_lctrn.GetValue(StringTable.to(-954613054), ValueKind.Boolean, true));
+        IsDefault((bool) my_lctrn.GetValue(StringTable.to(-954613016), ValueKind.Boolean, true));
         // Closing releases the request; every path through this method reaches it because no step
         // returns early.
-        my_lctrn.my_close();
+        my_lctrn.Close();
         my_lctrn = null;
         return true;
     }
@@ -169,14 +169,14 @@ internal sealed class PageSettings
     public bool SaveSettings()
     {
         var my_lctrn = new DataRequest(this.Context(), StringTable.to(-954613195));
-        my_lctrn.my_process(StringTable.to(-954613166), ValueKind.e_Numeric, Version());
-        my_lctrn.my_process(StringTable.to(-954613145), ValueKind.e_Bool, IsEnabled());
-        my_lctrn.my_process(StringTable.to(-954613131), ValueKind.e_Bool, IsVisible());
-        my_lctrn.my_process(StringTable.to(-954613097), ValueKind.e_Bool, IsLocked());
-        my_lctrn.my_process(StringTable.to(-954613081), ValueKind.e_Bool, IsHidden());
-        my_lctrn.my_process(StringTable.to(-954613054), ValueKind.e_Bool, IsReadOnly());
-        my_lctrn.my_process(StringTable.to(-954613016), ValueKind.e_Bool, IsDefault());
-        my_lctrn.my_close();
+        my_lctrn.SetValue(StringTable.to(-954613166), ValueKind.Integer, Version());
+        my_lctrn.SetValue(StringTable.to(-954613145), ValueKind.Boolean, IsEnabled());
+        my_lctrn.SetValue(StringTable.to(-954613131), ValueKind.Boolean, IsVisible());
+        my_lctrn.SetValue(StringTable.to(-954613097), ValueKind.Boolean, IsLocked());
+        my_lctrn.SetValue(StringTable.to(-954613081), ValueKind.Boolean, IsHidden());
+        my_lctrn.SetValue(StringTable.to(-954613054), ValueKind.Boolean, IsReadOnly());
+        my_lctrn.SetValue(StringTable.to(-954613016), ValueKind.Boolean, IsDefault());
+        my_lctrn.Close();
         my_lctrn = null;
         return true;
     }

@@ -252,37 +252,37 @@ internal sealed class ReportOptions
     public bool LoadOptions()
     {
         DataRequest request = new DataRequest(Session(), StringTable.to(-954642813));
-        IncludeSales((bool)request.cmo(StringTable.to(-954642793), ValueKind.Boolean, true));
-        IncludeReturns((bool)request.cmo(StringTable.to(-954642755), ValueKind.Boolean, true));
-        IncludeCredits((bool)request.cmo(StringTable.to(-954642747), ValueKind.Boolean, true));
-        IncludeDiscounts((bool)request.cmo(StringTable.to(-954642720), ValueKind.Boolean, true));
-        IncludeTaxes((bool)request.cmo(StringTable.to(-954633976), ValueKind.Boolean, true));
-        IncludeFees((bool)request.cmo(StringTable.to(-954633967), ValueKind.Boolean, true));
-        IncludeRefunds((bool)request.cmo(StringTable.to(-954633924), ValueKind.Boolean, true));
-        IncludeAdjustments((bool)request.cmo(StringTable.to(-954633895), ValueKind.Boolean, true));
-        Period((DisplayFormat)request.cmo(StringTable.to(-954633876), ValueKind.Integer, 1));
+        IncludeSales((bool)request.GetValue(StringTable.to(-954642793), ValueKind.Boolean, true));
+        IncludeReturns((bool)request.GetValue(StringTable.to(-954642755), ValueKind.Boolean, true));
+        IncludeCredits((bool)request.GetValue(StringTable.to(-954642747), ValueKind.Boolean, true));
+        IncludeDiscounts((bool)request.GetValue(StringTable.to(-954642720), ValueKind.Boolean, true));
+        IncludeTaxes((bool)request.GetValue(StringTable.to(-954633976), ValueKind.Boolean, true));
+        IncludeFees((bool)request.GetValue(StringTable.to(-954633967), ValueKind.Boolean, true));
+        IncludeRefunds((bool)request.GetValue(StringTable.to(-954633924), ValueKind.Boolean, true));
+        IncludeAdjustments((bool)request.GetValue(StringTable.to(-954633895), ValueKind.Boolean, true));
+        Period((DisplayFormat)request.GetValue(StringTable.to(-954633876), ValueKind.Integer, 1));
         // Dates are stored as strings in the current culture's format; a store written under
         // another culture may not parse and Convert.ToDateTime would throw.
-        FromDate(Convert.ToDateTime((string)request.cmo(StringTable.to(-954633866), ValueKind.String, Convert.ToString(DateTime.Today))));
-        UseCustomRange((bool)request.cmo(StringTable.to(-954633852), ValueKind.Boolean, false));
-        ToDate(Convert.ToDateTime((string)request.cmo(StringTable.to(-954633815), ValueKind.String, Convert.ToString(DateTime.Today))));
-        ShowZeroRows((bool)request.cmo(StringTable.to(-954633793), ValueKind.Boolean, true));
-        ShowSubtotals((bool)request.cmo(StringTable.to(-954633790), ValueKind.Boolean, true));
-        GroupByCategory((bool)request.cmo(StringTable.to(-954633750), ValueKind.Boolean, true));
-        SortDescending((bool)request.cmo(StringTable.to(-954633741), ValueKind.Boolean, true));
-        Level((DataSourceKind)request.cmo(StringTable.to(-954634218), ValueKind.Integer, 0));
-        Filter((string)request.cmo(StringTable.to(-954634202), ValueKind.String, string.Empty));
-        PrintHeader((bool)request.cmo(StringTable.to(-954634166), ValueKind.Boolean, true));
-        PrintFooter((bool)request.cmo(StringTable.to(-954634151), ValueKind.Boolean, true));
-        PrintPageNumbers((bool)request.cmo(StringTable.to(-954634130), ValueKind.Boolean, true));
-        Landscape((bool)request.cmo(StringTable.to(-954634116), ValueKind.Boolean, false));
-        AutoFit((bool)request.cmo(StringTable.to(-954634108), ValueKind.Boolean, false));
-        // cmn is called only after every value is read; an exception above skips it.
-        request.cmn();
+        FromDate(Convert.ToDateTime((string)request.GetValue(StringTable.to(-954633866), ValueKind.String, Convert.ToString(DateTime.Today))));
+        UseCustomRange((bool)request.GetValue(StringTable.to(-954633852), ValueKind.Boolean, false));
+        ToDate(Convert.ToDateTime((string)request.GetValue(StringTable.to(-954633815), ValueKind.String, Convert.ToString(DateTime.Today))));
+        ShowZeroRows((bool)request.GetValue(StringTable.to(-954633793), ValueKind.Boolean, true));
+        ShowSubtotals((bool)request.GetValue(StringTable.to(-954633790), ValueKind.Boolean, true));
+        GroupByCategory((bool)request.GetValue(StringTable.to(-954633750), ValueKind.Boolean, true));
+        SortDescending((bool)request.GetValue(StringTable.to(-954633741), ValueKind.Boolean, true));
+        Level((DataSourceKind)request.GetValue(StringTable.to(-954634218), ValueKind.Integer, 0));
+        Filter((string)request.GetValue(StringTable.to(-954634202), ValueKind.String, string.Empty));
+        PrintHeader((bool)request.GetValue(StringTable.to(-954634166), ValueKind.Boolean, true));
+        PrintFooter((bool)request.GetValue(StringTable.to(-954634151), ValueKind.Boolean, true));
+        PrintPageNumbers((bool)request.GetValue(StringTable.to(-954634130), ValueKind.Boolean, true));
+        Landscape((bool)request.GetValue(StringTable.to(-954634116), ValueKind.Boolean, false));
+        AutoFit((bool)request.GetValue(StringTable.to(-954634108), ValueKind.Boolean, false));
+        // Close is called only after every value is read; an exception above skips it.
+        request.Close();
         request = null;
         // When this session check is true, the stored level is overridden with the default,
         // whatever was saved.
-        if (Session().coo().cpn())
+        if (Session().Connection().cpn())
         {
             Level(DataSourceKind.Default);
         }
@@ -300,30 +300,30 @@ internal sealed class ReportOptions
         // The keys and kinds here must stay paired with those in LoadOptions, or values load back
         // with the wrong type or default.
         DataRequest request = new DataRequest(Session(), StringTable.to(-954642813));
-        request.kn(StringTable.to(-954642793), ValueKind.Boolean, IncludeSales());
-        request.kn(StringTable.to(-954642755), ValueKind.Boolean, IncludeReturns());
-        request.kn(StringTable.to(-954642747), ValueKind.Boolean, IncludeCredits());
-        request.kn(StringTable.to(-954642720), ValueKind.Boolean, IncludeDiscounts());
-        request.kn(StringTable.to(-954633976), ValueKind.Boolean, IncludeTaxes());
-        request.kn(StringTable.to(-954633967), ValueKind.Boolean, IncludeFees());
-        request.kn(StringTable.to(-954633924), ValueKind.Boolean, IncludeRefunds());
-        request.kn(StringTable.to(-954633895), ValueKind.Boolean, IncludeAdjustments());
-        request.kn(StringTable.to(-954633876), ValueKind.Integer, (int)Period());
-        request.kn(StringTable.to(-954633866), ValueKind.String, Convert.ToString(FromDate()));
-        request.kn(StringTable.to(-954633852), ValueKind.Boolean, UseCustomRange());
-        request.kn(StringTable.to(-954633815), ValueKind.String, Convert.ToString(ToDate()));
-        request.kn(StringTable.to(-954633793), ValueKind.Boolean, ShowZeroRows());
-        request.kn(StringTable.to(-954633790), ValueKind.Boolean, ShowSubtotals());
-        request.kn(StringTable.to(-954633750), ValueKind.Boolean, GroupByCategory());
-        request.kn(StringTable.to(-954633741), ValueKind.Boolean, SortDescending());
-        request.kn(StringTable.to(-954634218), ValueKind.Integer, (int)Level());
-        request.kn(StringTable.to(-954634202), ValueKind.String, Filter());
-        request.kn(StringTable.to(-954634166), ValueKind.Boolean, PrintHeader());
-        request.kn(StringTable.to(-954634151), ValueKind.Boolean, PrintFooter());
-        request.kn(StringTable.to(-954634130), ValueKind.Boolean, PrintPageNumbers());
-        request.kn(StringTable.to(-954634116), ValueKind.Boolean, Landscape());
-        request.kn(StringTable.to(-954634108), ValueKind.Boolean, AutoFit());
-        request.cmn();
+        request.SetValue(StringTable.to(-954642793), ValueKind.Boolean, IncludeSales());
+        request.SetValue(StringTable.to(-954642755), ValueKind.Boolean, IncludeReturns());
+        request.SetValue(StringTable.to(-954642747), ValueKind.Boolean, IncludeCredits());
+        request.SetValue(StringTable.to(-954642720), ValueKind.Boolean, IncludeDiscounts());
+        request.SetValue(StringTable.to(-954633976), ValueKind.Boolean, IncludeTaxes());
+        request.SetValue(StringTable.to(-954633967), ValueKind.Boolean, IncludeFees());
+        request.SetValue(StringTable.to(-954633924), ValueKind.Boolean, IncludeRefunds());
+        request.SetValue(StringTable.to(-954633895), ValueKind.Boolean, IncludeAdjustments());
+        request.SetValue(StringTable.to(-954633876), ValueKind.Integer, (int)Period());
+        request.SetValue(StringTable.to(-954633866), ValueKind.String, Convert.ToString(FromDate()));
+        request.SetValue(StringTable.to(-954633852), ValueKind.Boolean, UseCustomRange());
+        request.SetValue(StringTable.to(-954633815), ValueKind.String, Convert.ToString(ToDate()));
+        request.SetValue(StringTable.to(-954633793), ValueKind.Boolean, ShowZeroRows());
+        request.SetValue(StringTable.to(-954633790), ValueKind.Boolean, ShowSubtotals());
+        request.SetValue(StringTable.to(-954633750), ValueKind.Boolean, GroupByCategory());
+        request.SetValue(StringTable.to(-954633741), ValueKind.Boolean, SortDescending());
+        request.SetValue(StringTable.to(-954634218), ValueKind.Integer, (int)Level());
+        request.SetValue(StringTable.to(-954634202), ValueKind.String, Filter());
+        request.SetValue(StringTable.to(-954634166), ValueKind.Boolean, PrintHeader());
+        request.SetValue(StringTable.to(-954634151), ValueKind.Boolean, PrintFooter());
+        request.SetValue(StringTable.to(-954634130), ValueKind.Boolean, PrintPageNumbers());
+        request.SetValue(StringTable.to(-954634116), ValueKind.Boolean, Landscape());
+        request.SetValue(StringTable.to(-954634108), ValueKind.Boolean, AutoFit());
+        request.Close();
         request = null;
         return true;
     }
@@ -336,8 +336,8 @@ internal sealed class ReportOptions
         bool result = false;
         string format = StringTable.to(-954634070);
         // This flag chooses which of two session checks governs credits and discounts.
-        bool flag = Session().coo().cpt();
-        if (IncludeSales() && (int)Session().cot().dab() == 0)
+        bool flag = Session().Connection().cpt();
+        if (IncludeSales() && (int)Session().Current().PrimaryRecipient() == 0)
         {
             if (b)
             {
@@ -349,7 +349,7 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (IncludeReturns() && (int)Session().cot().byb() == 0)
+        if (IncludeReturns() && (int)Session().Current().SecondaryRecipient() == 0)
         {
             if (b)
             {
@@ -365,7 +365,7 @@ internal sealed class ReportOptions
         {
             if (flag)
             {
-                if ((int)Session().cot().byi() == 0)
+                if ((int)Session().Current().byi() == 0)
                 {
                     if (b)
                     {
@@ -378,7 +378,7 @@ internal sealed class ReportOptions
                     }
                 }
             }
-            else if ((int)Session().cot().byx() == 0)
+            else if ((int)Session().Current().byx() == 0)
             {
                 if (b)
                 {
@@ -395,7 +395,7 @@ internal sealed class ReportOptions
         {
             if (flag)
             {
-                if ((int)Session().cot().byh() == 0)
+                if ((int)Session().Current().byh() == 0)
                 {
                     if (b)
                     {
@@ -408,7 +408,7 @@ internal sealed class ReportOptions
                     }
                 }
             }
-            else if ((int)Session().cot().byw() == 0)
+            else if ((int)Session().Current().byw() == 0)
             {
                 if (b)
                 {
@@ -421,7 +421,7 @@ internal sealed class ReportOptions
                 }
             }
         }
-        if (IncludeTaxes() && (int)Session().cot().dag() == 0)
+        if (IncludeTaxes() && (int)Session().Current().dag() == 0)
         {
             if (b)
             {
@@ -433,7 +433,7 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (IncludeFees() && (int)Session().cot().byj() == 0)
+        if (IncludeFees() && (int)Session().Current().byj() == 0)
         {
             if (b)
             {
@@ -445,7 +445,7 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (IncludeRefunds() && (int)Session().cot().bym() == 0)
+        if (IncludeRefunds() && (int)Session().Current().bym() == 0)
         {
             if (b)
             {
@@ -457,7 +457,7 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (ShowSubtotals() && (int)Session().cot().bys() == 0)
+        if (ShowSubtotals() && (int)Session().Current().bys() == 0)
         {
             if (b)
             {
@@ -469,7 +469,7 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (PrintHeader() && (int)Session().cot().byy() == 0)
+        if (PrintHeader() && (int)Session().Current().byy() == 0)
         {
             if (b)
             {
@@ -481,7 +481,7 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (PrintFooter() && (int)Session().cot().byd() == 0)
+        if (PrintFooter() && (int)Session().Current().byd() == 0)
         {
             if (b)
             {
@@ -493,7 +493,7 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (PrintPageNumbers() && (int)Session().cot().byz() == 0)
+        if (PrintPageNumbers() && (int)Session().Current().byz() == 0)
         {
             if (b)
             {
@@ -507,7 +507,7 @@ internal sealed class ReportOptions
         }
         // When this session check fails, returns and refunds are refused again even if their own
         // checks passed, with an extra suffix on the message.
-        if (!Session().cot().dac())
+        if (!Session().Current().IsConfigured())
         {
             if (IncludeReturns())
             {

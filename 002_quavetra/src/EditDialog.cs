@@ -1,0 +1,62 @@
+using System;
+using System.Windows.Forms;
+
+/// <summary>
+/// Sub-dialog of the report options: edits the two flags a ReportState holds (group by category
+/// in IsReadOnly, sort descending in IsModified). OK writes them back; Cancel leaves the state as
+/// it was.
+/// </summary>
+internal sealed class EditDialog : Form
+{
+    private ReportState state;
+    private CheckBox groupCheck;
+    private CheckBox sortCheck;
+    private Button okButton;
+    private Button cancelButton;
+
+    public EditDialog()
+    {
+        groupCheck = new CheckBox();
+        sortCheck = new CheckBox();
+        okButton = new Button();
+        cancelButton = new Button();
+        SuspendLayout();
+        groupCheck.Text = "Group by category";
+        groupCheck.AutoSize = true;
+        groupCheck.Location = new System.Drawing.Point(12, 12);
+        sortCheck.Text = "Sort descending";
+        sortCheck.AutoSize = true;
+        sortCheck.Location = new System.Drawing.Point(12, 38);
+        okButton.Text = "OK";
+        okButton.SetBounds(66, 72, 75, 23);
+        okButton.Click += new EventHandler(OnOk);
+        cancelButton.Text = "Cancel";
+        cancelButton.DialogResult = DialogResult.Cancel;
+        cancelButton.SetBounds(147, 72, 75, 23);
+        Controls.AddRange(new Control[] { groupCheck, sortCheck, okButton, cancelButton });
+        AcceptButton = okButton;
+        CancelButton = cancelButton;
+        ClientSize = new System.Drawing.Size(234, 107);
+        FormBorderStyle = FormBorderStyle.FixedDialog;
+        MaximizeBox = false;
+        MinimizeBox = false;
+        ShowInTaskbar = false;
+        StartPosition = FormStartPosition.CenterParent;
+        ResumeLayout(false);
+        PerformLayout();
+    }
+
+    public void SetReportState(ReportState value)
+    {
+        state = value;
+        groupCheck.Checked = state.IsReadOnly;
+        sortCheck.Checked = state.IsModified;
+    }
+
+    private void OnOk(object sender, EventArgs e)
+    {
+        state.IsReadOnly = groupCheck.Checked;
+        state.IsModified = sortCheck.Checked;
+        DialogResult = DialogResult.OK;
+    }
+}
