@@ -18,19 +18,19 @@ internal sealed class ObjectBrowserForm : Form
 	private lcdgv.LCGrid grid;
 	private ToolStripButton openButton;
 	private TitleBar titleBar;
-	private AppContext2 context;
+	private ResultContext context;
 
 	public ObjectBrowserForm()
 	{
 		InitializeComponent();
 	}
 
-	public AppContext2 GetContext()
+	public ResultContext GetContext()
 	{
 		return context;
 	}
 
-	public void SetContext(AppContext2 value)
+	public void SetContext(ResultContext value)
 	{
 		context = value;
 	}
@@ -39,7 +39,7 @@ internal sealed class ObjectBrowserForm : Form
 	{
 		System.Guid ownerId;
 
-		titleBar.alf(GetContext().cxs());
+		titleBar.Title(GetContext().ConnectionName());
 		grid.InterlockingSignal = StringTable.to(-954662279);
 		grid.SetGridSimpleColors();
 		grid.UseSimpleBackColor = true;
@@ -79,9 +79,9 @@ internal sealed class ObjectBrowserForm : Form
 		grid.dgwMain.RowHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
 		grid.dgwMain.CellBorderStyle = DataGridViewCellBorderStyle.None;
 		bindingSource = new BindingSource();
-		bindingSource.DataSource = GetContext().cxu();
+		bindingSource.DataSource = GetContext().ResultSet();
 		bindingSource.DataMember = StringTable.to(-954638162);
-		ownerId = GetContext().cxt();
+		ownerId = GetContext().BatchId();
 		bindingSource.Filter = string.Format(StringTable.to(-954598292), ownerId.ToString());
 		grid.dgwMain.DataSource = bindingSource;
 	}
@@ -145,26 +145,26 @@ internal sealed class ObjectBrowserForm : Form
 	private void OpenSelectedObject()
 	{
 		Cursor = Cursors.WaitCursor;
-		GetContext().bll().coo().cpu();
+		GetContext().Session().Connection().BeginBatch();
 		DataRow row = ((DataRowView)bindingSource.Current).Row;
 		S3ObjectType objectType = S3ObjectType.nsstSearchRow;
 		switch ((ObjectKind)row[StringTable.to(-954658545)])
 		{
-			case ObjectKind.Search:
+			case ObjectKind.Debit:
 				objectType = S3ObjectType.nsstSearchRow;
 				break;
-			case ObjectKind.Ressave:
+			case ObjectKind.Credit:
 				objectType = S3ObjectType.nsstRessavesRow;
 				break;
-			case ObjectKind.Exit:
+			case ObjectKind.Simulation:
 				objectType = S3ObjectType.nsstExitRow;
 				break;
 		}
-		int year = DateHelper.jq(GetContext().bll().coo().cpq(), row[StringTable.to(-954634550)].ToString()).Year;
-		startup viewer = new startup(GetContext().bll().coo().cpq(), (int)row[StringTable.to(-954634556)], GetContext().bll().coo().cpk(), year, this);
+		int year = DateHelper.jq(GetContext().Session().Connection().DataBase(), row[StringTable.to(-954634550)].ToString()).Year;
+		startup viewer = new startup(GetContext().Session().Connection().DataBase(), (int)row[StringTable.to(-954634556)], GetContext().Session().Connection().cpk(), year, this);
 		viewer.InterlockingSignal = StringTable.to(-954598258);
 		viewer.ShowObject(objectType);
-		GetContext().bll().coo().cps();
+		GetContext().Session().Connection().EndBatch();
 		Cursor = Cursors.Default;
 	}
 
@@ -248,8 +248,8 @@ internal sealed class ObjectBrowserForm : Form
 		grid.VisibleSearchColumnCaption = true;
 		grid.ZebraGridColor = Color.WhiteSmoke;
 		titleBar.BackColor = Color.WhiteSmoke;
-		titleBar.alf(StringTable.to(-954648421));
-		titleBar.alf(Color.LightSlateGray);
+		titleBar.Title(StringTable.to(-954648421));
+		titleBar.LineColor(Color.LightSlateGray);
 		titleBar.Dock = DockStyle.Top;
 		titleBar.Font = new Font(StringTable.to(-954642152), 9f, FontStyle.Bold);
 		titleBar.Location = new Point(0, 0);

@@ -149,11 +149,11 @@ public PreferencesModel GetConfig()
 			
 			//from date
 			fromDateCheckBox.Checked = GetConfig().IsArchived();
-			dateRangeEditor.Format(GetConfig().DisplayFormat());
+			dateRangeEditor.Period(GetConfig().DisplayFormat());
 			if (GetConfig().DisplayFormat() == DisplayFormat.Custom)
 			{
 				dateRangeEditor.FromDate(GetConfig().CreatedDate());
-				dateRangeEditor.UseRange(GetConfig().IsPublished());
+				dateRangeEditor.UseCustomRange(GetConfig().IsPublished());
 				dateRangeEditor.ToDate(GetConfig().ModifiedDate());
 			}
 			
@@ -188,28 +188,28 @@ public PreferencesModel GetConfig()
 			
 			if (scheduleComboBox.SelectedIndex == 0)
 			{
-				if (sendZeroCapitalCheckBox.Checked && GetConfig().Session().MailSettings().PrimaryRecipient() == 0)
+				if (sendZeroCapitalCheckBox.Checked && GetConfig().Session().Current().PrimaryRecipient() == 0)
 				{
-					GetConfig().Session().ShowMessage(string.Format(fmt1,StringTable.Get(-954633258)));
+					GetConfig().Session().ShowError(string.Format(fmt1,StringTable.Get(-954633258)));
 					return result;
 				}
-				if (zeroCapitalToFcrCheckBox.Checked && GetConfig().Session().MailSettings().EmailDataFile() == 0)
+				if (zeroCapitalToFcrCheckBox.Checked && GetConfig().Session().Current().EmailDataFile() == 0)
 				{
-					GetConfig().Session().ShowMessage(string.Format(fmt1,StringTable.Get(-954626789)));
+					GetConfig().Session().ShowError(string.Format(fmt1,StringTable.Get(-954626789)));
 					return result;
 				}
 			}
 			else
 			{
-				if (zeroCapitalOnlyCheckBox.Checked && GetConfig().Session().MailSettings().SecondaryRecipient() == 0)
+				if (zeroCapitalOnlyCheckBox.Checked && GetConfig().Session().Current().SecondaryRecipient() == 0)
 				{
-					GetConfig().Session().ShowMessage(string.Format(fmt1,StringTable.Get(-954633218)));
+					GetConfig().Session().ShowError(string.Format(fmt1,StringTable.Get(-954633218)));
 					return result;
 				}
 				
-				if (!GetConfig().Session().MailSettings().IsConfigured() && zeroCapitalOnlyCheckBox.Checked)
+				if (!GetConfig().Session().Current().IsConfigured() && zeroCapitalOnlyCheckBox.Checked)
 				{
-					GetConfig().Session().ShowMessage(string.Format(fmt1,StringTable.Get(-954633218)) + StringTable.Get(-954632960));
+					GetConfig().Session().ShowError(string.Format(fmt1,StringTable.Get(-954633218)) + StringTable.Get(-954632960));
 					return result;
 				}
 			}
@@ -246,9 +246,9 @@ public PreferencesModel GetConfig()
 			
 			//from date
 			GetConfig().IsArchived(fromDateCheckBox.Checked);
-			GetConfig().DisplayFormat(dateRangeEditor.Format());
+			GetConfig().DisplayFormat(dateRangeEditor.Period());
 			GetConfig().CreatedDate(dateRangeEditor.FromDate());
-			GetConfig().IsPublished(dateRangeEditor.UseRange());
+			GetConfig().IsPublished(dateRangeEditor.UseCustomRange());
 			GetConfig().ModifiedDate(dateRangeEditor.ToDate());
 			
 			//template
@@ -722,11 +722,11 @@ public PreferencesModel GetConfig()
 			// thirdPickerBox
 			// 
 			this.thirdPickerBox.Value(string.Empty);
-			this.thirdPickerBox.TextReadOnly(true);
+			this.thirdPickerBox.IsReadOnly(true);
 			this.thirdPickerBox.Font = new System.Drawing.Font(StringTable.Get(-954642152), 9F);
 			this.thirdPickerBox.Location = new System.Drawing.Point(156, 122);
 			this.thirdPickerBox.MaximumSize = new System.Drawing.Size(2000, 24);
-			this.thirdPickerBox.MaxLength(32767);
+			this.thirdPickerBox.MaxInputLength(32767);
 			this.thirdPickerBox.Name = StringTable.Get(-954617795);
 			this.thirdPickerBox.ButtonEnabled(true);
 			this.thirdPickerBox.ButtonImage(((System.Drawing.Image)(resources.GetObject(StringTable.Get(-954617779)))));
@@ -759,11 +759,11 @@ public PreferencesModel GetConfig()
 			// secondPickerBox
 			// 
 			this.secondPickerBox.Value(string.Empty);
-			this.secondPickerBox.TextReadOnly(true);
+			this.secondPickerBox.IsReadOnly(true);
 			this.secondPickerBox.Font = new System.Drawing.Font(StringTable.Get(-954642152), 9F);
 			this.secondPickerBox.Location = new System.Drawing.Point(156, 98);
 			this.secondPickerBox.MaximumSize = new System.Drawing.Size(2000, 24);
-			this.secondPickerBox.MaxLength(32767);
+			this.secondPickerBox.MaxInputLength(32767);
 			this.secondPickerBox.Name = StringTable.Get(-954617695);
 			this.secondPickerBox.ButtonEnabled(true);
 			this.secondPickerBox.ButtonImage(((System.Drawing.Image)(resources.GetObject(StringTable.Get(-954617679)))));
@@ -796,11 +796,11 @@ public PreferencesModel GetConfig()
 			// firstPickerBox
 			// 
 			this.firstPickerBox.Value(string.Empty);
-			this.firstPickerBox.TextReadOnly(true);
+			this.firstPickerBox.IsReadOnly(true);
 			this.firstPickerBox.Font = new System.Drawing.Font(StringTable.Get(-954642152), 9F);
 			this.firstPickerBox.Location = new System.Drawing.Point(156, 74);
 			this.firstPickerBox.MaximumSize = new System.Drawing.Size(2000, 24);
-			this.firstPickerBox.MaxLength(32767);
+			this.firstPickerBox.MaxInputLength(32767);
 			this.firstPickerBox.Name = StringTable.Get(-954617025);
 			this.firstPickerBox.ButtonEnabled(true);
 			this.firstPickerBox.ButtonImage(((System.Drawing.Image)(resources.GetObject(StringTable.Get(-954617011)))));
@@ -1077,13 +1077,13 @@ public PreferencesModel GetConfig()
 			// 
 			this.dateRangeEditor.FromDate(new System.DateTime(2020, 8, 11, 0, 0, 0, 0));
 			this.dateRangeEditor.ToDate(new System.DateTime(2020, 8, 11, 0, 0, 0, 0));
-			this.dateRangeEditor.UseRange(true);
+			this.dateRangeEditor.UseCustomRange(true);
 			this.dateRangeEditor.Font = new System.Drawing.Font(StringTable.Get(-954642152), 9F);
 			this.dateRangeEditor.Location = new System.Drawing.Point(168, 26);
 			this.dateRangeEditor.MaximumSize = new System.Drawing.Size(439, 25);
 			this.dateRangeEditor.MinimumSize = new System.Drawing.Size(439, 25);
 			this.dateRangeEditor.Name = StringTable.Get(-954630688);
-			this.dateRangeEditor.Format(DisplayFormat.Custom);
+			this.dateRangeEditor.Period(DisplayFormat.Custom);
 			this.dateRangeEditor.Size = new System.Drawing.Size(439, 25);
 			this.dateRangeEditor.TabIndex = 5;
 			// 

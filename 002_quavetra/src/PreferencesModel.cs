@@ -386,36 +386,36 @@ sealed class PreferencesModel
     {
         DataRequest theData = new DataRequest(Session(), StringTable.Get(-954627162));
 
-        theData.WriteValue(StringTable.Get(-954627129), ValueKind.Integer, (int)SessionRecord());
-        theData.WriteValue(StringTable.Get(-954642793), ValueKind.Boolean, IsActive());
-        theData.WriteValue(StringTable.Get(-954642755), ValueKind.Boolean, IsVisible());
-        theData.WriteValue(StringTable.Get(-954627113), ValueKind.Boolean, IsEnabled());
-        theData.WriteValue(StringTable.Get(-954627075), ValueKind.Boolean, IsLocked());
-        theData.WriteValue(StringTable.Get(-954627580), ValueKind.Boolean, IsReadOnly());
-        theData.WriteValue(StringTable.Get(-954627544), ValueKind.String, Title());
-        theData.WriteValue(StringTable.Get(-954627527), ValueKind.Boolean, IsDirty());
-        theData.WriteValue(StringTable.Get(-954627519), ValueKind.Integer, (int)UpdateMode());
-        theData.WriteValue(StringTable.Get(-954633895), ValueKind.Boolean, IsArchived());
-        theData.WriteValue(StringTable.Get(-954633876), ValueKind.Integer, (int)DisplayFormat());
-        theData.WriteValue(StringTable.Get(-954633866), ValueKind.String, XmlConvert.ToString(CreatedDate(), XmlDateTimeSerializationMode.Local));
-        theData.WriteValue(StringTable.Get(-954633852), ValueKind.Boolean, IsPublished());
-        theData.WriteValue(StringTable.Get(-954633815), ValueKind.String, XmlConvert.ToString(ModifiedDate(), XmlDateTimeSerializationMode.Local));
-        theData.WriteValue(StringTable.Get(-954627502), ValueKind.Boolean, IsExpanded());
-        theData.WriteValue(StringTable.Get(-954658809), ValueKind.String, OwnerName());
-        theData.WriteValue(StringTable.Get(-954627482), ValueKind.Boolean, IsShared());
-        theData.WriteValue(StringTable.Get(-954627447), ValueKind.Boolean, IsHidden());
-        theData.WriteValue(StringTable.Get(-954658478), ValueKind.String, GroupName());
-        theData.WriteValue(StringTable.Get(-954627428), ValueKind.Boolean, IsDefault());
-        theData.WriteValue(StringTable.Get(-954627418), ValueKind.Boolean, IsPinned());
-        theData.WriteValue(StringTable.Get(-954658462), ValueKind.String, ContactEmail());
-        theData.WriteValue(StringTable.Get(-954627401), ValueKind.Boolean, IsNotified());
-        theData.WriteValue(StringTable.Get(-954627365), ValueKind.Boolean, IsApproved());
-        theData.WriteValue(StringTable.Get(-954658436), ValueKind.String, Notes());
-        theData.WriteValue(StringTable.Get(-954627352), ValueKind.Boolean, IsSelected());
-        theData.WriteValue(StringTable.Get(-954634116), ValueKind.Boolean, IsRequired());
-        theData.WriteValue(StringTable.Get(-954627332), ValueKind.Boolean, IsSynced());
+        theData.SetValue(StringTable.Get(-954627129), ValueKind.Integer, (int)SessionRecord());
+        theData.SetValue(StringTable.Get(-954642793), ValueKind.Boolean, IsActive());
+        theData.SetValue(StringTable.Get(-954642755), ValueKind.Boolean, IsVisible());
+        theData.SetValue(StringTable.Get(-954627113), ValueKind.Boolean, IsEnabled());
+        theData.SetValue(StringTable.Get(-954627075), ValueKind.Boolean, IsLocked());
+        theData.SetValue(StringTable.Get(-954627580), ValueKind.Boolean, IsReadOnly());
+        theData.SetValue(StringTable.Get(-954627544), ValueKind.String, Title());
+        theData.SetValue(StringTable.Get(-954627527), ValueKind.Boolean, IsDirty());
+        theData.SetValue(StringTable.Get(-954627519), ValueKind.Integer, (int)UpdateMode());
+        theData.SetValue(StringTable.Get(-954633895), ValueKind.Boolean, IsArchived());
+        theData.SetValue(StringTable.Get(-954633876), ValueKind.Integer, (int)DisplayFormat());
+        theData.SetValue(StringTable.Get(-954633866), ValueKind.String, XmlConvert.ToString(CreatedDate(), XmlDateTimeSerializationMode.Local));
+        theData.SetValue(StringTable.Get(-954633852), ValueKind.Boolean, IsPublished());
+        theData.SetValue(StringTable.Get(-954633815), ValueKind.String, XmlConvert.ToString(ModifiedDate(), XmlDateTimeSerializationMode.Local));
+        theData.SetValue(StringTable.Get(-954627502), ValueKind.Boolean, IsExpanded());
+        theData.SetValue(StringTable.Get(-954658809), ValueKind.String, OwnerName());
+        theData.SetValue(StringTable.Get(-954627482), ValueKind.Boolean, IsShared());
+        theData.SetValue(StringTable.Get(-954627447), ValueKind.Boolean, IsHidden());
+        theData.SetValue(StringTable.Get(-954658478), ValueKind.String, GroupName());
+        theData.SetValue(StringTable.Get(-954627428), ValueKind.Boolean, IsDefault());
+        theData.SetValue(StringTable.Get(-954627418), ValueKind.Boolean, IsPinned());
+        theData.SetValue(StringTable.Get(-954658462), ValueKind.String, ContactEmail());
+        theData.SetValue(StringTable.Get(-954627401), ValueKind.Boolean, IsNotified());
+        theData.SetValue(StringTable.Get(-954627365), ValueKind.Boolean, IsApproved());
+        theData.SetValue(StringTable.Get(-954658436), ValueKind.String, Notes());
+        theData.SetValue(StringTable.Get(-954627352), ValueKind.Boolean, IsSelected());
+        theData.SetValue(StringTable.Get(-954634116), ValueKind.Boolean, IsRequired());
+        theData.SetValue(StringTable.Get(-954627332), ValueKind.Boolean, IsSynced());
 
-        theData.Commit();
+        theData.Close();
 
         return true;
     }
@@ -424,36 +424,36 @@ sealed class PreferencesModel
     {
         DataRequest theData = new DataRequest(Session(), StringTable.Get(-954627162));
 
-        SessionRecord((SessionRecord)theData.ReadValue(StringTable.Get(-954627129), ValueKind.Integer, 0));
-        IsActive((bool)theData.ReadValue(StringTable.Get(-954642793), ValueKind.Boolean, true));
-        IsVisible((bool)theData.ReadValue(StringTable.Get(-954642755), ValueKind.Boolean, true));
-        IsEnabled((bool)theData.ReadValue(StringTable.Get(-954627113), ValueKind.Boolean, true));
-        IsLocked((bool)theData.ReadValue(StringTable.Get(-954627075), ValueKind.Boolean, false));
-        IsReadOnly((bool)theData.ReadValue(StringTable.Get(-954627580), ValueKind.Boolean, false));
-        Title(theData.ReadValue(StringTable.Get(-954627544), ValueKind.String, string.Empty).ToString());
-        IsDirty((bool)theData.ReadValue(StringTable.Get(-954627527), ValueKind.Boolean, true));
-        UpdateMode((ModeKind)theData.ReadValue(StringTable.Get(-954627519), ValueKind.Integer, (int)ModeKind.Normal));
-        IsArchived((bool)theData.ReadValue(StringTable.Get(-954633895), ValueKind.Boolean, true));
-        DisplayFormat((DisplayFormat)theData.ReadValue(StringTable.Get(-954633876), ValueKind.Integer, (int)global::DisplayFormat.Standard));
-        CreatedDate(XmlConvert.ToDateTime(theData.ReadValue(StringTable.Get(-954633866), ValueKind.String, XmlConvert.ToString(DateTime.Today, XmlDateTimeSerializationMode.Local)).ToString(), XmlDateTimeSerializationMode.Local));
-        IsPublished((bool)theData.ReadValue(StringTable.Get(-954633852), ValueKind.Boolean, false));
-        ModifiedDate(XmlConvert.ToDateTime(theData.ReadValue(StringTable.Get(-954633815), ValueKind.String, XmlConvert.ToString(DateTime.Today, XmlDateTimeSerializationMode.Local)).ToString(), XmlDateTimeSerializationMode.Local));
-        IsExpanded((bool)theData.ReadValue(StringTable.Get(-954627502), ValueKind.Boolean, false));
-        OwnerName(theData.ReadValue(StringTable.Get(-954658809), ValueKind.String, string.Empty).ToString());
-        IsShared((bool)theData.ReadValue(StringTable.Get(-954627482), ValueKind.Boolean, false));
-        IsHidden((bool)theData.ReadValue(StringTable.Get(-954627447), ValueKind.Boolean, false));
-        GroupName(theData.ReadValue(StringTable.Get(-954658478), ValueKind.String, string.Empty).ToString());
-        IsDefault((bool)theData.ReadValue(StringTable.Get(-954627428), ValueKind.Boolean, false));
-        IsPinned((bool)theData.ReadValue(StringTable.Get(-954627418), ValueKind.Boolean, false));
-        ContactEmail(theData.ReadValue(StringTable.Get(-954658462), ValueKind.String, string.Empty).ToString());
-        IsNotified((bool)theData.ReadValue(StringTable.Get(-954627401), ValueKind.Boolean, false));
-        IsApproved((bool)theData.ReadValue(StringTable.Get(-954627365), ValueKind.Boolean, false));
-        Notes(theData.ReadValue(StringTable.Get(-954658436), ValueKind.String, string.Empty).ToString());
-        IsSelected((bool)theData.ReadValue(StringTable.Get(-954627352), ValueKind.Boolean, false));
-        IsRequired((bool)theData.ReadValue(StringTable.Get(-954634116), ValueKind.Boolean, false));
-        IsSynced((bool)theData.ReadValue(StringTable.Get(-954627332), ValueKind.Boolean, true));
+        SessionRecord((SessionRecord)theData.GetValue(StringTable.Get(-954627129), ValueKind.Integer, 0));
+        IsActive((bool)theData.GetValue(StringTable.Get(-954642793), ValueKind.Boolean, true));
+        IsVisible((bool)theData.GetValue(StringTable.Get(-954642755), ValueKind.Boolean, true));
+        IsEnabled((bool)theData.GetValue(StringTable.Get(-954627113), ValueKind.Boolean, true));
+        IsLocked((bool)theData.GetValue(StringTable.Get(-954627075), ValueKind.Boolean, false));
+        IsReadOnly((bool)theData.GetValue(StringTable.Get(-954627580), ValueKind.Boolean, false));
+        Title(theData.GetValue(StringTable.Get(-954627544), ValueKind.String, string.Empty).ToString());
+        IsDirty((bool)theData.GetValue(StringTable.Get(-954627527), ValueKind.Boolean, true));
+        UpdateMode((ModeKind)theData.GetValue(StringTable.Get(-954627519), ValueKind.Integer, (int)ModeKind.Standard));
+        IsArchived((bool)theData.GetValue(StringTable.Get(-954633895), ValueKind.Boolean, true));
+        DisplayFormat((DisplayFormat)theData.GetValue(StringTable.Get(-954633876), ValueKind.Integer, (int)global::DisplayFormat.LastTwoYears));
+        CreatedDate(XmlConvert.ToDateTime(theData.GetValue(StringTable.Get(-954633866), ValueKind.String, XmlConvert.ToString(DateTime.Today, XmlDateTimeSerializationMode.Local)).ToString(), XmlDateTimeSerializationMode.Local));
+        IsPublished((bool)theData.GetValue(StringTable.Get(-954633852), ValueKind.Boolean, false));
+        ModifiedDate(XmlConvert.ToDateTime(theData.GetValue(StringTable.Get(-954633815), ValueKind.String, XmlConvert.ToString(DateTime.Today, XmlDateTimeSerializationMode.Local)).ToString(), XmlDateTimeSerializationMode.Local));
+        IsExpanded((bool)theData.GetValue(StringTable.Get(-954627502), ValueKind.Boolean, false));
+        OwnerName(theData.GetValue(StringTable.Get(-954658809), ValueKind.String, string.Empty).ToString());
+        IsShared((bool)theData.GetValue(StringTable.Get(-954627482), ValueKind.Boolean, false));
+        IsHidden((bool)theData.GetValue(StringTable.Get(-954627447), ValueKind.Boolean, false));
+        GroupName(theData.GetValue(StringTable.Get(-954658478), ValueKind.String, string.Empty).ToString());
+        IsDefault((bool)theData.GetValue(StringTable.Get(-954627428), ValueKind.Boolean, false));
+        IsPinned((bool)theData.GetValue(StringTable.Get(-954627418), ValueKind.Boolean, false));
+        ContactEmail(theData.GetValue(StringTable.Get(-954658462), ValueKind.String, string.Empty).ToString());
+        IsNotified((bool)theData.GetValue(StringTable.Get(-954627401), ValueKind.Boolean, false));
+        IsApproved((bool)theData.GetValue(StringTable.Get(-954627365), ValueKind.Boolean, false));
+        Notes(theData.GetValue(StringTable.Get(-954658436), ValueKind.String, string.Empty).ToString());
+        IsSelected((bool)theData.GetValue(StringTable.Get(-954627352), ValueKind.Boolean, false));
+        IsRequired((bool)theData.GetValue(StringTable.Get(-954634116), ValueKind.Boolean, false));
+        IsSynced((bool)theData.GetValue(StringTable.Get(-954627332), ValueKind.Boolean, true));
 
-        theData.Commit();
+        theData.Close();
 
         //
         // Load the page names from the accounting database..

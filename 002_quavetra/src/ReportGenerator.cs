@@ -14,7 +14,7 @@ internal sealed partial class ReportGenerator : IInputControl
 
     private AmountCalculator calculator;
 
-    private ColumnMap columns = new ColumnMap();
+    private ReportPresenter.FieldNames columns = new ReportPresenter.FieldNames();
 
     private System.DateTime rangeFrom = System.DateTime.MinValue;
 
@@ -264,7 +264,7 @@ internal sealed partial class ReportGenerator : IInputControl
     /// </summary>
     public string ResolveAgendaName()
     {
-        string name = Session().coo().aho();
+        string name = Session().Connection().aho();
 
         if (Options().IsReadOnly())
         {
@@ -295,24 +295,24 @@ internal sealed partial class ReportGenerator : IInputControl
     {
         bool result = false;
 
-        Session().afv(false);
+        Session().SetCancelled(false);
 
         // cpa and the background reset run on both the failure path and the success path, so the
         // UI never keeps the loading image.
         if (!Prepare())
         {
-            Session().cpa();
+            Session().HideProgress();
 
-            Session().cor().BackgroundImage = null;
+            Session().GetMainPanel().BackgroundImage = null;
 
             return result;
         }
 
-        Session().cpa();
+        Session().HideProgress();
 
-        Session().cor().BackgroundImage = null;
+        Session().GetMainPanel().BackgroundImage = null;
 
-        Session().afv(StringTable.to(-954637961), false);
+        Session().UpdateStatus(StringTable.to(-954637961), false);
 
         gridForm = new ReportGridForm();
 
@@ -340,7 +340,7 @@ internal sealed partial class ReportGenerator : IInputControl
 
         gridForm.Show();
 
-        Session().cow();
+        Session().EndWait();
 
         result = true;
 
@@ -352,7 +352,7 @@ internal sealed partial class ReportGenerator : IInputControl
     /// </summary>
     public void Close()
     {
-        Session().afv(true);
+        Session().SetCancelled(true);
 
         if (gridForm != null)
         {
@@ -376,11 +376,11 @@ internal sealed partial class ReportGenerator : IInputControl
     {
         bool result = false;
 
-        Session().coo().cpu();
+        Session().Connection().BeginBatch();
 
         result = LoadData();
 
-        Session().coo().cps();
+        Session().Connection().EndBatch();
 
         return result;
     }
@@ -393,32 +393,32 @@ internal sealed partial class ReportGenerator : IInputControl
     {
         bool result = false;
 
-        Session().afv(StringTable.to(-954627763), true, true);
+        Session().UpdateStatus(StringTable.to(-954627763), true, true);
 
-        Session().cor().BackgroundImage = ImageResources.GetBitmapThree();
+        Session().GetMainPanel().BackgroundImage = ImageResources.GetBitmapThree();
 
-        BatchInfo(new ReportSession(Session().coo().cpq(), string.Empty));
+        BatchInfo(new ReportSession(Session().Connection().DataBase(), string.Empty));
 
         // The calculator is created only after the session check passes. AddDocument depends on
         // it.
-        if (BatchInfo().cqj())
+        if (BatchInfo().Open())
         {
             calculator = new AmountCalculator();
         }
         else
         {
-            Session().afw(StringTable.to(-954636206));
+            Session().ShowError(StringTable.to(-954636206));
 
             return result;
         }
 
-        Years(DateHelper.jq(Session().coo().cpq(), Options().IsArchived(), Options().CreatedDate()));
+        Years(DateHelper.jq(Session().Connection().DataBase(), Options().IsArchived(), Options().CreatedDate()));
 
         // When no fiscal year matches the filter, the current year is used so that at least one
         // query still runs.
         if (Years().Count < 1)
         {
-            Years().Add(Session().coo().cpr());
+            Years().Add(Session().Connection().cpr());
         }
 
         // SessionRecord 0 loads Debit and/or Simulation documents. Any other value loads only
@@ -459,26 +459,26 @@ internal sealed partial class ReportGenerator : IInputControl
             return result;
         }
 
-        Session().afv(StringTable.to(-954636251), true, false);
+        Session().UpdateStatus(StringTable.to(-954636251), true, false);
 
-        Session().cow();
+        Session().EndWait();
 
         // With cou 1 the data is always cleared after a message. With cou 2 it is cleared only
         // when the file age check returns false. The result is still true, so the grid shows with
         // empty tables.
         bool clear = false;
 
-        if (Session().cou() == 1)
+        if (Session().LinkState() == 1)
         {
             clear = true;
 
-            Session().cpf(StringTable.to(-954636099));
+            Session().ShowInfo(StringTable.to(-954636099));
         }
 
-        if (Session().cou() == 2)
+        if (Session().LinkState() == 2)
         {
             // The age limit passed to the check is 30.
-            if (!(FileAgeChecker.ala(Session().agg(), FileSystemPaths.GridExporter.ajs(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData)) + StringTable.to(-954635735), 30)))
+            if (!(FileAgeChecker.ala(Session().LinkFile(), FileSystemPaths.GridExporter.ajs(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData)) + StringTable.to(-954635735), 30)))
             {
                 clear = true;
             }
@@ -522,7 +522,7 @@ internal sealed partial class ReportGenerator : IInputControl
                 }
                 else
                 {
-                    MonS3API.MonS3APIDataSelectResult found = DateHelper.jq(Session().coo().cpq(), StringTable.to(-954635644), DateHelper.QueryBuilder.jr(string.Format(StringTable.to(-954637266), groupId)));
+                    MonS3API.MonS3APIDataSelectResult found = DateHelper.SelectRows(Session().Connection().DataBase(), StringTable.to(-954635644), DateHelper.QueryBuilder.jr(string.Format(StringTable.to(-954637266), groupId)));
 
                     if (found != null)
                     {
@@ -539,7 +539,7 @@ internal sealed partial class ReportGenerator : IInputControl
                 }
                 else
                 {
-                    MonS3API.MonS3APIDataSelectResult found = DateHelper.jq(Session().coo().cpq(), StringTable.to(-954635644), DateHelper.QueryBuilder.jr(string.Format(StringTable.to(-954628087), (row[StringTable.to(-954627723)]).ToString())));
+                    MonS3API.MonS3APIDataSelectResult found = DateHelper.SelectRows(Session().Connection().DataBase(), StringTable.to(-954635644), DateHelper.QueryBuilder.jr(string.Format(StringTable.to(-954628087), (row[StringTable.to(-954627723)]).ToString())));
 
                     if (found != null)
                     {
@@ -587,7 +587,7 @@ internal sealed partial class ReportGenerator : IInputControl
             yearIndex++;
 
             // The progress bar restarts at 0 for each year.
-            Session().cop().Value = 0;
+            Session().Progress().Value = 0;
 
             caption = StringTable.to(-954628065);
 
@@ -609,17 +609,17 @@ internal sealed partial class ReportGenerator : IInputControl
 
             caption += string.Format(StringTable.to(-954627906), yearIndex.ToString(), Years().Count.ToString());
 
-            Session().afv(caption, true, true);
+            Session().UpdateStatus(caption, true, true);
 
-            where = DateHelper.QueryBuilder.jr(string.Format(StringTable.to(-954634290), year.Year), string.Format(StringTable.to(-954634257), columns.abn()));
+            where = DateHelper.QueryBuilder.jr(string.Format(StringTable.to(-954634290), year.Year), string.Format(StringTable.to(-954634257), columns.NumberColumn()));
 
             // This filter is added only when the kind defines that column. Simulation leaves it
             // empty.
-            if (!(string.IsNullOrEmpty(columns.abt())))
+            if (!(string.IsNullOrEmpty(columns.ConditionColumn())))
             {
                 where.AddOperatorAND();
 
-                DateHelper.QueryBuilder.jr(ref where, string.Format(StringTable.to(-954634241), columns.abt()));
+                DateHelper.QueryBuilder.jr(ref where, string.Format(StringTable.to(-954634241), columns.ConditionColumn()));
             }
 
             // The upper bound is open, set to MaxValue, unless IsPublished supplies ModifiedDate.
@@ -634,7 +634,7 @@ internal sealed partial class ReportGenerator : IInputControl
 
                 where.AddBracketStart();
 
-                DateHelper.QueryBuilder.jr(ref where, string.Format(StringTable.to(-954634739), columns.abm(), DateHelper.QueryBuilder.js(Options().CreatedDate())), string.Format(StringTable.to(-954634734), columns.abm(), DateHelper.QueryBuilder.js(rangeEnd)));
+                DateHelper.QueryBuilder.jr(ref where, string.Format(StringTable.to(-954634739), columns.DateColumn(), DateHelper.QueryBuilder.js(Options().CreatedDate())), string.Format(StringTable.to(-954634734), columns.DateColumn(), DateHelper.QueryBuilder.js(rangeEnd)));
 
                 where.AddBracketEnd();
             }
@@ -643,18 +643,18 @@ internal sealed partial class ReportGenerator : IInputControl
             {
                 where.AddOperatorAND();
 
-                DateHelper.QueryBuilder.jr(ref where, string.Format(StringTable.to(-954634588), columns.abu(), Options().Title()));
+                DateHelper.QueryBuilder.jr(ref where, string.Format(StringTable.to(-954634588), columns.CurrencyColumn(), Options().Title()));
             }
 
             // Only Simulation gets this fixed condition. Debit and Credit get their own below.
-            if (columns.abk() == ObjectKind.Simulation)
+            if ((ObjectKind)columns.Kind() == ObjectKind.Simulation)
             {
                 where.AddOperatorAND();
 
                 DateHelper.QueryBuilder.jr(ref where, StringTable.to(-954634636));
             }
 
-            if (columns.abk() == ObjectKind.Debit || columns.abk() == ObjectKind.Credit)
+            if ((ObjectKind)columns.Kind() == ObjectKind.Debit || (ObjectKind)columns.Kind() == ObjectKind.Credit)
             {
                 where.AddOperatorAND();
 
@@ -666,18 +666,18 @@ internal sealed partial class ReportGenerator : IInputControl
                 {
                     where.AddOperatorAND();
 
-                    DateHelper.QueryBuilder.jr(ref where, string.Format(StringTable.to(-954627856), columns.aby(), DateHelper.QueryBuilder.js(System.DateTime.MinValue)));
+                    DateHelper.QueryBuilder.jr(ref where, string.Format(StringTable.to(-954627856), columns.PaidDateColumn(), DateHelper.QueryBuilder.js(System.DateTime.MinValue)));
                 }
             }
 
             // A null result means no rows for this year, and the loop goes on to the next year.
-            rows = DateHelper.jq(Session().coo().cpq(), columns.coe(), where);
+            rows = DateHelper.SelectRows(Session().Connection().DataBase(), columns.Agenda(), where);
 
             if (rows != null)
             {
                 rowIndex = 0;
 
-                Session().cop().Maximum = rows.Count;
+                Session().Progress().Maximum = rows.Count;
 
                 // The do-while handles the current row before calling Next, so a non-null result
                 // is treated as positioned on its first row.
@@ -695,9 +695,9 @@ internal sealed partial class ReportGenerator : IInputControl
                     // this year's loop.
                     if ((rowIndex % 10) == 0)
                     {
-                        Session().cop().Value = rowIndex;
+                        Session().Progress().Value = rowIndex;
 
-                        if (Session().cok())
+                        if (Session().IsCancelled())
                         {
                             break;
                         }
@@ -709,13 +709,13 @@ internal sealed partial class ReportGenerator : IInputControl
             }
 
             // The bar is forced to full even after a cancel or when rows is null.
-            Session().cop().Value = Session().cop().Maximum;
+            Session().Progress().Value = Session().Progress().Maximum;
 
             System.Windows.Forms.Application.DoEvents();
         }
 
         // A cancel at any point makes the whole kind report failure, which stops LoadData.
-        if (!(Session().cok()))
+        if (!(Session().IsCancelled()))
         {
             result = true;
         }
@@ -754,49 +754,49 @@ internal sealed partial class ReportGenerator : IInputControl
 
         row[StringTable.to(-954634550)] = currentYear.Ext;
 
-        row[StringTable.to(-954634556)] = source.GetColByName(columns.abl()).AsInt;
+        row[StringTable.to(-954634556)] = source.GetColByName(columns.IdColumn()).AsInt;
 
-        row[StringTable.to(-954658545)] = (int)columns.abk();
+        row[StringTable.to(-954658545)] = (int)columns.Kind();
 
-        row[StringTable.to(-954658495)] = source.GetColByName(columns.abn()).AsString;
+        row[StringTable.to(-954658495)] = source.GetColByName(columns.NumberColumn()).AsString;
 
-        documentDate = source.GetColByName(columns.abm()).AsDate;
+        documentDate = source.GetColByName(columns.DateColumn()).AsDate;
 
         row[StringTable.to(-954637472)] = documentDate;
 
-        row[StringTable.to(-954637166)] = source.GetColByName(columns.abs()).AsString;
+        row[StringTable.to(-954637166)] = source.GetColByName(columns.TextColumn()).AsString;
 
-        row[StringTable.to(-954658478)] = source.GetColByName(columns.ach()).AsString;
+        row[StringTable.to(-954658478)] = source.GetColByName(columns.CentreColumn()).AsString;
 
-        row[StringTable.to(-954658462)] = source.GetColByName(columns.aci()).AsString;
+        row[StringTable.to(-954658462)] = source.GetColByName(columns.ContractColumn()).AsString;
 
-        row[StringTable.to(-954658436)] = source.GetColByName(columns.acj()).AsString;
+        row[StringTable.to(-954658436)] = source.GetColByName(columns.ActivityColumn()).AsString;
 
         // Defaults to true. It is overwritten only for kinds that define the aby column.
         row[StringTable.to(-954658345)] = true;
 
-        if (!(string.IsNullOrEmpty(columns.aby())))
+        if (!(string.IsNullOrEmpty(columns.PaidDateColumn())))
         {
-            row[StringTable.to(-954658384)] = source.GetColByName(columns.aby()).AsDate;
+            row[StringTable.to(-954658384)] = source.GetColByName(columns.PaidDateColumn()).AsDate;
 
             // True when the date is set, meaning anything other than MinValue.
             row[StringTable.to(-954658345)] = (((System.DateTime)(row[StringTable.to(-954658384)])) != System.DateTime.MinValue);
         }
 
-        if (!(string.IsNullOrEmpty(columns.abz())))
+        if (!(string.IsNullOrEmpty(columns.PaymentColumn())))
         {
-            row[StringTable.to(-954658330)] = source.GetColByName(columns.abz()).AsString;
+            row[StringTable.to(-954658330)] = source.GetColByName(columns.PaymentColumn()).AsString;
         }
 
-        row[StringTable.to(-954658314)] = source.GetColByName(columns.abo()).AsInt;
+        row[StringTable.to(-954658314)] = source.GetColByName(columns.CompanyIdColumn()).AsInt;
 
-        row[StringTable.to(-954658809)] = source.GetColByName(columns.aca()).AsString;
+        row[StringTable.to(-954658809)] = source.GetColByName(columns.CompanyColumn()).AsString;
 
-        row[StringTable.to(-954598336)] = source.GetColByName(columns.abp()).AsString;
+        row[StringTable.to(-954598336)] = source.GetColByName(columns.UserNameColumn()).AsString;
 
-        calculator.xz(source, ToDocumentGroup(columns.abk()));
+        calculator.xz(source, ToDocumentGroup((ObjectKind)columns.Kind()));
 
-        row[StringTable.to(-954639152)] = source.GetColByName(columns.abu()).AsString;
+        row[StringTable.to(-954639152)] = source.GetColByName(columns.CurrencyColumn()).AsString;
 
         // An empty abu value means the primary and secondary amount columns hold the same values.
         // Otherwise the primary comes from the yc/ye/abw variants and the secondary from
@@ -807,7 +807,7 @@ internal sealed partial class ReportGenerator : IInputControl
 
             row[StringTable.to(-954638115)] = calculator.yb();
 
-            row[StringTable.to(-954658796)] = source.GetColByName(columns.abv()).AsDecimal;
+            row[StringTable.to(-954658796)] = source.GetColByName(columns.RemainingColumn()).AsDecimal;
 
             // Remaining is total minus paid. For example, a total of 1210 with 1000 paid leaves
             // 210.
@@ -831,7 +831,7 @@ internal sealed partial class ReportGenerator : IInputControl
 
             row[StringTable.to(-954638115)] = calculator.ye();
 
-            row[StringTable.to(-954658796)] = source.GetColByName(columns.abw()).AsDecimal;
+            row[StringTable.to(-954658796)] = source.GetColByName(columns.RemainingForeignColumn()).AsDecimal;
 
             row[StringTable.to(-954658755)] = ((decimal)(row[StringTable.to(-954638115)]) - (decimal)(row[StringTable.to(-954658796)]));
 
@@ -839,7 +839,7 @@ internal sealed partial class ReportGenerator : IInputControl
 
             row[StringTable.to(-954638110)] = calculator.yb();
 
-            row[StringTable.to(-954658745)] = source.GetColByName(columns.abv()).AsDecimal;
+            row[StringTable.to(-954658745)] = source.GetColByName(columns.RemainingColumn()).AsDecimal;
 
             row[StringTable.to(-954658717)] = ((decimal)(row[StringTable.to(-954638110)]) - (decimal)(row[StringTable.to(-954658745)]));
 
@@ -856,9 +856,9 @@ internal sealed partial class ReportGenerator : IInputControl
 
         row[StringTable.to(-954637497)] = 0;
 
-        if (columns.abk() == ObjectKind.Debit || columns.abk() == ObjectKind.Credit)
+        if ((ObjectKind)columns.Kind() == ObjectKind.Debit || (ObjectKind)columns.Kind() == ObjectKind.Credit)
         {
-            FillItemTotals(source.GetColByName(columns.abl()).AsInt, row, isInclusive);
+            FillItemTotals(source.GetColByName(columns.IdColumn()).AsInt, row, isInclusive);
         }
 
         (Data().Tables[StringTable.to(-954638162)]).Rows.Add(row);
@@ -943,7 +943,7 @@ internal sealed partial class ReportGenerator : IInputControl
     /// </summary>
     private void FillItemTotals(int documentId, System.Data.DataRow row, bool isInclusive)
     {
-        MonS3API.MonS3APIDataSelectResult items = DateHelper.jq(Session().coo().cpq(), columns.ack(), DateHelper.QueryBuilder.jr(string.Format(StringTable.to(-954634290), currentYear.Year), string.Format(StringTable.to(-954634273), columns.acl(), documentId), StringTable.to(-954627182)));
+        MonS3API.MonS3APIDataSelectResult items = DateHelper.SelectRows(Session().Connection().DataBase(), columns.ItemsAgenda(), DateHelper.QueryBuilder.jr(string.Format(StringTable.to(-954634290), currentYear.Year), string.Format(StringTable.to(-954634273), columns.ItemsParentColumn(), documentId), StringTable.to(-954627182)));
 
         decimal remainingBase = 0;
 
@@ -963,9 +963,9 @@ internal sealed partial class ReportGenerator : IInputControl
                 // relative to the source.
                 amount = items.GetColByName(StringTable.to(-954635870)).AsDecimal * ((decimal)(-1));
 
-                totalBase += RateMath.bpj(amount, (CalcMode)(items.GetColByName(StringTable.to(-954658085)).AsInt), items.GetColByName(StringTable.to(-954636417)).AsDecimal, CalcMode.Base, isInclusive);
+                totalBase += RateMath.bpj(amount, (CalcMode)(items.GetColByName(StringTable.to(-954658085)).AsInt), items.GetColByName(StringTable.to(-954636417)).AsDecimal, CalcMode.BaseOnly, isInclusive);
 
-                totalVat += RateMath.bpj(amount, (CalcMode)(items.GetColByName(StringTable.to(-954658085)).AsInt), items.GetColByName(StringTable.to(-954636417)).AsDecimal, CalcMode.Vat, isInclusive);
+                totalVat += RateMath.bpj(amount, (CalcMode)(items.GetColByName(StringTable.to(-954658085)).AsInt), items.GetColByName(StringTable.to(-954636417)).AsDecimal, CalcMode.VatOnly, isInclusive);
 
                 // When abu is empty, remaining simply tracks the running totals. Otherwise it is
                 // summed from a separate item column without negation.
@@ -979,9 +979,9 @@ internal sealed partial class ReportGenerator : IInputControl
                 {
                     amount = items.GetColByName(StringTable.to(-954656763)).AsDecimal;
 
-                    remainingBase += RateMath.bpj(amount, (CalcMode)(items.GetColByName(StringTable.to(-954658085)).AsInt), items.GetColByName(StringTable.to(-954636417)).AsDecimal, CalcMode.Base, isInclusive);
+                    remainingBase += RateMath.bpj(amount, (CalcMode)(items.GetColByName(StringTable.to(-954658085)).AsInt), items.GetColByName(StringTable.to(-954636417)).AsDecimal, CalcMode.BaseOnly, isInclusive);
 
-                    remainingVat += RateMath.bpj(amount, (CalcMode)(items.GetColByName(StringTable.to(-954658085)).AsInt), items.GetColByName(StringTable.to(-954636417)).AsDecimal, CalcMode.Vat, isInclusive);
+                    remainingVat += RateMath.bpj(amount, (CalcMode)(items.GetColByName(StringTable.to(-954658085)).AsInt), items.GetColByName(StringTable.to(-954636417)).AsDecimal, CalcMode.VatOnly, isInclusive);
                 }
             }
             while (items.Next());
@@ -1002,13 +1002,13 @@ internal sealed partial class ReportGenerator : IInputControl
     /// </summary>
     private DocumentGroup ToDocumentGroup(ObjectKind kind)
     {
-        ObjectKind selected = kind; if (selected == ObjectKind.Debit) { return DocumentGroup.Debit; }
+        ObjectKind selected = kind; if (selected == ObjectKind.Debit) { return DocumentGroup.VystaveneFaktury; }
 
-        if (selected == ObjectKind.Credit) { return DocumentGroup.Credit; }
+        if (selected == ObjectKind.Credit) { return DocumentGroup.PrijateFaktury; }
 
-        if (selected == ObjectKind.Simulation) { return DocumentGroup.Simulation; }
+        if (selected == ObjectKind.Simulation) { return DocumentGroup.SkladoveDoklady; }
 
-        return DocumentGroup.Debit;
+        return DocumentGroup.VystaveneFaktury;
     }
 
     /// <summary>
@@ -1021,269 +1021,269 @@ internal sealed partial class ReportGenerator : IInputControl
         // value.
         ObjectKind selected = kind; if (selected == ObjectKind.Debit)
         {
-            columns.abk(kind);
+            columns.SetKind((ModuleKind)kind);
 
-            columns.abk(StringTable.to(-954655430));
+            columns.SetAgenda(StringTable.to(-954655430));
 
-            columns.abk(true);
+            columns.SetActive(true);
 
-            columns.abl(StringTable.to(-954638352));
+            columns.SetIdColumn(StringTable.to(-954638352));
 
-            columns.abm(StringTable.to(-954655435));
+            columns.SetDateColumn(StringTable.to(-954655435));
 
-            columns.abn(StringTable.to(-954658495));
+            columns.SetNumberColumn(StringTable.to(-954658495));
 
-            columns.abo(StringTable.to(-954655419));
+            columns.SetCompanyIdColumn(StringTable.to(-954655419));
 
-            columns.abp(StringTable.to(-954655403));
+            columns.SetUserNameColumn(StringTable.to(-954655403));
 
-            columns.abq(string.Empty);
+            columns.SetFilterColumn(string.Empty);
 
-            columns.abr(string.Empty);
+            columns.SetFilterValue(string.Empty);
 
-            columns.abs(StringTable.to(-954637166));
+            columns.SetTextColumn(StringTable.to(-954637166));
 
-            columns.abt(StringTable.to(-954655391));
+            columns.SetConditionColumn(StringTable.to(-954655391));
 
-            columns.abu(StringTable.to(-954639152));
+            columns.SetCurrencyColumn(StringTable.to(-954639152));
 
-            columns.abv(StringTable.to(-954655373));
+            columns.SetRemainingColumn(StringTable.to(-954655373));
 
-            columns.abw(StringTable.to(-954655357));
+            columns.SetRemainingForeignColumn(StringTable.to(-954655357));
 
-            columns.abx(StringTable.to(-954655344));
+            columns.SetDueDateColumn(StringTable.to(-954655344));
 
-            columns.aby(StringTable.to(-954658345));
+            columns.SetPaidDateColumn(StringTable.to(-954658345));
 
-            columns.abz(StringTable.to(-954658330));
+            columns.SetPaymentColumn(StringTable.to(-954658330));
 
-            columns.aca(StringTable.to(-954655326));
+            columns.SetCompanyColumn(StringTable.to(-954655326));
 
-            columns.acb(StringTable.to(-954655310));
+            columns.SetStreetColumn(StringTable.to(-954655310));
 
-            columns.acc(StringTable.to(-954655294));
+            columns.SetCityColumn(StringTable.to(-954655294));
 
-            columns.acd(StringTable.to(-954655268));
+            columns.SetZipColumn(StringTable.to(-954655268));
 
-            columns.ace(StringTable.to(-954658401));
+            columns.SetCreditNoteColumn(StringTable.to(-954658401));
 
-            columns.acf(StringTable.to(-954632745));
+            columns.SetCancellationColumn(StringTable.to(-954632745));
 
-            columns.acg(StringTable.to(-954655252));
+            columns.SetKindColumn(StringTable.to(-954655252));
 
-            columns.ach(StringTable.to(-954658478));
+            columns.SetCentreColumn(StringTable.to(-954658478));
 
-            columns.aci(StringTable.to(-954658462));
+            columns.SetContractColumn(StringTable.to(-954658462));
 
-            columns.acj(StringTable.to(-954658436));
+            columns.SetActivityColumn(StringTable.to(-954658436));
 
-            columns.ack(StringTable.to(-954655237));
+            columns.SetItemsAgenda(StringTable.to(-954655237));
 
-            columns.acl(StringTable.to(-954638352));
+            columns.SetItemsParentColumn(StringTable.to(-954638352));
 
-            columns.acm(string.Empty);
+            columns.SetItemsKindColumn(string.Empty);
 
-            columns.aco(StringTable.to(-954637166));
+            columns.SetItemsTextColumn(StringTable.to(-954637166));
 
-            columns.acp(StringTable.to(-954655734));
+            columns.SetItemsCodeColumn(StringTable.to(-954655734));
 
-            columns.acn(string.Empty);
+            columns.SetItemsSkipColumn(string.Empty);
 
-            columns.acq(StringTable.to(-954658077));
+            columns.SetItemsQuantityColumn(StringTable.to(-954658077));
 
-            columns.acr(StringTable.to(-954635870));
+            columns.SetItemsPriceColumn(StringTable.to(-954635870));
 
-            columns.acs(StringTable.to(-954656763));
+            columns.SetItemsForeignPriceColumn(StringTable.to(-954656763));
 
-            columns.act(StringTable.to(-954658085));
+            columns.SetItemsPriceTypeColumn(StringTable.to(-954658085));
 
-            columns.acu(StringTable.to(-954636417));
+            columns.SetItemsVatRateColumn(StringTable.to(-954636417));
 
-            columns.acv(StringTable.to(-954637064));
+            columns.SetItemsUnitColumn(StringTable.to(-954637064));
 
-            columns.acw(StringTable.to(-954658478));
+            columns.SetItemsCentreColumn(StringTable.to(-954658478));
 
-            columns.acx(StringTable.to(-954658462));
+            columns.SetItemsContractColumn(StringTable.to(-954658462));
 
-            columns.acy(StringTable.to(-954658436));
+            columns.SetItemsActivityColumn(StringTable.to(-954658436));
         }
 
         if (selected == ObjectKind.Credit)
         {
-            columns.abk(kind);
+            columns.SetKind((ModuleKind)kind);
 
-            columns.abk(StringTable.to(-954655739));
+            columns.SetAgenda(StringTable.to(-954655739));
 
-            columns.abk(true);
+            columns.SetActive(true);
 
-            columns.abl(StringTable.to(-954638352));
+            columns.SetIdColumn(StringTable.to(-954638352));
 
-            columns.abm(StringTable.to(-954655435));
+            columns.SetDateColumn(StringTable.to(-954655435));
 
-            columns.abn(StringTable.to(-954658495));
+            columns.SetNumberColumn(StringTable.to(-954658495));
 
-            columns.abo(StringTable.to(-954655724));
+            columns.SetCompanyIdColumn(StringTable.to(-954655724));
 
-            columns.abp(StringTable.to(-954655708));
+            columns.SetUserNameColumn(StringTable.to(-954655708));
 
-            columns.abq(string.Empty);
+            columns.SetFilterColumn(string.Empty);
 
-            columns.abr(string.Empty);
+            columns.SetFilterValue(string.Empty);
 
-            columns.abs(StringTable.to(-954637166));
+            columns.SetTextColumn(StringTable.to(-954637166));
 
-            columns.abt(StringTable.to(-954655391));
+            columns.SetConditionColumn(StringTable.to(-954655391));
 
-            columns.abu(StringTable.to(-954639152));
+            columns.SetCurrencyColumn(StringTable.to(-954639152));
 
-            columns.abv(StringTable.to(-954655373));
+            columns.SetRemainingColumn(StringTable.to(-954655373));
 
-            columns.abw(StringTable.to(-954655357));
+            columns.SetRemainingForeignColumn(StringTable.to(-954655357));
 
-            columns.abx(StringTable.to(-954655344));
+            columns.SetDueDateColumn(StringTable.to(-954655344));
 
-            columns.aby(StringTable.to(-954658345));
+            columns.SetPaidDateColumn(StringTable.to(-954658345));
 
-            columns.abz(StringTable.to(-954658330));
+            columns.SetPaymentColumn(StringTable.to(-954658330));
 
-            columns.aca(StringTable.to(-954655696));
+            columns.SetCompanyColumn(StringTable.to(-954655696));
 
-            columns.acb(StringTable.to(-954655680));
+            columns.SetStreetColumn(StringTable.to(-954655680));
 
-            columns.acc(StringTable.to(-954655664));
+            columns.SetCityColumn(StringTable.to(-954655664));
 
-            columns.acd(StringTable.to(-954655646));
+            columns.SetZipColumn(StringTable.to(-954655646));
 
-            columns.ace(StringTable.to(-954658401));
+            columns.SetCreditNoteColumn(StringTable.to(-954658401));
 
-            columns.acf(StringTable.to(-954632745));
+            columns.SetCancellationColumn(StringTable.to(-954632745));
 
-            columns.acg(StringTable.to(-954655252));
+            columns.SetKindColumn(StringTable.to(-954655252));
 
-            columns.ach(StringTable.to(-954658478));
+            columns.SetCentreColumn(StringTable.to(-954658478));
 
-            columns.aci(StringTable.to(-954658462));
+            columns.SetContractColumn(StringTable.to(-954658462));
 
-            columns.acj(StringTable.to(-954658436));
+            columns.SetActivityColumn(StringTable.to(-954658436));
 
-            columns.ack(StringTable.to(-954655630));
+            columns.SetItemsAgenda(StringTable.to(-954655630));
 
-            columns.acl(StringTable.to(-954638352));
+            columns.SetItemsParentColumn(StringTable.to(-954638352));
 
-            columns.acm(string.Empty);
+            columns.SetItemsKindColumn(string.Empty);
 
-            columns.aco(StringTable.to(-954637166));
+            columns.SetItemsTextColumn(StringTable.to(-954637166));
 
-            columns.acp(StringTable.to(-954655734));
+            columns.SetItemsCodeColumn(StringTable.to(-954655734));
 
-            columns.acn(string.Empty);
+            columns.SetItemsSkipColumn(string.Empty);
 
-            columns.acq(StringTable.to(-954658077));
+            columns.SetItemsQuantityColumn(StringTable.to(-954658077));
 
-            columns.acr(StringTable.to(-954635870));
+            columns.SetItemsPriceColumn(StringTable.to(-954635870));
 
-            columns.acs(StringTable.to(-954656763));
+            columns.SetItemsForeignPriceColumn(StringTable.to(-954656763));
 
-            columns.act(StringTable.to(-954658085));
+            columns.SetItemsPriceTypeColumn(StringTable.to(-954658085));
 
-            columns.acu(StringTable.to(-954636417));
+            columns.SetItemsVatRateColumn(StringTable.to(-954636417));
 
-            columns.acv(StringTable.to(-954637064));
+            columns.SetItemsUnitColumn(StringTable.to(-954637064));
 
-            columns.acw(StringTable.to(-954658478));
+            columns.SetItemsCentreColumn(StringTable.to(-954658478));
 
-            columns.acx(StringTable.to(-954658462));
+            columns.SetItemsContractColumn(StringTable.to(-954658462));
 
-            columns.acy(StringTable.to(-954658436));
+            columns.SetItemsActivityColumn(StringTable.to(-954658436));
         }
 
         if (selected == ObjectKind.Simulation)
         {
-            columns.abk(kind);
+            columns.SetKind((ModuleKind)kind);
 
-            columns.abk(StringTable.to(-954654833));
+            columns.SetAgenda(StringTable.to(-954654833));
 
-            columns.abk(true);
+            columns.SetActive(true);
 
-            columns.abl(StringTable.to(-954658104));
+            columns.SetIdColumn(StringTable.to(-954658104));
 
-            columns.abm(StringTable.to(-954654818));
+            columns.SetDateColumn(StringTable.to(-954654818));
 
-            columns.abn(StringTable.to(-954654806));
+            columns.SetNumberColumn(StringTable.to(-954654806));
 
-            columns.abo(StringTable.to(-954654789));
+            columns.SetCompanyIdColumn(StringTable.to(-954654789));
 
-            columns.abp(StringTable.to(-954654795));
+            columns.SetUserNameColumn(StringTable.to(-954654795));
 
-            columns.abq(string.Empty);
+            columns.SetFilterColumn(string.Empty);
 
-            columns.abr(string.Empty);
+            columns.SetFilterValue(string.Empty);
 
-            columns.abs(StringTable.to(-954654783));
+            columns.SetTextColumn(StringTable.to(-954654783));
 
-            columns.abt(string.Empty);
+            columns.SetConditionColumn(string.Empty);
 
-            columns.abu(StringTable.to(-954639152));
+            columns.SetCurrencyColumn(StringTable.to(-954639152));
 
-            columns.abv(StringTable.to(-954654766));
+            columns.SetRemainingColumn(StringTable.to(-954654766));
 
-            columns.abw(StringTable.to(-954654737));
+            columns.SetRemainingForeignColumn(StringTable.to(-954654737));
 
-            columns.abx(string.Empty);
+            columns.SetDueDateColumn(string.Empty);
 
-            columns.aby(string.Empty);
+            columns.SetPaidDateColumn(string.Empty);
 
-            columns.abz(string.Empty);
+            columns.SetPaymentColumn(string.Empty);
 
-            columns.aca(StringTable.to(-954655326));
+            columns.SetCompanyColumn(StringTable.to(-954655326));
 
-            columns.acb(StringTable.to(-954655310));
+            columns.SetStreetColumn(StringTable.to(-954655310));
 
-            columns.acc(StringTable.to(-954655294));
+            columns.SetCityColumn(StringTable.to(-954655294));
 
-            columns.acd(StringTable.to(-954655268));
+            columns.SetZipColumn(StringTable.to(-954655268));
 
-            columns.ace(string.Empty);
+            columns.SetCreditNoteColumn(string.Empty);
 
-            columns.acf(string.Empty);
+            columns.SetCancellationColumn(string.Empty);
 
-            columns.acg(string.Empty);
+            columns.SetKindColumn(string.Empty);
 
-            columns.ach(StringTable.to(-954658478));
+            columns.SetCentreColumn(StringTable.to(-954658478));
 
-            columns.aci(StringTable.to(-954658462));
+            columns.SetContractColumn(StringTable.to(-954658462));
 
-            columns.acj(StringTable.to(-954658436));
+            columns.SetActivityColumn(StringTable.to(-954658436));
 
-            columns.ack(StringTable.to(-954658212));
+            columns.SetItemsAgenda(StringTable.to(-954658212));
 
-            columns.acl(StringTable.to(-954658104));
+            columns.SetItemsParentColumn(StringTable.to(-954658104));
 
-            columns.acm(StringTable.to(-954654721));
+            columns.SetItemsKindColumn(StringTable.to(-954654721));
 
-            columns.aco(StringTable.to(-954638807));
+            columns.SetItemsTextColumn(StringTable.to(-954638807));
 
-            columns.acp(StringTable.to(-954637126));
+            columns.SetItemsCodeColumn(StringTable.to(-954637126));
 
-            columns.acn(StringTable.to(-954655220));
+            columns.SetItemsSkipColumn(StringTable.to(-954655220));
 
-            columns.acq(StringTable.to(-954658077));
+            columns.SetItemsQuantityColumn(StringTable.to(-954658077));
 
-            columns.acr(StringTable.to(-954635870));
+            columns.SetItemsPriceColumn(StringTable.to(-954635870));
 
-            columns.acs(StringTable.to(-954656763));
+            columns.SetItemsForeignPriceColumn(StringTable.to(-954656763));
 
-            columns.act(StringTable.to(-954658085));
+            columns.SetItemsPriceTypeColumn(StringTable.to(-954658085));
 
-            columns.acu(StringTable.to(-954658091));
+            columns.SetItemsVatRateColumn(StringTable.to(-954658091));
 
-            columns.acv(StringTable.to(-954637067));
+            columns.SetItemsUnitColumn(StringTable.to(-954637067));
 
-            columns.acw(StringTable.to(-954658478));
+            columns.SetItemsCentreColumn(StringTable.to(-954658478));
 
-            columns.acx(StringTable.to(-954658462));
+            columns.SetItemsContractColumn(StringTable.to(-954658462));
 
-            columns.acy(StringTable.to(-954658436));
+            columns.SetItemsActivityColumn(StringTable.to(-954658436));
         }
     }
 
@@ -1308,7 +1308,7 @@ internal sealed partial class ReportGenerator : IInputControl
             foreach (string part in (Options().OwnerName().ToLower()).Split(new char[] {
             ';'}))
             {
-                if ((source.GetColByName(columns.aca()).AsString.ToLower()).Contains(part))
+                if ((source.GetColByName(columns.CompanyColumn()).AsString.ToLower()).Contains(part))
                 {
                     found = true;
 
@@ -1332,7 +1332,7 @@ internal sealed partial class ReportGenerator : IInputControl
             ';'}))
             {
                 // The remaining filters need an exact, case-sensitive match with a list entry.
-                if ((source.GetColByName(columns.ach()).AsString) == part)
+                if ((source.GetColByName(columns.CentreColumn()).AsString) == part)
                 {
                     found = true;
 
@@ -1353,7 +1353,7 @@ internal sealed partial class ReportGenerator : IInputControl
             foreach (string part in (Options().ContactEmail()).Split(new char[] {
             ';'}))
             {
-                if ((source.GetColByName(columns.aci()).AsString) == part)
+                if ((source.GetColByName(columns.ContractColumn()).AsString) == part)
                 {
                     found = true;
 
@@ -1374,7 +1374,7 @@ internal sealed partial class ReportGenerator : IInputControl
             foreach (string part in (Options().Notes()).Split(new char[] {
             ';'}))
             {
-                if ((source.GetColByName(columns.acj()).AsString) == part)
+                if ((source.GetColByName(columns.ActivityColumn()).AsString) == part)
                 {
                     found = true;
 
@@ -1429,16 +1429,16 @@ internal sealed partial class ReportGenerator : IInputControl
         // ResolveGroupNames branches the same way.
         if (Options().UpdateMode() == 0)
         {
-            groupId = source.GetColByName(columns.abo()).AsInt;
+            groupId = source.GetColByName(columns.CompanyIdColumn()).AsInt;
 
             key = groupId.ToString();
         }
         else
         {
-            key = source.GetColByName(columns.abp()).AsString;
+            key = source.GetColByName(columns.UserNameColumn()).AsString;
         }
 
-        name = source.GetColByName(columns.aca()).AsString;
+        name = source.GetColByName(columns.CompanyColumn()).AsString;
     }
 
     /// <summary>

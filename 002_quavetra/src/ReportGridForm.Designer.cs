@@ -193,7 +193,7 @@ sealed partial class ReportGridForm
             this.gridMain.InterlockingSignal = null;
             this.gridMain.Location = new System.Drawing.Point(0, 0);
             this.gridMain.Name = "gridMain";
-            this.gridMain.PrimaryGUIDKeyName = "ID";
+            this.gridMain.PrimaryGUIDKeyName = StringTable.to(-954638713);
             this.gridMain.SelectionGridColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(32)))), ((int)(((byte)(96)))));
             this.gridMain.Size = new System.Drawing.Size(1014, 240);
             this.gridMain.TabIndex = 3;

@@ -48,14 +48,14 @@ sealed partial class ReportGridForm : Form
     {
         lblTotalCountPrints.Text = string.Format("{0} فقره", GetModel().BuildTitle());
 
-        lblTotalCountPrintsLose.Text = string.Format("{0} چاپ و {1} فقره چاپ", GetModel().RunningTotal.ToString("N0"), GetModel().ResolveAgendaName());
+        lblTotalCountPrintsLose.Text = string.Format("{0} چاپ و {1} فقره چاپ", GetModel().RunningTotal().ToString("N0"), GetModel().ResolveAgendaName());
 
         maxManazelCount = 0;
 
         // The sort expression is expected to put the largest count first, so rows[0] gives the
         // maximum used to scale the bars. It stays 0 when the table is empty or the top count is
         // not positive.
-        DataRow[] rows = GetModel().Data.Tables[ReportTables.drtUserPrints].Select(string.Empty, UserPrintColumns.drtUserPrintsSort);
+        DataRow[] rows = GetModel().Data().Tables[ReportTables.drtUserPrints].Select(string.Empty, UserPrintColumns.drtUserPrintsSort);
 
         if (rows.Length > 0)
         {
@@ -85,12 +85,12 @@ sealed partial class ReportGridForm : Form
         gridMain.AddColumn(UserPrintColumns.drtUserName, UserPrintColumns.drtFullname, true, 300);
         gridMain.AddColumn(PrintCountColumns.drtManazelCount, string.Format("تعداد عملیات {0} ", GetModel().ResolveAgendaName()), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "N0", true, 230);
 
-        gridMain.AddColumn(PrintCountColumns.drtPrintCountCost, string.Format("تعداد {0} برای {1} ", GetModel().PeriodLabel.ToLower(), GetModel().ResolveAgendaName()), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "N0", true, 190);
-        gridMain.AddColumn(PrintCountColumns.drtCopyCountCost, string.Format("تعداد {0} برای {1} ", GetModel().MonthLabel.ToLower(), GetModel().ResolveAgendaName()), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "N0", true, 190);
-        gridMain.AddColumn(PrintCountColumns.drtTranPrintCountCost, string.Format("تعداد {0} برای {1} ", GetModel().PriorMonthLabel.ToLower(), GetModel().ResolveAgendaName()), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "N0", true, 190);
-        gridMain.AddColumn(PrintCountColumns.drtPrintCountLoseCost, string.Format("تعداد {0} برای {1} ", GetModel().YearLabel.ToLower(), GetModel().ResolveAgendaName()), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "N0", true, 190);
+        gridMain.AddColumn(PrintCountColumns.drtPrintCountCost, string.Format("تعداد {0} برای {1} ", GetModel().PeriodLabel().ToLower(), GetModel().ResolveAgendaName()), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "N0", true, 190);
+        gridMain.AddColumn(PrintCountColumns.drtCopyCountCost, string.Format("تعداد {0} برای {1} ", GetModel().MonthLabel().ToLower(), GetModel().ResolveAgendaName()), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "N0", true, 190);
+        gridMain.AddColumn(PrintCountColumns.drtTranPrintCountCost, string.Format("تعداد {0} برای {1} ", GetModel().PriorMonthLabel().ToLower(), GetModel().ResolveAgendaName()), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "N0", true, 190);
+        gridMain.AddColumn(PrintCountColumns.drtPrintCountLoseCost, string.Format("تعداد {0} برای {1} ", GetModel().YearLabel().ToLower(), GetModel().ResolveAgendaName()), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "N0", true, 190);
 
-        gridMain.AddColumn(UserPrintColumns.drtPrintCountLose, GetModel().Options.GetReportMode() == 0 ? "ضمایم" : "بطلانی", true, 80);
+        gridMain.AddColumn(UserPrintColumns.drtPrintCountLose, GetModel().Options().UpdateMode() == 0 ? "ضمایم" : "بطلانی", true, 80);
 
         // These handlers are attached on every load. Calling Refresh more than once adds them
         // again, and each event then runs its handler once more.
@@ -115,7 +115,7 @@ sealed partial class ReportGridForm : Form
 
         // If the table has no rows, the status panel stays visible with the missing-data message
         // instead of showing an empty grid.
-        if (GetModel().Data.Tables[ReportTables.drtUserPrints].Select().Length > 0)
+        if (GetModel().Data().Tables[ReportTables.drtUserPrints].Select().Length > 0)
         {
             HideStatus();
         }
@@ -260,7 +260,7 @@ sealed partial class ReportGridForm : Form
     private void BindGrid()
     {
         bindingSource = new BindingSource();
-        bindingSource.DataSource = GetModel().Data;
+        bindingSource.DataSource = GetModel().Data();
         bindingSource.DataMember = ReportTables.drtUserPrints;
 
         gridMain.dgwMain.DataSource = bindingSource;
@@ -318,10 +318,10 @@ sealed partial class ReportGridForm : Form
     private void ShowDetails()
     {
         // This uses the row under the binding source's current position. The detail view is passed
-        // its user name and its "ID" Guid.
+        // its user name and its id Guid.
         DataRow buffer = ((DataRowView)bindingSource.Current).Row;
 
-        AppContext2 detailsForm = new AppContext2(GetModel().Session, GetModel().Data, string.Format("جزئیات اضمحلال فقرات مربوط به {0}", buffer[UserPrintColumns.drtUserName].ToString()), (Guid)buffer["ID"]);
+        ResultContext detailsForm = new ResultContext(GetModel().Session(), string.Format("جزئیات اضمحلال فقرات مربوط به {0}", buffer[UserPrintColumns.drtUserName].ToString()), (Guid)buffer[StringTable.to(-954638713)], GetModel().Data());
         detailsForm.Open();
     }
 
@@ -347,22 +347,22 @@ sealed partial class ReportGridForm : Form
         // that succeeds is it copied to the chosen path, so a failed export leaves the user's file
         // untouched.
         Guid newGuid = Guid.NewGuid();
-        string fileName = GetModel().Session.GetTempFolder() + newGuid.ToString();
+        string fileName = GetModel().Session().GetTempFolder() + newGuid.ToString();
         // The temp path is registered with the session before the file is created, so it is
         // tracked even if a later step fails.
-        GetModel().Session.GetTempFiles().Add(fileName);
+        GetModel().Session().GetTempFiles().Add(fileName);
 
-        File.Copy(GetModel().Session.GetTemplatePath() + CommonFiles.Comm_LogoFileExt, fileName, true);
+        File.Copy(GetModel().Session().GetTemplatePath() + CommonFiles.Comm_LogoFileExt, fileName, true);
 
         //Create the report
 
-        GridExporter report = new GridExporter();
+        FileSystemPaths.GridExporter report = new FileSystemPaths.GridExporter();
 
         // On failure, the exporter's last error is shown and the cursor is reset before returning.
         // Without that reset the wait cursor would stay on.
         if (!report.ExportGrid(gridMain.dgwMain, fileName, 1, 1, 1, true, ExcelTitles.Comm_ExcelVerticalTitle, ExcelTitles.Comm_ExcelHorizontalTitle))
         {
-            GetModel().Session.ShowError(report.GetLastError());
+            GetModel().Session().ShowError(report.GetLastError());
 
             this.Cursor = Cursors.Default;
             return;
@@ -374,7 +374,7 @@ sealed partial class ReportGridForm : Form
         }
         catch (Exception ex)
         {
-            GetModel().Session.ShowError(string.Format(Environment.NewLine + "هنگام ذخیره خروجی به فایل با مشکل مواجه شده است." + Environment.NewLine + "پیام:" + Environment.NewLine + "{0}.", ex.Message));
+            GetModel().Session().ShowError(string.Format(Environment.NewLine + "هنگام ذخیره خروجی به فایل با مشکل مواجه شده است." + Environment.NewLine + "پیام:" + Environment.NewLine + "{0}.", ex.Message));
 
             this.Cursor = Cursors.Default;
             return;
@@ -393,7 +393,7 @@ sealed partial class ReportGridForm : Form
 
     private void RunExportAction()
     {
-        GetModel().Session.GetActionHandler().Invoke(ActionCode.ExportExcel, false);
+        GetModel().Session().GetActionHandler().Invoke(ActionCode.ExportExcel, false);
     }
 
     #endregion

@@ -119,6 +119,11 @@ public sealed class TextPickerBox : UserControl
         pickButton.Image = value;
     }
 
+    public void ButtonText(string value)
+    {
+        pickButton.Text = value;
+    }
+
     public override string ToString()
     {
         return Value();
