@@ -31,23 +31,39 @@ namespace FileSystemPaths
         /// Puts back a layout made by GetLayout. Columns the string does not name, and names the grid has no
         /// column for, are left alone; an empty string changes nothing.
         /// </summary>
-        public static void ApplyColumnLayout(DataGridView grid, string layout)
+        public static void ApplyLayout(DataGridView grid, string layout)
         {
-            List<KeyValuePair<DataGridViewColumn, int[]>> entries = new List<KeyValuePair<DataGridViewColumn, int[]>>();
+            Dictionary<DataGridViewColumn, int[]> saved = new Dictionary<DataGridViewColumn, int[]>();
             foreach (string entry in layout.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 int split = entry.LastIndexOf('=');
                 DataGridViewColumn column = grid.Columns[entry.Substring(0, split)];
                 if (column != null)
                 {
-                    int[] values = entry.Substring(split + 1).Split(',').Select(v => int.Parse(v, CultureInfo.InvariantCulture)).ToArray();
-                    entries.Add(new KeyValuePair<DataGridViewColumn, int[]>(column, values));
+                    saved[column] = entry.Substring(split + 1).Split(',').Select(v => int.Parse(v, CultureInfo.InvariantCulture)).ToArray();
                 }
             }
-            // Display indexes are set from the lowest up, so each column lands where it was.
-            foreach (KeyValuePair<DataGridViewColumn, int[]> entry in entries.OrderBy(e => e.Value[0]))
+            if (saved.Count == 0)
             {
-                entry.Key.DisplayIndex = Math.Min(entry.Value[0], grid.Columns.Count - 1);
+                return;
+            }
+            // The columns are moved to the end one by one in their saved order; columns the layout does not name
+            // keep their place among them, after a saved column of the same place.
+            List<DataGridViewColumn> order = grid.Columns.Cast<DataGridViewColumn>()
+                .OrderBy(c => saved.ContainsKey(c) ? saved[c][0] : c.DisplayIndex).ThenBy(c => saved.ContainsKey(c) ? 0 : 1).ThenBy(c => c.DisplayIndex).ToList();
+            int last = grid.Columns.Count - 1;
+            foreach (DataGridViewColumn column in order)
+            {
+                column.DisplayIndex = last;
+                // Mono's grid puts a column given the last index just before the last one; an index past the
+                // end (which it takes) puts it last.
+                if (column.DisplayIndex != last)
+                {
+                    column.DisplayIndex = last + 1;
+                }
+            }
+            foreach (KeyValuePair<DataGridViewColumn, int[]> entry in saved)
+            {
                 entry.Key.Width = entry.Value[1];
                 entry.Key.Visible = entry.Value[2] != 0;
             }
@@ -94,6 +110,15 @@ namespace FileSystemPaths
         public static string ajs(string folder)
         {
             return Path.GetFullPath(folder).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
+        }
+
+        /// <summary>
+        /// The state of a stock card, read from its "Blocked" flag (the card's column that the code does not
+        /// name; the accounting data file holds it under this name).
+        /// </summary>
+        public static bq ajs(MonS3API.MonS3APIDataSelectResult card)
+        {
+            return card.GetColByName("Blocked").AsBool ? bq.Blocked : bq.Active;
         }
 
         /// <summary>

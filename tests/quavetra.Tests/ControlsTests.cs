@@ -1,0 +1,208 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ClosedXML.Excel;
+using FileSystemPaths;
+using FlexCel.Report;
+using lcdgv;
+using Xunit;
+
+public class ControlsTests
+{
+	static DataTable People()
+	{
+		DataTable table = new DataTable("people");
+		table.Columns.Add("id", typeof(Guid));
+		table.Columns.Add("name", typeof(string));
+		table.Columns.Add("amount", typeof(decimal));
+		table.Rows.Add(Guid.NewGuid(), "b", 2m);
+		table.Rows.Add(Guid.NewGuid(), "a", 3m);
+		table.Rows.Add(Guid.NewGuid(), "c", 1m);
+		return table;
+	}
+
+	/// <summary>A shown form holding a grid with name and amount columns, bound to the table through a BindingSource.</summary>
+	static LCGrid ShownGrid(Form form, DataTable table)
+	{
+		LCGrid grid = new LCGrid();
+		grid.Dock = DockStyle.Fill;
+		grid.PrimaryGUIDKeyName = "id";
+		grid.AddColumn("name", "Name", true, 80);
+		grid.AddColumn("amount", "Amount", new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "N2", true, 90);
+		form.Controls.Add(grid);
+		form.Show();
+		grid.dgwMain.DataSource = new BindingSource { DataSource = table };
+		Application.DoEvents();
+		return grid;
+	}
+
+	static void ClickRowHeader(DataGridView grid, int row)
+	{
+		MethodInfo raise = typeof(DataGridView).GetMethod("OnRowHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic);
+		raise.Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(-1, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+	}
+
+	static XLWorkbook Read(string file)
+	{
+		using (FileStream stream = File.OpenRead(file)) return new XLWorkbook(stream);
+	}
+
+	static string Cell(DataGridView grid, int row, string column)
+	{
+		return Convert.ToString(grid.Rows[row].Cells[column].Value);
+	}
+
+	[Fact]
+	public void GridSelectsRowsByHeaderClickAndKeepsThemThroughASort()
+	{
+		DataTable table = People();
+		using (Form form = new Form())
+		{
+			LCGrid grid = ShownGrid(form, table);
+			int sorted = 0;
+			grid.Sorted += delegate { sorted++; };
+
+			// Without AllowSelectRows a header click selects nothing.
+			grid.AllowRowHeaderClickForSelectRows = true;
+			ClickRowHeader(grid.dgwMain, 0);
+			Assert.Equal(0, grid.SelectedCount);
+
+			grid.AllowSelectRows = true;
+			ClickRowHeader(grid.dgwMain, 0);
+			ClickRowHeader(grid.dgwMain, 2);
+			ClickRowHeader(grid.dgwMain, 2);
+			Assert.Equal(new[] { table.Rows[0] }, grid.SelectedRows);
+
+			grid.SortColumn("amount", ListSortDirection.Descending);
+			Assert.Equal(1, sorted);
+			Assert.Equal("amount", grid.SortedColumnName);
+			Assert.Equal(ListSortDirection.Descending, grid.SortStyle);
+			Assert.Equal(new[] { "a", "b", "c" }, Enumerable.Range(0, 3).Select(i => Cell(grid.dgwMain, i, "name")));
+			Assert.Equal("3.00", grid.dgwMain.Rows[0].Cells["amount"].FormattedValue);
+
+			// The selection follows the row, not the position: row "b" is now the second and stays selected.
+			ClickRowHeader(grid.dgwMain, 0);
+			Assert.Equal(new[] { table.Rows[0], table.Rows[1] }, grid.SelectedRows);
+			grid.UnSelectAll();
+			Assert.Empty(grid.SelectedRows);
+		}
+	}
+
+	[Fact]
+	public void ToDataTableTakesTheSelectedRowsOrElseTheShownRowsWithTheKeyAndVisibleColumns()
+	{
+		DataTable table = People();
+		using (Form form = new Form())
+		{
+			LCGrid grid = ShownGrid(form, table);
+			GridExporter.ApplyLayout(grid.dgwMain, "amount=0,90,1");
+			((BindingSource)grid.dgwMain.DataSource).Filter = "amount > 1";
+
+			DataTable shown = GridExporter.ToDataTable(grid, table);
+			Assert.Equal(new[] { "id", "amount", "name" }, shown.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+			Assert.Equal(typeof(decimal), shown.Columns["amount"].DataType);
+			Assert.Equal(new[] { "b", "a" }, shown.Rows.Cast<DataRow>().Select(r => (string)r["name"]));
+
+			grid.AllowSelectRows = grid.AllowRowHeaderClickForSelectRows = true;
+			ClickRowHeader(grid.dgwMain, 1);
+			DataTable selected = GridExporter.ToDataTable(grid, table);
+			Assert.Equal(table.Rows[1]["id"], selected.Rows.Cast<DataRow>().Single()["id"]);
+		}
+	}
+
+	[Fact]
+	public void LayoutRoundTripKeepsColumnOrderWidthAndVisibility()
+	{
+		LCGrid source = new LCGrid(), target = new LCGrid();
+		foreach (LCGrid grid in new[] { source, target })
+		{
+			grid.AddColumn("a", "A", true, 50);
+			grid.AddColumn("b", "B", true, 60);
+			grid.AddColumn("c", "C", true, 70);
+		}
+		source.dgwMain.Columns["c"].DisplayIndex = 0;
+		source.dgwMain.Columns["a"].Width = 123;
+		source.dgwMain.Columns["b"].Visible = false;
+		Func<LCGrid, string> order = g => string.Concat(g.dgwMain.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Select(c => c.Name));
+		Assert.NotEqual("abc", order(source));
+
+		GridExporter.ApplyLayout(target.dgwMain, GridExporter.GetLayout(source.dgwMain));
+
+		Assert.Equal(order(source), order(target));
+		Assert.Equal(123, target.dgwMain.Columns["a"].Width);
+		Assert.False(target.dgwMain.Columns["b"].Visible);
+		Assert.True(target.dgwMain.Columns["c"].Visible);
+		// An empty saved layout leaves the grid as it is.
+		string before = order(source);
+		GridExporter.ApplyLayout(source.dgwMain, string.Empty);
+		Assert.Equal(before, order(source));
+	}
+
+	[Fact]
+	public void ExportGridWritesTitlesHeadersAndVisibleColumnsAndReportsAFileItCannotRead()
+	{
+		string file = Path.GetTempFileName();
+		try
+		{
+			using (Form form = new Form())
+			{
+				LCGrid grid = ShownGrid(form, People());
+				grid.AddColumn("id", "Id", false, 10);
+				GridExporter exporter = new GridExporter();
+				Assert.True(exporter.ExportGrid(grid.dgwMain, file, 1, 1, 1, true, "vertical", "horizontal"), exporter.GetLastError());
+
+				using (XLWorkbook book = Read(file))
+				{
+					IXLWorksheet sheet = book.Worksheet(1);
+					Assert.Equal("horizontal", sheet.Cell(1, 2).GetString());
+					Assert.Equal("vertical", sheet.Cell(2, 1).GetString());
+					Assert.Equal(new[] { "Name", "Amount", "" }, new[] { 2, 3, 4 }.Select(c => sheet.Cell(2, c).GetString()));
+					Assert.Equal(new[] { "b", "a", "c" }, new[] { 3, 4, 5 }.Select(r => sheet.Cell(r, 2).GetString()));
+					Assert.Equal(3m, sheet.Cell(4, 3).GetValue<decimal>());
+				}
+
+				File.WriteAllText(file, "not a workbook");
+				Assert.False(exporter.ExportGrid(grid.dgwMain, file, 1, 1, 1, true, "v", "h"));
+				Assert.NotEmpty(exporter.GetLastError());
+			}
+		}
+		finally
+		{
+			File.Delete(file);
+		}
+	}
+
+	[Fact]
+	public void FlexCelReportRunWritesEachTableOfTheSetToItsSheet()
+	{
+		DataSet data = new DataSet();
+		data.Tables.Add(People());
+		DataTable header = data.Tables.Add("header");
+		header.Columns.Add("title", typeof(string));
+		header.Rows.Add("Report");
+		string file = Path.GetTempFileName();
+		try
+		{
+			FlexCelReport report = new FlexCelReport(true);
+			report.AddTable(data);
+			report.Run(Path.Combine(Path.GetTempPath(), "no-such-template.xlsx"), file);
+
+			using (XLWorkbook book = Read(file))
+			{
+				IXLWorksheet people = book.Worksheet("people");
+				Assert.Equal(new[] { "id", "name", "amount" }, new[] { 1, 2, 3 }.Select(c => people.Cell(1, c).GetString()));
+				Assert.Equal("a", people.Cell(3, 2).GetString());
+				Assert.Equal(1m, people.Cell(4, 3).GetValue<decimal>());
+				Assert.Equal("Report", book.Worksheet("header").Cell(2, 1).GetString());
+			}
+		}
+		finally
+		{
+			File.Delete(file);
+		}
+	}
+}
