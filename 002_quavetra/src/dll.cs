@@ -569,7 +569,7 @@ internal sealed class NoticeDialog : Form
 		psi.UseShellExecute = true;
 		// The link text is handed to the shell to open, so it must be something the shell can
 		// open.
-		psi.FileName = string.Format(" {0}", (object)DallLink.Text);
+		psi.FileName = string.Format("{0}", (object)DallLink.Text);
 		Process.Start(psi);
 		// Following the link also closes the notice with Yes.
 		DoOK();
