@@ -56,7 +56,7 @@ internal sealed class ImportForm : System.Windows.Forms.Form
 		bindingSource.DataSource = Context().Table();
 		grid.dgwMain.DataSource = bindingSource;
 		DataRequest request = new DataRequest(Context().Window(), Name);
-		GridExporter.ApplyLayout(grid.dgwMain, request.GetValue(StringTable.Get(-954611646), ValueKind.String, string.Empty).ToString());
+		FileSystemPaths.GridExporter.ApplyLayout(grid.dgwMain, request.GetValue(StringTable.Get(-954611646), ValueKind.String, string.Empty).ToString());
 		request.Close();
 		filterButton.Visible = false;
 		selectButton.Enabled = bindingSource.Count > 0;
@@ -81,7 +81,7 @@ internal sealed class ImportForm : System.Windows.Forms.Form
 		if (bindingSource != null)
 		{
 			DataRequest request = new DataRequest(Context().Window(), Name);
-			request.SetValue(StringTable.Get(-954611646), ValueKind.String, GridExporter.GetLayout(grid.dgwMain));
+			request.SetValue(StringTable.Get(-954611646), ValueKind.String, FileSystemPaths.GridExporter.GetLayout(grid.dgwMain));
 			request.Close();
 		}
 		return true;

@@ -93,7 +93,7 @@ internal sealed class LookupForm : System.Windows.Forms.Form
 		if (bindingSource != null)
 		{
 			DataRequest request = new DataRequest(Context().GetContext(), Name);
-			request.SetValue(StringTable.Get(-954611646), ValueKind.String, GridExporter.GetLayout(grid.dgwMain));
+			request.SetValue(StringTable.Get(-954611646), ValueKind.String, FileSystemPaths.GridExporter.GetLayout(grid.dgwMain));
 			request.Close();
 			request = null;
 		}
@@ -181,7 +181,7 @@ internal sealed class LookupForm : System.Windows.Forms.Form
 		grid.dgwMain.DataSource = bindingSource;
 		detailTextBox.DataBindings.Add(StringTable.Get(-954658920), bindingSource, StringTable.Get(-954634802));
 		DataRequest request = new DataRequest(Context().GetContext(), Name);
-		GridExporter.ApplyLayout(grid.dgwMain, request.GetValue(StringTable.Get(-954611646), ValueKind.String, string.Empty).ToString());
+		FileSystemPaths.GridExporter.ApplyLayout(grid.dgwMain, request.GetValue(StringTable.Get(-954611646), ValueKind.String, string.Empty).ToString());
 		System.ComponentModel.ListSortDirection direction = System.ComponentModel.ListSortDirection.Descending;
 		grid.SortColumn(StringTable.Get(-954654818), direction);
 		request.Close();
@@ -578,8 +578,8 @@ internal sealed class LookupForm : System.Windows.Forms.Form
 		statusTitlePanel.Size = new System.Drawing.Size(476, 27);
 		statusTitlePanel.TabIndex = 5;
 		statusTitleBar.BackColor = System.Drawing.Color.WhiteSmoke;
-		statusTitleBar.SetCaption(StringTable.Get(-954609679));
-		statusTitleBar.SetCaptionColor(System.Drawing.Color.LightSlateGray);
+		statusTitleBar.Title(StringTable.Get(-954609679));
+		statusTitleBar.LineColor(System.Drawing.Color.LightSlateGray);
 		statusTitleBar.Dock = System.Windows.Forms.DockStyle.Top;
 		statusTitleBar.Font = new System.Drawing.Font(StringTable.Get(-954642152), 9f, System.Drawing.FontStyle.Bold);
 		statusTitleBar.Location = new System.Drawing.Point(0, 0);
@@ -608,8 +608,8 @@ internal sealed class LookupForm : System.Windows.Forms.Form
 		calendarTitlePanel.Size = new System.Drawing.Size(476, 27);
 		calendarTitlePanel.TabIndex = 3;
 		calendarTitleBar.BackColor = System.Drawing.Color.WhiteSmoke;
-		calendarTitleBar.SetCaption(StringTable.Get(-954610080));
-		calendarTitleBar.SetCaptionColor(System.Drawing.Color.LightSlateGray);
+		calendarTitleBar.Title(StringTable.Get(-954610080));
+		calendarTitleBar.LineColor(System.Drawing.Color.LightSlateGray);
 		calendarTitleBar.Dock = System.Windows.Forms.DockStyle.Top;
 		calendarTitleBar.Font = new System.Drawing.Font(StringTable.Get(-954642152), 9f, System.Drawing.FontStyle.Bold);
 		calendarTitleBar.Location = new System.Drawing.Point(0, 0);
@@ -656,8 +656,8 @@ internal sealed class LookupForm : System.Windows.Forms.Form
 		detailTitlePanel.Size = new System.Drawing.Size(476, 27);
 		detailTitlePanel.TabIndex = 0;
 		detailTitleBar.BackColor = System.Drawing.Color.WhiteSmoke;
-		detailTitleBar.SetCaption(StringTable.Get(-954609948));
-		detailTitleBar.SetCaptionColor(System.Drawing.Color.LightSlateGray);
+		detailTitleBar.Title(StringTable.Get(-954609948));
+		detailTitleBar.LineColor(System.Drawing.Color.LightSlateGray);
 		detailTitleBar.Dock = System.Windows.Forms.DockStyle.Top;
 		detailTitleBar.Font = new System.Drawing.Font(StringTable.Get(-954642152), 9f, System.Drawing.FontStyle.Bold);
 		detailTitleBar.Location = new System.Drawing.Point(0, 0);
