@@ -223,7 +223,7 @@ public sealed class CurrencyTextBox : TextBox
         try
         {
             // Put formatted string in placeholder
-            string formatted = lastValidValue.ToString("N", nfi);
+            string formatted = lastValidValue.ToString("C", nfi);
             // Suppress events caused by changing text
             IsValidating = true;
             // Put text in text field
