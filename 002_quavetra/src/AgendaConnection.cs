@@ -93,6 +93,12 @@ public class AgendaConnection
         return Value("ahm").AsString;
     }
 
+    /// <summary>The home currency of the agenda's company.</summary>
+    public string Currency()
+    {
+        return Value("Currency").AsString;
+    }
+
     private MonS3APIValue Value(string column)
     {
         MonS3APIDataSelectResult row = dataBase.GetRows(ConnectionTable, null, null, null, 0, 1);

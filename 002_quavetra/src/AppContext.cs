@@ -26,6 +26,8 @@ internal sealed class AppContext : Form
 	AgendaConnection _Connection;
 	UserRights _Rights;
 	IInputControl _Current;
+	ActivityImporter _Activities;
+	RecordCache _Cache;
 	bool _Cancelled;
 	MessageLevel _Level;
 	int _LinkState;
@@ -129,8 +131,7 @@ internal sealed class AppContext : Form
 
 	void AppContext_FormClosed(object sender, FormClosedEventArgs e)
 	{
-		if (_Current != null)
-			_Current.Close();
+		CloseModule();
 		foreach (string file in _TempFiles)
 		{
 			if (File.Exists(file))
@@ -142,7 +143,13 @@ internal sealed class AppContext : Form
 
 	void Section_Click(object sender, EventArgs e)
 	{
-		_Current.Bind((DialogSettings)((ToolStripItem)sender).Tag);
+		DialogSettings setting = (DialogSettings)((ToolStripItem)sender).Tag;
+		if (_Activities != null)
+			_Activities.PropagateSettings(setting);
+		else if (_Cache != null)
+			_Cache.ApplyRecord(setting);
+		else
+			_Current.Bind(setting);
 	}
 
 	/// <summary>
@@ -150,10 +157,45 @@ internal sealed class AppContext : Form
 	/// </summary>
 	public void OpenModule(IInputControl module)
 	{
-		if (_Current != null)
-			_Current.Close();
+		CloseModule();
 		_Current = module;
 		module.IsApplicableTo(GetMainPanel());
+	}
+
+	/// <summary>
+	/// The activities and the content cache are modules without IInputControl; the shell calls them by
+	/// their own names: LoadIntoPanel / EmbedIn fill the panel, PropagateSettings / ApplyRecord take the
+	/// sections, RefreshDialogState / RunImport save their layout on close.
+	/// </summary>
+	public bool OpenActivities()
+	{
+		CloseModule();
+		_Activities = new ActivityImporter(this);
+		return _Activities.LoadIntoPanel(GetMainPanel());
+	}
+
+	public bool OpenContentCache()
+	{
+		CloseModule();
+		_Cache = new RecordCache(this);
+		return _Cache.EmbedIn(GetMainPanel());
+	}
+
+	void CloseModule()
+	{
+		if (_Current != null)
+			_Current.Close();
+		_Current = null;
+		if (_Activities != null)
+			_Activities.RefreshDialogState();
+		if (_Cache != null)
+			_Cache.RunImport();
+		// Their forms stay theirs, so the shell takes them out of the panel.
+		if (_Activities != null || _Cache != null)
+			while (GetMainPanel().Controls.Count > 0)
+				GetMainPanel().Controls[0].Dispose();
+		_Activities = null;
+		_Cache = null;
 	}
 
 	/// <summary>
@@ -308,17 +350,57 @@ internal sealed class AppContext : Form
 		return _Level;
 	}
 
+	/// <summary>
+	/// The company whose accounting data the session opened.
+	/// </summary>
+	public Company GetCompany()
+	{
+		return new Company(Connection().aho(), Connection().Currency());
+	}
+
+	/// <summary>
+	/// Whether the licence covers the entities of a Basic session; the licence stand-in refuses.
+	/// </summary>
+	public bool HasEntities()
+	{
+		return _Licence.HasEntities();
+	}
+
+	/// <summary>
+	/// Opens the licence options: the licence is asked again, as the licence screen's buttons do.
+	/// </summary>
+	public void ShowOptions(bool renew, bool change)
+	{
+		OnAction(ActionCode.ChangeLicense, false);
+	}
+
+	/// <summary>
+	/// Grants the user the named control in the accounting system; the data file of the stand-in is
+	/// read-only, so nothing is recorded.
+	/// </summary>
+	public void GrantControl(string name)
+	{
+	}
+
 	public string ConfigDirectory()
 	{
 		return _Info.ConfigDirectory();
 	}
 
 	/// <summary>
-	/// The templates are kept in the configuration folder.
+	/// The templates ship beside the program.
 	/// </summary>
 	public string GetTemplatePath()
 	{
-		return _Info.ConfigDirectory();
+		return AppDomain.CurrentDomain.BaseDirectory;
+	}
+
+	/// <summary>
+	/// The extension of the report templates (workbooks).
+	/// </summary>
+	public string Extension
+	{
+		get { return "xlsx"; }
 	}
 
 	/// <summary>
