@@ -210,6 +210,12 @@ internal sealed class AppContext : Form
 				// Asks the licence again; a refused licence keeps the subscription-ended screen.
 				StartModule();
 				break;
+			case ActionCode.Preview:
+				OpenModule(new FormHost2(this));
+				break;
+			case ActionCode.Embedded:
+				OpenModule(new ChildViewHost(this));
+				break;
 			case ActionCode.ContactSupport:
 				using (NoticeDialog notice = new NoticeDialog())
 				{

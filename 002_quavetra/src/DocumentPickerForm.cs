@@ -371,8 +371,8 @@ internal sealed class DocumentPickerForm : Form
         // beperiod
         // 
         this.beperiod.BackColor = System.Drawing.Color.WhiteSmoke;
-        this.beperiod.bsCaption = "Ïåðèîä";
-        this.beperiod.bsCaptionValue = System.Drawing.Color.LightSlateGray;
+        this.beperiod.Title("Ïåðèîä");
+        this.beperiod.LineColor(System.Drawing.Color.LightSlateGray);
         this.beperiod.Dock = System.Windows.Forms.DockStyle.Top;
         this.beperiod.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold);
         this.beperiod.Location = new System.Drawing.Point(0, 25);
