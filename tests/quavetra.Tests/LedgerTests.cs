@@ -1,0 +1,89 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+public class LedgerTests
+{
+	/// <summary>
+	/// Runs show (which opens a modal dialog of type T), hands the dialog to inspect once it is visible, then
+	/// closes it.
+	/// </summary>
+	static void WithDialog<T>(Action show, Action<T> inspect) where T : Form
+	{
+		Exception failure = null;
+		bool seen = false;
+		Timer timer = new Timer();
+		timer.Interval = 50;
+		timer.Tick += delegate
+		{
+			T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+			if (dialog == null)
+				return;
+			timer.Stop();
+			seen = true;
+			try { inspect(dialog); }
+			catch (Exception e) { failure = e; }
+			dialog.DialogResult = DialogResult.Cancel;
+		};
+		timer.Start();
+		show();
+		timer.Stop();
+		Assert.True(seen);
+		if (failure != null)
+			throw failure;
+	}
+
+	static void AddDetail(SalesLedger ledger, string key, decimal value)
+	{
+		DataRow row = ledger.Details().NewRow();
+		row[StringTable.to(-954638713)] = Guid.NewGuid();
+		row[StringTable.to(-954627723)] = key;
+		foreach (int column in new[] { -954614137, -954614124, -954614107, -954614071, -954614055, -954614039 })
+			row[StringTable.to(column)] = value;
+		row[StringTable.to(-954637327)] = false;
+		ledger.Details().Rows.Add(row);
+	}
+
+	[Fact]
+	public void DetailLedgerShowsItsRowsWithATotalsRowInTheViewer()
+	{
+		using (AppContext shell = new AppContext(new string[0]))
+		{
+			SalesLedger ledger = new SalesLedger(shell, DisplayMode.Detail);
+			Assert.Null(ledger.Summary());
+			AddDetail(ledger, "a", 1.5m);
+			AddDetail(ledger, "b", 2m);
+
+			WithDialog<DataExplorerForm>(() => ledger.ShowEntryDialog(), viewer =>
+			{
+				DataGridView detailGrid = viewer.Controls.OfType<SuppressibleTabControl>().Single().TabPages[1].Controls.OfType<DataGridView>().Single();
+				Assert.Equal(3, detailGrid.Rows.Count);
+			});
+
+			DataRow totals = ledger.Details().Rows[2];
+			Assert.True((bool)totals[StringTable.to(-954637327)]);
+			Assert.Equal(3.5m, totals[StringTable.to(-954614039)]);
+			Assert.Equal(StringTable.to(-954654766), totals[StringTable.to(-954638807)]);
+		}
+	}
+
+	[Fact]
+	public void ResourcesLedgerGetsNoTotalsRowAndSummaryLedgerNoDetails()
+	{
+		using (AppContext shell = new AppContext(new string[0]))
+		{
+			SalesLedger resources = new SalesLedger(shell, DisplayMode.Resources);
+			AddDetail(resources, string.Empty, 4m);
+			WithDialog<DataExplorerForm>(() => resources.ShowEntryDialog(), viewer => { });
+			Assert.Equal(1, resources.Details().Rows.Count);
+
+			SalesLedger summary = new SalesLedger(shell, DisplayMode.Summary);
+			Assert.Null(summary.Details());
+			Assert.Equal(7, summary.Summary().Columns.Count);
+			// The summary key filter is a hidden format (SalesLedger.cs:80): the token is no filter expression.
+			Assert.Throws<EvaluateException>(() => summary.AccumulateSummary("x", 1m, 1m, 1m, 1m));
+		}
+	}
+}
