@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.IO;
+using ClosedXML.Excel;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -84,6 +86,66 @@ public class LedgerTests
 			Assert.Equal(7, summary.Summary().Columns.Count);
 			// The summary key filter is a hidden format (SalesLedger.cs:80): the token is no filter expression.
 			Assert.Throws<EvaluateException>(() => summary.AccumulateSummary("x", 1m, 1m, 1m, 1m));
+		}
+	}
+
+	/// <summary>
+	/// Answers the save dialog that the export opens with the given file.
+	/// </summary>
+	static void SaveAs(string file)
+	{
+		Timer timer = new Timer();
+		timer.Interval = 50;
+		timer.Tick += delegate
+		{
+			Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.AcceptButton != null && f.GetType().FullName.StartsWith("System.Windows.Forms."));
+			if (dialog == null)
+				return;
+			timer.Stop();
+			ComboBox name = All(dialog).OfType<ComboBox>().First(c => c.Text == StringTable.Get(-954621648));
+			name.Text = file;
+			dialog.AcceptButton.PerformClick();
+		};
+		timer.Start();
+	}
+
+	static System.Collections.Generic.IEnumerable<Control> All(Control parent)
+	{
+		foreach (Control child in parent.Controls)
+		{
+			yield return child;
+			foreach (Control inner in All(child))
+				yield return inner;
+		}
+	}
+
+	[Fact]
+	public void ExportWritesTheShownTableToTheChosenFile()
+	{
+		string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+		try
+		{
+			using (AppContext shell = new AppContext(new string[0]))
+			{
+				SalesLedger ledger = new SalesLedger(shell, DisplayMode.DetailByItem);
+				AddDetail(ledger, "k1", 2.25m);
+				WithDialog<DataExplorerForm>(() => ledger.ShowEntryDialog(), viewer =>
+				{
+					SaveAs(file);
+					viewer.Controls.OfType<ToolStrip>().Single().Items[1].PerformClick();
+				});
+			}
+			using (XLWorkbook book = new XLWorkbook(file))
+			{
+				IXLWorksheet sheet = book.Worksheet(StringTable.to(-954621683));
+				Assert.Equal(StringTable.to(-954627723), sheet.Cell(1, 3).GetString());
+				Assert.Equal("k1", sheet.Cell(2, 3).GetString());
+				Assert.Equal(2.25, sheet.Cell(3, 4).GetDouble());
+			}
+		}
+		finally
+		{
+			File.Delete(file);
 		}
 	}
 }
