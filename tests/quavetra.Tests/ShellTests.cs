@@ -135,19 +135,34 @@ public class ShellTests
 		}
 	}
 
-	[Fact]
-	public void OpeningARecordShowsTheViewerOnTheKindItsDocumentMapsTo()
+	[Theory]
+	[InlineData((int)RecordCategory.Doklady, (int)ModuleKind.SkladoveDoklady, (int)CounterpartyRef.ReceiptSlip, "ReceiptSlips")]
+	[InlineData((int)RecordCategory.Doklady, (int)ModuleKind.SkladoveDoklady, (int)CounterpartyRef.Receipt, "InvoicesIssued")]
+	[InlineData((int)RecordCategory.Doklady, (int)ModuleKind.PrijateFaktury, (int)CounterpartyRef.None, "InvoicesReceived")]
+	[InlineData((int)RecordCategory.Doklady, (int)ModuleKind.VystaveneObjednavky, (int)CounterpartyRef.None, "OrdersIssued")]
+	[InlineData((int)RecordCategory.Zakazky, (int)ModuleKind.OstatniPohledavky, (int)CounterpartyRef.None, "Projects")]
+	[InlineData((int)RecordCategory.Strediska, (int)ModuleKind.OstatniPohledavky, (int)CounterpartyRef.None, "Organizations")]
+	[InlineData((int)RecordCategory.Cinnosti, (int)ModuleKind.OstatniPohledavky, (int)CounterpartyRef.None, "Activities")]
+	[InlineData((int)RecordCategory.Obecne, (int)ModuleKind.OstatniPohledavky, (int)CounterpartyRef.None, "Model")]
+	public void OpeningARecordShowsTheViewerOnTheKindItsCategoryAndDocumentMapTo(int categoryValue, int moduleValue, int slipValue, string kind)
 	{
+		RecordCategory category = (RecordCategory)categoryValue;
+		ModuleKind module = (ModuleKind)moduleValue;
+		CounterpartyRef slip = (CounterpartyRef)slipValue;
 		string data = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
 		File.WriteAllText(data, "<NewDataSet><Years><Year>2024</Year><Ext>24</Ext></Years><Connection><cpk>1.0</cpk></Connection></NewDataSet>");
 		try
 		{
 			using (AppContext shell = new AppContext(new[] { data }))
 			{
-				new S3ObjectOpener(shell, RecordCategory.Doklady, ModuleKind.SkladoveDoklady, "24", CounterpartyRef.ReceiptSlip, 42, shell).OpenObject();
+				new S3ObjectOpener(shell, category, module, "24", slip, 42, shell).OpenObject();
 				Form viewer = Application.OpenForms.Cast<Form>().Single(f => f.Name == "lcs3view");
-				Assert.Equal("ReceiptSlips\r\n42\r\n2024", viewer.Controls["record"].Text);
+				Assert.Equal(kind + "\r\n42\r\n2024", viewer.Controls["record"].Text);
 				viewer.Close();
+
+				// Items and stock open no viewer.
+				new S3ObjectOpener(shell, RecordCategory.Zasoby, module, "24", slip, 42, shell).OpenObject();
+				Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Name == "lcs3view");
 			}
 		}
 		finally
