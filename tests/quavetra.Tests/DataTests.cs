@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using MonS3API;
 using Xunit;
 
@@ -158,5 +159,31 @@ public class DataTests
 		all.LoadHierarchy();
 		Assert.Equal(3, all.GetResultTable().Rows.Count);
 		Assert.Single(all.GetResultTable().Select(StringTable.to(-954638709) + " = true"));
+	}
+
+	[Fact]
+	public void AgendaTableListsTheStoresOrOnlyTheUsersOwn()
+	{
+		string id = StringTable.to(-954638352), name = StringTable.to(-954638807), stores = StringTable.to(-954638367);
+		string rows = "<" + stores + "><" + id + ">1</" + id + "><" + name + ">Main</" + name + "></" + stores + ">" +
+			"<" + stores + "><" + id + ">2</" + id + "><" + name + ">Spare</" + name + "></" + stores + ">";
+		Func<string, string> value = key => "<UserValues><Key>" + key + "</Key><Value>2</Value></UserValues>";
+		// Without the first user value every store is listed; with it (and without the second) only the user's own.
+		foreach (string values in new[] { value(StringTable.to(-954599575)), value(StringTable.to(-954599602)) + value(StringTable.to(-954599575)) })
+		{
+			AppContext shell = new AppContext(new[] { DataFile(rows + values) });
+			try
+			{
+				AgendaTable agenda = new AgendaTable(shell);
+				Assert.True(agenda.Load());
+				DataTable table = agenda.Table();
+				bool own = values.Contains(StringTable.to(-954599602));
+				Assert.Equal(own ? new object[] { "Spare" } : new object[] { "Main", "Spare" }, table.Select().Select(r => r[name]).ToArray());
+			}
+			finally
+			{
+				shell.Close();
+			}
+		}
 	}
 }
