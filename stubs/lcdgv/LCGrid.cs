@@ -311,9 +311,11 @@ namespace lcdgv
 				ToggleSelection(current.RowIndex);
 				return true;
 			}
-			if (key == Keys.Enter && UseMoveCursorRightAfterEnterKeyPress && current != null && !dgwMain.IsCurrentCellInEditMode)
+			if (key == Keys.Enter && current != null && !dgwMain.IsCurrentCellInEditMode)
 			{
-				MoveCursorRight(current);
+				// Enter moves right only when asked; otherwise the cursor stays, so the grid's KeyPress handlers act on
+				// the row the user pressed Enter on.
+				if (UseMoveCursorRightAfterEnterKeyPress) MoveCursorRight(current);
 				return true;
 			}
 			if (key == (Keys.Control | Keys.F) && AllowSearch)
@@ -326,7 +328,8 @@ namespace lcdgv
 
 		private void MoveCursorRight(DataGridViewCell current)
 		{
-			DataGridViewColumn next = dgwMain.Columns.GetNextColumn(dgwMain.Columns[current.ColumnIndex], DataGridViewElementStates.Visible, DataGridViewElementStates.None);
+			int display = dgwMain.Columns[current.ColumnIndex].DisplayIndex;
+			DataGridViewColumn next = dgwMain.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && c.DisplayIndex > display).OrderBy(c => c.DisplayIndex).FirstOrDefault();
 			int row = current.RowIndex;
 			if (next == null && row + 1 < dgwMain.Rows.Count)
 			{
@@ -412,12 +415,6 @@ namespace lcdgv
 			protected override bool ProcessDataGridViewKey(KeyEventArgs e)
 			{
 				return owner.ProcessGridKey(e.KeyData) || base.ProcessDataGridViewKey(e);
-			}
-
-			protected override bool ProcessDialogKey(Keys keyData)
-			{
-				if (keyData == Keys.Enter && owner.UseMoveCursorRightAfterEnterKeyPress && owner.ProcessGridKey(keyData)) return true;
-				return base.ProcessDialogKey(keyData);
 			}
 
 			protected override void OnMouseWheel(MouseEventArgs e)

@@ -93,6 +93,25 @@ public class ControlsTests
 	}
 
 	[Fact]
+	public void EnterKeepsTheCurrentRowForTheHostsKeyPressAndMovesRightOnlyWhenAsked()
+	{
+		using (Form form = new Form())
+		{
+			LCGrid grid = ShownGrid(form, People());
+			MethodInfo keyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+			keyDown.Invoke(grid.dgwMain, new object[] { new KeyEventArgs(Keys.Enter) });
+			Assert.Equal(new[] { 0, 0 }, new[] { grid.dgwMain.CurrentCell.RowIndex, grid.dgwMain.CurrentCell.ColumnIndex });
+
+			grid.UseMoveCursorRightAfterEnterKeyPress = true;
+			keyDown.Invoke(grid.dgwMain, new object[] { new KeyEventArgs(Keys.Enter) });
+			Assert.Equal(new[] { 0, 1 }, new[] { grid.dgwMain.CurrentCell.RowIndex, grid.dgwMain.CurrentCell.ColumnIndex });
+			// Past the last column the cursor goes on at the start of the next row.
+			keyDown.Invoke(grid.dgwMain, new object[] { new KeyEventArgs(Keys.Enter) });
+			Assert.Equal(new[] { 1, 0 }, new[] { grid.dgwMain.CurrentCell.RowIndex, grid.dgwMain.CurrentCell.ColumnIndex });
+		}
+	}
+
+	[Fact]
 	public void ToDataTableTakesTheSelectedRowsOrElseTheShownRowsWithTheKeyAndVisibleColumns()
 	{
 		DataTable table = People();
