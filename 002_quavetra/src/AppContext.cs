@@ -388,6 +388,14 @@ internal sealed class AppContext : Form
 	{
 	}
 
+	/// <summary>
+	/// The session's settings that the dialogs read.
+	/// </summary>
+	public SessionSettings Settings()
+	{
+		return new SessionSettings(this);
+	}
+
 	public string ConfigDirectory()
 	{
 		return _Info.ConfigDirectory();
