@@ -44,7 +44,7 @@ sealed class DocumentListForm : Form
 
     void loadForm()
     {
-        this.titleBar1.alf(this.GetSession().ConnectionName());
+        this.titleBar1.Title(this.GetSession().ConnectionName());
 
         this.lgw.InterlockingSignal = "DocumentListForm";
         this.lgw.SetGridSimpleColors();
@@ -185,7 +185,7 @@ sealed class DocumentListForm : Form
         string descReport = "Адресный реестр"; // заголовок для окна предпросмотра
 
         // Exports the grid's view of Vixod, so only the grid's columns go into the report.
-        DataTable regdt = FileSystemPaths.GridExporter.ajs(this.lgw, this.GetSession().ResultSet().Tables["Vixod"]);
+        DataTable regdt = FileSystemPaths.GridExporter.ToDataTable(this.lgw, this.GetSession().ResultSet().Tables["Vixod"]);
         // The report is given the table name Vixod.
         regdt.TableName = "Vixod";
 
@@ -289,8 +289,8 @@ sealed class DocumentListForm : Form
         // titleBar1
         // 
         this.titleBar1.BackColor = Color.WhiteSmoke;
-        this.titleBar1.alf("Адресный реестр");
-        this.titleBar1.alf(Color.LightSlateGray);
+        this.titleBar1.Title("Адресный реестр");
+        this.titleBar1.LineColor(Color.LightSlateGray);
         this.titleBar1.Font = new Font("Segoe UI", 9F, FontStyle.Bold);
         this.titleBar1.Location = new Point(0, 29);
         this.titleBar1.Name = "titleBar1";
