@@ -94,26 +94,36 @@ public class ActivityTests
 			"LookName", "l", "Colors", "c", "Text", "t", "AudioName", "a", "TTLookName", "tl", "TTForeColor", "tf" };
 	}
 
-	[Fact]
-	public void TheCacheIsWrittenAndReadBackWithOnlyNewerRowsAdded()
+	static string ContentFile(string folder, params object[][] rows)
+	{
+		return DataFile(new[] { new object[] { "Connection", "ahe", folder }, new object[] { "Rights", "byc", 1 } }.Concat(rows).ToArray());
+	}
+
+	static string NewFolder()
 	{
 		string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
 		Directory.CreateDirectory(folder);
-		object[] connection = { "Connection", "ahe", folder };
-		object[] rights = { "Rights", "byc", 1 };
+		return folder;
+	}
 
-		using (AppContext shell = new AppContext(new[] { DataFile(connection, rights, ContentRow(1, -2, "10:00"), ContentRow(2, -1, "08:15")) }))
+	static DataGridView ContentGrid(AppContext shell)
+	{
+		return ((lcdgv.LCGrid)shell.GetMainPanel().Controls.OfType<ImportForm>().Single().Controls["grid"]).dgwMain;
+	}
+
+	[Fact]
+	public void TheCacheIsWrittenAndReadBackWithOnlyNewerRowsAdded()
+	{
+		string folder = NewFolder();
+		using (AppContext shell = new AppContext(new[] { ContentFile(folder, ContentRow(1, -2, "10:00"), ContentRow(2, -1, "08:15")) }))
 		{
-			RecordCache cache = new RecordCache(shell);
-			Assert.True(cache.PrepareCache());
-			Assert.Equal(2, cache.Table().Rows.Count);
-			Assert.True(File.Exists(cache.GetCachePath()));
-			Assert.True(File.Exists(cache.GetIndexPath()));
+			Assert.True(shell.OpenContentCache());
+			Assert.Equal(2, ContentGrid(shell).Rows.Count);
 		}
 
 		// The agenda now holds one newer row and one older than the cache's newest: the load reads the
 		// cache, adds the newer row and stops at the older one.
-		using (AppContext shell = new AppContext(new[] { DataFile(connection, rights, ContentRow(3, 0, "07:00"), ContentRow(9, -3, "12:00")) }))
+		using (AppContext shell = new AppContext(new[] { ContentFile(folder, ContentRow(3, 0, "07:00"), ContentRow(9, -3, "12:00")) }))
 		{
 			RecordCache cache = new RecordCache(shell);
 			Assert.True(cache.PrepareCache());
@@ -124,39 +134,51 @@ public class ActivityTests
 		}
 	}
 
-	// Answers the text entry dialog that DateFilterDialog opens: types the text and presses the button.
-	static bool Search(DateFilterDialog dialog, string text, int button)
+	// Answers the modal dialog that the action opens: types the text into the box and presses the button.
+	static void Answer(Action action, string box, string text, int button)
 	{
 		Timer timer = new Timer();
 		timer.Interval = 50;
 		timer.Tick += delegate
 		{
-			TextEntryDialog form = Application.OpenForms.OfType<TextEntryDialog>().FirstOrDefault();
+			Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
 			if (form == null)
 				return;
 			timer.Stop();
-			form.Controls.Find("textCislovanie", true)[0].Text = text;
-			((ToolStrip)form.Controls.Find("toolStrip", true)[0]).Items[button].PerformClick();
+			form.Controls.Find(box, true)[0].Text = text;
+			form.Controls.OfType<ToolStrip>().Single().Items[button].PerformClick();
 		};
 		timer.Start();
-		bool result = dialog.Execute();
+		action();
 		timer.Stop();
-		return result;
 	}
 
 	[Fact]
-	public void TextEntryDialogGivesTheSearchTextThroughDateFilterDialog()
+	public void TheSearchSectionFiltersTheContentListByTheTextEntryDialogsText()
+	{
+		using (AppContext shell = new AppContext(new[] { ContentFile(NewFolder(), ContentRow(1, -2, "10:00"), ContentRow(2, -1, "08:15")) }))
+		{
+			Assert.True(shell.OpenContentCache());
+			ToolStripItem search = shell.SectionBar().Items[(int)DialogSettings.Search];
+			Answer(search.PerformClick, "textCislovanie", "item 2", 0);
+			Assert.Equal(new object[] { 2 }, ContentGrid(shell).Rows.Cast<DataGridViewRow>().Select(r => ((DataRowView)r.DataBoundItem)["ContentID"]));
+
+			// Cancel leaves the whole list.
+			Answer(search.PerformClick, "textCislovanie", "item 1", 1);
+			Assert.Equal(2, ContentGrid(shell).Rows.Count);
+		}
+	}
+
+	[Fact]
+	public void InputDialogAppliesTheEnteredTextToItsState()
 	{
 		using (AppContext shell = new AppContext(new string[0]))
 		{
-			DateFilterDialog dialog = new DateFilterDialog(shell, ActionCode.Find);
-			Assert.True(Search(dialog, " Alder", 0));
-			Assert.Equal(" Alder", dialog.GetSearchText());
-			Assert.Equal(ActionCode.Find, dialog.GetActionCode());
-
-			// Cancel keeps the text of the last search.
-			Assert.False(Search(dialog, "Birch", 1));
-			Assert.Equal(" Alder", dialog.GetSearchText());
+			AppState state = new AppState(shell);
+			bool ok = false;
+			Answer(() => ok = state.Execute(), "TextBoxHqText", " text ", 0);
+			Assert.True(ok);
+			Assert.Equal(" text ", state.cpv());
 		}
 	}
 }
