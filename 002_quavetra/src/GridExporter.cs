@@ -147,7 +147,8 @@ namespace FileSystemPaths
                 XLWorkbook workbook;
                 if (new FileInfo(file).Length > 0)
                 {
-                    using (FileStream input = File.OpenRead(file)) workbook = new XLWorkbook(input);
+                    // Read into memory: the workbook keeps reading its source until it is saved over the same file.
+                    workbook = new XLWorkbook(new MemoryStream(File.ReadAllBytes(file)));
                 }
                 else
                 {

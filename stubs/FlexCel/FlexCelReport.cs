@@ -30,7 +30,8 @@ namespace FlexCel.Report
 			XLWorkbook workbook;
 			if (File.Exists(template))
 			{
-				using (FileStream input = File.OpenRead(template)) workbook = new XLWorkbook(input);
+				// Read into memory: the workbook keeps reading its source until it is saved.
+				workbook = new XLWorkbook(new MemoryStream(File.ReadAllBytes(template)));
 			}
 			else
 			{

@@ -51,6 +51,16 @@ public class ControlsTests
 		using (FileStream stream = File.OpenRead(file)) return new XLWorkbook(stream);
 	}
 
+	static void Template(string file, string sheet)
+	{
+		using (XLWorkbook book = new XLWorkbook())
+		using (FileStream stream = File.Create(file))
+		{
+			book.Worksheets.Add(sheet);
+			book.SaveAs(stream);
+		}
+	}
+
 	static string Cell(DataGridView grid, int row, string column)
 	{
 		return Convert.ToString(grid.Rows[row].Cells[column].Value);
@@ -171,12 +181,15 @@ public class ControlsTests
 			{
 				LCGrid grid = ShownGrid(form, People());
 				grid.AddColumn("id", "Id", false, 10);
+				// The program copies its template workbook to the file first.
+				Template(file, "logo");
 				GridExporter exporter = new GridExporter();
 				Assert.True(exporter.ExportGrid(grid.dgwMain, file, 1, 1, 1, true, "vertical", "horizontal"), exporter.GetLastError());
 
 				using (XLWorkbook book = Read(file))
 				{
 					IXLWorksheet sheet = book.Worksheet(1);
+					Assert.Equal("logo", sheet.Name);
 					Assert.Equal("horizontal", sheet.Cell(1, 2).GetString());
 					Assert.Equal("vertical", sheet.Cell(2, 1).GetString());
 					Assert.Equal(new[] { "Name", "Amount", "" }, new[] { 2, 3, 4 }.Select(c => sheet.Cell(2, c).GetString()));
@@ -203,12 +216,13 @@ public class ControlsTests
 		DataTable header = data.Tables.Add("header");
 		header.Columns.Add("title", typeof(string));
 		header.Rows.Add("Report");
-		string file = Path.GetTempFileName();
+		string file = Path.GetTempFileName(), template = Path.GetTempFileName();
 		try
 		{
+			Template(template, "header");
 			FlexCelReport report = new FlexCelReport(true);
 			report.AddTable(data);
-			report.Run(Path.Combine(Path.GetTempPath(), "no-such-template.xlsx"), file);
+			report.Run(template, file);
 
 			using (XLWorkbook book = Read(file))
 			{
@@ -217,11 +231,13 @@ public class ControlsTests
 				Assert.Equal("a", people.Cell(3, 2).GetString());
 				Assert.Equal(1m, people.Cell(4, 3).GetValue<decimal>());
 				Assert.Equal("Report", book.Worksheet("header").Cell(2, 1).GetString());
+				Assert.Equal(new[] { "header", "people" }, book.Worksheets.Select(w => w.Name));
 			}
 		}
 		finally
 		{
 			File.Delete(file);
+			File.Delete(template);
 		}
 	}
 }
