@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -87,6 +88,89 @@ public class OptionsTests
 			read.ReadSettings();
 			Assert.False(read.IsHidden());
 			Assert.True(read.IsLocked());
+		}
+	}
+	[Fact]
+	public void ReportOptionsEditedInTheDialogAreSavedAndReadBack()
+	{
+		using (AppContext shell = new AppContext(new[] { DataFile() }))
+		{
+			ReportOptions original = new ReportOptions(shell);
+			original.LoadOptions();
+			try
+			{
+				ReportOptions options = new ReportOptions(shell);
+				bool stayedOpen = false;
+				OnDialog<OptionsForm2>(form =>
+				{
+					string[] modules = { "m_chkCorruptedFilesActivated", "m_chkPartialExecution", "m_chkRequestDirectoryProcess",
+						"m_chkUseTempWorkDirectory", "m_chkSTJustReportingDarVal", "m_chkSTOCRPIImageProc", "m_chkSTPrevDarVal" };
+					for (int i = 0; i < modules.Length; i++)
+						Find<CheckBox>(form, modules[i]).Checked = i % 2 == 1;
+					Find<CheckBox>(form, "m_chkConvOMEOptionActivated").Checked = true;
+					Find<DateRangeEditor>(form, "m_panelExpander").Period(DisplayFormat.PreviousYear);
+					Find<CheckBox>(form, "m_chkRequestShowHTMLReport").Checked = true;
+
+					// The link opens the sub-dialog whose two flags come back into the options.
+					OnDialog<EditDialog>(sub =>
+					{
+						foreach (CheckBox box in sub.Controls.OfType<CheckBox>())
+							box.Checked = false;
+						((Button)sub.AcceptButton).PerformClick();
+					});
+					LinkLabel link = Find<LinkLabel>(form, "m_lblLink");
+					typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+						.Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+
+					ToolStrip bar = Find<ToolStrip>(form, "m_tbrOptions");
+					bar.Items["m_btnProcess"].PerformClick();
+					// The licence is Basic without entities: OK writes the options back but the dialog stays.
+					stayedOpen = form.Visible && form.DialogResult == DialogResult.None;
+					bar.Items["m_btnCancel"].PerformClick();
+				});
+				Assert.False(options.EditOptions());
+				Assert.True(stayedOpen);
+
+				int year = DateTime.Today.Year - 1;
+				Assert.Equal(new DateTime(year, 1, 1), options.FromDate());
+				Assert.Equal(new DateTime(year, 12, 31), options.ToDate());
+				Assert.False(options.GroupByCategory());
+				Assert.False(options.SortDescending());
+				options.SaveOptions();
+
+				ReportOptions read = new ReportOptions(shell);
+				read.LoadOptions();
+				Assert.Equal(new[] { false, true, false, true, false, true, false },
+					new[] { read.IncludeSales(), read.IncludeReturns(), read.IncludeCredits(), read.IncludeDiscounts(),
+						read.IncludeTaxes(), read.IncludeFees(), read.IncludeRefunds() });
+				Assert.True(read.IncludeAdjustments());
+				Assert.Equal(DisplayFormat.PreviousYear, read.Period());
+				Assert.Equal(new DateTime(year, 1, 1), read.FromDate());
+				Assert.Equal(new DateTime(year, 12, 31), read.ToDate());
+				Assert.False(read.GroupByCategory());
+			}
+			finally
+			{
+				original.SaveOptions();
+			}
+		}
+	}
+
+	[Fact]
+	public void TheRightsCheckRefusesAModuleTheUserMayNotSeeOrSwitchesItOff()
+	{
+		using (AppContext shell = new AppContext(new[] { DataFile("PrimaryRecipient") }))
+		{
+			ReportOptions options = new ReportOptions(shell);
+			options.IncludeSales(true);
+			options.IncludeReturns(true);
+			Assert.False(options.Validate(false));
+			Assert.Equal(StringTable.to(-954634070), options.ErrorMessage());
+			Assert.True(options.IncludeSales());
+
+			Assert.True(options.Validate(true));
+			Assert.False(options.IncludeSales());
+			Assert.True(options.IncludeReturns());
 		}
 	}
 }
