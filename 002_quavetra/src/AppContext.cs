@@ -181,6 +181,19 @@ internal sealed class AppContext : Form
 		return _Cache.EmbedIn(GetMainPanel());
 	}
 
+	/// <summary>
+	/// The grid report reads its preferences when it is created, so they are read (at the NORMAL level:
+	/// edited) first.
+	/// </summary>
+	public bool OpenGridReport()
+	{
+		PreferencesModel preferences = new PreferencesModel(this);
+		if (Level() == MessageLevel.NORMAL ? !preferences.ShowEditor() : !preferences.LoadFromSession())
+			return false;
+		OpenModule(new ReportGenerator(this, preferences));
+		return true;
+	}
+
 	void CloseModule()
 	{
 		if (_Current != null)
@@ -215,6 +228,11 @@ internal sealed class AppContext : Form
 				break;
 			case ActionCode.Embedded:
 				OpenModule(new ChildViewHost(this));
+				break;
+			case ActionCode.ExportExcel:
+				// Both reports are ActionCode.Report: the grid report is told apart by the module created.
+				if (_Current is ReportGenerator)
+					((ReportGenerator)_Current).ExportToExcel();
 				break;
 			case ActionCode.ContactSupport:
 				using (NoticeDialog notice = new NoticeDialog())

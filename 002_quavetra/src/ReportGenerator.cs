@@ -369,6 +369,14 @@ internal sealed partial class ReportGenerator : IInputControl
     }
 
     /// <summary>
+    /// The shell's Excel export (ActionCode.ExportExcel) of this report is the grid's export.
+    /// </summary>
+    public void ExportToExcel()
+    {
+        gridForm.ExportToExcel();
+    }
+
+    /// <summary>
     /// cpu and cps bracket the whole load so that cps always follows cpu. An exception thrown in
     /// LoadData skips cps.
     /// </summary>

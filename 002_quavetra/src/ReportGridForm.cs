@@ -330,7 +330,7 @@ sealed partial class ReportGridForm : Form
         ExportToExcel();
     }
 
-    private void ExportToExcel()
+    internal void ExportToExcel()
     {
         SaveFileDialog dialog = new SaveFileDialog();
         dialog.Filter = "Excel files (*.xls)|*.xls|All files (*.*)|*.*";

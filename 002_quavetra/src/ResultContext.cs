@@ -66,6 +66,17 @@ internal sealed class ResultContext
         }
         return result;
     }
+    /// <summary>
+    /// Shows the documents of one group of the grid report (ObjectBrowserForm, filtered by BatchId).
+    /// </summary>
+    public void Open()
+    {
+        using (ObjectBrowserForm form = new ObjectBrowserForm())
+        {
+            form.SetContext(this);
+            form.ShowDialog();
+        }
+    }
     AppContext session;
     string connectionName;
     Guid batchId;
