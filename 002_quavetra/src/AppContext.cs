@@ -127,6 +127,7 @@ internal sealed class AppContext : Form
 			OpenModule(new FormHost(this));
 			return;
 		}
+		OnAction(ActionCode.SHOW_MESSAGES_FORM_TOP, false);
 	}
 
 	void AppContext_FormClosed(object sender, FormClosedEventArgs e)
@@ -233,6 +234,13 @@ internal sealed class AppContext : Form
 				// Both reports are ActionCode.Report: the grid report is told apart by the module created.
 				if (_Current is ReportGenerator)
 					((ReportGenerator)_Current).ExportToExcel();
+				break;
+			case ActionCode.SHOW_MESSAGES_FORM_TOP:
+				// The customer report, (re)loaded with its options: value tells that the report's own link has
+				// just had them edited; otherwise they are edited first at the NORMAL level.
+				ReportOptions options = new ReportOptions(this);
+				if (!value && Level() == MessageLevel.NORMAL ? options.EditOptions() : options.LoadOptions())
+					OpenModule(new ReportPresenter(this, options));
 				break;
 			case ActionCode.ContactSupport:
 				using (NoticeDialog notice = new NoticeDialog())
