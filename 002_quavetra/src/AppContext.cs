@@ -432,7 +432,7 @@ internal sealed class AppContext : Form
 	/// </summary>
 	public string GetTemplatePath()
 	{
-		return AppDomain.CurrentDomain.BaseDirectory;
+		return AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
 	}
 
 	/// <summary>
