@@ -297,7 +297,7 @@ internal sealed partial class ReportGenerator : IInputControl
 
         Session().SetCancelled(false);
 
-        // cpa and the background reset run on both the failure path and the success path, so the
+        // HideProgress and the background reset run on both the failure path and the success path, so the
         // UI never keeps the loading image.
         if (!Prepare())
         {
@@ -377,8 +377,8 @@ internal sealed partial class ReportGenerator : IInputControl
     }
 
     /// <summary>
-    /// cpu and cps bracket the whole load so that cps always follows cpu. An exception thrown in
-    /// LoadData skips cps.
+    /// BeginBatch and EndBatch bracket the whole load so that EndBatch always follows BeginBatch. An exception thrown in
+    /// LoadData skips EndBatch.
     /// </summary>
     public bool Prepare()
     {
@@ -471,7 +471,7 @@ internal sealed partial class ReportGenerator : IInputControl
 
         Session().EndWait();
 
-        // With cou 1 the data is always cleared after a message. With cou 2 it is cleared only
+        // With LinkState 1 the data is always cleared after a message. With LinkState 2 it is cleared only
         // when the file age check returns false. The result is still true, so the grid shows with
         // empty tables.
         bool clear = false;
@@ -668,8 +668,8 @@ internal sealed partial class ReportGenerator : IInputControl
 
                 DateHelper.QueryBuilder.jr(ref where, StringTable.to(-954634717), StringTable.to(-954627869));
 
-                // This adds a condition comparing the aby column against MinValue. Simulation has
-                // no aby column, so it never gets this condition.
+                // This adds a condition comparing the PaidDateColumn against MinValue. Simulation has
+                // no PaidDateColumn, so it never gets this condition.
                 if (Options().IsLocked())
                 {
                     where.AddOperatorAND();
@@ -780,7 +780,7 @@ internal sealed partial class ReportGenerator : IInputControl
 
         row[StringTable.to(-954658436)] = source.GetColByName(columns.ActivityColumn()).AsString;
 
-        // Defaults to true. It is overwritten only for kinds that define the aby column.
+        // Defaults to true. It is overwritten only for kinds that define the PaidDateColumn.
         row[StringTable.to(-954658345)] = true;
 
         if (!(string.IsNullOrEmpty(columns.PaidDateColumn())))
@@ -806,9 +806,9 @@ internal sealed partial class ReportGenerator : IInputControl
 
         row[StringTable.to(-954639152)] = source.GetColByName(columns.CurrencyColumn()).AsString;
 
-        // An empty abu value means the primary and secondary amount columns hold the same values.
-        // Otherwise the primary comes from the yc/ye/abw variants and the secondary from
-        // cni/yb/abv.
+        // An empty CurrencyColumn value means the primary and secondary amount columns hold the same values.
+        // Otherwise the primary comes from the yc/ye/RemainingForeignColumn variants and the secondary from
+        // cni/yb/RemainingColumn.
         if (string.IsNullOrEmpty((row[StringTable.to(-954639152)]).ToString()))
         {
             row[StringTable.to(-954638152)] = calculator.cni();
@@ -829,7 +829,7 @@ internal sealed partial class ReportGenerator : IInputControl
 
             row[StringTable.to(-954658717)] = row[StringTable.to(-954658755)];
 
-            // This flag records which branch filled the amounts. It is true only when abu is
+            // This flag records which branch filled the amounts. It is true only when CurrencyColumn is
             // non-empty.
             row[StringTable.to(-954658680)] = false;
         }
@@ -975,7 +975,7 @@ internal sealed partial class ReportGenerator : IInputControl
 
                 totalVat += RateMath.bpj(amount, (CalcMode)(items.GetColByName(StringTable.to(-954658085)).AsInt), items.GetColByName(StringTable.to(-954636417)).AsDecimal, CalcMode.VatOnly, isInclusive);
 
-                // When abu is empty, remaining simply tracks the running totals. Otherwise it is
+                // When CurrencyColumn is empty, remaining simply tracks the running totals. Otherwise it is
                 // summed from a separate item column without negation.
                 if (string.IsNullOrEmpty(row[StringTable.to(-954639152)].ToString()))
                 {
@@ -1433,7 +1433,7 @@ internal sealed partial class ReportGenerator : IInputControl
             return;
         }
 
-        // UpdateMode 0 keys by the numeric abo column. Other modes key by the abp text.
+        // UpdateMode 0 keys by the numeric CompanyIdColumn. Other modes key by the UserNameColumn text.
         // ResolveGroupNames branches the same way.
         if (Options().UpdateMode() == 0)
         {
