@@ -4,7 +4,7 @@ using System.Windows.Forms;
 /// <summary>
 /// Sub-dialog of the report options: edits the two flags a ReportState holds (group by category
 /// in IsReadOnly, sort descending in IsModified). OK writes them back; Cancel leaves the state as
-/// it was.
+/// it was. The texts of its two switches are not part of the sources: each shows its own name.
 /// </summary>
 internal sealed class EditDialog : Form
 {
@@ -21,10 +21,10 @@ internal sealed class EditDialog : Form
         okButton = new Button();
         cancelButton = new Button();
         SuspendLayout();
-        groupCheck.Text = "Group by category";
+        groupCheck.Text = "groupCheck";
         groupCheck.AutoSize = true;
         groupCheck.Location = new System.Drawing.Point(12, 12);
-        sortCheck.Text = "Sort descending";
+        sortCheck.Text = "sortCheck";
         sortCheck.AutoSize = true;
         sortCheck.Location = new System.Drawing.Point(12, 38);
         okButton.Text = "OK";
