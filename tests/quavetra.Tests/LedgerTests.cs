@@ -142,6 +142,17 @@ public class LedgerTests
 				Assert.Equal("k1", sheet.Cell(2, 3).GetString());
 				Assert.Equal(2.25, sheet.Cell(3, 4).GetDouble());
 			}
+
+			// The customer report exports with an empty template name when no section matches.
+			File.Delete(file);
+			DataSet header = new DataSet();
+			header.Tables.Add("t").Columns.Add("c");
+			using (AppContext shell = new AppContext(new string[0]))
+			{
+				SaveAs(file);
+				Assert.True(new ReportExporter(shell, header).SaveReport(string.Empty, StringTable.Get(-954621648)));
+			}
+			Assert.True(File.Exists(file));
 		}
 		finally
 		{
