@@ -159,4 +159,68 @@ public class LedgerTests
 			File.Delete(file);
 		}
 	}
+
+	[Fact]
+	public void DocumentPickerOpensTheChosenDocumentInTheViewer()
+	{
+		string data = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+		File.WriteAllText(data, "<NewDataSet><Years><Year>2024</Year><Ext>24</Ext></Years><Connection><cpk>1.0</cpk></Connection></NewDataSet>");
+		try
+		{
+			using (AppContext shell = new AppContext(new[] { data }))
+			{
+				DataTable rows = new DataTable();
+				rows.Columns.Add("f_GUID", typeof(int));
+				rows.Columns.Add("f_NUMDOC", typeof(string));
+				rows.Columns.Add("f_GUIDORG", typeof(int));
+				rows.Columns.Add("f_SUMM", typeof(int));
+				rows.Rows.Add((int)ModuleKind.SkladoveDoklady, "24", (int)CounterpartyRef.ReceiptSlip, 42);
+				RowImporter importer = new RowImporter(shell, rows);
+				// The rows it picks are chosen by a hidden filter (RowImporter.cs:62).
+				Assert.Throws<EvaluateException>(() => importer.CopyRows());
+
+				importer.ImportedRows(rows);
+				using (DocumentPickerForm picker = new DocumentPickerForm())
+				{
+					picker.SetContext(importer);
+					picker.Show();
+					Application.DoEvents();
+					ToolStrip menu = (ToolStrip)picker.Controls["toolStripMenu"];
+					menu.Items["toolStripButtonOpen"].PerformClick();
+				}
+				Form viewer = Application.OpenForms.Cast<Form>().Single(f => f.Name == "lcs3view");
+				Assert.Equal("ReceiptSlips\r\n42\r\n2024", viewer.Controls["record"].Text);
+				viewer.Close();
+			}
+		}
+		finally
+		{
+			File.Delete(data);
+		}
+	}
+
+	[Fact]
+	public void BalancesSumEachCodesAmountsIntoOneShownRow()
+	{
+		using (AppContext shell = new AppContext(new string[0]))
+		{
+			ReportPresenter presenter = new ReportPresenter(shell, new ReportOptions(shell));
+			DataTable evidence = presenter.Data().Tables.Add("Evidence");
+			foreach (string column in new[] { "Kod", "NazevSeznamu", "Nazev", "Nazev2", "F1", "F2", "F3" })
+				evidence.Columns.Add(column, column == "Kod" ? typeof(int) : typeof(string));
+			for (int p = 1; p <= 6; p++)
+				evidence.Columns.Add("P" + p, typeof(decimal));
+			evidence.Rows.Add(5, "a", "n", "n2", "f", "f", "f", 10m, 1m, 1m, 1m, 1m, 1m);
+			evidence.Rows.Add(7, "b", "n", "n2", "f", "f", "f", 3m, 1m, 1m, 1m, 1m, 1m);
+			evidence.Rows.Add(5, "a", "n", "n2", "f", "f", "f", 2.5m, 1m, 1m, 1m, 1m, 4m);
+
+			BalanceAggregator balances = new BalanceAggregator(shell, ReportMode.None, presenter);
+			WithDialog<FormEditDocuments>(() => balances.ShowDialogAndCommit(), shown =>
+				Assert.Equal(2, shown.Controls.OfType<DataGridView>().Single().Rows.Count));
+
+			DataRow five = balances.GetSummaryTable().Select("Kod = 5").Single();
+			Assert.Equal(12.5m, five["P1"]);
+			Assert.Equal(5m, five["P6"]);
+		}
+	}
 }
