@@ -108,6 +108,25 @@ public class ShellTests
 	}
 
 	[Fact]
+	public void PreviewAndEmbeddedViewsOpenThroughTheActionHandlerAndShowTheirSection()
+	{
+		using (AppContext shell = new AppContext(new string[0]))
+		{
+			shell.GetActionHandler()(ActionCode.Preview, false);
+			PreviewForm preview = shell.GetMainPanel().Controls.OfType<PreviewForm>().Single();
+			((ToolStripButton)shell.SectionBar().Items[(int)DialogSettings.Cenik]).PerformClick();
+			Assert.Equal("Cenik", preview.Controls[0].Text);
+
+			shell.GetActionHandler()(ActionCode.Embedded, false);
+			Assert.True(preview.IsDisposed);
+			EmbeddedForm embedded = shell.GetMainPanel().Controls.OfType<EmbeddedForm>().Single();
+			Assert.Equal("Embedded", embedded.Controls[0].Text);
+			((ToolStripButton)shell.SectionBar().Items[(int)DialogSettings.Zasoby]).PerformClick();
+			Assert.Equal("Zasoby", embedded.Controls[0].Text);
+		}
+	}
+
+	[Fact]
 	public void WaitWindowShowsTheStatusAndItsLinkCancels()
 	{
 		AppContext shell = new AppContext(new string[0]);
