@@ -95,6 +95,16 @@ internal sealed class AppContext : Form
 			button.Click += new EventHandler(this.Section_Click);
 			_SectionBar.Items.Add(button);
 		}
+		// The modules, each opened behind the licence check.
+		ToolStripDropDownButton modules = new ToolStripDropDownButton("Modules");
+		modules.Name = "Modules";
+		AddModule(modules, "CustomerReport", delegate { OnAction(ActionCode.SHOW_MESSAGES_FORM_TOP, false); });
+		AddModule(modules, "GridReport", delegate { OpenGridReport(); });
+		AddModule(modules, "Activities", delegate { OpenActivities(); });
+		AddModule(modules, "ContentCache", delegate { OpenContentCache(); });
+		AddModule(modules, "Preview", delegate { OnAction(ActionCode.Preview, false); });
+		AddModule(modules, "Embedded", delegate { OnAction(ActionCode.Embedded, false); });
+		_SectionBar.Items.Add(modules);
 
 		AutoScaleMode = AutoScaleMode.Font;
 		ClientSize = new Size(1120, 600);
@@ -116,18 +126,28 @@ internal sealed class AppContext : Form
 		StartModule();
 	}
 
+	void AddModule(ToolStripDropDownButton modules, string name, Action open)
+	{
+		modules.DropDownItems.Add(name, null, delegate { StartModule(open); }).Name = name;
+	}
+
+	void StartModule()
+	{
+		StartModule(delegate { OnAction(ActionCode.SHOW_MESSAGES_FORM_TOP, false); });
+	}
+
 	/// <summary>
 	/// Asks the licence first: while the subscription has ended, the subscription-ended screen is the
 	/// only module.
 	/// </summary>
-	void StartModule()
+	void StartModule(Action open)
 	{
 		if (SubscriptionEnded())
 		{
 			OpenModule(new FormHost(this));
 			return;
 		}
-		OnAction(ActionCode.SHOW_MESSAGES_FORM_TOP, false);
+		open();
 	}
 
 	void AppContext_FormClosed(object sender, FormClosedEventArgs e)

@@ -63,6 +63,42 @@ public class ShellTests
 		}
 	}
 
+	[Fact]
+	public void AModuleChosenFromTheDropDownAsksTheLicenceFirst()
+	{
+		AppContext shell = new AppContext(new[] { "sample.xml" });
+		try
+		{
+			shell.Show();
+			Application.DoEvents();
+			SelectionForm before = LicenceScreen(shell);
+
+			// Past the check, the grid report would edit its preferences in a modal OptionsForm: a timer closes it.
+			OptionsForm editor = null;
+			Timer timer = new Timer();
+			timer.Interval = 50;
+			timer.Tick += delegate
+			{
+				editor = Application.OpenForms.OfType<OptionsForm>().FirstOrDefault();
+				if (editor != null)
+					editor.DialogResult = DialogResult.Cancel;
+			};
+			timer.Start();
+			((ToolStripDropDownButton)shell.SectionBar().Items["Modules"]).DropDownItems["GridReport"].PerformClick();
+			Application.DoEvents();
+			timer.Stop();
+
+			Assert.Null(editor);
+			Assert.True(before.IsDisposed);
+			Assert.True(LicenceScreen(shell).Visible);
+			Assert.Empty(shell.GetMainPanel().Controls.OfType<ReportGridForm>());
+		}
+		finally
+		{
+			shell.Close();
+		}
+	}
+
 	class Module : IInputControl
 	{
 		public Control Panel;
