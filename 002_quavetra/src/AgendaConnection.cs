@@ -13,7 +13,6 @@ public class AgendaConnection
     public const string CompaniesTable = "SelectedCompanies";
 
     private readonly MonS3APIDataBase dataBase;
-    private int batchDepth;
 
     public AgendaConnection(string dataFile)
     {
@@ -25,23 +24,14 @@ public class AgendaConnection
         return dataBase;
     }
 
-    /// <summary>Opens a load; loads may nest.</summary>
+    /// <summary>Opens a load; the data file is read as a whole, so the bracket holds nothing.</summary>
     public void BeginBatch()
     {
-        batchDepth++;
     }
 
-    /// <summary>Closes the innermost open load.</summary>
+    /// <summary>Closes a load.</summary>
     public void EndBatch()
     {
-        if (batchDepth > 0)
-            batchDepth--;
-    }
-
-    /// <summary>Whether a load is open.</summary>
-    public bool InBatch()
-    {
-        return batchDepth > 0;
     }
 
     /// <summary>The current accounting year.</summary>

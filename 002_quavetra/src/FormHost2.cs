@@ -32,9 +32,8 @@ internal sealed class FormHost2 : IInputControl
     public bool IsApplicableTo(Control ctrRoot)
     {
         bool boolReturn = false;
-        // The session is written before the view is built and cleared only after the view
-        // succeeds; if the grid fails to load, the method returns false with the session still
-        // written.
+        // The wait is shown before the view is built and ended only after the view succeeds; if
+        // the grid fails to load, the method returns false with the wait still shown.
         this.Context().HideProgress();
         this.Context().GetMainPanel().BackgroundImage = null;
         this.Context().UpdateStatus(StringTable.to(-954637961), false);

@@ -61,9 +61,9 @@ internal sealed partial class ListFilterForm : Form
 		lcGrid1.dgwMain.RowTemplate.Height = 22;
 		lcGrid1.dgwMain.RowHeadersVisible = true;
 
-		lcGrid1.AddColumn("NazevSeznamu", "Název seznamu", true, 100);
+		lcGrid1.AddColumn(StringTable.to(-954638807), "Název seznamu", true, 100);
 		lcGrid1.dgwMain.Columns[0].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-		lcGrid1.AddColumn("SetNr", "Nr.", true, 90);
+		lcGrid1.AddColumn(StringTable.to(-954638352), "Nr.", true, 90);
 
 		_bindingSource = new BindingSource();
 		_bindingSource.DataSource = this.GetContext().Table();
@@ -72,7 +72,7 @@ internal sealed partial class ListFilterForm : Form
 		// The section name matches the form's designer Name. SaveDataOfControls writes under the
 		// same section and keys, so renaming one side loses the remembered values.
 		DataRequest LCReg = new DataRequest(this.GetContext().Context(), "FormEditDataProviderParams");
-		FileSystemPaths.GridExporter.SetColumnVisibleIndex(_bindingSource, "SetNr", (int)LCReg.GetValue("NrColumnVisibleIndex", ValueKind.Integer, 0));
+		FileSystemPaths.GridExporter.SetColumnVisibleIndex(_bindingSource, StringTable.to(-954638352), (int)LCReg.GetValue("NrColumnVisibleIndex", ValueKind.Integer, 0));
 		checkBox1.Checked = (bool)LCReg.GetValue("CheckBox1Checked", ValueKind.Boolean, true);
 		// SelectedIndex is later cast straight to PricingMode. The combo items must stay in enum
 		// order (Money = 0, Economic = 1), and the stored default Economic selects the second
@@ -88,8 +88,8 @@ internal sealed partial class ListFilterForm : Form
 	{
 		// Assumes a row is current. OK is disabled whenever the grid has no rows (see
 		// RefreshCommandButtons), so confirming from an empty list is blocked.
-		this.GetContext().Index((int)((DataRowView)_bindingSource.Current).Row["SetNr"]);
-		this.GetContext().Filter(((DataRowView)_bindingSource.Current).Row["NazevSeznamu"].ToString());
+		this.GetContext().Index((int)((DataRowView)_bindingSource.Current).Row[StringTable.to(-954638352)]);
+		this.GetContext().Filter(((DataRowView)_bindingSource.Current).Row[StringTable.to(-954638807)].ToString());
 		this.GetContext().IsLoaded(this.checkBox1.Checked);
 		// A direct cast with no range check. It relies on the combo item order matching
 		// PricingMode.

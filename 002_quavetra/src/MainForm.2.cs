@@ -42,11 +42,12 @@ internal sealed partial class MainForm : Form
 
 		SetPanelExpanded((bool)request.GetValue(StringTable.Get(-954662574), ValueKind.Boolean, false));
 
-		// Export titles are formatted from statusLabel2.Text as it stands at this moment. Changing
+		// The pane titles are formatted from statusLabel2.Text as it stands at this moment. Changing
 		// that label later does not update titles already set.
 		fourthSearchBox.Title(string.Format(StringTable.Get(-954662543), statusLabel2.Text)); fourthFilterBox.Title(string.Format(StringTable.Get(-954662501), statusLabel2.Text)); fifthFilter.Title(string.Format(StringTable.Get(-954662479), statusLabel2.Text));
 
-		// The summary panels are filled only in mode 0 and only when the category has a company.
+		// The summary panels are filled only with no synchronization link (link state 0) and only
+		// when the session has a company.
 		// Every other case takes the else branch, which disables the panels and shows placeholder
 		// text instead of summary values.
 		if (GetActiveView().View().LinkState() == 0 && !GetActiveView().View().GetCompany().IsEmpty())
@@ -85,9 +86,8 @@ internal sealed partial class MainForm : Form
 		if (fourthOptionOne.ItemCount() == 0) fourthOptionOne.ResetColors();
 		fourthOptionTwo.CurrencyCode(GetActiveView().View().GetCompany().Currency()); fourthOptionTwo.ItemCount(GetActiveView().Totals().PayableCount()); fourthOptionTwo.Total(GetActiveView().Totals().PayableTotal()); fourthOptionTwo.Balance(GetActiveView().Totals().PayableOverdue()); fourthOptionTwo.Overdue(GetActiveView().Totals().PayableOverdue30());
 		if (fourthOptionTwo.ItemCount() == 0) fourthOptionTwo.ResetColors();
-		// fourthState is initialised with the currency before any rows are added. It is
-		// initialised again below with other arguments once every entry is in, so these calls must
-		// stay in this order.
+		// fourthState takes the currency as its default item text before any rows are added. Its
+		// state is set below once every entry is in, so these calls must stay in this order.
 		fourthState.SetDefaultItemText(GetActiveView().View().GetCompany().Currency());
 		BindingSource documentsSource;
 		IEnumerator rowEnumerator = GetActiveView().Data().Tables[StringTable.Get(-954658283)].Rows.GetEnumerator();

@@ -387,7 +387,7 @@ sealed partial class MainForm : Form
 		}
 	}
 	/// <summary>
-	/// Stores the layout and state of the form under the form's name. Each kn call records one key
+	/// Stores the layout and state of the form under the form's name. Each SetValue call records one key
 	/// with its value kind. Nothing is persisted until Close() runs, so the order of the keys matters
 	/// less than the final call.
 	/// </summary>

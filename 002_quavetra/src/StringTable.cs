@@ -1,5 +1,5 @@
 /// <summary>
-/// Opaque stand-in for the program's hidden string table, which the first commit does not hold.
+/// Opaque stand-in for the program's hidden string table, which is not part of these sources.
 /// Every id gives the token "s" followed by the id's digits without the minus sign; no text is decoded.
 /// </summary>
 internal static class StringTable

@@ -3,13 +3,11 @@ using System.Windows.Forms;
 
 /// <summary>
 /// Caption strip docked at the top of a pane: the caption (ald) with a line under it (ale), both in the line colour.
-/// SetExportTitle keeps the title under which the pane's content is exported.
 /// </summary>
 internal sealed class TitleBar : UserControl
 {
     public Label ald;
     public Panel ale;
-    private string exportTitle = string.Empty;
 
     public TitleBar()
     {
@@ -35,10 +33,5 @@ internal sealed class TitleBar : UserControl
     {
         this.ale.BackColor = value;
         this.ald.ForeColor = value;
-    }
-
-    public void SetExportTitle(string value)
-    {
-        this.exportTitle = value;
     }
 }

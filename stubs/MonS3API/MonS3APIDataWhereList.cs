@@ -47,11 +47,6 @@ namespace MonS3API
 			items.Add(item);
 		}
 
-		public int Count
-		{
-			get { return items.Count; }
-		}
-
 		internal string ToExpression(DataTable table)
 		{
 			StringBuilder expression = new StringBuilder();

@@ -9,17 +9,13 @@ namespace lcs3view
 {
 	public class startup
 	{
-		private readonly MonS3APIDataBase database;
 		private readonly object key;
-		private readonly decimal agendaKey;
 		private readonly int year;
 		private readonly IWin32Window owner;
 
 		public startup(MonS3APIDataBase database, object key, decimal agendaKey, int year, IWin32Window owner)
 		{
-			this.database = database;
 			this.key = key;
-			this.agendaKey = agendaKey;
 			this.year = year;
 			this.owner = owner;
 		}

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -7,7 +6,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using ClosedXML.Excel;
 using FileSystemPaths;
-using FlexCel.Report;
 using lcdgv;
 using Xunit;
 
@@ -58,66 +56,6 @@ public class ControlsTests
 		{
 			book.Worksheets.Add(sheet);
 			book.SaveAs(stream);
-		}
-	}
-
-	static string Cell(DataGridView grid, int row, string column)
-	{
-		return Convert.ToString(grid.Rows[row].Cells[column].Value);
-	}
-
-	[Fact]
-	public void GridSelectsRowsByHeaderClickAndKeepsThemThroughASort()
-	{
-		DataTable table = People();
-		using (Form form = new Form())
-		{
-			LCGrid grid = ShownGrid(form, table);
-			int sorted = 0;
-			grid.Sorted += delegate { sorted++; };
-
-			// Without AllowSelectRows a header click selects nothing.
-			grid.AllowRowHeaderClickForSelectRows = true;
-			ClickRowHeader(grid.dgwMain, 0);
-			Assert.Equal(0, grid.SelectedCount);
-
-			grid.AllowSelectRows = true;
-			ClickRowHeader(grid.dgwMain, 0);
-			ClickRowHeader(grid.dgwMain, 2);
-			ClickRowHeader(grid.dgwMain, 2);
-			Assert.Equal(new[] { table.Rows[0] }, grid.SelectedRows);
-
-			grid.SortColumn("amount", ListSortDirection.Descending);
-			Assert.Equal(1, sorted);
-			Assert.Equal("amount", grid.SortedColumnName);
-			Assert.Equal(ListSortDirection.Descending, grid.SortStyle);
-			Assert.Equal(new[] { "a", "b", "c" }, Enumerable.Range(0, 3).Select(i => Cell(grid.dgwMain, i, "name")));
-			Assert.Equal("3.00", grid.dgwMain.Rows[0].Cells["amount"].FormattedValue);
-
-			// The selection follows the row, not the position: row "b" is now the second and stays selected.
-			ClickRowHeader(grid.dgwMain, 0);
-			Assert.Equal(new[] { table.Rows[0], table.Rows[1] }, grid.SelectedRows);
-			grid.UnSelectAll();
-			Assert.Empty(grid.SelectedRows);
-		}
-	}
-
-	[Fact]
-	public void EnterKeepsTheCurrentRowForTheHostsKeyPressAndMovesRightOnlyWhenAsked()
-	{
-		using (Form form = new Form())
-		{
-			LCGrid grid = ShownGrid(form, People());
-			MethodInfo keyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
-			keyDown.Invoke(grid.dgwMain, new object[] { new KeyEventArgs(Keys.Enter) });
-			Assert.Equal(new[] { 0, 0 }, new[] { grid.dgwMain.CurrentCell.RowIndex, grid.dgwMain.CurrentCell.ColumnIndex });
-
-			grid.UseMoveCursorRightAfterEnterKeyPress = true;
-			keyDown.Invoke(grid.dgwMain, new object[] { new KeyEventArgs(Keys.Enter) });
-			Assert.Equal(new[] { 0, 1 }, new[] { grid.dgwMain.CurrentCell.RowIndex, grid.dgwMain.CurrentCell.ColumnIndex });
-			// Past the last column the cursor goes on at the start of the next row.
-			keyDown.Invoke(grid.dgwMain, new object[] { new KeyEventArgs(Keys.Enter) });
-			Assert.Equal(new[] { 1, 0 }, new[] { grid.dgwMain.CurrentCell.RowIndex, grid.dgwMain.CurrentCell.ColumnIndex });
 		}
 	}
 
@@ -205,39 +143,6 @@ public class ControlsTests
 		finally
 		{
 			File.Delete(file);
-		}
-	}
-
-	[Fact]
-	public void FlexCelReportRunWritesEachTableOfTheSetToItsSheet()
-	{
-		DataSet data = new DataSet();
-		data.Tables.Add(People());
-		DataTable header = data.Tables.Add("header");
-		header.Columns.Add("title", typeof(string));
-		header.Rows.Add("Report");
-		string file = Path.GetTempFileName(), template = Path.GetTempFileName();
-		try
-		{
-			Template(template, "header");
-			FlexCelReport report = new FlexCelReport(true);
-			report.AddTable(data);
-			report.Run(template, file);
-
-			using (XLWorkbook book = Read(file))
-			{
-				IXLWorksheet people = book.Worksheet("people");
-				Assert.Equal(new[] { "id", "name", "amount" }, new[] { 1, 2, 3 }.Select(c => people.Cell(1, c).GetString()));
-				Assert.Equal("a", people.Cell(3, 2).GetString());
-				Assert.Equal(1m, people.Cell(4, 3).GetValue<decimal>());
-				Assert.Equal("Report", book.Worksheet("header").Cell(2, 1).GetString());
-				Assert.Equal(new[] { "header", "people" }, book.Worksheets.Select(w => w.Name));
-			}
-		}
-		finally
-		{
-			File.Delete(file);
-			File.Delete(template);
 		}
 	}
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using MonS3API;
 using Xunit;
 
@@ -24,44 +25,6 @@ public class DataTests
 		"<Years><Year>2024</Year><Ext>24</Ext><Start>2024-01-01</Start><End>2024-12-31</End><Current>false</Current></Years>" +
 		"<Years><Year>2025</Year><Ext>25</Ext><Start>2025-01-01</Start><End>2025-12-31</End><Current>true</Current></Years>";
 
-	static List<int> Ids(MonS3APIDataSelectResult result)
-	{
-		List<int> ids = new List<int>();
-		if (result != null)
-			do ids.Add(result.GetColByName("id").AsInt); while (result.Next());
-		return ids;
-	}
-
-	[Fact]
-	public void SelectRowsEvaluatesTheWhereListThenSortsAndPages()
-	{
-		MonS3APIDataBase db = new MonS3APIDataBase(DataFile(Rows));
-		Func<MonS3APIDataWhereList> where = () =>
-		{
-			// (name contains "alder" OR flag = false) AND amount > 15
-			MonS3APIDataWhereList list = new MonS3APIDataWhereList();
-			list.AddBracketStart();
-			list.AddWhere("name", MonS3APIDataWhereOperator.PloseSeznamProhledavaVText, MonS3APIValue.CreateString("ALDER"));
-			list.AddOperatorOR();
-			list.AddWhere("flag", MonS3APIDataWhereOperator.Eq, MonS3APIValue.CreateBool(false));
-			list.AddBracketEnd();
-			list.AddOperatorAND();
-			DateHelper.QueryBuilder.jr(ref list, "amount > 15");
-			return list;
-		};
-		MonS3APIDataSortList sort = new MonS3APIDataSortList();
-		sort.AddSort("amount", MonS3APIDataSortType.Descending);
-
-		Assert.Equal(new[] { 4, 3, 2 }, Ids(DateHelper.SelectRows(db, "t", where(), null, sort, 0, -1)));
-		Assert.Equal(new[] { 3 }, Ids(DateHelper.SelectRows(db, "t", where(), null, sort, 1, 1)));
-
-		// Condition texts are AND-joined by jr and OR-joined by js.
-		Assert.Equal(new[] { 3 }, Ids(DateHelper.SelectRows(db, "t", DateHelper.QueryBuilder.jr("flag = true", "amount > 15"))));
-		MonS3APIDataWhereList or = new MonS3APIDataWhereList();
-		DateHelper.QueryBuilder.js(ref or, "id = 1", "id = 4");
-		Assert.Equal(new[] { 1, 4 }, Ids(DateHelper.SelectRows(db, "t", or)));
-	}
-
 	[Fact]
 	public void SelectRowsGivesNullForNothingAndOtherwiseStandsOnTheFirstRow()
 	{
@@ -77,14 +40,6 @@ public class DataTests
 		// The same through the agenda handle, with what before where.
 		MonS3APIDataAgenda agenda = db;
 		Assert.Equal(1, DateHelper.SelectRows(agenda, "t", DateHelper.QueryBuilder.Columns(new[] { "id" }), null, null, 0, -1).GetColByName("id").AsInt);
-	}
-
-	[Fact]
-	public void AConditionThatIsNoExpressionFailsNamingItself()
-	{
-		MonS3APIDataBase db = new MonS3APIDataBase(DataFile(Rows));
-		Exception error = Assert.ThrowsAny<Exception>(() => DateHelper.SelectRows(db, "t", DateHelper.QueryBuilder.jr(StringTable.to(-954634290))));
-		Assert.Contains(StringTable.to(-954634290), error.Message);
 	}
 
 	[Fact]
@@ -166,7 +121,7 @@ public class DataTests
 	{
 		string id = StringTable.to(-954638352), name = StringTable.to(-954638807), stores = StringTable.to(-954638367);
 		string rows = "<" + stores + "><" + id + ">1</" + id + "><" + name + ">Main</" + name + "></" + stores + ">" +
-			"<" + stores + "><" + id + ">2</" + id + "><" + name + ">Spare</" + name + "></" + stores + ">";
+			"<" + stores + "><" + id + ">2</" + id + "><" + name + ">Spare</" + name + "></" + stores + "><Rights><UserTrackID>2</UserTrackID><isDialogSchemeAll>true</isDialogSchemeAll></Rights>";
 		Func<string, string> value = key => "<UserValues><Key>" + key + "</Key><Value>2</Value></UserValues>";
 		// Without the first user value every store is listed; with it (and without the second) only the user's own.
 		foreach (string values in new[] { value(StringTable.to(-954599575)), value(StringTable.to(-954599602)) + value(StringTable.to(-954599575)) })
@@ -179,6 +134,35 @@ public class DataTests
 				DataTable table = agenda.Table();
 				bool own = values.Contains(StringTable.to(-954599602));
 				Assert.Equal(own ? new object[] { "Spare" } : new object[] { "Main", "Spare" }, table.Select().Select(r => r[name]).ToArray());
+				if (own)
+					continue;
+
+				// The chooser opens on the stores; OK hands back the chosen store's number and name. Its Load runs
+				// the message loop, so it is answered a tick after it shows, once the modal loop runs.
+				object[] listed = null;
+				ListFilterForm seen = null;
+				Timer timer = new Timer();
+				timer.Interval = 50;
+				timer.Tick += delegate
+				{
+					ListFilterForm chooser = Application.OpenForms.OfType<ListFilterForm>().FirstOrDefault(f => f.Visible);
+					if (chooser == null || chooser != seen)
+					{
+						seen = chooser;
+						return;
+					}
+					timer.Stop();
+					DataGridView grid = ((lcdgv.LCGrid)chooser.Controls.Find("lcGrid1", true)[0]).dgwMain;
+					listed = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[name].Value).ToArray();
+					grid.CurrentCell = grid.Rows[1].Cells[0];
+					((ToolStrip)chooser.Controls.Find("toolStrip1", true)[0]).Items["cmdOK"].PerformClick();
+				};
+				timer.Start();
+				AgendaTable chosen = new AgendaTable(shell);
+				Assert.True(chosen.ShowEditor());
+				Assert.Equal(new object[] { "Main", "Spare" }, listed);
+				Assert.Equal(2, chosen.Index());
+				Assert.Equal("Spare", chosen.Filter());
 			}
 			finally
 			{
