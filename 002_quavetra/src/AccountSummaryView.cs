@@ -127,7 +127,7 @@ sealed class AccountSummaryView : UserControl {
         }
     }
     public bool IsAltModeChecked() { return altModeCheckBox.Checked; }
-    public void CheckAltMode(bool value) { altModeCheckBox.Checked = true; }
+    public void CheckAltMode(bool value) { altModeCheckBox.Checked = value; }
     public bool IsExtraChecked() { return extraCheckBox.Checked; }
     public void SetExtraChecked(bool value) { extraCheckBox.Checked = value; }
     public bool IsCompactChecked() { return compactCheckBox.Checked; }

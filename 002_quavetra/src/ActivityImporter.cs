@@ -312,6 +312,8 @@ internal sealed class ActivityImporter
     this.lookupForm.Dock = DockStyle.Fill;
     if (!this.lookupForm.PrepareForShow())
     {
+      this.GetContext().EndWait();
+      this.GetContext().HideProgress();
       return result;
     }
     // Lets pending messages run so the parent repaints before the embedded form is shown.
@@ -711,15 +713,15 @@ internal sealed class ActivityImporter
     ActivityKind mintypAktivit = ActivityKind.Aktivita;
     string text = string.Empty;
     // The activity kind and its display text come from the numeric code.
-    this.ResolveActivityKind(selectResult.GetColByName("AGD_AKTIVNI_FLAG").AsInt, out mintypAktivit, out text);
+    this.ResolveActivityKind(selectResult.GetColByName("DA_TYP").AsInt, out mintypAktivit, out text);
     dataRow["mintypAktivit"] = mintypAktivit;
     dataRow["typAktivity"] = text;
     DateTime dateTime = selectResult.GetColByName("datumAktivity").AsDate;
     TimeSpan timeSpan = selectResult.GetColByName("DA_PLAN_DO_HODINA").AsTime;
-    // The planned time's hours and minutes are added to the date. For example, the 5th at 00:00
-    // plus a 14:30 time gives the 5th at 14:30.
+    // The hours of the planned hour column and the minutes of the planned minute column are added
+    // to the date. For example, the 5th at 00:00 plus 14 hours and 30 minutes gives the 5th at 14:30.
     DateTime dateTime2 = dateTime.AddHours((double)timeSpan.Hours);
-    timeSpan = selectResult.GetColByName("DA_PLAN_DO_HODINA").AsTime;
+    timeSpan = selectResult.GetColByName("DA_PLAN_DO_MINUTA").AsTime;
     dataRow["datumAktivity"] = dateTime2.AddMinutes((double)timeSpan.Minutes);
     dataRow["casAktivity"] = selectResult.GetColByName("casAktivity").AsString;
     dataRow["realizovalKdo"] = selectResult.GetColByName("realizovalKdo").AsString;

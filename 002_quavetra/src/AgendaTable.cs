@@ -161,6 +161,8 @@ internal sealed class AgendaTable
         // An empty query result counts as success and leaves the table unchanged.
         if (dbsExistsRslt == null)
             return true;
+        // A repeated load replaces the rows of the one before.
+        this.Table().Clear();
 
         // A do-while loop is used because the first row is read before Next is called, so the
         // first record is always examined.
@@ -169,8 +171,7 @@ internal sealed class AgendaTable
             if (intUserTrackID == 0 || dbsExistsRslt.GetColByName(StringTable.to(-954638352)).AsInt == intUserTrackID)
             {
                 drRow = this.Table().NewRow();
-                // Every row gets a fresh Guid key, so a repeated load adds duplicate records
-                // rather than replacing existing ones.
+                // Every row gets a fresh Guid key.
                 drRow[StringTable.to(-954638713)] = Guid.NewGuid();
                 drRow[StringTable.to(-954638352)] = dbsExistsRslt.GetColByName(StringTable.to(-954638352)).AsInt;
                 drRow[StringTable.to(-954638807)] = dbsExistsRslt.GetColByName(StringTable.to(-954638807)).AsString;

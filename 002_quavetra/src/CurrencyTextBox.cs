@@ -47,6 +47,7 @@ public sealed class CurrencyTextBox : TextBox
     {
         this.InitializeComponent();
         this.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+        this.LostFocus += IncDecBox_LostFocus;
 
         // A new CultureInfo gives a writable NumberFormatInfo, so these setters change only this
         // control's copy.
@@ -71,7 +72,9 @@ public sealed class CurrencyTextBox : TextBox
 
     public void SetDecimalSeparator(string inVal)
     {
+        // Parsing reads the number separators, formatting the currency ones; both follow.
         nfi.CurrencyDecimalSeparator = inVal;
+        nfi.NumberDecimalSeparator = inVal;
     }
 
     /// <summary>
@@ -116,6 +119,7 @@ public sealed class CurrencyTextBox : TextBox
     public void SetGroupSeparator(string inVal)
     {
         nfi.CurrencyGroupSeparator = inVal;
+        nfi.NumberGroupSeparator = inVal;
     }
 
     /// <summary>
@@ -316,18 +320,18 @@ public sealed class CurrencyTextBox : TextBox
 
     void Insert(string ch, int position, int selectionLength)
     {
-        // Pieces split on spaces before and after the edit; their difference is taken off the
-        // caret position.
-        int PertinentDigitsLeft = Text.Substring(0, position).Split(' ').Length;
+        // Pieces split on group separators before and after the edit; their difference is taken
+        // off the caret position.
+        int PertinentDigitsLeft = Text.Substring(0, position).Split(new[] { GetGroupSeparator() }, StringSplitOptions.None).Length;
 
         String NewStr = this.Text;
         // If the replaced selection held the decimal point it is put back, e.g. "12.50" with "2.5"
         // selected and 7 typed gives "17.0".
-        bool containDec = Text.Substring(position, selectionLength).Contains(".");
+        bool containDec = Text.Substring(position, selectionLength).Contains(GetDecimalSeparator());
         NewStr = NewStr.Remove(position, selectionLength);
 
         if (containDec)
-            ch += ".";
+            ch += GetDecimalSeparator();
 
         NewStr = NewStr.Insert(position, ch);
 
@@ -342,7 +346,7 @@ public sealed class CurrencyTextBox : TextBox
         }
         int initText = position + 1 > this.Text.Length ? this.Text.Length : position + 1;
         string s = !string.IsNullOrEmpty(this.Text) ? this.Text.Substring(0, initText) : this.Text;
-        int PertinentDigitsRight = s.Split(' ').Length;
+        int PertinentDigitsRight = s.Split(new[] { GetGroupSeparator() }, StringSplitOptions.None).Length;
         this.SelectionStart = position + 1 - (PertinentDigitsLeft - PertinentDigitsRight);
 
     }
@@ -367,11 +371,16 @@ public sealed class CurrencyTextBox : TextBox
     {
         IsValidating = true;
         decimal hold = ParseValue();
-        // Text that parses to 0, such as empty or "-", is left as typed so editing can continue.
+        // Text that parses to 0, such as empty or "-", is left as typed so editing can continue;
+        // the text then no longer shows the last value, so the next SetValue rewrites it.
         if (hold != 0)
         {
             lastValidValue = Decimal.MaxValue; //Forcing change
             SetValue(hold);
+        }
+        else
+        {
+            lastValidValue = Decimal.MaxValue;
         }
         IsValidating = false;
     }
@@ -457,6 +466,9 @@ public sealed class CurrencyTextBox : TextBox
         {
             if (this.SelectionStart == 0)
             {
+                // An empty text takes the minus as typed.
+                if (this.Text.Length == 0)
+                    return;
                 if (char.IsDigit(this.Text[0]))
                 {
                     if (this.SelectionLength > 0)
@@ -665,7 +677,7 @@ public sealed class CurrencyTextBox : TextBox
     {
         // Prevent mouse from resetting the cursor after moving cursor to
         // start of text.
-        base.OnMouseDown(e);
+        base.OnMouseUp(e);
 
         // Selecting all after every mouse-up means a click always selects the whole text.
         this.SelectionStart = 0;
@@ -676,9 +688,9 @@ public sealed class CurrencyTextBox : TextBox
     {
         string buff = Clipboard.GetText();
         decimal pasteValue = 0;
-        // TryParse uses the current culture, not nfi; clipboard text that does not parse leaves
+        // TryParse reads the control's own separators; clipboard text that does not parse leaves
         // the value unchanged.
-        if (Decimal.TryParse(buff, out pasteValue))
+        if (Decimal.TryParse(buff, NumberStyles.Number, nfi, out pasteValue))
             SetValue(pasteValue);
     }
 }

@@ -220,7 +220,7 @@ internal sealed class DocumentPickerForm : Form
                                             (ModuleKind)dr["f_GUID"],
                                             dr["f_NUMDOC"].ToString(),
                                             (CounterpartyRef)dr["f_GUIDORG"],
-                                            (Int32)dr["f_SUMM"],
+                                            dr["f_SUMM"],
                                             this);
 
         cls_открыть_окно.OpenObject();

@@ -59,10 +59,13 @@ public sealed class GradientPanel : System.Windows.Forms.Panel
     {
         var grphx = nssr.Graphics;
         var rec = new Rectangle(0, 0, this.Width, this.Height);
-        // The brush is never disposed, so a new GDI+ brush is created on every paint. A zero width
-        // or height makes the rectangle empty, which the gradient brush constructor rejects.
-        var brdr = new LinearGradientBrush(rec, StartColor(), EndColor(), GradientMode());
-        grphx.FillRectangle(brdr, rec);
+        // A zero width or height makes the rectangle empty, which the gradient brush constructor
+        // rejects, so an empty panel paints no gradient.
+        if (rec.Width > 0 && rec.Height > 0)
+        {
+            using (var brdr = new LinearGradientBrush(rec, StartColor(), EndColor(), GradientMode()))
+                grphx.FillRectangle(brdr, rec);
+        }
         base.OnPaint(nssr);
     }
 }

@@ -189,20 +189,17 @@ internal sealed partial class InfoPanel : UserControl
 
     private void lnkSecondaryLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
     {
-        // Lowercasing first makes the prefix check case-insensitive, but the whole address is
-        // opened in lower case.
-        string address = txtSecondaryLink.Text.ToLower();
+        // Only the prefix check is case-insensitive; the address is opened as it was entered.
+        string address = txtSecondaryLink.Text;
         // Contains, not StartsWith: any occurrence of the prefix anywhere in the lowered text
         // counts as already present, so the prefix is added at most once.
-        if (!address.Contains(StringTable.to(-954643763)))
+        if (!address.ToLower().Contains(StringTable.to(-954643763)))
         {
             address = StringTable.to(-954643763) + address;
         }
         ProcessStartInfo startInfo = new ProcessStartInfo();
         startInfo.UseShellExecute = true;
-        // Formatting with no arguments still parses braces, so an address holding '{' or '}'
-        // throws FormatException here.
-        startInfo.FileName = string.Format(address, new object[0]);
+        startInfo.FileName = address;
         Process.Start(startInfo);
     }
 }

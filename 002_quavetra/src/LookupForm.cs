@@ -108,7 +108,7 @@ internal sealed class LookupForm : System.Windows.Forms.Form
 		DateFilterDialog dialog = new DateFilterDialog(Context().GetContext(), ActionCode.Find);
 		if (dialog.Execute())
 		{
-			bindingSource.Filter = string.Format(StringTable.Get(-954611628), dialog.GetSearchText());
+			bindingSource.Filter = string.Format(StringTable.Get(-954611628), dialog.GetSearchText().Replace("'", "''"));
 			// When nothing matches, the user is told, the filter is dropped and the full list
 			// stays visible instead of an empty grid.
 			if (bindingSource.Count < 1)
@@ -225,7 +225,8 @@ internal sealed class LookupForm : System.Windows.Forms.Form
 		};
 		source.Filter = string.Format(format, args);
 		// The filter stays applied even with zero matches. The button turns grey so the empty day
-		// remains visible and can be cleared.
+		// remains visible and can be cleared, and Select is disabled until rows show again.
+		UpdateButtons();
 		if (bindingSource.Count > 0)
 		{
 			filterButton.Text = string.Format(StringTable.Get(-954611051), from.ToShortDateString());
@@ -393,6 +394,7 @@ internal sealed class LookupForm : System.Windows.Forms.Form
 		calendar.SetSelectedDate(System.DateTime.MinValue);
 		calendar.Refresh();
 		bindingSource.Filter = string.Empty;
+		UpdateButtons();
 		filterButton.Visible = false;
 		statusLabel.Visible = true;
 		infoLabel.Visible = true;

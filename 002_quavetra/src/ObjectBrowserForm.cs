@@ -84,6 +84,8 @@ internal sealed class ObjectBrowserForm : Form
 		ownerId = GetContext().BatchId();
 		bindingSource.Filter = string.Format(StringTable.to(-954598292), ownerId.ToString());
 		grid.dgwMain.DataSource = bindingSource;
+		// Open reads the current row, so it starts disabled on an empty list.
+		UpdateOpenButton();
 	}
 
 	private void Grid_ScrollDataChanged(object sender, System.EventArgs e)

@@ -162,7 +162,10 @@ internal sealed class RecordCache
         using (ImportForm form = new ImportForm())
         {
             form.Context(this);
-            form.PrepareForShow();
+            if (!form.PrepareForShow())
+            {
+                return result;
+            }
             if (form.ShowDialog() == DialogResult.OK)
             {
                 result = true;

@@ -44,10 +44,10 @@ internal sealed class ReportExporter
     public bool SaveReport(string reportTemplate, string fileSave)
     {
         bool dsave = false;
-        SaveFileDialog sa;
-        sa = new SaveFileDialog();
+        using SaveFileDialog sa = new SaveFileDialog();
         sa.FileName = fileSave;
-        sa.Filter = "*.PDF | *.PDF";
+        // The report run writes a workbook, so the file is offered with the templates' extension.
+        sa.Filter = string.Format("*.{0} | *.{0}", GetWorkspace().Extension);
         sa.FilterIndex = 0;
         if (sa.ShowDialog() == DialogResult.OK)
         {

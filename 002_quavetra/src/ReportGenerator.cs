@@ -377,8 +377,8 @@ internal sealed partial class ReportGenerator : IInputControl
     }
 
     /// <summary>
-    /// BeginBatch and EndBatch bracket the whole load so that EndBatch always follows BeginBatch. An exception thrown in
-    /// LoadData skips EndBatch.
+    /// BeginBatch and EndBatch bracket the whole load so that EndBatch always follows BeginBatch, also when LoadData
+    /// throws.
     /// </summary>
     public bool Prepare()
     {
@@ -386,9 +386,14 @@ internal sealed partial class ReportGenerator : IInputControl
 
         Session().Connection().BeginBatch();
 
-        result = LoadData();
-
-        Session().Connection().EndBatch();
+        try
+        {
+            result = LoadData();
+        }
+        finally
+        {
+            Session().Connection().EndBatch();
+        }
 
         return result;
     }
@@ -518,10 +523,9 @@ internal sealed partial class ReportGenerator : IInputControl
 
             if (Options().UpdateMode() == 0)
             {
-                // In UpdateMode 0 the key is a numeric id written by GetGroupKey. Convert.ToInt32
-                // throws on an empty or non-numeric key, such as the empty key produced when the
-                // empty-value mode is not Main.
-                groupId = System.Convert.ToInt32((row[StringTable.to(-954627723)]).ToString());
+                // In UpdateMode 0 the key is a numeric id written by GetGroupKey. The empty key
+                // produced when the empty-value mode is not Main reads as id 0.
+                System.Int32.TryParse((row[StringTable.to(-954627723)]).ToString(), out groupId);
 
                 // Id 0 has no lookup and gets a fixed label instead.
                 if (groupId == 0)

@@ -82,6 +82,8 @@ sealed partial class ReportGridForm : Form
 
         gridMain.dgwMain.RowTemplate.Height = 22;
 
+        // A second Refresh builds the columns anew instead of adding them again.
+        gridMain.dgwMain.Columns.Clear();
         gridMain.AddColumn(UserPrintColumns.drtUserName, UserPrintColumns.drtFullname, true, 300);
         gridMain.AddColumn(PrintCountColumns.drtManazelCount, string.Format("تعداد عملیات {0} ", GetModel().ResolveAgendaName()), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "N0", true, 230);
 
@@ -92,8 +94,13 @@ sealed partial class ReportGridForm : Form
 
         gridMain.AddColumn(UserPrintColumns.drtPrintCountLose, GetModel().Options().UpdateMode() == 0 ? "ضمایم" : "بطلانی", true, 80);
 
-        // These handlers are attached on every load. Calling Refresh more than once adds them
-        // again, and each event then runs its handler once more.
+        // These handlers are attached on every load, so any left by an earlier load are taken off
+        // first and each event runs its handler once.
+        gridMain.Sorted -= gridMain_Sorted;
+        gridMain.ScrollDataChanged -= gridMain_ScrollDataChanged;
+        gridMain.dgwMain.CellMouseDoubleClick -= dgwMain_CellMouseDoubleClick;
+        gridMain.dgwMain.KeyPress -= dgwMain_KeyPress;
+        gridMain.dgwMain.CellPainting -= OnCellPainting;
         gridMain.Sorted += gridMain_Sorted;
         gridMain.ScrollDataChanged += gridMain_ScrollDataChanged;
         gridMain.dgwMain.CellMouseDoubleClick += dgwMain_CellMouseDoubleClick;
@@ -230,7 +237,8 @@ sealed partial class ReportGridForm : Form
 
                     int mnzWidth = Convert.ToInt32(Convert.ToDecimal(e.CellBounds.Width) / 100 * mnzPersent);
 
-                    e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(155, mnzColor)), mnzCorrd.X, mnzCorrd.Y, mnzWidth, e.CellBounds.Height);
+                    using (SolidBrush brush = new SolidBrush(Color.FromArgb(155, mnzColor)))
+                        e.Graphics.FillRectangle(brush, mnzCorrd.X, mnzCorrd.Y, mnzWidth, e.CellBounds.Height);
 
                     Color mnzForeColor = Color.Black;
 
@@ -327,12 +335,12 @@ sealed partial class ReportGridForm : Form
 
     private void btnAdkariStatement_Click(object sender, EventArgs e)
     {
-        ExportToExcel();
+        ShowDetails();
     }
 
     internal void ExportToExcel()
     {
-        SaveFileDialog dialog = new SaveFileDialog();
+        using SaveFileDialog dialog = new SaveFileDialog();
         dialog.Filter = "Excel files (*.xls)|*.xls|All files (*.*)|*.*";
         dialog.DefaultExt = ".xls";
 

@@ -261,11 +261,12 @@ internal sealed class ReportOptions
         IncludeRefunds((bool)request.GetValue(StringTable.to(-954633924), ValueKind.Boolean, true));
         IncludeAdjustments((bool)request.GetValue(StringTable.to(-954633895), ValueKind.Boolean, true));
         Period((DisplayFormat)request.GetValue(StringTable.to(-954633876), ValueKind.Integer, 1));
-        // Dates are stored as strings in the current culture's format; a store written under
-        // another culture may not parse and Convert.ToDateTime would throw.
-        FromDate(Convert.ToDateTime((string)request.GetValue(StringTable.to(-954633866), ValueKind.String, Convert.ToString(DateTime.Today))));
+        // Dates are stored as strings in the current culture's format; a date written under
+        // another culture that does not parse here falls back to today, as a missing one does.
+        DateTime storedDate;
+        FromDate(DateTime.TryParse((string)request.GetValue(StringTable.to(-954633866), ValueKind.String, Convert.ToString(DateTime.Today)), out storedDate) ? storedDate : DateTime.Today);
         UseCustomRange((bool)request.GetValue(StringTable.to(-954633852), ValueKind.Boolean, false));
-        ToDate(Convert.ToDateTime((string)request.GetValue(StringTable.to(-954633815), ValueKind.String, Convert.ToString(DateTime.Today))));
+        ToDate(DateTime.TryParse((string)request.GetValue(StringTable.to(-954633815), ValueKind.String, Convert.ToString(DateTime.Today)), out storedDate) ? storedDate : DateTime.Today);
         ShowZeroRows((bool)request.GetValue(StringTable.to(-954633793), ValueKind.Boolean, true));
         ShowSubtotals((bool)request.GetValue(StringTable.to(-954633790), ValueKind.Boolean, true));
         GroupByCategory((bool)request.GetValue(StringTable.to(-954633750), ValueKind.Boolean, true));

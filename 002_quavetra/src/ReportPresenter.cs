@@ -2874,7 +2874,8 @@ internal sealed partial class ReportPresenter : IInputControl
 			{
 				// For a foreign-currency document, the first pair of amount columns holds the
 				// foreign amounts and the second pair the domestic ones. The domestic remaining
-				// amount is read from its own column.
+				// amount is read from its own column and, for a credit note, reversed like the
+				// foreign one.
 				dataRow[StringTable.to(-954638152)] = this.calculator.yc();
 				dataRow[StringTable.to(-954638115)] = this.calculator.ye();
 				dataRow[StringTable.to(-954658796)] = document.GetColByName(this.fields.RemainingForeignColumn()).AsDecimal;
@@ -2886,6 +2887,10 @@ internal sealed partial class ReportPresenter : IInputControl
 				dataRow[StringTable.to(-954638135)] = this.calculator.cni();
 				dataRow[StringTable.to(-954638110)] = this.calculator.yb();
 				dataRow[StringTable.to(-954658745)] = document.GetColByName(this.fields.RemainingColumn()).AsDecimal;
+				if (kind == CounterpartyRef.CreditNote)
+				{
+					dataRow[StringTable.to(-954658745)] = (decimal)dataRow[StringTable.to(-954658745)] * new decimal(-1);
+				}
 				dataRow[StringTable.to(-954658717)] = (decimal)dataRow[StringTable.to(-954638110)] - (decimal)dataRow[StringTable.to(-954658745)];
 				dataRow[StringTable.to(-954658680)] = true;
 			}
@@ -3335,28 +3340,29 @@ internal sealed partial class ReportPresenter : IInputControl
 					break;
 				case ModuleKind.SkladoveDoklady:
 					// For stock documents, the two document kinds that are not issued delivery
-					// notes (receipts and received delivery notes) go in as issues unless the
-					// movement is a return. Issued delivery notes are the reverse.
+					// notes (receipts and received delivery notes) go in as receipts unless the
+					// movement is a return. Issued delivery notes are the reverse, as in
+					// AddDimensions.
 					if ((CounterpartyRef)document[StringTable.to(-954658518)] == CounterpartyRef.IssuedDeliveryNote)
 					{
 						if (isReturn)
 						{
-							direction = StockMovementDirection.Vydej;
+							direction = StockMovementDirection.Prijem;
 							price *= new decimal(-1);
 						}
 						else
 						{
-							direction = StockMovementDirection.Prijem;
+							direction = StockMovementDirection.Vydej;
 						}
 					}
 					else if (isReturn)
 					{
-						direction = StockMovementDirection.Prijem;
+						direction = StockMovementDirection.Vydej;
 						price *= new decimal(-1);
 					}
 					else
 					{
-						direction = StockMovementDirection.Vydej;
+						direction = StockMovementDirection.Prijem;
 					}
 					break;
 				}

@@ -52,8 +52,7 @@ internal sealed class SalesLedger
     public bool ShowEntryDialog()
     {
         bool result = false;
-        // The totals row is appended on every call in a detail mode, so opening the dialog twice
-        // adds a second totals row.
+        // The totals row is built anew on every call in a detail mode.
         if (Mode() == DisplayMode.Detail || Mode() == DisplayMode.DetailByItem)
         {
             AddTotalsRow();
@@ -149,12 +148,16 @@ internal sealed class SalesLedger
         return value == null ? null : value.Replace("'", "''");
     }
     /// <summary>
-    /// Sums every non-deleted detail row into a new flagged row; any totals row already present is
-    /// counted too.
+    /// Sums every non-deleted detail row into a new flagged row; a totals row already present is
+    /// removed first, so it is neither counted nor kept.
     /// </summary>
     void AddTotalsRow()
     {
         DataRow dataRow;
+        foreach (DataRow totals in Details().Select(string.Format("[{0}] = true", StringTable.to(-954637327))))
+        {
+            Details().Rows.Remove(totals);
+        }
         decimal d = 0m;
         decimal d2 = 0m;
         decimal d3 = 0m;

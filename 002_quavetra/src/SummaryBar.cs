@@ -136,10 +136,9 @@ internal sealed class SummaryBar : System.Windows.Forms.UserControl
         }
         else
         {
-            // The zero branch sets no font style, so text made bold by an earlier nonzero value
-            // stays bold.
             this.location.ForeColor = System.Drawing.Color.FromName("DarkGray");
             this.location.BackColor = System.Drawing.Color.White;
+            this.location.Font = new System.Drawing.Font(this.location.Font, System.Drawing.FontStyle.Regular);
             this.actQtyBev.Visible = false;
         }
         // The label is repainted on every call with the same format used for total and balance.

@@ -72,25 +72,19 @@ public sealed class SuppressibleTabControl : global::System.Windows.Forms.TabCon
 
 	protected override void WndProc(ref global::System.Windows.Forms.Message m)
 	{
-		try
+		if (!AllowSelection)
 		{
-			if (!AllowSelection)
-			{
-				// While selection is blocked, message 4904 is answered with 1 and never reaches
-				// the base control. Every other message, and every message in design mode, goes on
-				// as usual.
-				if (m.Msg != 4904 || this.DesignMode)
-					base.WndProc(ref m);
-				else
-					m.Result = new global::System.IntPtr(1);
-			}
-			else
-			{
+			// While selection is blocked, message 4904 is answered with 1 and never reaches
+			// the base control. Every other message, and every message in design mode, goes on
+			// as usual.
+			if (m.Msg != 4904 || this.DesignMode)
 				base.WndProc(ref m);
-			}
+			else
+				m.Result = new global::System.IntPtr(1);
 		}
-		catch
+		else
 		{
+			base.WndProc(ref m);
 		}
 	}
 

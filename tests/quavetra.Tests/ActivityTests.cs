@@ -37,7 +37,7 @@ public class ActivityTests
 	static object[] PlannedRow(string name, int day)
 	{
 		return new object[] { Planned, "DA_TYP", "000", "DA_PLAN_DO_DATUM", Day(day), "AGD_AKTIVNI_FLAG", 1, "MAI_PRIJEM", "m",
-			"datumAktivity", Day(day), "DA_PLAN_DO_HODINA", "14:30", "casAktivity", "14:30", "realizovalKdo", "u", "nazevAktivity", name,
+			"datumAktivity", Day(day), "DA_PLAN_DO_HODINA", "14:00", "DA_PLAN_DO_MINUTA", "00:30", "casAktivity", "14:30", "realizovalKdo", "u", "nazevAktivity", name,
 			"popisAktivity", "p", "dalsiInfo", "i", "sortOrder", Day(day), "aktivitaPlanovana", "true", "aktivitaPlanovanaPopis", "p", "ID_AGENDA", 0 };
 	}
 

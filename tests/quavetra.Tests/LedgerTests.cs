@@ -173,8 +173,9 @@ public class LedgerTests
 				rows.Columns.Add("f_GUID", typeof(int));
 				rows.Columns.Add("f_NUMDOC", typeof(string));
 				rows.Columns.Add("f_GUIDORG", typeof(int));
-				rows.Columns.Add("f_SUMM", typeof(int));
-				rows.Rows.Add((int)ModuleKind.SkladoveDoklady, "24", (int)CounterpartyRef.ReceiptSlip, 42);
+				// The sum column holds a money amount, as its two-decimal display format shows.
+				rows.Columns.Add("f_SUMM", typeof(decimal));
+				rows.Rows.Add((int)ModuleKind.SkladoveDoklady, "24", (int)CounterpartyRef.ReceiptSlip, 42m);
 				RowImporter importer = new RowImporter(shell, rows);
 				// The rows it picks are chosen by a hidden filter (RowImporter.cs:62).
 				Assert.Throws<EvaluateException>(() => importer.CopyRows());
