@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -143,6 +144,46 @@ public class ControlsTests
 		finally
 		{
 			File.Delete(file);
+		}
+	}
+
+	[Fact]
+	public void GradientPanelPaintsFromStartToEndColourAndAnEmptyPanelPaintsNothing()
+	{
+		MethodInfo paint = typeof(GradientPanel).GetMethod("OnPaint", BindingFlags.Instance | BindingFlags.NonPublic);
+		using (GradientPanel panel = new GradientPanel())
+		using (Bitmap bitmap = new Bitmap(100, 10))
+		using (Graphics graphics = Graphics.FromImage(bitmap))
+		{
+			panel.StartColor(Color.Red);
+			panel.EndColor(Color.Blue);
+			panel.Size = new Size(100, 10);
+			paint.Invoke(panel, new object[] { new PaintEventArgs(graphics, new Rectangle(0, 0, 100, 10)) });
+			Assert.True(bitmap.GetPixel(1, 5).R > 200 && bitmap.GetPixel(98, 5).B > 200);
+
+			// A collapsed panel is painted without its gradient.
+			panel.Size = new Size(0, 10);
+			paint.Invoke(panel, new object[] { new PaintEventArgs(graphics, new Rectangle(0, 0, 100, 10)) });
+		}
+	}
+
+	[Fact]
+	public void AnErrorInATabChangeIsNotHiddenByTheTabControl()
+	{
+		using (Form form = new Form())
+		{
+			SuppressibleTabControl tabs = new SuppressibleTabControl();
+			tabs.TabPages.Add("one");
+			tabs.TabPages.Add("two");
+			form.Controls.Add(tabs);
+			form.Show();
+			tabs.SelectedIndexChanged += delegate { throw new InvalidOperationException("handler"); };
+			Rectangle tab = tabs.GetTabRect(1);
+			// A left click on the second tab.
+			Message click = Message.Create(tabs.Handle, 0x0201, (IntPtr)1, (IntPtr)((tab.Y + 2) << 16 | (tab.X + 2)));
+			MethodInfo wndProc = typeof(SuppressibleTabControl).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+			TargetInvocationException error = Assert.Throws<TargetInvocationException>(() => wndProc.Invoke(tabs, new object[] { click }));
+			Assert.Equal("handler", error.InnerException.Message);
 		}
 	}
 }

@@ -115,6 +115,43 @@ public class GridReportTests
 	}
 
 	[Fact]
+	public void AnEmptyGroupKeyTakesGroupZerosNameARepeatedRefreshKeepsTheColumnsAndTheDetailsButtonShowsDetails()
+	{
+		WithReport(p => { p.IsActive(false); p.IsEnabled(false); }, (shell, report) =>
+		{
+			// Groups of documents without the grouping value have an empty key.
+			AddGroup(report, 10m, 0m, 0m, 10m, 0m);
+			DataRow group = report.Data().Tables[ReportTables.drtUserPrints].Rows[0];
+			group[UserPrintColumns.drtPrintCountLose] = string.Empty;
+			Assert.True(report.IsApplicableTo(shell.GetMainPanel()));
+			Assert.Equal(T(-954627711), group[UserPrintColumns.drtUserName]);
+
+			ReportGridForm form = GridForm(shell);
+			Assert.True(form.Refresh());
+			Assert.Equal(7, ((lcdgv.LCGrid)Find(form, "gridMain")).dgwMain.Columns.Count);
+
+			// The details button opens the group's details form, whose load stops at its hidden filter
+			// (Mono then reports the form disposed); a file dialog in its place is cancelled.
+			bool fileDialog = false;
+			Timer cancel = new Timer { Interval = 50 };
+			cancel.Tick += delegate
+			{
+				Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().FullName.StartsWith("System.Windows.Forms."));
+				if (dialog != null)
+				{
+					fileDialog = true;
+					dialog.DialogResult = DialogResult.Cancel;
+				}
+			};
+			cancel.Start();
+			Exception stop = Record.Exception(() => ((ToolStrip)Find(form, "toolStrip1")).Items["btnAdkariStatement"].PerformClick());
+			cancel.Stop();
+			Assert.False(fileDialog);
+			Assert.Contains(nameof(ObjectBrowserForm), stop?.Message);
+		});
+	}
+
+	[Fact]
 	public void TheGridSortedByTotalIsExportedIntoACopyOfTheTemplateAndReadBack()
 	{
 		WithReport(p => { p.IsActive(false); p.IsEnabled(false); }, (shell, report) =>

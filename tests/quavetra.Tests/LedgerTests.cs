@@ -64,6 +64,9 @@ public class LedgerTests
 				Assert.Equal(3, detailGrid.Rows.Count);
 			});
 
+			// Opened again, the viewer shows the same rows with one totals row.
+			WithDialog<DataExplorerForm>(() => ledger.ShowEntryDialog(), viewer => { });
+			Assert.Equal(3, ledger.Details().Rows.Count);
 			DataRow totals = ledger.Details().Rows[2];
 			Assert.True((bool)totals[StringTable.to(-954637327)]);
 			Assert.Equal(3.5m, totals[StringTable.to(-954614039)]);
@@ -143,13 +146,14 @@ public class LedgerTests
 				Assert.Equal(2.25, sheet.Cell(3, 4).GetDouble());
 			}
 
-			// The customer report exports with an empty template name when no section matches.
+			// The customer report exports with an empty template name when no section matches; a name
+			// typed without extension gets the workbook's.
 			File.Delete(file);
 			DataSet header = new DataSet();
 			header.Tables.Add("t").Columns.Add("c");
 			using (AppContext shell = new AppContext(new string[0]))
 			{
-				SaveAs(file);
+				SaveAs(Path.ChangeExtension(file, null));
 				Assert.True(new ReportExporter(shell, header).SaveReport(string.Empty, StringTable.Get(-954621648)));
 			}
 			Assert.True(File.Exists(file));

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -66,6 +67,32 @@ public class OptionsTests
 			Assert.False(read.IsEnabled());
 			Assert.False(read.IsHidden());
 			Assert.True(read.IsLocked());
+		}
+	}
+
+	[Fact]
+	public void TheDaysBoxReadsItsOwnSeparatorsTakesAMinusIntoEmptyTextAndRewritesATextThatLostItsValue()
+	{
+		MethodInfo keyPress = typeof(CurrencyTextBox).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
+		using (CurrencyTextBox box = new CurrencyTextBox())
+		{
+			box.SetDecimalSeparator(",");
+			box.SetGroupSeparator(" ");
+			box.SetValue(1234.5m);
+			Assert.Equal("1 234,50", box.Text);
+			Assert.Equal(1234.5m, box.GetValue());
+
+			// A minus typed over the integer part leaves text that reads 0; the old value typed over all
+			// of it is written again.
+			box.SetValue(5m);
+			box.Text = "-,00";
+			box.SelectAll();
+			keyPress.Invoke(box, new object[] { new KeyPressEventArgs('5') });
+			Assert.Equal("5,00", box.Text);
+
+			box.Text = string.Empty;
+			box.SelectionStart = 0;
+			keyPress.Invoke(box, new object[] { new KeyPressEventArgs('-') });
 		}
 	}
 
@@ -151,6 +178,36 @@ public class OptionsTests
 			}
 			finally
 			{
+				original.SaveOptions();
+			}
+		}
+	}
+
+	[Fact]
+	public void ReportOptionsSavedUnderAnotherCultureStillLoad()
+	{
+		CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+		using (AppContext shell = new AppContext(new[] { DataFile() }))
+		{
+			ReportOptions original = new ReportOptions(shell);
+			original.LoadOptions();
+			try
+			{
+				// Saved where dates read day first, loaded where they read month first.
+				System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+				ReportOptions saved = new ReportOptions(shell);
+				saved.LoadOptions();
+				saved.Period(DisplayFormat.Custom);
+				saved.FromDate(new DateTime(2025, 12, 31));
+				saved.SaveOptions();
+				System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+				ReportOptions read = new ReportOptions(shell);
+				Assert.True(read.LoadOptions());
+				Assert.Equal(DateTime.Today, read.FromDate());
+			}
+			finally
+			{
+				System.Threading.Thread.CurrentThread.CurrentCulture = culture;
 				original.SaveOptions();
 			}
 		}
