@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ClosedXML.Excel;
 using Xunit;
@@ -143,9 +144,14 @@ public class GridReportTests
 					dialog.DialogResult = DialogResult.Cancel;
 				}
 			};
+			// Mono leaves its thread's context on a dialog whose showing failed; it is put back after.
+			object thread = typeof(Application).GetNestedType("MWFThread", BindingFlags.NonPublic).GetProperty("Current", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null);
+			PropertyInfo context = thread.GetType().GetProperty("Context", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+			object before = context.GetValue(thread);
 			cancel.Start();
 			Exception stop = Record.Exception(() => ((ToolStrip)Find(form, "toolStrip1")).Items["btnAdkariStatement"].PerformClick());
 			cancel.Stop();
+			context.SetValue(thread, before);
 			Assert.False(fileDialog);
 			Assert.Contains(nameof(ObjectBrowserForm), stop?.Message);
 		});
