@@ -371,16 +371,12 @@ public sealed class CurrencyTextBox : TextBox
     {
         IsValidating = true;
         decimal hold = ParseValue();
-        // Text that parses to 0, such as empty or "-", is left as typed so editing can continue;
-        // the text then no longer shows the last value, so the next SetValue rewrites it.
+        // Text that parses to 0, such as empty or "-", is left as typed so editing can continue.
+        // Either way the text may no longer show the last value, so the next SetValue rewrites it.
+        lastValidValue = Decimal.MaxValue; //Forcing change
         if (hold != 0)
         {
-            lastValidValue = Decimal.MaxValue; //Forcing change
             SetValue(hold);
-        }
-        else
-        {
-            lastValidValue = Decimal.MaxValue;
         }
         IsValidating = false;
     }
