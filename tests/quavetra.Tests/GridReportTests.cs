@@ -144,7 +144,8 @@ public class GridReportTests
 					dialog.DialogResult = DialogResult.Cancel;
 				}
 			};
-			// Mono leaves its thread's context on a dialog whose showing failed; it is put back after.
+			// Mono leaves its thread's context on a dialog whose showing failed, and the dialog's end posts a quit
+			// message that would end the next dialog: the context is put back after and the message taken.
 			object thread = typeof(Application).GetNestedType("MWFThread", BindingFlags.NonPublic).GetProperty("Current", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null);
 			PropertyInfo context = thread.GetType().GetProperty("Context", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 			object before = context.GetValue(thread);
@@ -152,6 +153,7 @@ public class GridReportTests
 			Exception stop = Record.Exception(() => ((ToolStrip)Find(form, "toolStrip1")).Items["btnAdkariStatement"].PerformClick());
 			cancel.Stop();
 			context.SetValue(thread, before);
+			Application.DoEvents();
 			Assert.False(fileDialog);
 			Assert.Contains(nameof(ObjectBrowserForm), stop?.Message);
 		});
