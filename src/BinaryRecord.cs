@@ -4,14 +4,12 @@ using System.Text;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// Builds one request packet in encoder and decodes the engine's reply into decoder. The header is
+/// Builds one request packet and decodes the engine's reply. The header is
 /// a 4-byte total length, two tagged 16-byte-or-given tokens and a tagged integrity string. With
 /// null tokens and integrity "ab": 4 + 22 + 22 + 10 = 58 bytes before any field.
 /// </summary>
 public sealed class BinaryRecord
 {
-    //
-
     private readonly QueryEngine engine;
     private readonly bool silent;
 
@@ -21,21 +19,19 @@ public sealed class BinaryRecord
     /// </summary>
     private static System.Globalization.CultureInfo cultureInfo;
 
-    private byte[] decoder;
+    private byte[] reply;
     /// <summary>
-    /// Read offset into decoder. It is a uint but is cast to int when used as an array index.
+    /// Read offset into reply. It is a uint but is cast to int when used as an array index.
     /// </summary>
     private uint position;
-    private readonly MemoryStream encoder = new MemoryStream(1024);
-
-    //
+    private readonly MemoryStream request = new MemoryStream(1024);
 
     public BinaryRecord(QueryEngine engine, byte[] clientToken, byte[] serverToken, string integrity, bool silent)
     {
         this.engine = engine;
         this.silent = silent;
 
-        if ((cultureInfo == null))
+        if (cultureInfo == null)
         {
             cultureInfo = new System.Globalization.CultureInfo(System.Globalization.CultureInfo.InvariantCulture.Name);
             cultureInfo.NumberFormat.CurrencyDecimalDigits = 4;
@@ -49,10 +45,10 @@ public sealed class BinaryRecord
         }
 
         // reserve space for the length
-        encoder.WriteByte(0);
-        encoder.WriteByte(0);
-        encoder.WriteByte(0);
-        encoder.WriteByte(0);
+        request.WriteByte(0);
+        request.WriteByte(0);
+        request.WriteByte(0);
+        request.WriteByte(0);
 
         // add the token headers
         if (clientToken == null)
@@ -78,8 +74,6 @@ public sealed class BinaryRecord
         // add the integrity
         WriteString(integrity);
     }
-
-    //
 
     public int Advance(uint size)
     {
@@ -192,52 +186,42 @@ public sealed class BinaryRecord
 
     public byte ReadByteValue()
     {
-        var decoder = this.decoder;
-
         const int size = sizeof(byte);
         var address = Advance(size);
 
-        return decoder[address];
+        return reply[address];
     }
 
     public ushort ReadUInt16Value()
     {
-        var decoder = this.decoder;
-
         const int size = sizeof(ushort);
         var address = Advance(size);
 
-        return BitConverter.ToUInt16(decoder, address);
+        return BitConverter.ToUInt16(reply, address);
     }
 
     public int ReadInt32Value()
     {
-        var decoder = this.decoder;
-
         const int size = sizeof(int);
         var address = Advance(size);
 
-        return BitConverter.ToInt32(decoder, address);
+        return BitConverter.ToInt32(reply, address);
     }
 
     public long ReadInt64Value()
     {
-        var decoder = this.decoder;
-
         const int size = sizeof(long);
         var address = Advance(size);
 
-        return BitConverter.ToInt64(decoder, address);
+        return BitConverter.ToInt64(reply, address);
     }
 
     public uint ReadUInt32Value()
     {
-        var decoder = this.decoder;
-
         const int size = sizeof(uint);
         var address = Advance(size);
 
-        return BitConverter.ToUInt32(decoder, address);
+        return BitConverter.ToUInt32(reply, address);
     }
 
     public decimal ReadDecimalValue()
@@ -252,7 +236,7 @@ public sealed class BinaryRecord
         var length = ReadUInt32Value();
 
         // The length is a byte count of UTF-16 text, not a character count.
-        return length != 0u ? Encoding.Unicode.GetString(decoder, Advance(length), (int)length) : string.Empty;
+        return length != 0u ? Encoding.Unicode.GetString(reply, Advance(length), (int)length) : string.Empty;
     }
 
     public System.DateTime ReadDateValue()
@@ -301,7 +285,7 @@ public sealed class BinaryRecord
 
         var buffer = new byte[length];
 
-        Buffer.BlockCopy(decoder, Advance(length), buffer, 0, (int)length);
+        Buffer.BlockCopy(reply, Advance(length), buffer, 0, (int)length);
 
         return buffer;
     }
@@ -431,28 +415,28 @@ public sealed class BinaryRecord
 
     public void WriteRawByte(byte value)
     {
-        encoder.WriteByte(value);
+        request.WriteByte(value);
     }
 
     public void WriteRawUInt16(ushort value)
     {
         // BitConverter uses the machine's byte order, and the reader assumes the same order.
-        encoder.Write(BitConverter.GetBytes(value), 0, sizeof(ushort));
+        request.Write(BitConverter.GetBytes(value), 0, sizeof(ushort));
     }
 
     public void WriteRawInt32(int value)
     {
-        encoder.Write(BitConverter.GetBytes(value), 0, sizeof(int));
+        request.Write(BitConverter.GetBytes(value), 0, sizeof(int));
     }
 
     public void WriteRawInt64(long value)
     {
-        encoder.Write(BitConverter.GetBytes(value), 0, sizeof(long));
+        request.Write(BitConverter.GetBytes(value), 0, sizeof(long));
     }
 
     public void WriteRawUInt32(uint value)
     {
-        encoder.Write(BitConverter.GetBytes(value), 0, sizeof(uint));
+        request.Write(BitConverter.GetBytes(value), 0, sizeof(uint));
     }
 
     public void WriteDecimalText(decimal value)
@@ -474,7 +458,7 @@ public sealed class BinaryRecord
             var buffer = Encoding.Unicode.GetBytes(value);
 
             WriteRawUInt32((uint)buffer.Length);
-            encoder.Write(buffer, 0, buffer.Length);
+            request.Write(buffer, 0, buffer.Length);
         }
     }
 
@@ -503,15 +487,13 @@ public sealed class BinaryRecord
     {
         // A null array throws here. The constructor substitutes zero tokens before reaching this.
         WriteRawUInt32((uint)value.Length);
-        encoder.Write(value, 0, value.Length);
+        request.Write(value, 0, value.Length);
     }
 
     public void WriteSize(uint value)
     {
         WriteRawUInt32(value);
     }
-
-    //
 
     public void LoadPayload()
     {
@@ -521,31 +503,31 @@ public sealed class BinaryRecord
         try
         {
             // The length counts everything, including the 4-byte length field itself.
-            length = (uint)encoder.Length;
+            length = (uint)request.Length;
 
             // insert final length
-            encoder.Seek(0, SeekOrigin.Begin);
+            request.Seek(0, SeekOrigin.Begin);
             // This overwrites the reserved placeholder. The stream is left at offset 4, so any
             // later write would overwrite the token header.
-            encoder.Write(BitConverter.GetBytes(length), 0, sizeof(uint));
+            request.Write(BitConverter.GetBytes(length), 0, sizeof(uint));
 
             var pointer = Marshal.AllocHGlobal((int)length);
 
-            Marshal.Copy(encoder.ToArray(), 0, pointer, (int)length);
+            Marshal.Copy(request.ToArray(), 0, pointer, (int)length);
             // From here on, pointer is the reply buffer owned by the engine, which is freed with
             // CallRelease.
             pointer = engine.CallAllocate(pointer);
 
             {
-                var flag = new byte[sizeof(uint)];
-                Marshal.Copy(pointer, flag, 0, sizeof(uint));
+                var sizeField = new byte[sizeof(uint)];
+                Marshal.Copy(pointer, sizeField, 0, sizeof(uint));
 
                 // The reply's first uint32 is its total size, including that field, so the whole
                 // reply is copied in one step.
-                var size = BitConverter.ToUInt32(flag, 0);
-                decoder = new byte[size];
+                var size = BitConverter.ToUInt32(sizeField, 0);
+                reply = new byte[size];
 
-                Marshal.Copy(pointer, decoder, 0, (int)size);
+                Marshal.Copy(pointer, reply, 0, (int)size);
                 engine.CallRelease(pointer);
             }
 
@@ -555,7 +537,7 @@ public sealed class BinaryRecord
         }
         catch
         {
-            // In silent mode a failure returns without an error, and decoder may be null or hold
+            // In silent mode a failure returns without an error, and reply may be null or hold
             // an earlier reply.
             if (silent)
             {
@@ -575,6 +557,6 @@ public sealed class BinaryRecord
         // On failure, the engine's message text follows the code.
         var message = ReadStringValue();
 
-        throw new StoreException((ErrorCode)(int)code, message);
+        throw new StoreException((ErrorCode)code, message);
     }
 }
