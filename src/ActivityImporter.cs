@@ -455,7 +455,7 @@ internal sealed class ActivityImporter
   }
 
   /// <summary>
-  /// Queries each enabled document type in every yearly dataset that DateHelper.jq returns for the
+  /// Queries each enabled document type in every yearly dataset that DateHelper.GetYears returns for the
   /// cutoff. The types are tried in the order order, quote, inquiry, service.
   /// </summary>
   private bool LoadDocuments()
@@ -478,7 +478,7 @@ internal sealed class ActivityImporter
     {
       documentTypes.Add("000");
     }
-    foreach (MonS3APIYear year in DateHelper.jq(this.GetContext().Connection().DataBase(), true, this.GetCutoffDate()))
+    foreach (MonS3APIYear year in DateHelper.GetYears(this.GetContext().Connection().DataBase(), true, this.GetCutoffDate()))
     {
       // Cancellation is checked at year, type and row level, so a cancel stops the load within one
       // row.
@@ -493,9 +493,9 @@ internal sealed class ActivityImporter
         conditions[1] = string.Format("DA_TYP=\"{0}\"", documentType);
         // The range starts at year 1, which makes it effectively unbounded below. The upper bound
         // is exclusive, so documents dated on the cutoff day are left out.
-        conditions[2] = string.Format("DA_DATUM_REALIZACE>={0}", DateHelper.QueryBuilder.js(new DateTime(1, 1, 1)));
-        conditions[3] = string.Format("DA_DATUM_REALIZACE<{0}", DateHelper.QueryBuilder.js(this.GetCutoffDate()));
-        MonS3APIDataWhereList monS3APIDataWhereList = DateHelper.QueryBuilder.jr(conditions);
+        conditions[2] = string.Format("DA_DATUM_REALIZACE>={0}", DateHelper.QueryBuilder.DateLiteral(new DateTime(1, 1, 1)));
+        conditions[3] = string.Format("DA_DATUM_REALIZACE<{0}", DateHelper.QueryBuilder.DateLiteral(this.GetCutoffDate()));
+        MonS3APIDataWhereList monS3APIDataWhereList = DateHelper.QueryBuilder.And(conditions);
         MonS3APIDataSelectResult monS3APIDataSelectResult = DateHelper.SelectRows(this.GetContext().Connection().DataBase(), "DA_ID_GLOB;DA_TYP;DA_DATUM_REALIZACE;DA_CAS_REALIZACE;DA_PLAN_DO_DATUM;DA_CAS_DO;DA_UDALOST;DA_POPIS;DA_DALSI_INFO;DA_USER;DA_NAZEV;DA_ARCH_FLAG;FIRM_CELE_JMENO_FIRMY;OSOB_BUS_CELE_JMENO;DA_ARCH_USER;ID_AGENDA", monS3APIDataWhereList, null, null, 0, -1);
         if (monS3APIDataSelectResult != null)
         {
@@ -630,14 +630,14 @@ internal sealed class ActivityImporter
       string[] array = new string[]
       {
         "DA_TYP=\"000\"",
-        $"DA_PLAN_DO_DATUM >= {DateHelper.QueryBuilder.js(this.GetCutoffDate())}"
+        $"DA_PLAN_DO_DATUM >= {DateHelper.QueryBuilder.DateLiteral(this.GetCutoffDate())}"
       };
-      MonS3APIDataWhereList monS3APIDataWhereList = DateHelper.QueryBuilder.jr(array);
+      MonS3APIDataWhereList monS3APIDataWhereList = DateHelper.QueryBuilder.And(array);
       // With IsVisible set, the query is also limited to rows whose active flag is 1.
       if (this.GetSession().IsVisible())
       {
         monS3APIDataWhereList.AddOperatorAND();
-        DateHelper.QueryBuilder.jr(ref monS3APIDataWhereList, new string[]
+        DateHelper.QueryBuilder.And(ref monS3APIDataWhereList, new string[]
         {
           "AGD_AKTIVNI_FLAG=1"
         });
@@ -668,13 +668,13 @@ internal sealed class ActivityImporter
         {
           $"AC=\"AC{current}\"",
           "DA_TYP=\"000\"",
-          $"DA_PLAN_DO_DATUM >= {DateHelper.QueryBuilder.js(this.GetCutoffDate())}"
+          $"DA_PLAN_DO_DATUM >= {DateHelper.QueryBuilder.DateLiteral(this.GetCutoffDate())}"
         };
-        MonS3APIDataWhereList monS3APIDataWhereList2 = DateHelper.QueryBuilder.jr(array2);
+        MonS3APIDataWhereList monS3APIDataWhereList2 = DateHelper.QueryBuilder.And(array2);
         if (this.GetSession().IsVisible())
         {
           monS3APIDataWhereList2.AddOperatorAND();
-          DateHelper.QueryBuilder.jr(ref monS3APIDataWhereList2, new string[]
+          DateHelper.QueryBuilder.And(ref monS3APIDataWhereList2, new string[]
           {
             "AGD_AKTIVNI_FLAG=1"
           });
@@ -736,7 +736,7 @@ internal sealed class ActivityImporter
     // The name lookup runs only for a positive agenda ID. Otherwise key2 stays empty.
     if (asInt > 0)
     {
-      MonS3APIDataSelectResult monS3APIDataSelectResult = DateHelper.SelectRows(this.GetContext().Connection().DataBase(), "AGDJMN", DateHelper.QueryBuilder.jr(new string[]
+      MonS3APIDataSelectResult monS3APIDataSelectResult = DateHelper.SelectRows(this.GetContext().Connection().DataBase(), "AGDJMN", DateHelper.QueryBuilder.And(new string[]
       {
         $"AC=\"AC{asInt}\""
       }), null, null, 0, -1);

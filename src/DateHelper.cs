@@ -37,7 +37,7 @@ static class DateHelper
     /// The accounting years: all of them, or with <paramref name="limitToRange"/> only those that do not
     /// end before <paramref name="from"/>.
     /// </summary>
-    public static List<MonS3APIYear> jq(MonS3APIDataBase db, bool limitToRange, DateTime from)
+    public static List<MonS3APIYear> GetYears(MonS3APIDataBase db, bool limitToRange, DateTime from)
     {
         List<MonS3APIYear> years = new List<MonS3APIYear>();
         foreach (MonS3APIYear year in db.GetYears())
@@ -49,7 +49,7 @@ static class DateHelper
     }
 
     /// <summary>The accounting year whose data extension is <paramref name="ext"/>, or null.</summary>
-    public static MonS3APIYear jq(MonS3APIDataBase db, string ext)
+    public static MonS3APIYear FindYear(MonS3APIDataBase db, string ext)
     {
         foreach (MonS3APIYear year in db.GetYears())
         {
@@ -62,27 +62,27 @@ static class DateHelper
     public static class QueryBuilder
     {
         /// <summary>A where list of the conditions joined by AND.</summary>
-        public static MonS3APIDataWhereList jr(params string[] conditions)
+        public static MonS3APIDataWhereList And(params string[] conditions)
         {
             MonS3APIDataWhereList list = new MonS3APIDataWhereList();
-            jr(ref list, conditions);
+            And(ref list, conditions);
             return list;
         }
 
         /// <summary>Appends the conditions joined by AND; the caller adds the operator before them.</summary>
-        public static void jr(ref MonS3APIDataWhereList list, params string[] conditions)
+        public static void And(ref MonS3APIDataWhereList list, params string[] conditions)
         {
             Append(list, conditions, false);
         }
 
         /// <summary>Appends the conditions joined by OR; the caller adds the operator before them.</summary>
-        public static void js(ref MonS3APIDataWhereList list, params string[] conditions)
+        public static void Or(ref MonS3APIDataWhereList list, params string[] conditions)
         {
             Append(list, conditions, true);
         }
 
         /// <summary>The date as a literal for a condition text.</summary>
-        public static string js(DateTime date)
+        public static string DateLiteral(DateTime date)
         {
             return "#" + date.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "#";
         }

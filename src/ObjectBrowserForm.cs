@@ -162,7 +162,7 @@ internal sealed class ObjectBrowserForm : Form
 				objectType = S3ObjectType.nsstExitRow;
 				break;
 		}
-		int year = DateHelper.jq(GetContext().Session().Connection().DataBase(), row[StringTable.to(-954634550)].ToString()).Year;
+		int year = DateHelper.FindYear(GetContext().Session().Connection().DataBase(), row[StringTable.to(-954634550)].ToString()).Year;
 		startup viewer = new startup(GetContext().Session().Connection().DataBase(), (int)row[StringTable.to(-954634556)], GetContext().Session().Connection().cpk(), year, this);
 		viewer.InterlockingSignal = StringTable.to(-954598258);
 		viewer.ShowObject(objectType);

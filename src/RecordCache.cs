@@ -271,7 +271,7 @@ internal sealed class RecordCache
         sort.AddSort(@"time", MonS3APIDataSortType.Descending);
         // Rows come sorted newest first by date and time, which the incremental stop below depends
         // on.
-        MonS3APIDataSelectResult agenda = DateHelper.SelectRows(Window().Connection().DataBase(), @"ContentType IN (?)", DateHelper.QueryBuilder.jr(new string[]
+        MonS3APIDataSelectResult agenda = DateHelper.SelectRows(Window().Connection().DataBase(), @"ContentType IN (?)", DateHelper.QueryBuilder.And(new string[]
         {
             @"Content"
         }), null, sort, 0, -1);

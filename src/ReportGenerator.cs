@@ -425,7 +425,7 @@ internal sealed partial class ReportGenerator : IInputControl
             return result;
         }
 
-        Years(DateHelper.jq(Session().Connection().DataBase(), Options().IsArchived(), Options().CreatedDate()));
+        Years(DateHelper.GetYears(Session().Connection().DataBase(), Options().IsArchived(), Options().CreatedDate()));
 
         // When no fiscal year matches the filter, the current year is used so that at least one
         // query still runs.
@@ -534,7 +534,7 @@ internal sealed partial class ReportGenerator : IInputControl
                 }
                 else
                 {
-                    MonS3API.MonS3APIDataSelectResult found = DateHelper.SelectRows(Session().Connection().DataBase(), StringTable.to(-954635644), DateHelper.QueryBuilder.jr(string.Format(StringTable.to(-954637266), groupId)));
+                    MonS3API.MonS3APIDataSelectResult found = DateHelper.SelectRows(Session().Connection().DataBase(), StringTable.to(-954635644), DateHelper.QueryBuilder.And(string.Format(StringTable.to(-954637266), groupId)));
 
                     if (found != null)
                     {
@@ -551,7 +551,7 @@ internal sealed partial class ReportGenerator : IInputControl
                 }
                 else
                 {
-                    MonS3API.MonS3APIDataSelectResult found = DateHelper.SelectRows(Session().Connection().DataBase(), StringTable.to(-954635644), DateHelper.QueryBuilder.jr(string.Format(StringTable.to(-954628087), (row[StringTable.to(-954627723)]).ToString())));
+                    MonS3API.MonS3APIDataSelectResult found = DateHelper.SelectRows(Session().Connection().DataBase(), StringTable.to(-954635644), DateHelper.QueryBuilder.And(string.Format(StringTable.to(-954628087), (row[StringTable.to(-954627723)]).ToString())));
 
                     if (found != null)
                     {
@@ -623,7 +623,7 @@ internal sealed partial class ReportGenerator : IInputControl
 
             Session().UpdateStatus(caption, true, true);
 
-            where = DateHelper.QueryBuilder.jr(string.Format(StringTable.to(-954634290), year.Year), string.Format(StringTable.to(-954634257), columns.NumberColumn()));
+            where = DateHelper.QueryBuilder.And(string.Format(StringTable.to(-954634290), year.Year), string.Format(StringTable.to(-954634257), columns.NumberColumn()));
 
             // This filter is added only when the kind defines that column. Simulation leaves it
             // empty.
@@ -631,7 +631,7 @@ internal sealed partial class ReportGenerator : IInputControl
             {
                 where.AddOperatorAND();
 
-                DateHelper.QueryBuilder.jr(ref where, string.Format(StringTable.to(-954634241), columns.ConditionColumn()));
+                DateHelper.QueryBuilder.And(ref where, string.Format(StringTable.to(-954634241), columns.ConditionColumn()));
             }
 
             // The upper bound is open, set to MaxValue, unless IsPublished supplies ModifiedDate.
@@ -646,7 +646,7 @@ internal sealed partial class ReportGenerator : IInputControl
 
                 where.AddBracketStart();
 
-                DateHelper.QueryBuilder.jr(ref where, string.Format(StringTable.to(-954634739), columns.DateColumn(), DateHelper.QueryBuilder.js(Options().CreatedDate())), string.Format(StringTable.to(-954634734), columns.DateColumn(), DateHelper.QueryBuilder.js(rangeEnd)));
+                DateHelper.QueryBuilder.And(ref where, string.Format(StringTable.to(-954634739), columns.DateColumn(), DateHelper.QueryBuilder.DateLiteral(Options().CreatedDate())), string.Format(StringTable.to(-954634734), columns.DateColumn(), DateHelper.QueryBuilder.DateLiteral(rangeEnd)));
 
                 where.AddBracketEnd();
             }
@@ -655,7 +655,7 @@ internal sealed partial class ReportGenerator : IInputControl
             {
                 where.AddOperatorAND();
 
-                DateHelper.QueryBuilder.jr(ref where, string.Format(StringTable.to(-954634588), columns.CurrencyColumn(), Options().Title()));
+                DateHelper.QueryBuilder.And(ref where, string.Format(StringTable.to(-954634588), columns.CurrencyColumn(), Options().Title()));
             }
 
             // Only Simulation gets this fixed condition. Debit and Credit get their own below.
@@ -663,14 +663,14 @@ internal sealed partial class ReportGenerator : IInputControl
             {
                 where.AddOperatorAND();
 
-                DateHelper.QueryBuilder.jr(ref where, StringTable.to(-954634636));
+                DateHelper.QueryBuilder.And(ref where, StringTable.to(-954634636));
             }
 
             if ((ObjectKind)columns.Kind() == ObjectKind.Debit || (ObjectKind)columns.Kind() == ObjectKind.Credit)
             {
                 where.AddOperatorAND();
 
-                DateHelper.QueryBuilder.jr(ref where, StringTable.to(-954634717), StringTable.to(-954627869));
+                DateHelper.QueryBuilder.And(ref where, StringTable.to(-954634717), StringTable.to(-954627869));
 
                 // This adds a condition comparing the PaidDateColumn against MinValue. Simulation has
                 // no PaidDateColumn, so it never gets this condition.
@@ -678,7 +678,7 @@ internal sealed partial class ReportGenerator : IInputControl
                 {
                     where.AddOperatorAND();
 
-                    DateHelper.QueryBuilder.jr(ref where, string.Format(StringTable.to(-954627856), columns.PaidDateColumn(), DateHelper.QueryBuilder.js(System.DateTime.MinValue)));
+                    DateHelper.QueryBuilder.And(ref where, string.Format(StringTable.to(-954627856), columns.PaidDateColumn(), DateHelper.QueryBuilder.DateLiteral(System.DateTime.MinValue)));
                 }
             }
 
@@ -955,7 +955,7 @@ internal sealed partial class ReportGenerator : IInputControl
     /// </summary>
     private void FillItemTotals(int documentId, System.Data.DataRow row, bool isInclusive)
     {
-        MonS3API.MonS3APIDataSelectResult items = DateHelper.SelectRows(Session().Connection().DataBase(), columns.ItemsAgenda(), DateHelper.QueryBuilder.jr(string.Format(StringTable.to(-954634290), currentYear.Year), string.Format(StringTable.to(-954634273), columns.ItemsParentColumn(), documentId), StringTable.to(-954627182)));
+        MonS3API.MonS3APIDataSelectResult items = DateHelper.SelectRows(Session().Connection().DataBase(), columns.ItemsAgenda(), DateHelper.QueryBuilder.And(string.Format(StringTable.to(-954634290), currentYear.Year), string.Format(StringTable.to(-954634273), columns.ItemsParentColumn(), documentId), StringTable.to(-954627182)));
 
         decimal remainingBase = 0;
 

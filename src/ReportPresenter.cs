@@ -1704,7 +1704,7 @@ internal sealed partial class ReportPresenter : IInputControl
 				dataRow[StringTable.to(-954638352)] = source[StringTable.to(-954638352)];
 				groupTable.Rows.Add(dataRow);
 			}
-			MonS3API.MonS3APIDataSelectResult items = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954636953), DateHelper.QueryBuilder.jr(new string[]
+			MonS3API.MonS3APIDataSelectResult items = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954636953), DateHelper.QueryBuilder.And(new string[]
 			{
 				string.Format(StringTable.to(-954636938), agenda.Index()),
 				StringTable.to(-954636924)
@@ -1725,7 +1725,7 @@ internal sealed partial class ReportPresenter : IInputControl
 					{
 						this.View().UpdateStatus(string.Format(StringTable.to(-954636888), count, items.Count), true);
 					}
-					MonS3API.MonS3APIDataSelectResult card = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954637281), DateHelper.QueryBuilder.jr(new string[]
+					MonS3API.MonS3APIDataSelectResult card = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954637281), DateHelper.QueryBuilder.And(new string[]
 					{
 						string.Format(StringTable.to(-954637266), items.GetColByName(StringTable.to(-954638352)).AsInt)
 					}), null, null, 0, -1);
@@ -1866,7 +1866,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			int lastNumber = 0;
 			MonS3API.MonS3APIDataSortList sortList = new MonS3API.MonS3APIDataSortList();
 			sortList.AddSort(StringTable.to(-954636748), MonS3API.MonS3APIDataSortType.Descending);
-			MonS3API.MonS3APIDataSelectResult receipts = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954636732), DateHelper.QueryBuilder.jr(new string[]
+			MonS3API.MonS3APIDataSelectResult receipts = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954636732), DateHelper.QueryBuilder.And(new string[]
 			{
 				string.Format(StringTable.to(-954636713), storeId),
 				string.Format(StringTable.to(-954636677), itemId),
@@ -1929,7 +1929,7 @@ internal sealed partial class ReportPresenter : IInputControl
 		/// </summary>
 		private SummaryMode GetSummaryMode(int agendaIndex)
 		{
-			MonS3API.MonS3APIDataSelectResult agenda = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954638367), DateHelper.QueryBuilder.jr(new string[]
+			MonS3API.MonS3APIDataSelectResult agenda = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954638367), DateHelper.QueryBuilder.And(new string[]
 			{
 				string.Format(StringTable.to(-954637266), agendaIndex)
 			}), null, null, 0, -1);
@@ -1976,7 +1976,7 @@ internal sealed partial class ReportPresenter : IInputControl
 				bool valid = false;
 				if (int.TryParse(text, out id))
 				{
-					MonS3API.MonS3APIDataSelectResult priceList = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954638367), DateHelper.QueryBuilder.jr(new string[]
+					MonS3API.MonS3APIDataSelectResult priceList = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954638367), DateHelper.QueryBuilder.And(new string[]
 					{
 						string.Format(StringTable.to(-954637266), id)
 					}), null, null, 0, -1);
@@ -2036,7 +2036,7 @@ internal sealed partial class ReportPresenter : IInputControl
 				// record is missing is dropped.
 				if (!string.IsNullOrEmpty(text))
 				{
-					MonS3API.MonS3APIDataSelectResult group = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954636000), DateHelper.QueryBuilder.jr(new string[]
+					MonS3API.MonS3APIDataSelectResult group = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954636000), DateHelper.QueryBuilder.And(new string[]
 					{
 						string.Format(StringTable.to(-954635981), text)
 					}), null, null, 0, -1);
@@ -2096,7 +2096,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			// when none of the customer's lists contains it.
 			foreach (int listId in priceLists)
 			{
-				MonS3API.MonS3APIDataSelectResult listItem = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954636953), DateHelper.QueryBuilder.jr(new string[]
+				MonS3API.MonS3APIDataSelectResult listItem = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954636953), DateHelper.QueryBuilder.And(new string[]
 				{
 					string.Format(StringTable.to(-954636938), listId),
 					string.Format(StringTable.to(-954637266), item.GetColByName(StringTable.to(-954638352)).AsInt)
@@ -2260,7 +2260,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			}
 			// The loaded years follow the adjustment setting and its start date. When none are
 			// returned, the current year is used, so the module loops always run at least once.
-			this.SetYears(DateHelper.jq(this.View().Connection().DataBase(), this.Filter().IncludeAdjustments(), this.Filter().FromDate()));
+			this.SetYears(DateHelper.GetYears(this.View().Connection().DataBase(), this.Filter().IncludeAdjustments(), this.Filter().FromDate()));
 			if (this.Years().Count < 1)
 			{
 				this.Years().Add(this.View().Connection().cpr());
@@ -2411,7 +2411,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			// the last company's details remain, while every id is added to the processed list.
 			foreach (string key in this.View().Connection().cpm())
 			{
-				MonS3API.MonS3APIDataSelectResult company = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954635644), DateHelper.QueryBuilder.jr(new string[]
+				MonS3API.MonS3APIDataSelectResult company = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954635644), DateHelper.QueryBuilder.And(new string[]
 				{
 					string.Format(StringTable.to(-954635625), key)
 				}), null, null, 0, -1);
@@ -2513,7 +2513,7 @@ internal sealed partial class ReportPresenter : IInputControl
 				{
 					// Each document is fetched again by year and id, so the full set of columns is
 					// read one record at a time.
-					MonS3API.MonS3APIDataSelectResult document = DateHelper.SelectRows(this.View().Connection().DataBase(), this.fields.Agenda(), DateHelper.QueryBuilder.jr(new string[]
+					MonS3API.MonS3APIDataSelectResult document = DateHelper.SelectRows(this.View().Connection().DataBase(), this.fields.Agenda(), DateHelper.QueryBuilder.And(new string[]
 					{
 						string.Format(StringTable.to(-954634290), year.Year),
 						string.Format(StringTable.to(-954634273), this.fields.IdColumn(), id)
@@ -2551,7 +2551,7 @@ internal sealed partial class ReportPresenter : IInputControl
 				string.Format(StringTable.to(-954634290), this.currentYear.Year),
 				string.Format(StringTable.to(-954634257), this.fields.NumberColumn())
 			};
-			MonS3API.MonS3APIDataWhereList whereList = DateHelper.QueryBuilder.jr(value);
+			MonS3API.MonS3APIDataWhereList whereList = DateHelper.QueryBuilder.And(value);
 			if (!string.IsNullOrEmpty(this.fields.ConditionColumn()))
 			{
 				whereList.AddOperatorAND();
@@ -2559,7 +2559,7 @@ internal sealed partial class ReportPresenter : IInputControl
 				{
 					string.Format(StringTable.to(-954634241), this.fields.ConditionColumn())
 				};
-				DateHelper.QueryBuilder.jr(ref whereList, value2);
+				DateHelper.QueryBuilder.And(ref whereList, value2);
 			}
 			if (this.Filter().IncludeAdjustments())
 			{
@@ -2570,10 +2570,10 @@ internal sealed partial class ReportPresenter : IInputControl
 				whereList.AddBracketStart();
 				string[] value3 = new string[]
 				{
-					string.Format(StringTable.to(-954634739), this.fields.DateColumn(), DateHelper.QueryBuilder.js(this.Filter().FromDate())),
-					string.Format(StringTable.to(-954634734), this.fields.DateColumn(), DateHelper.QueryBuilder.js(toDate))
+					string.Format(StringTable.to(-954634739), this.fields.DateColumn(), DateHelper.QueryBuilder.DateLiteral(this.Filter().FromDate())),
+					string.Format(StringTable.to(-954634734), this.fields.DateColumn(), DateHelper.QueryBuilder.DateLiteral(toDate))
 				};
-				DateHelper.QueryBuilder.jr(ref whereList, value3);
+				DateHelper.QueryBuilder.And(ref whereList, value3);
 				whereList.AddBracketEnd();
 			}
 			// Invoices get an extra bracketed condition group. Stock documents get their own
@@ -2590,7 +2590,7 @@ internal sealed partial class ReportPresenter : IInputControl
 					StringTable.to(-954634666),
 					StringTable.to(-954634649)
 				};
-				DateHelper.QueryBuilder.js(ref whereList, value4);
+				DateHelper.QueryBuilder.Or(ref whereList, value4);
 				whereList.AddBracketEnd();
 			}
 			if (this.fields.Kind() == ModuleKind.SkladoveDoklady)
@@ -2602,7 +2602,7 @@ internal sealed partial class ReportPresenter : IInputControl
 					StringTable.to(-954634636),
 					StringTable.to(-954634620)
 				};
-				DateHelper.QueryBuilder.js(ref whereList, value5);
+				DateHelper.QueryBuilder.Or(ref whereList, value5);
 				if (this.View().Current().IsConfigured())
 				{
 					whereList.AddOperatorOR();
@@ -2610,7 +2610,7 @@ internal sealed partial class ReportPresenter : IInputControl
 					{
 						StringTable.to(-954634604)
 					};
-					DateHelper.QueryBuilder.js(ref whereList, value6);
+					DateHelper.QueryBuilder.Or(ref whereList, value6);
 				}
 				whereList.AddBracketEnd();
 			}
@@ -2621,7 +2621,7 @@ internal sealed partial class ReportPresenter : IInputControl
 				{
 					string.Format(StringTable.to(-954634588), this.fields.FilterColumn(), this.fields.FilterValue())
 				};
-				DateHelper.QueryBuilder.jr(ref whereList, value7);
+				DateHelper.QueryBuilder.And(ref whereList, value7);
 			}
 			// In by-id mode the base conditions are copied for each company. This way the company
 			// condition added below never builds up in the shared list.
@@ -2643,7 +2643,7 @@ internal sealed partial class ReportPresenter : IInputControl
 					{
 						string.Format(StringTable.to(-954634273), this.fields.CompanyIdColumn(), companyId)
 					};
-					DateHelper.QueryBuilder.jr(ref companyWhereList, value8);
+					DateHelper.QueryBuilder.And(ref companyWhereList, value8);
 					MonS3API.MonS3APIDataSelectResult documents = DateHelper.SelectRows(this.View().Connection().DataBase(), this.fields.Agenda(), companyWhereList, null, null, 0, -1);
 					if (documents != null)
 					{
@@ -2678,7 +2678,7 @@ internal sealed partial class ReportPresenter : IInputControl
 					{
 						string.Format(StringTable.to(-954634588), this.fields.UserNameColumn(), this.UserName())
 					};
-					DateHelper.QueryBuilder.jr(ref whereList, value9);
+					DateHelper.QueryBuilder.And(ref whereList, value9);
 				}
 				if (this.Filter().Level() == DataSourceKind.ByText)
 				{
@@ -3071,7 +3071,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			{
 				return result;
 			}
-			MonS3API.MonS3APIDataSelectResult link = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954658022), DateHelper.QueryBuilder.jr(new string[]
+			MonS3API.MonS3APIDataSelectResult link = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954658022), DateHelper.QueryBuilder.And(new string[]
 			{
 				StringTable.to(-954658006),
 				string.Format(StringTable.to(-954657989), moduleCode),
@@ -3213,7 +3213,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			default:
 				return;
 			}
-			MonS3API.MonS3APIDataSelectResult movements = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954658212), DateHelper.QueryBuilder.jr(new string[]
+			MonS3API.MonS3APIDataSelectResult movements = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954658212), DateHelper.QueryBuilder.And(new string[]
 			{
 				string.Format(StringTable.to(-954634290), this.currentYear.Year),
 				string.Format(StringTable.to(-954658193), movementKind),
@@ -3505,7 +3505,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			dataRow[StringTable.to(-954657110)] = 0;
 			dataRow[StringTable.to(-954657101)] = 0;
 			dataRow[StringTable.to(-954657062)] = 0;
-			MonS3API.MonS3APIDataSelectResult item = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954636953), DateHelper.QueryBuilder.jr(new string[]
+			MonS3API.MonS3APIDataSelectResult item = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954636953), DateHelper.QueryBuilder.And(new string[]
 			{
 				string.Format(StringTable.to(-954636938), storeId),
 				string.Format(StringTable.to(-954637266), itemId)
@@ -3551,7 +3551,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			dataRow[StringTable.to(-954657139)] = 0;
 			dataRow[StringTable.to(-954657110)] = 0;
 			dataRow[StringTable.to(-954657062)] = 0;
-			MonS3API.MonS3APIDataSelectResult group = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954638811), DateHelper.QueryBuilder.jr(new string[]
+			MonS3API.MonS3APIDataSelectResult group = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954638811), DateHelper.QueryBuilder.And(new string[]
 			{
 				string.Format(StringTable.to(-954636938), storeId),
 				string.Format(StringTable.to(-954637266), groupId)
@@ -3588,7 +3588,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			dataRow[StringTable.to(-954657139)] = 0;
 			dataRow[StringTable.to(-954657110)] = 0;
 			dataRow[StringTable.to(-954657062)] = 0;
-			MonS3API.MonS3APIDataSelectResult store = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954638367), DateHelper.QueryBuilder.jr(new string[]
+			MonS3API.MonS3APIDataSelectResult store = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954638367), DateHelper.QueryBuilder.And(new string[]
 			{
 				string.Format(StringTable.to(-954637266), storeId)
 			}), null, null, 0, -1);
@@ -3618,7 +3618,7 @@ internal sealed partial class ReportPresenter : IInputControl
 				string.Format(StringTable.to(-954634290), this.currentYear.Year),
 				string.Format(StringTable.to(-954634273), this.fields.ItemsParentColumn(), documentId)
 			};
-			MonS3API.MonS3APIDataWhereList whereList = DateHelper.QueryBuilder.jr(conditions);
+			MonS3API.MonS3APIDataWhereList whereList = DateHelper.QueryBuilder.And(conditions);
 			if (!string.IsNullOrEmpty(itemKind))
 			{
 				whereList.AddOperatorAND();
@@ -3626,7 +3626,7 @@ internal sealed partial class ReportPresenter : IInputControl
 				{
 					string.Format(StringTable.to(-954634588), this.fields.ItemsKindColumn(), itemKind)
 				};
-				DateHelper.QueryBuilder.jr(ref whereList, kindConditions);
+				DateHelper.QueryBuilder.And(ref whereList, kindConditions);
 			}
 			MonS3API.MonS3APIDataSelectResult items = DateHelper.SelectRows(this.View().Connection().DataBase(), this.fields.ItemsAgenda(), whereList, null, null, 0, -1);
 			// A document without items still reaches the dimension totals, using its domestic
@@ -3903,7 +3903,7 @@ internal sealed partial class ReportPresenter : IInputControl
 							string.Format(StringTable.to(-954634290), this.View().Connection().cpr().Year),
 							string.Format(StringTable.to(-954635981), dataRow[StringTable.to(-954638727)].ToString())
 						};
-						MonS3API.MonS3APIDataSelectResult record = DateHelper.SelectRows(this.View().Connection().DataBase(), agenda, DateHelper.QueryBuilder.jr(value), null, null, 0, -1);
+						MonS3API.MonS3APIDataSelectResult record = DateHelper.SelectRows(this.View().Connection().DataBase(), agenda, DateHelper.QueryBuilder.And(value), null, null, 0, -1);
 						if (record != null)
 						{
 							dataRow[StringTable.to(-954638807)] = record.GetColByName(StringTable.to(-954638807)).AsString;

@@ -103,7 +103,7 @@ internal sealed class S3ObjectOpener
 		// The year passed to the viewer stays 0 when no filter value is given. Otherwise it is the
 		// year of the date parsed from that value.
 		if (!string.IsNullOrEmpty(this.GetFilterValue()))
-			fy = DateHelper.jq(this.GetContext().Connection().DataBase(), this.GetFilterValue()).Year;
+			fy = DateHelper.FindYear(this.GetContext().Connection().DataBase(), this.GetFilterValue()).Year;
 
 		switch (this.GetKind())
 		{

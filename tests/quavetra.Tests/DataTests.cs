@@ -29,9 +29,9 @@ public class DataTests
 	public void SelectRowsGivesNullForNothingAndOtherwiseStandsOnTheFirstRow()
 	{
 		MonS3APIDataBase db = new MonS3APIDataBase(DataFile(Rows));
-		Assert.Null(DateHelper.SelectRows(db, "t", DateHelper.QueryBuilder.jr("amount > 100")));
+		Assert.Null(DateHelper.SelectRows(db, "t", DateHelper.QueryBuilder.And("amount > 100")));
 
-		MonS3APIDataSelectResult result = DateHelper.SelectRows(db, "t", DateHelper.QueryBuilder.jr("amount > 15"));
+		MonS3APIDataSelectResult result = DateHelper.SelectRows(db, "t", DateHelper.QueryBuilder.And("amount > 15"));
 		Assert.Equal(3, result.Count);
 		Assert.Equal("Birch Supplies", result.GetColByName("name").AsString);
 		Assert.True(result.Next());
@@ -47,10 +47,10 @@ public class DataTests
 	{
 		string file = DataFile(Rows);
 		MonS3APIDataBase db = new MonS3APIDataBase(file);
-		Assert.Equal(2, DateHelper.jq(db, false, new DateTime(2025, 3, 1)).Count);
-		List<MonS3APIYear> years = DateHelper.jq(db, true, new DateTime(2025, 3, 1));
+		Assert.Equal(2, DateHelper.GetYears(db, false, new DateTime(2025, 3, 1)).Count);
+		List<MonS3APIYear> years = DateHelper.GetYears(db, true, new DateTime(2025, 3, 1));
 		Assert.Equal(2025, Assert.Single(years).Year);
-		Assert.Equal(2024, DateHelper.jq(db, "24").Year);
+		Assert.Equal(2024, DateHelper.FindYear(db, "24").Year);
 		Assert.Equal("25", new AgendaConnection(file).cpr().Ext);
 	}
 
