@@ -35,13 +35,13 @@ public class AgendaConnection
     }
 
     /// <summary>The current accounting year.</summary>
-    public MonS3APIYear cpr()
+    public MonS3APIYear CurrentYear()
     {
         return dataBase.GetCurrentYear();
     }
 
     /// <summary>The keys of the selected companies.</summary>
-    public IEnumerable<string> cpm()
+    public IEnumerable<string> SelectedCompanyKeys()
     {
         List<string> keys = new List<string>();
         MonS3APIDataSelectResult rows = dataBase.GetRows(CompaniesTable, null, null, null, 0, -1);
@@ -50,15 +50,15 @@ public class AgendaConnection
         return keys;
     }
 
-    public decimal cpk()
+    public decimal AgendaKey()
     {
-        return Value("cpk").AsDecimal;
+        return Value("AgendaKey").AsDecimal;
     }
 
     /// <summary>Whether the session is restricted.</summary>
-    public bool cpn()
+    public bool IsRestricted()
     {
-        return Value("cpn").AsBool;
+        return Value("IsRestricted").AsBool;
     }
 
     public bool cpt()
@@ -67,20 +67,20 @@ public class AgendaConnection
     }
 
     /// <summary>The agenda name.</summary>
-    public string aho()
+    public string AgendaName()
     {
-        return Value("aho").AsString;
+        return Value("AgendaName").AsString;
     }
 
     /// <summary>The path prefix.</summary>
-    public string ahe()
+    public string PathPrefix()
     {
-        return Value("ahe").AsString;
+        return Value("PathPrefix").AsString;
     }
 
-    public string ahm()
+    public string YearExt()
     {
-        return Value("ahm").AsString;
+        return Value("YearExt").AsString;
     }
 
     /// <summary>The home currency of the agenda's company.</summary>

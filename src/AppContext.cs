@@ -407,7 +407,7 @@ internal sealed class AppContext : Form
 	/// </summary>
 	public Company GetCompany()
 	{
-		return new Company(Connection().aho(), Connection().Currency());
+		return new Company(Connection().AgendaName(), Connection().Currency());
 	}
 
 	/// <summary>

@@ -480,7 +480,7 @@ sealed partial class MainForm : Form
 		}
 		else
 		{
-			S3ObjectOpener opener = new S3ObjectOpener(GetActiveView().View(), RecordCategory.Zakazky, ModuleKind.OstatniPohledavky, GetActiveView().View().Connection().ahm(), CounterpartyRef.None, row[StringTable.to(-954638727)].ToString(), this);
+			S3ObjectOpener opener = new S3ObjectOpener(GetActiveView().View(), RecordCategory.Zakazky, ModuleKind.OstatniPohledavky, GetActiveView().View().Connection().YearExt(), CounterpartyRef.None, row[StringTable.to(-954638727)].ToString(), this);
 			opener.OpenObject();
 		}
 	}
@@ -497,7 +497,7 @@ sealed partial class MainForm : Form
 		}
 		else
 		{
-			S3ObjectOpener opener = new S3ObjectOpener(GetActiveView().View(), RecordCategory.Strediska, ModuleKind.OstatniPohledavky, GetActiveView().View().Connection().ahm(), CounterpartyRef.None, row[StringTable.to(-954638727)].ToString(), this);
+			S3ObjectOpener opener = new S3ObjectOpener(GetActiveView().View(), RecordCategory.Strediska, ModuleKind.OstatniPohledavky, GetActiveView().View().Connection().YearExt(), CounterpartyRef.None, row[StringTable.to(-954638727)].ToString(), this);
 			opener.OpenObject();
 		}
 	}
@@ -514,7 +514,7 @@ sealed partial class MainForm : Form
 		}
 		else
 		{
-			S3ObjectOpener opener = new S3ObjectOpener(GetActiveView().View(), RecordCategory.Cinnosti, ModuleKind.OstatniPohledavky, GetActiveView().View().Connection().ahm(), CounterpartyRef.None, row[StringTable.to(-954638727)].ToString(), this);
+			S3ObjectOpener opener = new S3ObjectOpener(GetActiveView().View(), RecordCategory.Cinnosti, ModuleKind.OstatniPohledavky, GetActiveView().View().Connection().YearExt(), CounterpartyRef.None, row[StringTable.to(-954638727)].ToString(), this);
 			opener.OpenObject();
 		}
 	}
@@ -557,7 +557,7 @@ sealed partial class MainForm : Form
 		}
 		else
 		{
-			S3ObjectOpener opener = new S3ObjectOpener(GetActiveView().View(), RecordCategory.Obecne, ModuleKind.OstatniPohledavky, GetActiveView().View().Connection().ahm(), CounterpartyRef.None, (int)(row[StringTable.to(-954658314)]), this);
+			S3ObjectOpener opener = new S3ObjectOpener(GetActiveView().View(), RecordCategory.Obecne, ModuleKind.OstatniPohledavky, GetActiveView().View().Connection().YearExt(), CounterpartyRef.None, (int)(row[StringTable.to(-954658314)]), this);
 			opener.OpenObject();
 		}
 	}

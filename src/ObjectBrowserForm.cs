@@ -163,7 +163,7 @@ internal sealed class ObjectBrowserForm : Form
 				break;
 		}
 		int year = DateHelper.FindYear(GetContext().Session().Connection().DataBase(), row[StringTable.to(-954634550)].ToString()).Year;
-		startup viewer = new startup(GetContext().Session().Connection().DataBase(), (int)row[StringTable.to(-954634556)], GetContext().Session().Connection().cpk(), year, this);
+		startup viewer = new startup(GetContext().Session().Connection().DataBase(), (int)row[StringTable.to(-954634556)], GetContext().Session().Connection().AgendaKey(), year, this);
 		viewer.InterlockingSignal = StringTable.to(-954598258);
 		viewer.ShowObject(objectType);
 		GetContext().Session().Connection().EndBatch();

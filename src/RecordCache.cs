@@ -135,13 +135,13 @@ internal sealed class RecordCache
     public string GetCachePath()
     {
         string format = @"{0}Ayarlar_HQ000001.aKe";
-        return string.Format(format, Window().Connection().ahe());
+        return string.Format(format, Window().Connection().PathPrefix());
     }
 
     public string GetIndexPath()
     {
         string format = @"{0}Talvifen000001.aKe";
-        return string.Format(format, Window().Connection().ahe());
+        return string.Format(format, Window().Connection().PathPrefix());
     }
 
     public int GetCacheVersion()

@@ -264,7 +264,7 @@ internal sealed partial class ReportGenerator : IInputControl
     /// </summary>
     public string ResolveAgendaName()
     {
-        string name = Session().Connection().aho();
+        string name = Session().Connection().AgendaName();
 
         if (Options().IsReadOnly())
         {
@@ -431,7 +431,7 @@ internal sealed partial class ReportGenerator : IInputControl
         // query still runs.
         if (Years().Count < 1)
         {
-            Years().Add(Session().Connection().cpr());
+            Years().Add(Session().Connection().CurrentYear());
         }
 
         // SessionRecord 0 loads Debit and/or Simulation documents. Any other value loads only

@@ -283,7 +283,7 @@ internal sealed class ReportOptions
         request = null;
         // When this session check is true, the stored level is overridden with the default,
         // whatever was saved.
-        if (Session().Connection().cpn())
+        if (Session().Connection().IsRestricted())
         {
             Level(DataSourceKind.Default);
         }

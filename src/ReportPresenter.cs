@@ -1683,7 +1683,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			List<int> priceLists = this.FilterValidPriceLists(this.Totals().PriceLists());
 			List<string> priceGroups = this.ExpandPriceGroups(this.Totals().PriceGroups());
 			DataTable exportTable = this.Data().Tables[StringTable.to(-954638709)];
-			HierarchyLoader loader = new HierarchyLoader(this.View().Connection().DataBase(), this.View().Connection().cpk(), false);
+			HierarchyLoader loader = new HierarchyLoader(this.View().Connection().DataBase(), this.View().Connection().AgendaKey(), false);
 			if (!loader.LoadHierarchy())
 			{
 				this.View().ShowError(loader.GetLabel());
@@ -2263,7 +2263,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			this.SetYears(DateHelper.GetYears(this.View().Connection().DataBase(), this.Filter().IncludeAdjustments(), this.Filter().FromDate()));
 			if (this.Years().Count < 1)
 			{
-				this.Years().Add(this.View().Connection().cpr());
+				this.Years().Add(this.View().Connection().CurrentYear());
 			}
 			// The modules are loaded in a fixed order. The first failure or cancel stops the whole
 			// load, and modules already loaded keep their rows.
@@ -2409,7 +2409,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			bool result = false;
 			// Every key is processed, but each one replaces Totals and the selected index. Only
 			// the last company's details remain, while every id is added to the processed list.
-			foreach (string key in this.View().Connection().cpm())
+			foreach (string key in this.View().Connection().SelectedCompanyKeys())
 			{
 				MonS3API.MonS3APIDataSelectResult company = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954635644), DateHelper.QueryBuilder.And(new string[]
 				{
@@ -3900,7 +3900,7 @@ internal sealed partial class ReportPresenter : IInputControl
 					{
 						string[] value = new string[]
 						{
-							string.Format(StringTable.to(-954634290), this.View().Connection().cpr().Year),
+							string.Format(StringTable.to(-954634290), this.View().Connection().CurrentYear().Year),
 							string.Format(StringTable.to(-954635981), dataRow[StringTable.to(-954638727)].ToString())
 						};
 						MonS3API.MonS3APIDataSelectResult record = DateHelper.SelectRows(this.View().Connection().DataBase(), agenda, DateHelper.QueryBuilder.And(value), null, null, 0, -1);

@@ -108,22 +108,22 @@ internal sealed class S3ObjectOpener
 		switch (this.GetKind())
 		{
 			case RecordCategory.Obecne:
-				var s3s = new startup(this.GetContext().Connection().DataBase(), this.GetPayload(), this.GetContext().Connection().cpk(), fy, this.GetOwner());
+				var s3s = new startup(this.GetContext().Connection().DataBase(), this.GetPayload(), this.GetContext().Connection().AgendaKey(), fy, this.GetOwner());
 				s3s.InterlockingSignal = "StartupModel";
 				s3s.ShowObject(S3ObjectType.Model);
 				break;
 			case RecordCategory.Zakazky:
-				var s3s0 = new startup(this.GetContext().Connection().DataBase(), this.GetPayload(), this.GetContext().Connection().cpk(), fy, this.GetOwner());
+				var s3s0 = new startup(this.GetContext().Connection().DataBase(), this.GetPayload(), this.GetContext().Connection().AgendaKey(), fy, this.GetOwner());
 				s3s0.InterlockingSignal = "StartupModel";
 				s3s0.ShowObject(S3ObjectType.Projects);
 				break;
 			case RecordCategory.Strediska:
-				var s3s1 = new startup(this.GetContext().Connection().DataBase(), this.GetPayload(), this.GetContext().Connection().cpk(), fy, this.GetOwner());
+				var s3s1 = new startup(this.GetContext().Connection().DataBase(), this.GetPayload(), this.GetContext().Connection().AgendaKey(), fy, this.GetOwner());
 				s3s1.InterlockingSignal = "StartupModel";
 				s3s1.ShowObject(S3ObjectType.Organizations);
 				break;
 			case RecordCategory.Cinnosti:
-				var s3s2 = new startup(this.GetContext().Connection().DataBase(), this.GetPayload(), this.GetContext().Connection().cpk(), fy, this.GetOwner());
+				var s3s2 = new startup(this.GetContext().Connection().DataBase(), this.GetPayload(), this.GetContext().Connection().AgendaKey(), fy, this.GetOwner());
 				s3s2.InterlockingSignal = "StartupModel";
 				s3s2.ShowObject(S3ObjectType.Activities);
 				break;
@@ -168,7 +168,7 @@ internal sealed class S3ObjectOpener
 						s3OT = S3ObjectType.OrdersIssued;
 						break;
 				}
-				var s3s4 = new startup(this.GetContext().Connection().DataBase(), this.GetPayload(), this.GetContext().Connection().cpk(), fy, this.GetOwner());
+				var s3s4 = new startup(this.GetContext().Connection().DataBase(), this.GetPayload(), this.GetContext().Connection().AgendaKey(), fy, this.GetOwner());
 				s3s4.InterlockingSignal = "StartupModel";
 				s3s4.ShowObject(s3OT);
 				break;

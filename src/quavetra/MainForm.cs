@@ -64,7 +64,7 @@ using System.Windows.Forms;
 		{
 			// Opening is refused unless data loaded successfully and the other guard returns
 			// false.
-			if (this.GetActiveView().Session().Status() != LoadingStatus.SUCCESS || this.GetActiveView().View().Connection().cpn())
+			if (this.GetActiveView().Session().Status() != LoadingStatus.SUCCESS || this.GetActiveView().View().Connection().IsRestricted())
 			{
 				this.GetActiveView().View().ShowInfo("");
 				return;

@@ -51,7 +51,7 @@ public class DataTests
 		List<MonS3APIYear> years = DateHelper.GetYears(db, true, new DateTime(2025, 3, 1));
 		Assert.Equal(2025, Assert.Single(years).Year);
 		Assert.Equal(2024, DateHelper.FindYear(db, "24").Year);
-		Assert.Equal("25", new AgendaConnection(file).cpr().Ext);
+		Assert.Equal("25", new AgendaConnection(file).CurrentYear().Ext);
 	}
 
 	[Fact]

@@ -22,7 +22,7 @@ public class GridReportTests
 		int year = DateTime.Today.Year;
 		string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
 		File.WriteAllText(file, "<?xml version=\"1.0\" encoding=\"utf-8\"?><NewDataSet>" +
-			"<Connection><aho>Test company</aho></Connection>" +
+			"<Connection><AgendaName>Test company</AgendaName></Connection>" +
 			"<Years><Year>" + year + "</Year><Ext>" + year % 100 + "</Ext><Start>" + year + "-01-01</Start><End>" + year + "-12-31</End><Current>true</Current></Years>" +
 			"<" + T(-954655430) + "><" + T(-954638352) + ">1</" + T(-954638352) + "></" + T(-954655430) + ">" +
 			"<" + T(-954626804) + "><" + T(-954656411) + ">Page A</" + T(-954656411) + "></" + T(-954626804) + ">" +

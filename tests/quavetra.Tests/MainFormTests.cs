@@ -17,9 +17,9 @@ public class MainFormTests
 		string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
 		File.WriteAllText(file, "<NewDataSet><xs:schema id=\"NewDataSet\" xmlns:xs=\"http://www.w3.org/2001/XMLSchema\" xmlns:msdata=\"urn:schemas-microsoft-com:xml-msdata\">"
 			+ "<xs:element name=\"NewDataSet\" msdata:IsDataSet=\"true\"><xs:complexType><xs:choice maxOccurs=\"unbounded\">"
-			+ Table("SelectedCompanies", "Key") + Table("Years", "Year", "Ext", "Start", "End", "Current") + Table("Connection", "cpn")
+			+ Table("SelectedCompanies", "Key") + Table("Years", "Year", "Ext", "Start", "End", "Current") + Table("Connection", "IsRestricted")
 			+ "</xs:choice></xs:complexType></xs:element></xs:schema>"
-			+ "<Years><Year>2025</Year><Ext>25</Ext><Start>2025-01-01</Start><End>2025-12-31</End><Current>true</Current></Years><Connection><cpn>false</cpn></Connection></NewDataSet>");
+			+ "<Years><Year>2025</Year><Ext>25</Ext><Start>2025-01-01</Start><End>2025-12-31</End><Current>true</Current></Years><Connection><IsRestricted>false</IsRestricted></Connection></NewDataSet>");
 		return file;
 	}
 

@@ -16,7 +16,7 @@ public class OptionsTests
 			"int_EnabledPages", "int_ReadOnlyPages", "int_HiddenPages", "int_DefaultPages", "int_LockedPages" };
 		string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
 		File.WriteAllText(file, "<?xml version=\"1.0\" encoding=\"utf-8\"?><NewDataSet>" +
-			"<Connection><cpk>1.0</cpk><cpn>false</cpn><cpt>false</cpt></Connection><Rights>" +
+			"<Connection><AgendaKey>1.0</AgendaKey><IsRestricted>false</IsRestricted><cpt>false</cpt></Connection><Rights>" +
 			string.Concat(rights.Select(r => "<" + r + ">" + (noRights.Contains(r) ? 0 : 1) + "</" + r + ">")) +
 			"<IsConfigured>true</IsConfigured></Rights></NewDataSet>");
 		return file;

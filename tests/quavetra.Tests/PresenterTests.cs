@@ -96,7 +96,7 @@ public class PresenterTests
 		WithPresenter(body, (shell, options, presenter) =>
 		{
 			Call(presenter, "SetupFields", ModuleKind.VystaveneFaktury);
-			Set(presenter, "currentYear", shell.Connection().cpr());
+			Set(presenter, "currentYear", shell.Connection().CurrentYear());
 			Set(presenter, "calculator", new AmountCalculator());
 			presenter.SetTotals(new ReportPresenter.ReportTotals());
 			MonS3APIDataSelectResult documents = DateHelper.SelectRows(shell.Connection().DataBase(), T(-954655430), null);

@@ -205,7 +205,7 @@ public class ShellTests
 		ModuleKind module = (ModuleKind)moduleValue;
 		CounterpartyRef slip = (CounterpartyRef)slipValue;
 		string data = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
-		File.WriteAllText(data, "<NewDataSet><Years><Year>2024</Year><Ext>24</Ext></Years><Connection><cpk>1.0</cpk></Connection></NewDataSet>");
+		File.WriteAllText(data, "<NewDataSet><Years><Year>2024</Year><Ext>24</Ext></Years><Connection><AgendaKey>1.0</AgendaKey></Connection></NewDataSet>");
 		try
 		{
 			using (AppContext shell = new AppContext(new[] { data }))
