@@ -104,7 +104,7 @@ internal sealed class AgendaTable
     {
         var boolReturn = default(bool);
         // A user track id of zero blocks the chooser before any data is loaded.
-        if (this.Context().Current().UserTrackID() == 0)
+        if (this.Context().Rights().UserTrackID() == 0)
         {
             this.Context().ShowError(StringTable.to(-954600433));
             return boolReturn;
@@ -150,10 +150,10 @@ internal sealed class AgendaTable
         int intUserTrackID = 0;
         MonS3APIDataSelectResult dbsExistsRslt;
 
-        if (this.Context().Current().fn_bool_HasValue(StringTable.to(-954599602)))
+        if (this.Context().Rights().fn_bool_HasValue(StringTable.to(-954599602)))
         {
-            if (!this.Context().Current().fn_bool_HasValue(StringTable.to(-954599591)))
-                intUserTrackID = Convert.ToInt32(this.Context().Current().fn_GetValue(StringTable.to(-954599575)));
+            if (!this.Context().Rights().fn_bool_HasValue(StringTable.to(-954599591)))
+                intUserTrackID = Convert.ToInt32(this.Context().Rights().fn_GetValue(StringTable.to(-954599575)));
         }
         MonS3APIDataAgenda dbAgenda = this.Context().Connection().DataBase();
         strcFld = new string[] { StringTable.to(-954599560) };

@@ -364,7 +364,7 @@ internal sealed class AppContext : Form
 	/// <summary>
 	/// The rights of the session's user, read on first use.
 	/// </summary>
-	public UserRights Current()
+	public UserRights Rights()
 	{
 		if (_Rights == null)
 			_Rights = new UserRights(Connection());

@@ -105,7 +105,7 @@ internal sealed partial class ListFilterForm : Form
 		LCReg = null;
 
 		// GrantControl runs only for users whose isDialogSchemeAll is false.
-		if (!this.GetContext().Context().Current().isDialogSchemeAll())
+		if (!this.GetContext().Context().Rights().isDialogSchemeAll())
 		{
 			this.GetContext().Context().GrantControl("UlozeniNastaveni");
 		}

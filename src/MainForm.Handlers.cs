@@ -91,7 +91,7 @@ sealed partial class MainForm : Form
 		gridFilterSix.SetActive(GetActiveView().Filter().IncludeTaxes());
 		// This check must run after the SetActive call above. It can only switch the panel off,
 		// never on, so the view-level condition overrides the filter.
-		if (!(GetActiveView().View().Current().IsConfigured()))
+		if (!(GetActiveView().View().Rights().IsConfigured()))
 		{
 			gridFilterSix.SetActive(false);
 		}

@@ -188,12 +188,12 @@ public PreferencesModel GetConfig()
 			
 			if (scheduleComboBox.SelectedIndex == 0)
 			{
-				if (sendZeroCapitalCheckBox.Checked && GetConfig().Session().Current().PrimaryRecipient() == 0)
+				if (sendZeroCapitalCheckBox.Checked && GetConfig().Session().Rights().PrimaryRecipient() == 0)
 				{
 					GetConfig().Session().ShowError(string.Format(fmt1,StringTable.Get(-954633258)));
 					return result;
 				}
-				if (zeroCapitalToFcrCheckBox.Checked && GetConfig().Session().Current().EmailDataFile() == 0)
+				if (zeroCapitalToFcrCheckBox.Checked && GetConfig().Session().Rights().EmailDataFile() == 0)
 				{
 					GetConfig().Session().ShowError(string.Format(fmt1,StringTable.Get(-954626789)));
 					return result;
@@ -201,13 +201,13 @@ public PreferencesModel GetConfig()
 			}
 			else
 			{
-				if (zeroCapitalOnlyCheckBox.Checked && GetConfig().Session().Current().SecondaryRecipient() == 0)
+				if (zeroCapitalOnlyCheckBox.Checked && GetConfig().Session().Rights().SecondaryRecipient() == 0)
 				{
 					GetConfig().Session().ShowError(string.Format(fmt1,StringTable.Get(-954633218)));
 					return result;
 				}
 				
-				if (!GetConfig().Session().Current().IsConfigured() && zeroCapitalOnlyCheckBox.Checked)
+				if (!GetConfig().Session().Rights().IsConfigured() && zeroCapitalOnlyCheckBox.Checked)
 				{
 					GetConfig().Session().ShowError(string.Format(fmt1,StringTable.Get(-954633218)) + StringTable.Get(-954632960));
 					return result;

@@ -196,7 +196,7 @@ internal sealed class PageSettings
         // the message names the first failing flag in that order.
         if (IsEnabled())
         {
-            if (Context().Current().int_EnabledPages() == 0)
+            if (Context().Rights().int_EnabledPages() == 0)
             {
                 if (bool_Save)
                     IsEnabled(false);
@@ -209,7 +209,7 @@ internal sealed class PageSettings
         }
         if (IsReadOnly())
         {
-            if (Context().Current().int_ReadOnlyPages() == 0)
+            if (Context().Rights().int_ReadOnlyPages() == 0)
             {
                 if (bool_Save)
                     IsReadOnly(false);
@@ -222,7 +222,7 @@ internal sealed class PageSettings
         }
         if (IsHidden())
         {
-            if (Context().Current().int_HiddenPages() == 0)
+            if (Context().Rights().int_HiddenPages() == 0)
             {
                 if (bool_Save)
                     IsHidden(false);
@@ -235,7 +235,7 @@ internal sealed class PageSettings
         }
         if (IsDefault())
         {
-            if (Context().Current().int_DefaultPages() == 0)
+            if (Context().Rights().int_DefaultPages() == 0)
             {
                 if (bool_Save)
                     IsDefault(false);
@@ -248,7 +248,7 @@ internal sealed class PageSettings
         }
         if (IsLocked())
         {
-            if (Context().Current().int_LockedPages() == 0)
+            if (Context().Rights().int_LockedPages() == 0)
             {
                 if (bool_Save)
                     IsLocked(false);

@@ -238,7 +238,7 @@ internal sealed class RecordCache
     {
         bool result = false;
         // Without a selected screen nothing is loaded and the table keeps its previous rows.
-        if (Window().Current().byc() == 0)
+        if (Window().Rights().SelectedScreen() == 0)
         {
             Window().ShowError(@"Ekran ayarları yapılmadıysa yazı bilgisini göstermek için bir ekran seçmelisiniz!");
             return result;

@@ -338,7 +338,7 @@ internal sealed class ReportOptions
         string format = StringTable.to(-954634070);
         // This flag chooses which of two session checks governs credits and discounts.
         bool flag = Session().Connection().cpt();
-        if (IncludeSales() && (int)Session().Current().PrimaryRecipient() == 0)
+        if (IncludeSales() && (int)Session().Rights().PrimaryRecipient() == 0)
         {
             if (b)
             {
@@ -350,7 +350,7 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (IncludeReturns() && (int)Session().Current().SecondaryRecipient() == 0)
+        if (IncludeReturns() && (int)Session().Rights().SecondaryRecipient() == 0)
         {
             if (b)
             {
@@ -366,7 +366,7 @@ internal sealed class ReportOptions
         {
             if (flag)
             {
-                if ((int)Session().Current().byi() == 0)
+                if ((int)Session().Rights().byi() == 0)
                 {
                     if (b)
                     {
@@ -379,7 +379,7 @@ internal sealed class ReportOptions
                     }
                 }
             }
-            else if ((int)Session().Current().byx() == 0)
+            else if ((int)Session().Rights().byx() == 0)
             {
                 if (b)
                 {
@@ -396,7 +396,7 @@ internal sealed class ReportOptions
         {
             if (flag)
             {
-                if ((int)Session().Current().byh() == 0)
+                if ((int)Session().Rights().byh() == 0)
                 {
                     if (b)
                     {
@@ -409,7 +409,7 @@ internal sealed class ReportOptions
                     }
                 }
             }
-            else if ((int)Session().Current().byw() == 0)
+            else if ((int)Session().Rights().byw() == 0)
             {
                 if (b)
                 {
@@ -422,7 +422,7 @@ internal sealed class ReportOptions
                 }
             }
         }
-        if (IncludeTaxes() && (int)Session().Current().dag() == 0)
+        if (IncludeTaxes() && (int)Session().Rights().TaxesRight() == 0)
         {
             if (b)
             {
@@ -434,7 +434,7 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (IncludeFees() && (int)Session().Current().byj() == 0)
+        if (IncludeFees() && (int)Session().Rights().FeesRight() == 0)
         {
             if (b)
             {
@@ -446,7 +446,7 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (IncludeRefunds() && (int)Session().Current().bym() == 0)
+        if (IncludeRefunds() && (int)Session().Rights().RefundsRight() == 0)
         {
             if (b)
             {
@@ -458,7 +458,7 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (ShowSubtotals() && (int)Session().Current().bys() == 0)
+        if (ShowSubtotals() && (int)Session().Rights().SubtotalsRight() == 0)
         {
             if (b)
             {
@@ -470,7 +470,7 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (PrintHeader() && (int)Session().Current().byy() == 0)
+        if (PrintHeader() && (int)Session().Rights().HeaderRight() == 0)
         {
             if (b)
             {
@@ -482,7 +482,7 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (PrintFooter() && (int)Session().Current().byd() == 0)
+        if (PrintFooter() && (int)Session().Rights().FooterRight() == 0)
         {
             if (b)
             {
@@ -494,7 +494,7 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (PrintPageNumbers() && (int)Session().Current().byz() == 0)
+        if (PrintPageNumbers() && (int)Session().Rights().PageNumbersRight() == 0)
         {
             if (b)
             {
@@ -508,7 +508,7 @@ internal sealed class ReportOptions
         }
         // When this session check fails, returns and refunds are refused again even if their own
         // checks passed, with an extra suffix on the message.
-        if (!Session().Current().IsConfigured())
+        if (!Session().Rights().IsConfigured())
         {
             if (IncludeReturns())
             {

@@ -1756,7 +1756,7 @@ internal sealed partial class ReportPresenter : IInputControl
 						dataRow[StringTable.to(-954636417)] = vatRate;
 						// The purchase price is filled only when this setting is on. Otherwise
 						// purchase price, markup and difference are all exported as 0.
-						if (!this.View().Current().IsConfigured())
+						if (!this.View().Rights().IsConfigured())
 						{
 							dataRow[StringTable.to(-954636402)] = 0;
 						}
@@ -1788,7 +1788,7 @@ internal sealed partial class ReportPresenter : IInputControl
 						// discount, both read back from the row just filled. This keeps it
 						// consistent with what the row shows.
 						dataRow[StringTable.to(-954636772)] = this.PercentDifference((decimal)dataRow[StringTable.to(-954636467)], (decimal)dataRow[StringTable.to(-954636381)]);
-						if (!this.View().Current().IsConfigured())
+						if (!this.View().Rights().IsConfigured())
 						{
 							dataRow[StringTable.to(-954636755)] = 0;
 							dataRow[StringTable.to(-954636743)] = 0;
@@ -2603,7 +2603,7 @@ internal sealed partial class ReportPresenter : IInputControl
 					StringTable.to(-954634620)
 				};
 				DateHelper.QueryBuilder.Or(ref whereList, value5);
-				if (this.View().Current().IsConfigured())
+				if (this.View().Rights().IsConfigured())
 				{
 					whereList.AddOperatorOR();
 					string[] value6 = new string[]

@@ -24,14 +24,14 @@ public class UserRights
     public int byx() { return Right("byx"); }
     public int byh() { return Right("byh"); }
     public int byw() { return Right("byw"); }
-    public int dag() { return Right("dag"); }
-    public int byj() { return Right("byj"); }
-    public int bym() { return Right("bym"); }
-    public int bys() { return Right("bys"); }
-    public int byy() { return Right("byy"); }
-    public int byd() { return Right("byd"); }
-    public int byz() { return Right("byz"); }
-    public int byc() { return Right("byc"); }
+    public int TaxesRight() { return Right("TaxesRight"); }
+    public int FeesRight() { return Right("FeesRight"); }
+    public int RefundsRight() { return Right("RefundsRight"); }
+    public int SubtotalsRight() { return Right("SubtotalsRight"); }
+    public int HeaderRight() { return Right("HeaderRight"); }
+    public int FooterRight() { return Right("FooterRight"); }
+    public int PageNumbersRight() { return Right("PageNumbersRight"); }
+    public int SelectedScreen() { return Right("SelectedScreen"); }
     public int EmailDataFile() { return Right("EmailDataFile"); }
     public int UserTrackID() { return Right("UserTrackID"); }
     public int int_EnabledPages() { return Right("int_EnabledPages"); }

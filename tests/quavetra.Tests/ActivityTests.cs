@@ -96,7 +96,7 @@ public class ActivityTests
 
 	static string ContentFile(string folder, params object[][] rows)
 	{
-		return DataFile(new[] { new object[] { "Connection", "PathPrefix", folder }, new object[] { "Rights", "byc", 1 } }.Concat(rows).ToArray());
+		return DataFile(new[] { new object[] { "Connection", "PathPrefix", folder }, new object[] { "Rights", "SelectedScreen", 1 } }.Concat(rows).ToArray());
 	}
 
 	static string NewFolder()
