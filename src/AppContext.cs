@@ -180,7 +180,7 @@ internal sealed class AppContext : Form
 	{
 		CloseModule();
 		_Current = module;
-		module.IsApplicableTo(GetMainPanel());
+		module.ShowIn(GetMainPanel());
 	}
 
 	/// <summary>
@@ -299,22 +299,22 @@ internal sealed class AppContext : Form
 
 	/// <summary>
 	/// Shows the status text in the progress panel and in the wait window; while a cancellable loop
-	/// runs (integOnly) the wait window's link that cancels it is shown.
+	/// runs (cancellable) the wait window's link that cancels it is shown.
 	/// </summary>
-	public void UpdateStatus(string text, bool integOnly)
+	public void UpdateStatus(string text, bool cancellable)
 	{
 		_ProgressText.Text = text;
 		Cursor = Cursors.WaitCursor;
-		_WaitForm.SetLinkVisible(integOnly);
+		_WaitForm.SetLinkVisible(cancellable);
 		if (!_WaitForm.Visible)
 			_WaitForm.Show(this);
 		_WaitForm.SetMessage(text);
 	}
 
-	public void UpdateStatus(string text, bool integOnly, bool showBar)
+	public void UpdateStatus(string text, bool cancellable, bool showBar)
 	{
 		_Progress.Visible = showBar;
-		UpdateStatus(text, integOnly);
+		UpdateStatus(text, cancellable);
 	}
 
 	public void SetCancelled(bool value)

@@ -33,7 +33,7 @@ internal sealed class ChildViewHost : IInputControl
         }
     }
 
-    public bool IsApplicableTo(Control parent)
+    public bool ShowIn(Control parent)
     {
         // On failure the owner still gets HideProgress, but not EndWait, and the created form stays referenced
         // until Close.

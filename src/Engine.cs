@@ -97,12 +97,12 @@ internal interface IDocumentStore
 	void Reset();
 }
 /// <summary>
-/// IsApplicableTo tells whether an implementer handles the given control. Bind passes it the dialog
+/// ShowIn fills the given control with the implementer and tells whether it did. Bind passes it the dialog
 /// settings.
 /// </summary>
 internal interface IInputControl
 {
-	bool IsApplicableTo(Control control);
+	bool ShowIn(Control control);
 	void Bind(DialogSettings settings);
 	ActionCode Action { get; }
 	void Close();

@@ -39,7 +39,7 @@ sealed class FormHost : IInputControl
     /// Returns false without showing the form when AllowClose refuses. By then the form is already
     /// created and parented, and the panel state has already been reset.
     /// </summary>
-    public bool IsApplicableTo(Control ControlID)
+    public bool ShowIn(Control ControlID)
     {
         // 成功=true, 失敗=false
         bool r_OK = false;

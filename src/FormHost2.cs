@@ -29,7 +29,7 @@ internal sealed class FormHost2 : IInputControl
         get { return ActionCode.Preview; }
     }
 
-    public bool IsApplicableTo(Control ctrRoot)
+    public bool ShowIn(Control ctrRoot)
     {
         bool boolReturn = false;
         // The wait is shown before the view is built and ended only after the view succeeds; if

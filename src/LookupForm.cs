@@ -136,7 +136,7 @@ internal sealed class LookupForm : System.Windows.Forms.Form
 	/// </summary>
 	private void InitializeView()
 	{
-		Context().GetContext().UpdateStatus(StringTable.Get(-954637961), integOnly: false);
+		Context().GetContext().UpdateStatus(StringTable.Get(-954637961), cancellable: false);
 		// Select and Close only make sense when the importer is busy picking a row. Double-click,
 		// Enter and Escape check the same flag.
 		selectButton.Visible = Context().GetBusy();

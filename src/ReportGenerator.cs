@@ -1,7 +1,7 @@
 internal sealed partial class ReportGenerator : IInputControl
 {
     /// <summary>
-    /// Form that hosts the grid. It is created in IsApplicableTo, and Close closes and
+    /// Form that hosts the grid. It is created in ShowIn, and Close closes and
     /// disposes it, then resets it to null.
     /// </summary>
     private ReportGridForm gridForm;
@@ -291,7 +291,7 @@ internal sealed partial class ReportGenerator : IInputControl
     /// Returns false if loading fails or the grid refresh fails. In both cases the progress state
     /// and background image are reset first.
     /// </summary>
-    public bool IsApplicableTo(System.Windows.Forms.Control container)
+    public bool ShowIn(System.Windows.Forms.Control container)
     {
         bool result = false;
 

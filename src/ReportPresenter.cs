@@ -1244,7 +1244,7 @@ internal sealed partial class ReportPresenter : IInputControl
 		/// parent as a borderless child that fills it. The method returns false when either the
 		/// load or the form's own report load fails.
 		/// </summary>
-		public bool IsApplicableTo(Control parent)
+		public bool ShowIn(Control parent)
 		{
 			bool result = false;
 			this.View().SetCancelled(false);

@@ -93,7 +93,7 @@ public class GridReportTests
 			Assert.Equal(typeof(string), groups.Columns[UserPrintColumns.drtPrintCountLose].DataType);
 
 			// The issued invoices are queried year by year; the query's condition is a hidden string.
-			EvaluateException stop = Assert.Throws<EvaluateException>(() => report.IsApplicableTo(shell.GetMainPanel()));
+			EvaluateException stop = Assert.Throws<EvaluateException>(() => report.ShowIn(shell.GetMainPanel()));
 			Assert.Contains(T(-954634290), stop.Message);
 			Assert.Empty(groups.Rows);
 			Assert.Empty(shell.GetMainPanel().Controls.OfType<ReportGridForm>());
@@ -105,7 +105,7 @@ public class GridReportTests
 	{
 		WithReport(p => { p.IsActive(false); p.IsEnabled(false); }, (shell, report) =>
 		{
-			Assert.True(report.IsApplicableTo(shell.GetMainPanel()));
+			Assert.True(report.ShowIn(shell.GetMainPanel()));
 			ReportGridForm form = GridForm(shell);
 			Assert.Equal(7, ((lcdgv.LCGrid)Find(form, "gridMain")).dgwMain.Columns.Count);
 			Assert.Equal(InfoMessages.goInfoTableDataMissing, Find(form, "lblStatusSearch").Text);
@@ -124,7 +124,7 @@ public class GridReportTests
 			AddGroup(report, 10m, 0m, 0m, 10m, 0m);
 			DataRow group = report.Data().Tables[ReportTables.drtUserPrints].Rows[0];
 			group[UserPrintColumns.drtPrintCountLose] = string.Empty;
-			Assert.True(report.IsApplicableTo(shell.GetMainPanel()));
+			Assert.True(report.ShowIn(shell.GetMainPanel()));
 			Assert.Equal(T(-954627711), group[UserPrintColumns.drtUserName]);
 
 			ReportGridForm form = GridForm(shell);
@@ -167,7 +167,7 @@ public class GridReportTests
 			AddGroup(report, 120m, 20m, 0m, 120m, 0m);
 			AddGroup(report, 1200m, 100m, 200m, 700m, 500m);
 			AddGroup(report, 450m, 0m, 50m, 450m, 0m);
-			Assert.True(report.IsApplicableTo(shell.GetMainPanel()));
+			Assert.True(report.ShowIn(shell.GetMainPanel()));
 			DataGridView grid = ((lcdgv.LCGrid)Find(GridForm(shell), "gridMain")).dgwMain;
 
 			// What ExportToExcel does after its file dialog: a copy of the shipped template, filled by GridExporter.

@@ -51,7 +51,7 @@ public class MainFormTests
 				Assert.Contains(StringTable.to(-954658920), stop.Message);
 				Assert.Contains("FilterHeader", stop.StackTrace);
 				Assert.Contains("MainForm..ctor", stop.StackTrace);
-				Assert.Contains("ReportPresenter.IsApplicableTo", stop.StackTrace);
+				Assert.Contains("ReportPresenter.ShowIn", stop.StackTrace);
 			}
 			finally
 			{

@@ -107,7 +107,7 @@ public class ShellTests
 
 		public ActionCode Action { get { return ActionCode.None; } }
 
-		public bool IsApplicableTo(Control control)
+		public bool ShowIn(Control control)
 		{
 			Panel = control;
 			return true;
