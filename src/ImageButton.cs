@@ -21,51 +21,51 @@ internal sealed class ImageButton : Control
 	}
 
 	/// <summary>The background colour while the mouse is over the button.</summary>
-	public void akl(Color value)
+	public void SetHighlightColor(Color value)
 	{
 		_HighlightColor = value;
 		Invalidate();
 	}
 
 	/// <summary>The background colour.</summary>
-	public void akm(Color value)
+	public void SetBackColor(Color value)
 	{
 		BackColor = value;
 	}
 
 	/// <summary>Whether the button takes the highlight colour while the mouse is over it.</summary>
-	public void akl(bool value)
+	public void SetHighlight(bool value)
 	{
 		_Highlight = value;
 		Invalidate();
 	}
 
 	/// <summary>The top text, drawn in bold above the text.</summary>
-	public void akm(string value)
+	public void SetTextTop(string value)
 	{
 		_TextTop = value;
 		Invalidate();
 	}
 
-	public void akl(Image value)
+	public void SetImage(Image value)
 	{
 		_Image = value;
 		Invalidate();
 	}
 
 	/// <summary>The colour of both texts.</summary>
-	public void akn(Color value)
+	public void SetForeColor(Color value)
 	{
 		ForeColor = value;
 	}
 
-	public void akl(string value)
+	public void SetText(string value)
 	{
 		Text = value;
 	}
 
 	/// <summary>Adds a handler to the button's Click.</summary>
-	public void akl(EventHandler value)
+	public void AddClick(EventHandler value)
 	{
 		Click += value;
 	}

@@ -106,51 +106,51 @@ internal sealed class SelectionForm : Form
 		// 
 		// DallToS00
 		// 
-		this.DallToS00.akl(System.Drawing.Color.DarkGray);
-		this.DallToS00.akm(System.Drawing.Color.Gray);
-		this.DallToS00.akl(true);
-		this.DallToS00.akm("Contact support for assistance.");
+		this.DallToS00.SetHighlightColor(System.Drawing.Color.DarkGray);
+		this.DallToS00.SetBackColor(System.Drawing.Color.Gray);
+		this.DallToS00.SetHighlight(true);
+		this.DallToS00.SetTextTop("Contact support for assistance.");
 		this.DallToS00.Font = new System.Drawing.Font("Segoe UI", 9F);
 		this.DallToS00.Location = new System.Drawing.Point(545, 74);
-		this.DallToS00.akl((System.Drawing.Image)(resources.GetObject("DallToS00.Image")));
+		this.DallToS00.SetImage((System.Drawing.Image)(resources.GetObject("DallToS00.Image")));
 		this.DallToS00.Name = "DallToS00";
 		this.DallToS00.Size = new System.Drawing.Size(495, 141);
 		this.DallToS00.TabIndex = 4;
-		this.DallToS00.akn(System.Drawing.Color.White);
-		this.DallToS00.akl("DallToS00");
-		this.DallToS00.akl(new System.EventHandler(this.CancelBtn_Click));
+		this.DallToS00.SetForeColor(System.Drawing.Color.White);
+		this.DallToS00.SetText("DallToS00");
+		this.DallToS00.AddClick(new System.EventHandler(this.CancelBtn_Click));
 		// 
 		// DallToS0
 		// 
-		this.DallToS0.akl(System.Drawing.Color.DarkGray);
-		this.DallToS0.akm(System.Drawing.Color.Gray);
-		this.DallToS0.akl(true);
-		this.DallToS0.akm(resources.GetString("DallToS0.TextTop"));
+		this.DallToS0.SetHighlightColor(System.Drawing.Color.DarkGray);
+		this.DallToS0.SetBackColor(System.Drawing.Color.Gray);
+		this.DallToS0.SetHighlight(true);
+		this.DallToS0.SetTextTop(resources.GetString("DallToS0.TextTop"));
 		this.DallToS0.Font = new System.Drawing.Font("Segoe UI", 9F);
 		this.DallToS0.Location = new System.Drawing.Point(37, 74);
-		this.DallToS0.akl((System.Drawing.Image)(resources.GetObject("DallToS0.Image")));
+		this.DallToS0.SetImage((System.Drawing.Image)(resources.GetObject("DallToS0.Image")));
 		this.DallToS0.Name = "DallToS0";
 		this.DallToS0.Size = new System.Drawing.Size(495, 141);
 		this.DallToS0.TabIndex = 1;
-		this.DallToS0.akn(System.Drawing.Color.White);
-		this.DallToS0.akl("DallToS0");
-		this.DallToS0.akl(new System.EventHandler(this.LicenseGet_Click));
+		this.DallToS0.SetForeColor(System.Drawing.Color.White);
+		this.DallToS0.SetText("DallToS0");
+		this.DallToS0.AddClick(new System.EventHandler(this.LicenseGet_Click));
 		// 
 		// DallToF
 		// 
-		this.DallToF.akl(System.Drawing.Color.DarkGray);
-		this.DallToF.akm(System.Drawing.Color.Gray);
-		this.DallToF.akl(true);
-		this.DallToF.akm(resources.GetString("DallToF.TextTop"));
+		this.DallToF.SetHighlightColor(System.Drawing.Color.DarkGray);
+		this.DallToF.SetBackColor(System.Drawing.Color.Gray);
+		this.DallToF.SetHighlight(true);
+		this.DallToF.SetTextTop(resources.GetString("DallToF.TextTop"));
 		this.DallToF.Font = new System.Drawing.Font("Segoe UI", 9F);
 		this.DallToF.Location = new System.Drawing.Point(37, 235);
-		this.DallToF.akl((System.Drawing.Image)(resources.GetObject("DallToF.Image")));
+		this.DallToF.SetImage((System.Drawing.Image)(resources.GetObject("DallToF.Image")));
 		this.DallToF.Name = "DallToF";
 		this.DallToF.Size = new System.Drawing.Size(495, 141);
 		this.DallToF.TabIndex = 0;
-		this.DallToF.akn(System.Drawing.Color.White);
-		this.DallToF.akl("DallToF");
-		this.DallToF.akl(new System.EventHandler(this.LicenseChange_Click));
+		this.DallToF.SetForeColor(System.Drawing.Color.White);
+		this.DallToF.SetText("DallToF");
+		this.DallToF.AddClick(new System.EventHandler(this.LicenseChange_Click));
 		// 
 		// SelectionForm
 		// 
