@@ -5,11 +5,11 @@ using System.Windows.Forms;
 internal sealed class SelectionForm : Form
 {
 	System.ComponentModel.IContainer components;
-	ImageButton DallToF;
-	ImageButton DallToS0;
-	Label DallText;
-	ImageButton DallToS00;
-	FormHost _EP;
+	ImageButton ChangeLicenseButton;
+	ImageButton RenewLicenseButton;
+	Label TitleLabel;
+	ImageButton ContactSupportButton;
+	FormHost _ParentWindow;
 
 	public SelectionForm()
 	{
@@ -18,12 +18,12 @@ internal sealed class SelectionForm : Form
 
 	public FormHost GetParentWindow()
 	{
-		return _EP;
+		return _ParentWindow;
 	}
 
 	public void SetParentWindow(FormHost value)
 	{
-		_EP = value;
+		_ParentWindow = value;
 	}
 
 	/// <summary>
@@ -58,7 +58,7 @@ internal sealed class SelectionForm : Form
 		this.GetParentWindow().GetContext().GetActionHandler().Invoke(ActionCode.ChangeLicense, false);
 	}
 
-	private void CancelBtn_Click(object sender, EventArgs e)
+	private void ContactSupport_Click(object sender, EventArgs e)
 	{
 		ContactSupport();
 	}
@@ -86,71 +86,71 @@ internal sealed class SelectionForm : Form
 	private void InitializeComponent()
 	{
 		System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SelectionForm));
-		this.DallText = new System.Windows.Forms.Label();
-		this.DallToS00 = new ImageButton();
-		this.DallToS0 = new ImageButton();
-		this.DallToF = new ImageButton();
+		this.TitleLabel = new System.Windows.Forms.Label();
+		this.ContactSupportButton = new ImageButton();
+		this.RenewLicenseButton = new ImageButton();
+		this.ChangeLicenseButton = new ImageButton();
 		this.SuspendLayout();
 		// 
-		// DallText
+		// TitleLabel
 		// 
-		this.DallText.AutoSize = true;
-		this.DallText.BackColor = System.Drawing.Color.Gray;
-		this.DallText.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-		this.DallText.ForeColor = System.Drawing.Color.Gainsboro;
-		this.DallText.Location = new System.Drawing.Point(37, 28);
-		this.DallText.Name = "DallText";
-		this.DallText.Size = new System.Drawing.Size(209, 20);
-		this.DallText.TabIndex = 3;
-		this.DallText.Text = "SubscriptionEnded";
+		this.TitleLabel.AutoSize = true;
+		this.TitleLabel.BackColor = System.Drawing.Color.Gray;
+		this.TitleLabel.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+		this.TitleLabel.ForeColor = System.Drawing.Color.Gainsboro;
+		this.TitleLabel.Location = new System.Drawing.Point(37, 28);
+		this.TitleLabel.Name = "TitleLabel";
+		this.TitleLabel.Size = new System.Drawing.Size(209, 20);
+		this.TitleLabel.TabIndex = 3;
+		this.TitleLabel.Text = "SubscriptionEnded";
 		// 
-		// DallToS00
+		// ContactSupportButton
 		// 
-		this.DallToS00.SetHighlightColor(System.Drawing.Color.DarkGray);
-		this.DallToS00.SetBackColor(System.Drawing.Color.Gray);
-		this.DallToS00.SetHighlight(true);
-		this.DallToS00.SetTextTop("Contact support for assistance.");
-		this.DallToS00.Font = new System.Drawing.Font("Segoe UI", 9F);
-		this.DallToS00.Location = new System.Drawing.Point(545, 74);
-		this.DallToS00.SetImage((System.Drawing.Image)(resources.GetObject("DallToS00.Image")));
-		this.DallToS00.Name = "DallToS00";
-		this.DallToS00.Size = new System.Drawing.Size(495, 141);
-		this.DallToS00.TabIndex = 4;
-		this.DallToS00.SetForeColor(System.Drawing.Color.White);
-		this.DallToS00.SetText("DallToS00");
-		this.DallToS00.AddClick(new System.EventHandler(this.CancelBtn_Click));
+		this.ContactSupportButton.SetHighlightColor(System.Drawing.Color.DarkGray);
+		this.ContactSupportButton.SetBackColor(System.Drawing.Color.Gray);
+		this.ContactSupportButton.SetHighlight(true);
+		this.ContactSupportButton.SetTextTop("Contact support for assistance.");
+		this.ContactSupportButton.Font = new System.Drawing.Font("Segoe UI", 9F);
+		this.ContactSupportButton.Location = new System.Drawing.Point(545, 74);
+		this.ContactSupportButton.SetImage((System.Drawing.Image)(resources.GetObject("ContactSupportButton.Image")));
+		this.ContactSupportButton.Name = "ContactSupportButton";
+		this.ContactSupportButton.Size = new System.Drawing.Size(495, 141);
+		this.ContactSupportButton.TabIndex = 4;
+		this.ContactSupportButton.SetForeColor(System.Drawing.Color.White);
+		this.ContactSupportButton.SetText("DallToS00");
+		this.ContactSupportButton.AddClick(new System.EventHandler(this.ContactSupport_Click));
 		// 
-		// DallToS0
+		// RenewLicenseButton
 		// 
-		this.DallToS0.SetHighlightColor(System.Drawing.Color.DarkGray);
-		this.DallToS0.SetBackColor(System.Drawing.Color.Gray);
-		this.DallToS0.SetHighlight(true);
-		this.DallToS0.SetTextTop(resources.GetString("DallToS0.TextTop"));
-		this.DallToS0.Font = new System.Drawing.Font("Segoe UI", 9F);
-		this.DallToS0.Location = new System.Drawing.Point(37, 74);
-		this.DallToS0.SetImage((System.Drawing.Image)(resources.GetObject("DallToS0.Image")));
-		this.DallToS0.Name = "DallToS0";
-		this.DallToS0.Size = new System.Drawing.Size(495, 141);
-		this.DallToS0.TabIndex = 1;
-		this.DallToS0.SetForeColor(System.Drawing.Color.White);
-		this.DallToS0.SetText("DallToS0");
-		this.DallToS0.AddClick(new System.EventHandler(this.LicenseGet_Click));
+		this.RenewLicenseButton.SetHighlightColor(System.Drawing.Color.DarkGray);
+		this.RenewLicenseButton.SetBackColor(System.Drawing.Color.Gray);
+		this.RenewLicenseButton.SetHighlight(true);
+		this.RenewLicenseButton.SetTextTop(resources.GetString("RenewLicenseButton.TextTop"));
+		this.RenewLicenseButton.Font = new System.Drawing.Font("Segoe UI", 9F);
+		this.RenewLicenseButton.Location = new System.Drawing.Point(37, 74);
+		this.RenewLicenseButton.SetImage((System.Drawing.Image)(resources.GetObject("RenewLicenseButton.Image")));
+		this.RenewLicenseButton.Name = "RenewLicenseButton";
+		this.RenewLicenseButton.Size = new System.Drawing.Size(495, 141);
+		this.RenewLicenseButton.TabIndex = 1;
+		this.RenewLicenseButton.SetForeColor(System.Drawing.Color.White);
+		this.RenewLicenseButton.SetText("DallToS0");
+		this.RenewLicenseButton.AddClick(new System.EventHandler(this.LicenseGet_Click));
 		// 
-		// DallToF
+		// ChangeLicenseButton
 		// 
-		this.DallToF.SetHighlightColor(System.Drawing.Color.DarkGray);
-		this.DallToF.SetBackColor(System.Drawing.Color.Gray);
-		this.DallToF.SetHighlight(true);
-		this.DallToF.SetTextTop(resources.GetString("DallToF.TextTop"));
-		this.DallToF.Font = new System.Drawing.Font("Segoe UI", 9F);
-		this.DallToF.Location = new System.Drawing.Point(37, 235);
-		this.DallToF.SetImage((System.Drawing.Image)(resources.GetObject("DallToF.Image")));
-		this.DallToF.Name = "DallToF";
-		this.DallToF.Size = new System.Drawing.Size(495, 141);
-		this.DallToF.TabIndex = 0;
-		this.DallToF.SetForeColor(System.Drawing.Color.White);
-		this.DallToF.SetText("DallToF");
-		this.DallToF.AddClick(new System.EventHandler(this.LicenseChange_Click));
+		this.ChangeLicenseButton.SetHighlightColor(System.Drawing.Color.DarkGray);
+		this.ChangeLicenseButton.SetBackColor(System.Drawing.Color.Gray);
+		this.ChangeLicenseButton.SetHighlight(true);
+		this.ChangeLicenseButton.SetTextTop(resources.GetString("ChangeLicenseButton.TextTop"));
+		this.ChangeLicenseButton.Font = new System.Drawing.Font("Segoe UI", 9F);
+		this.ChangeLicenseButton.Location = new System.Drawing.Point(37, 235);
+		this.ChangeLicenseButton.SetImage((System.Drawing.Image)(resources.GetObject("ChangeLicenseButton.Image")));
+		this.ChangeLicenseButton.Name = "ChangeLicenseButton";
+		this.ChangeLicenseButton.Size = new System.Drawing.Size(495, 141);
+		this.ChangeLicenseButton.TabIndex = 0;
+		this.ChangeLicenseButton.SetForeColor(System.Drawing.Color.White);
+		this.ChangeLicenseButton.SetText("DallToF");
+		this.ChangeLicenseButton.AddClick(new System.EventHandler(this.LicenseChange_Click));
 		// 
 		// SelectionForm
 		// 
@@ -158,13 +158,13 @@ internal sealed class SelectionForm : Form
 		this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 		this.BackColor = System.Drawing.Color.Gray;
 		this.ClientSize = new System.Drawing.Size(1107, 517);
-		this.Controls.Add(this.DallToS00);
-		this.Controls.Add(this.DallText);
-		this.Controls.Add(this.DallToS0);
-		this.Controls.Add(this.DallToF);
+		this.Controls.Add(this.ContactSupportButton);
+		this.Controls.Add(this.TitleLabel);
+		this.Controls.Add(this.RenewLicenseButton);
+		this.Controls.Add(this.ChangeLicenseButton);
 		this.Font = new System.Drawing.Font("Segoe UI", 9F);
 		this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
-		this.Name = "Dall1Dialog";
+		this.Name = "SelectionForm";
 		this.ShowInTaskbar = false;
 		this.Text = "Dall1Dialog";
 		this.ResumeLayout(false);

@@ -30,7 +30,7 @@ public class ShellTests
 			Assert.True(screen.Visible);
 
 			// Renew and change ask the licence again; it refuses, so a fresh licence screen replaces the old one.
-			foreach (string button in new[] { "DallToS0", "DallToF" })
+			foreach (string button in new[] { "RenewLicenseButton", "ChangeLicenseButton" })
 			{
 				SelectionForm before = LicenceScreen(shell);
 				Click(before.Controls[button]);
@@ -52,7 +52,7 @@ public class ShellTests
 				}
 			};
 			timer.Start();
-			Click(LicenceScreen(shell).Controls["DallToS00"]);
+			Click(LicenceScreen(shell).Controls["ContactSupportButton"]);
 			timer.Stop();
 			Assert.NotNull(notice);
 			Assert.True(notice.IsDisposed);
