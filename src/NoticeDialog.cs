@@ -8,15 +8,15 @@ internal sealed class NoticeDialog : Form
 {
 	System.ComponentModel.IContainer components;
 	PictureBox Logo;
-	Label DallText;
+	Label MessageText;
 	Button YesBtn;
 	Button CancelBtn;
 	Timer ActivateTimer;
-	Label DallText0;
-	LinkLabel DallLink;
-	AppInfo2 _NP;
-	string _DallText;
-	string _DallLinkText;
+	Label LinkCaption;
+	LinkLabel Link;
+	AppInfo2 _Info;
+	string _Message;
+	string _LinkText;
 
 	[DllImport("user32.dll", EntryPoint = "SystemParametersInfo")]
 	public static extern bool SystemParametersInfo(uint uiAction, uint uiParam, uint pvParam, uint fWinIni);
@@ -34,32 +34,32 @@ internal sealed class NoticeDialog : Form
 
 	public AppInfo2 GetInfo()
 	{
-		return _NP;
+		return _Info;
 	}
 
 	public void SetInfo(AppInfo2 value)
 	{
-		_NP = value;
+		_Info = value;
 	}
 
 	public string GetMessage()
 	{
-		return _DallText;
+		return _Message;
 	}
 
 	public void SetMessage(string value)
 	{
-		_DallText = value;
+		_Message = value;
 	}
 
 	public string GetLinkText()
 	{
-		return _DallLinkText;
+		return _LinkText;
 	}
 
 	public void SetLinkText(string value)
 	{
-		_DallLinkText = value;
+		_LinkText = value;
 	}
 
 	private void NoticeDialog_Load(object sender, EventArgs e)
@@ -69,12 +69,12 @@ internal sealed class NoticeDialog : Form
 
 	private void ShowTexts()
 	{
-		DallText.Text = this.GetMessage();
+		MessageText.Text = this.GetMessage();
 		// The link and its caption appear only when a link text is set.
-		bool @default = !string.IsNullOrEmpty(this.GetLinkText());
-		DallText0.Visible = @default;
-		DallLink.Visible = @default;
-		DallLink.Text = GetLinkText();
+		bool hasLink = !string.IsNullOrEmpty(this.GetLinkText());
+		LinkCaption.Visible = hasLink;
+		Link.Visible = hasLink;
+		Link.Text = GetLinkText();
 	}
 
 	private void OK_Btn_Click(object sender, EventArgs e)
@@ -110,10 +110,10 @@ internal sealed class NoticeDialog : Form
 				// The first system-parameter call changes a system-wide setting before the window
 				// is restored and focused. The last call sets it again afterwards, so the order of
 				// these four calls matters.
-				SystemParametersInfo((uint)0x2001, 0, 0, 3);
+				SystemParametersInfo(0x2001, 0, 0, 3);
 				ShowWindowAsync(Handle, 1);
 				SetForegroundWindow(Handle);
-				SystemParametersInfo((uint)0x2001, 200000, 200000, 3);
+				SystemParametersInfo(0x2001, 200000, 200000, 3);
 			}
 			// Switching TopMost on and off brings the form to the front without leaving it pinned
 			// above other windows.
@@ -148,14 +148,14 @@ internal sealed class NoticeDialog : Form
 		RestoreWindow();
 	}
 
-	private void DallLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+	private void Link_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 	{
 		StopTimer();
 		ProcessStartInfo psi = new ProcessStartInfo();
 		psi.UseShellExecute = true;
 		// The link text is handed to the shell to open, so it must be something the shell can
 		// open.
-		psi.FileName = string.Format("{0}", (object)DallLink.Text);
+		psi.FileName = string.Format("{0}", Link.Text);
 		Process.Start(psi);
 		// Following the link also closes the notice with Yes.
 		DoOK();
@@ -181,12 +181,12 @@ internal sealed class NoticeDialog : Form
 		this.components = new System.ComponentModel.Container();
 		System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(NoticeDialog));
 		this.Logo = new System.Windows.Forms.PictureBox();
-		this.DallText = new System.Windows.Forms.Label();
+		this.MessageText = new System.Windows.Forms.Label();
 		this.YesBtn = new System.Windows.Forms.Button();
 		this.CancelBtn = new System.Windows.Forms.Button();
 		this.ActivateTimer = new System.Windows.Forms.Timer(this.components);
-		this.DallText0 = new System.Windows.Forms.Label();
-		this.DallLink = new System.Windows.Forms.LinkLabel();
+		this.LinkCaption = new System.Windows.Forms.Label();
+		this.Link = new System.Windows.Forms.LinkLabel();
 		((System.ComponentModel.ISupportInitialize)(this.Logo)).BeginInit();
 		this.SuspendLayout();
 		// 
@@ -200,13 +200,13 @@ internal sealed class NoticeDialog : Form
 		this.Logo.TabIndex = 0;
 		this.Logo.TabStop = false;
 		// 
-		// DallText
+		// MessageText
 		// 
-		this.DallText.Location = new System.Drawing.Point(63, 14);
-		this.DallText.Name = "DallText";
-		this.DallText.Size = new System.Drawing.Size(395, 207);
-		this.DallText.TabIndex = 1;
-		this.DallText.Text = "DallText";
+		this.MessageText.Location = new System.Drawing.Point(63, 14);
+		this.MessageText.Name = "MessageText";
+		this.MessageText.Size = new System.Drawing.Size(395, 207);
+		this.MessageText.TabIndex = 1;
+		this.MessageText.Text = "DallText";
 		// 
 		// YesBtn
 		// 
@@ -234,25 +234,25 @@ internal sealed class NoticeDialog : Form
 		this.ActivateTimer.Interval = 2000;
 		this.ActivateTimer.Tick += new System.EventHandler(this.Timer_Tick);
 		// 
-		// DallText0
+		// LinkCaption
 		// 
-		this.DallText0.AutoSize = true;
-		this.DallText0.Location = new System.Drawing.Point(14, 239);
-		this.DallText0.Name = "DallText0";
-		this.DallText0.Size = new System.Drawing.Size(98, 15);
-		this.DallText0.TabIndex = 4;
-		this.DallText0.Text = "DallLinkText";
+		this.LinkCaption.AutoSize = true;
+		this.LinkCaption.Location = new System.Drawing.Point(14, 239);
+		this.LinkCaption.Name = "LinkCaption";
+		this.LinkCaption.Size = new System.Drawing.Size(98, 15);
+		this.LinkCaption.TabIndex = 4;
+		this.LinkCaption.Text = "DallLinkText";
 		// 
-		// DallLink
+		// Link
 		// 
-		this.DallLink.AutoSize = true;
-		this.DallLink.Location = new System.Drawing.Point(114, 239);
-		this.DallLink.Name = "DallLink";
-		this.DallLink.Size = new System.Drawing.Size(15, 15);
-		this.DallLink.TabIndex = 5;
-		this.DallLink.TabStop = true;
-		this.DallLink.Text = "DallText";
-		this.DallLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.DallLink_LinkClicked);
+		this.Link.AutoSize = true;
+		this.Link.Location = new System.Drawing.Point(114, 239);
+		this.Link.Name = "Link";
+		this.Link.Size = new System.Drawing.Size(15, 15);
+		this.Link.TabIndex = 5;
+		this.Link.TabStop = true;
+		this.Link.Text = "DallText";
+		this.Link.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.Link_LinkClicked);
 		// 
 		// NoticeDialog
 		// 
@@ -261,11 +261,11 @@ internal sealed class NoticeDialog : Form
 		this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 		this.CancelButton = this.CancelBtn;
 		this.ClientSize = new System.Drawing.Size(472, 272);
-		this.Controls.Add(this.DallLink);
-		this.Controls.Add(this.DallText0);
+		this.Controls.Add(this.Link);
+		this.Controls.Add(this.LinkCaption);
 		this.Controls.Add(this.CancelBtn);
 		this.Controls.Add(this.YesBtn);
-		this.Controls.Add(this.DallText);
+		this.Controls.Add(this.MessageText);
 		this.Controls.Add(this.Logo);
 		this.Font = new System.Drawing.Font("Segoe UI", 9F);
 		this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
@@ -273,7 +273,7 @@ internal sealed class NoticeDialog : Form
 		this.KeyPreview = true;
 		this.MaximizeBox = false;
 		this.MinimizeBox = false;
-		this.Name = "Dall0Dialog";
+		this.Name = "NoticeDialog";
 		this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 		this.Text = "Contact";
 		this.Load += new System.EventHandler(this.NoticeDialog_Load);
