@@ -39,7 +39,7 @@ sealed class FormHost : IInputControl
     /// Returns false without showing the form when AllowClose refuses. By then the form is already
     /// created and parented, and the panel state has already been reset.
     /// </summary>
-    public bool ShowIn(Control ControlID)
+    public bool ShowIn(Control Parent)
     {
         // 成功=true, 失敗=false
         bool r_OK = false;
@@ -60,7 +60,7 @@ sealed class FormHost : IInputControl
         Form_Selection.TopLevel = false;
         // The form must be non-top-level before Parent is set, because a top-level form cannot be
         // parented to a control.
-        Form_Selection.Parent = ControlID;
+        Form_Selection.Parent = Parent;
         Form_Selection.FormBorderStyle = FormBorderStyle.None;
         Form_Selection.Dock = DockStyle.Fill;
 
