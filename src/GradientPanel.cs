@@ -20,8 +20,7 @@ public sealed class GradientPanel : System.Windows.Forms.Panel
 
     public Color StartColor()
     {
-        var _state = this;
-        return (Color) _state._startColor;
+        return _startColor;
     }
 
     public void StartColor(Color colData)
@@ -31,8 +30,7 @@ public sealed class GradientPanel : System.Windows.Forms.Panel
 
     public Color EndColor()
     {
-        var _state = this;
-        return (Color) _state._endColor;
+        return _endColor;
     }
 
     public void EndColor(Color colData)
@@ -42,8 +40,7 @@ public sealed class GradientPanel : System.Windows.Forms.Panel
 
     public LinearGradientMode GradientMode()
     {
-        var _state = this;
-        return (LinearGradientMode) _state._gradientMode;
+        return _gradientMode;
     }
 
     public void GradientMode(LinearGradientMode LGMData)
@@ -55,17 +52,17 @@ public sealed class GradientPanel : System.Windows.Forms.Panel
     /// Setting a color or the mode does not repaint the panel; callers must invalidate it to see
     /// the change.
     /// </summary>
-    protected override void OnPaint(PaintEventArgs nssr)
+    protected override void OnPaint(PaintEventArgs e)
     {
-        var grphx = nssr.Graphics;
+        var grphx = e.Graphics;
         var rec = new Rectangle(0, 0, this.Width, this.Height);
         // A zero width or height makes the rectangle empty, which the gradient brush constructor
         // rejects, so an empty panel paints no gradient.
         if (rec.Width > 0 && rec.Height > 0)
         {
-            using (var brdr = new LinearGradientBrush(rec, StartColor(), EndColor(), GradientMode()))
-                grphx.FillRectangle(brdr, rec);
+            using (var brush = new LinearGradientBrush(rec, StartColor(), EndColor(), GradientMode()))
+                grphx.FillRectangle(brush, rec);
         }
-        base.OnPaint(nssr);
+        base.OnPaint(e);
     }
 }

@@ -70,8 +70,7 @@ public sealed class ToggleLink : UserControl
 
     public bool IsOn()
     {
-        var _state = this;
-        return (bool) _state._isOn;
+        return _isOn;
     }
 
     /// <summary>
@@ -85,8 +84,7 @@ public sealed class ToggleLink : UserControl
 
     public string OnText()
     {
-        var _state = this;
-        return (string) _state._onText;
+        return _onText;
     }
 
     public void OnText(string stringData)
@@ -97,8 +95,7 @@ public sealed class ToggleLink : UserControl
 
     public string OffText()
     {
-        var _state = this;
-        return (string) _state._offText;
+        return _offText;
     }
 
     public void OffText(string stringData)
@@ -120,7 +117,7 @@ public sealed class ToggleLink : UserControl
         Application.DoEvents();
     }
 
-    private void on_CtrlClick(object uud, EventArgs oee)
+    private void on_CtrlClick(object sender, EventArgs e)
     {
         IsOn(!IsOn());
         // The state is flipped before the event is raised, so handlers see the new value. The
@@ -128,19 +125,19 @@ public sealed class ToggleLink : UserControl
         _toggled.Invoke(this, null);
     }
 
-    private void on_LblClick(object uud, EventArgs oee)
+    private void on_LblClick(object sender, EventArgs e)
     {
         IsOn(!IsOn());
         _toggled.Invoke(this, null);
     }
 
-    private void on_BtnPosClick(object uud, EventArgs oee)
+    private void on_BtnPosClick(object sender, EventArgs e)
     {
         IsOn(!IsOn());
         _toggled.Invoke(this, null);
     }
 
-    private void on_BtnNgtvClick(object uud, EventArgs oee)
+    private void on_BtnNgtvClick(object sender, EventArgs e)
     {
         IsOn(!IsOn());
         _toggled.Invoke(this, null);
@@ -150,42 +147,42 @@ public sealed class ToggleLink : UserControl
     /// Hovering over any part (the control, the label or either image) recolors only the label, so
     /// the whole control behaves as one link.
     /// </summary>
-    private void on_MouseEnter(object uud, EventArgs oee)
+    private void on_MouseEnter(object sender, EventArgs e)
     {
         this.lblTxt.ForeColor = this._hoverColor;
     }
 
-    private void on_MouseLeave(object uud, EventArgs oee)
+    private void on_MouseLeave(object sender, EventArgs e)
     {
         this.lblTxt.ForeColor = this._normalColor;
     }
 
-    private void on_LblMouseEnter(object uud, EventArgs oee)
+    private void on_LblMouseEnter(object sender, EventArgs e)
     {
         this.lblTxt.ForeColor = this._hoverColor;
     }
 
-    private void on_LblMouseLeave(object uud, EventArgs oee)
+    private void on_LblMouseLeave(object sender, EventArgs e)
     {
         this.lblTxt.ForeColor = this._normalColor;
     }
 
-    private void on_BtnPosMouseEnter(object uud, EventArgs oee)
+    private void on_BtnPosMouseEnter(object sender, EventArgs e)
     {
         this.lblTxt.ForeColor = this._hoverColor;
     }
 
-    private void on_BtnPosMouseLeave(object uud, EventArgs oee)
+    private void on_BtnPosMouseLeave(object sender, EventArgs e)
     {
         this.lblTxt.ForeColor = this._normalColor;
     }
 
-    private void on_BtnNgtvMouseEnter(object uud, EventArgs oee)
+    private void on_BtnNgtvMouseEnter(object sender, EventArgs e)
     {
         this.lblTxt.ForeColor = this._hoverColor;
     }
 
-    private void on_BtnNgtvMouseLeave(object uud, EventArgs oee)
+    private void on_BtnNgtvMouseLeave(object sender, EventArgs e)
     {
         this.lblTxt.ForeColor = this._normalColor;
     }
