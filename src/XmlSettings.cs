@@ -7,11 +7,11 @@ internal sealed class XmlSettings
 {
 	string _Path;
 	bool _ToFile;
-	bool _ToFileELoaded;
+	bool _Loaded;
 	XmlDocument _XmlDocFile;
 	XmlElement _XmlElementRoot;
 	XmlNode _XmlNodeElementNode;
-	XmlNode _XmlNodeVeluesNode;
+	XmlNode _XmlNodeValueNode;
 	string _IniRoot;
 	bool _LowerCase;
 	string _LastValue;
@@ -50,7 +50,7 @@ internal sealed class XmlSettings
 		string RetVal = DefaultRetVal;
 		// Nothing was loaded from the file or string, so every read returns the caller's default
 		// without touching the document.
-		if (!this._ToFileELoaded)
+		if (!this._Loaded)
 		{
 			return RetVal;
 		}
@@ -66,12 +66,12 @@ internal sealed class XmlSettings
 		{
 			return RetVal;
 		}
-		this._XmlNodeVeluesNode = _XmlNodeElementNode.SelectSingleNode(ValueName);
-		if (this._XmlNodeVeluesNode == null)
+		this._XmlNodeValueNode = _XmlNodeElementNode.SelectSingleNode(ValueName);
+		if (this._XmlNodeValueNode == null)
 		{
 			return RetVal;
 		}
-		RetVal = _XmlNodeVeluesNode.InnerText;
+		RetVal = _XmlNodeValueNode.InnerText;
 		return RetVal;
 	}
 
@@ -106,7 +106,7 @@ internal sealed class XmlSettings
 		// With no loaded document, the first write starts a fresh one with a declaration and the
 		// configured root. Anything in an unreadable file is then replaced on the next save to
 		// file.
-		if (!this._ToFileELoaded)
+		if (!this._Loaded)
 		{
 			_InitXml();
 		}
@@ -120,18 +120,18 @@ internal sealed class XmlSettings
 		// addressable node for the pair.
 		if (_XmlNodeElementNode == null)
 		{
-			var CNdoc = _XmlDocFile.CreateNode(XmlNodeType.Element, NodeName, string.Empty);
-			_XmlElementRoot.AppendChild(CNdoc);
-			this._XmlNodeElementNode = CNdoc;
+			var sectionNode = _XmlDocFile.CreateNode(XmlNodeType.Element, NodeName, string.Empty);
+			_XmlElementRoot.AppendChild(sectionNode);
+			this._XmlNodeElementNode = sectionNode;
 		}
-		this._XmlNodeVeluesNode = _XmlNodeElementNode.SelectSingleNode(ValueName);
-		if (_XmlNodeVeluesNode == null)
+		this._XmlNodeValueNode = _XmlNodeElementNode.SelectSingleNode(ValueName);
+		if (_XmlNodeValueNode == null)
 		{
-			var CNvn = _XmlDocFile.CreateNode(XmlNodeType.Element, ValueName, string.Empty);
-			_XmlNodeElementNode.AppendChild(CNvn);
-			this._XmlNodeVeluesNode = CNvn;
+			var valueNode = _XmlDocFile.CreateNode(XmlNodeType.Element, ValueName, string.Empty);
+			_XmlNodeElementNode.AppendChild(valueNode);
+			this._XmlNodeValueNode = valueNode;
 		}
-		_XmlNodeVeluesNode.InnerText = NewValue;
+		_XmlNodeValueNode.InnerText = NewValue;
 		if (SaveNow)
 		{
 			this.Save();
@@ -150,7 +150,7 @@ internal sealed class XmlSettings
 
 	public void Save()
 	{
-		if (!this._ToFileELoaded)
+		if (!this._Loaded)
 		{
 			_InitXml();
 		}
@@ -179,7 +179,7 @@ internal sealed class XmlSettings
 	void _Init()
 	{
 		StringReader strReader;
-		this._ToFileELoaded = false;
+		this._Loaded = false;
 		if (this._ToFile)
 		{
 			if (File.Exists(_Path) == false)
@@ -215,7 +215,7 @@ internal sealed class XmlSettings
 			return;
 		}
 		this._XmlElementRoot = _XmlDocFile.DocumentElement;
-		this._ToFileELoaded = true;
+		this._Loaded = true;
 	}
 
 	void _InitXml()
@@ -226,6 +226,6 @@ internal sealed class XmlSettings
 		XmlElement XElem = _XmlDocFile.CreateElement(string.Empty, _IniRoot, string.Empty);
 		_XmlDocFile.AppendChild(XElem);
 		this._XmlElementRoot = XElem;
-		this._ToFileELoaded = true;
+		this._Loaded = true;
 	}
 }
