@@ -114,14 +114,12 @@ internal static class CsvParser
 
 	private static void ApplyState(ref int state, char character, ref System.Text.StringBuilder field, ref System.Collections.ArrayList fields)
 	{
-		string value = null;
 		switch (state)
 		{
 		default:
 			return;
 		case 0:
-			value = field.ToString();
-			fields.Add(value);
+			fields.Add(field.ToString());
 			field = new System.Text.StringBuilder();
 			return;
 		case 1:
@@ -130,8 +128,7 @@ internal static class CsvParser
 			field.Append(character);
 			return;
 		case 5:
-			value = field.ToString();
-			fields.Add(value);
+			fields.Add(field.ToString());
 			return;
 		case 6:
 			// An error discards every field collected so far, so callers see an empty list rather
@@ -142,15 +139,13 @@ internal static class CsvParser
 			// States 7 and 8 follow a closing quote that state 4 already appended, so that quote
 			// is removed before the field is stored.
 			field.Remove(field.Length - 1, 1);
-			value = field.ToString();
-			fields.Add(value);
+			fields.Add(field.ToString());
 			field = new System.Text.StringBuilder();
 			state = 5;
 			return;
 		case 8:
 			field.Remove(field.Length - 1, 1);
-			value = field.ToString();
-			fields.Add(value);
+			fields.Add(field.ToString());
 			field = new System.Text.StringBuilder();
 			state = 0;
 			return;

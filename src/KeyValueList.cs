@@ -69,12 +69,10 @@ internal sealed class KeyValueList
 
     public string ToText()
     {
-        string entryText = string.Empty;
         string result = string.Empty;
         foreach (string entry in entries)
         {
-            entryText = entry;
-            result = result + entryText + Environment.NewLine;
+            result = result + entry + Environment.NewLine;
         }
 
         return result;

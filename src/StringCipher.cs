@@ -9,18 +9,14 @@ internal sealed class StringCipher
     public static string Decrypt(string input)
     {
         string result = null;
-        byte[] cipherBytes = null;
         try
         {
-            byte[] decoded = Convert.FromBase64String(input);
-            byte[] keyBytes = null;
-            keyBytes = new MD5CryptoServiceProvider().ComputeHash(Encoding.UTF8.GetBytes(passphrase));
+            byte[] cipherBytes = Convert.FromBase64String(input);
+            byte[] keyBytes = new MD5CryptoServiceProvider().ComputeHash(Encoding.UTF8.GetBytes(passphrase));
             TripleDESCryptoServiceProvider provider = new TripleDESCryptoServiceProvider();
             provider.Key = keyBytes;
             provider.Mode = CipherMode.ECB;
-            TripleDESCryptoServiceProvider decryptorProvider = provider;
-            cipherBytes = decoded;
-            result = Encoding.UTF8.GetString(decryptorProvider.CreateDecryptor().TransformFinalBlock(cipherBytes, 0, cipherBytes.Length));
+            result = Encoding.UTF8.GetString(provider.CreateDecryptor().TransformFinalBlock(cipherBytes, 0, cipherBytes.Length));
         }
         catch (Exception)
         {
@@ -31,12 +27,10 @@ internal sealed class StringCipher
 
     public static string Encrypt(string input)
     {
-        byte[] plainBytes = null;
         string result = null;
         try
         {
-            var encoded = Encoding.UTF8.GetBytes(input);
-            plainBytes = encoded;
+            byte[] plainBytes = Encoding.UTF8.GetBytes(input);
             byte[] keyBytes = new MD5CryptoServiceProvider().ComputeHash(Encoding.UTF8.GetBytes(passphrase));
             TripleDESCryptoServiceProvider provider = new TripleDESCryptoServiceProvider();
             provider.Key = keyBytes;
@@ -58,13 +52,11 @@ internal sealed class StringCipher
             return result;
         }
         char current;
-        string text = input;
-        for (int index = 0; index < text.Length; index++)
+        for (int index = 0; index < input.Length; index++)
         {
-            current = text[index];
-            string soFar = result;
+            current = input[index];
             int code = (int)current;
-            result = soFar + code.ToString();
+            result = result + code.ToString();
         }
         return result;
     }
