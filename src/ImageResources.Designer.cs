@@ -44,7 +44,7 @@ internal sealed class ImageResources {
 	/// <summary>
 	///   Looks up a localized resource of type System.Drawing.Bitmap.
 	/// </summary>
-	internal static System.Drawing.Bitmap GetBitmapOne() {
+	internal static System.Drawing.Bitmap GetLogoBraberex() {
 		object obj = GetResourceManager().GetObject("LogoBraberex", resourceCulture);
 		return ((System.Drawing.Bitmap)(obj));
 	}
@@ -52,7 +52,7 @@ internal sealed class ImageResources {
 	/// <summary>
 	///   Looks up a localized resource of type System.Drawing.Bitmap.
 	/// </summary>
-	internal static System.Drawing.Bitmap GetBitmapTwo() {
+	internal static System.Drawing.Bitmap GetLogoPS() {
 		object obj = GetResourceManager().GetObject("LogoPS", resourceCulture);
 		return ((System.Drawing.Bitmap)(obj));
 	}
@@ -60,7 +60,7 @@ internal sealed class ImageResources {
 	/// <summary>
 	///   Looks up a localized resource of type System.Drawing.Bitmap.
 	/// </summary>
-	internal static System.Drawing.Bitmap GetBitmapThree() {
+	internal static System.Drawing.Bitmap GetManager() {
 		object obj = GetResourceManager().GetObject("Manager", resourceCulture);
 		return ((System.Drawing.Bitmap)(obj));
 	}

@@ -408,7 +408,7 @@ internal sealed partial class ReportGenerator : IInputControl
 
         Session().UpdateStatus(StringTable.to(-954627763), true, true);
 
-        Session().GetMainPanel().BackgroundImage = ImageResources.GetBitmapThree();
+        Session().GetMainPanel().BackgroundImage = ImageResources.GetManager();
 
         BatchInfo(new ReportSession(Session().Connection().DataBase(), string.Empty));
 

@@ -2243,7 +2243,7 @@ internal sealed partial class ReportPresenter : IInputControl
 		{
 			bool result = false;
 			this.View().UpdateStatus(StringTable.to(-954636251), true, false);
-			this.View().GetMainPanel().BackgroundImage = ImageResources.GetBitmapThree();
+			this.View().GetMainPanel().BackgroundImage = ImageResources.GetManager();
 			this.SetSession(new ReportSession(this.View().Connection().DataBase(), string.Empty));
 			if (this.Session().Open())
 			{
