@@ -4,5 +4,5 @@
 internal static class CommonFiles
 {
     /// <summary>The workbook that ReportGridForm copies and fills with the grid.</summary>
-    public const string Comm_LogoFileExt = "ReportGrid.xlsx";
+    public const string Comm_ReportGridWorkbook = "ReportGrid.xlsx";
 }

@@ -4,17 +4,17 @@
 internal static class PrintCountColumns
 {
     /// <summary>All-time total.</summary>
-    public static readonly string drtManazelCount = StringTable.to(-954627265);
+    public static readonly string drtTotal = StringTable.to(-954627265);
 
     /// <summary>Current month.</summary>
-    public static readonly string drtPrintCountCost = StringTable.to(-954627258);
+    public static readonly string drtCurrentMonth = StringTable.to(-954627258);
 
     /// <summary>Previous month.</summary>
-    public static readonly string drtCopyCountCost = StringTable.to(-954627243);
+    public static readonly string drtPreviousMonth = StringTable.to(-954627243);
 
     /// <summary>Current year.</summary>
-    public static readonly string drtTranPrintCountCost = StringTable.to(-954627208);
+    public static readonly string drtCurrentYear = StringTable.to(-954627208);
 
     /// <summary>Previous year.</summary>
-    public static readonly string drtPrintCountLoseCost = StringTable.to(-954627185);
+    public static readonly string drtPreviousYear = StringTable.to(-954627185);
 }

@@ -55,15 +55,15 @@ sealed partial class ReportGridForm : Form
         // The sort expression is expected to put the largest count first, so rows[0] gives the
         // maximum used to scale the bars. It stays 0 when the table is empty or the top count is
         // not positive.
-        DataRow[] rows = GetModel().Data().Tables[ReportTables.drtUserPrints].Select(string.Empty, UserPrintColumns.drtUserPrintsSort);
+        DataRow[] rows = GetModel().Data().Tables[ReportTables.drtGroups].Select(string.Empty, UserPrintColumns.drtGroupsSort);
 
         if (rows.Length > 0)
         {
             // The cast assumes the column holds decimal values. A DBNull or another numeric type
             // would throw here.
-            if ((decimal)rows[0][PrintCountColumns.drtManazelCount] > 0)
+            if ((decimal)rows[0][PrintCountColumns.drtTotal] > 0)
             {
-                maxManazelCount = (decimal)rows[0][PrintCountColumns.drtManazelCount];
+                maxManazelCount = (decimal)rows[0][PrintCountColumns.drtTotal];
             }
         }
 
@@ -84,15 +84,15 @@ sealed partial class ReportGridForm : Form
 
         // A second Refresh builds the columns anew instead of adding them again.
         gridMain.dgwMain.Columns.Clear();
-        gridMain.AddColumn(UserPrintColumns.drtUserName, UserPrintColumns.drtFullname, true, 300);
-        gridMain.AddColumn(PrintCountColumns.drtManazelCount, string.Format("تعداد عملیات {0} ", GetModel().ResolveAgendaName()), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "N0", true, 230);
+        gridMain.AddColumn(UserPrintColumns.drtGroupName, UserPrintColumns.drtFullname, true, 300);
+        gridMain.AddColumn(PrintCountColumns.drtTotal, string.Format("تعداد عملیات {0} ", GetModel().ResolveAgendaName()), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "N0", true, 230);
 
-        gridMain.AddColumn(PrintCountColumns.drtPrintCountCost, string.Format("تعداد {0} برای {1} ", GetModel().PeriodLabel().ToLower(), GetModel().ResolveAgendaName()), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "N0", true, 190);
-        gridMain.AddColumn(PrintCountColumns.drtCopyCountCost, string.Format("تعداد {0} برای {1} ", GetModel().MonthLabel().ToLower(), GetModel().ResolveAgendaName()), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "N0", true, 190);
-        gridMain.AddColumn(PrintCountColumns.drtTranPrintCountCost, string.Format("تعداد {0} برای {1} ", GetModel().PriorMonthLabel().ToLower(), GetModel().ResolveAgendaName()), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "N0", true, 190);
-        gridMain.AddColumn(PrintCountColumns.drtPrintCountLoseCost, string.Format("تعداد {0} برای {1} ", GetModel().YearLabel().ToLower(), GetModel().ResolveAgendaName()), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "N0", true, 190);
+        gridMain.AddColumn(PrintCountColumns.drtCurrentMonth, string.Format("تعداد {0} برای {1} ", GetModel().PeriodLabel().ToLower(), GetModel().ResolveAgendaName()), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "N0", true, 190);
+        gridMain.AddColumn(PrintCountColumns.drtPreviousMonth, string.Format("تعداد {0} برای {1} ", GetModel().MonthLabel().ToLower(), GetModel().ResolveAgendaName()), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "N0", true, 190);
+        gridMain.AddColumn(PrintCountColumns.drtCurrentYear, string.Format("تعداد {0} برای {1} ", GetModel().PriorMonthLabel().ToLower(), GetModel().ResolveAgendaName()), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "N0", true, 190);
+        gridMain.AddColumn(PrintCountColumns.drtPreviousYear, string.Format("تعداد {0} برای {1} ", GetModel().YearLabel().ToLower(), GetModel().ResolveAgendaName()), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "N0", true, 190);
 
-        gridMain.AddColumn(UserPrintColumns.drtPrintCountLose, GetModel().Options().UpdateMode() == 0 ? "ضمایم" : "بطلانی", true, 80);
+        gridMain.AddColumn(UserPrintColumns.drtGroupKey, GetModel().Options().UpdateMode() == 0 ? "ضمایم" : "بطلانی", true, 80);
 
         // These handlers are attached on every load, so any left by an earlier load are taken off
         // first and each event runs its handler once.
@@ -115,14 +115,14 @@ sealed partial class ReportGridForm : Form
 
         // The default sort is by count, descending. BindGrid applies it after binding, and
         // gridMain_Sorted keeps it in step with the user's sort.
-        sortColumnName = PrintCountColumns.drtManazelCount;
+        sortColumnName = PrintCountColumns.drtTotal;
         sortDirection = ListSortDirection.Descending;
 
         BindGrid();
 
         // If the table has no rows, the status panel stays visible with the missing-data message
         // instead of showing an empty grid.
-        if (GetModel().Data().Tables[ReportTables.drtUserPrints].Select().Length > 0)
+        if (GetModel().Data().Tables[ReportTables.drtGroups].Select().Length > 0)
         {
             HideStatus();
         }
@@ -209,7 +209,7 @@ sealed partial class ReportGridForm : Form
             {
                 columnName = gridMain.dgwMain.Columns[e.ColumnIndex].Name;
 
-                if (columnName == PrintCountColumns.drtManazelCount)
+                if (columnName == PrintCountColumns.drtTotal)
                 {
                     e.PaintBackground(e.ClipBounds, true);
 
@@ -269,7 +269,7 @@ sealed partial class ReportGridForm : Form
     {
         bindingSource = new BindingSource();
         bindingSource.DataSource = GetModel().Data();
-        bindingSource.DataMember = ReportTables.drtUserPrints;
+        bindingSource.DataMember = ReportTables.drtGroups;
 
         gridMain.dgwMain.DataSource = bindingSource;
 
@@ -329,7 +329,7 @@ sealed partial class ReportGridForm : Form
         // its user name and its id Guid.
         DataRow buffer = ((DataRowView)bindingSource.Current).Row;
 
-        ResultContext detailsForm = new ResultContext(GetModel().Session(), string.Format("جزئیات اضمحلال فقرات مربوط به {0}", buffer[UserPrintColumns.drtUserName].ToString()), (Guid)buffer[StringTable.to(-954638713)], GetModel().Data());
+        ResultContext detailsForm = new ResultContext(GetModel().Session(), string.Format("جزئیات اضمحلال فقرات مربوط به {0}", buffer[UserPrintColumns.drtGroupName].ToString()), (Guid)buffer[StringTable.to(-954638713)], GetModel().Data());
         detailsForm.Open();
     }
 
@@ -360,7 +360,7 @@ sealed partial class ReportGridForm : Form
         // tracked even if a later step fails.
         GetModel().Session().GetTempFiles().Add(fileName);
 
-        File.Copy(GetModel().Session().GetTemplatePath() + CommonFiles.Comm_LogoFileExt, fileName, true);
+        File.Copy(GetModel().Session().GetTemplatePath() + CommonFiles.Comm_ReportGridWorkbook, fileName, true);
 
         //Create the report
 

@@ -4,5 +4,5 @@
 internal static class ReportTables
 {
     /// <summary>The group table: one row per group with its totals.</summary>
-    public static readonly string drtUserPrints = StringTable.to(-954627720);
+    public static readonly string drtGroups = StringTable.to(-954627720);
 }

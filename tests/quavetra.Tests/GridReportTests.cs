@@ -58,16 +58,16 @@ public class GridReportTests
 	// Groups as the load leaves them: key 0 is the group whose name the report sets itself.
 	static Guid AddGroup(ReportGenerator report, decimal total, decimal month, decimal priorMonth, decimal year, decimal priorYear)
 	{
-		DataRow group = report.Data().Tables[ReportTables.drtUserPrints].NewRow();
+		DataRow group = report.Data().Tables[ReportTables.drtGroups].NewRow();
 		Guid id = Guid.NewGuid();
 		group[T(-954638713)] = id;
-		group[UserPrintColumns.drtPrintCountLose] = "0";
-		group[PrintCountColumns.drtManazelCount] = total;
-		group[PrintCountColumns.drtPrintCountCost] = month;
-		group[PrintCountColumns.drtCopyCountCost] = priorMonth;
-		group[PrintCountColumns.drtTranPrintCountCost] = year;
-		group[PrintCountColumns.drtPrintCountLoseCost] = priorYear;
-		report.Data().Tables[ReportTables.drtUserPrints].Rows.Add(group);
+		group[UserPrintColumns.drtGroupKey] = "0";
+		group[PrintCountColumns.drtTotal] = total;
+		group[PrintCountColumns.drtCurrentMonth] = month;
+		group[PrintCountColumns.drtPreviousMonth] = priorMonth;
+		group[PrintCountColumns.drtCurrentYear] = year;
+		group[PrintCountColumns.drtPreviousYear] = priorYear;
+		report.Data().Tables[ReportTables.drtGroups].Rows.Add(group);
 		return id;
 	}
 
@@ -86,11 +86,11 @@ public class GridReportTests
 	{
 		WithReport(p => { p.IsActive(true); p.IsEnabled(true); }, (shell, report) =>
 		{
-			DataTable groups = report.Data().Tables[ReportTables.drtUserPrints];
-			foreach (string total in new[] { PrintCountColumns.drtManazelCount, PrintCountColumns.drtPrintCountCost, PrintCountColumns.drtCopyCountCost, PrintCountColumns.drtTranPrintCountCost, PrintCountColumns.drtPrintCountLoseCost })
+			DataTable groups = report.Data().Tables[ReportTables.drtGroups];
+			foreach (string total in new[] { PrintCountColumns.drtTotal, PrintCountColumns.drtCurrentMonth, PrintCountColumns.drtPreviousMonth, PrintCountColumns.drtCurrentYear, PrintCountColumns.drtPreviousYear })
 				Assert.Equal(typeof(decimal), groups.Columns[total].DataType);
-			Assert.Equal(typeof(string), groups.Columns[UserPrintColumns.drtUserName].DataType);
-			Assert.Equal(typeof(string), groups.Columns[UserPrintColumns.drtPrintCountLose].DataType);
+			Assert.Equal(typeof(string), groups.Columns[UserPrintColumns.drtGroupName].DataType);
+			Assert.Equal(typeof(string), groups.Columns[UserPrintColumns.drtGroupKey].DataType);
 
 			// The issued invoices are queried year by year; the query's condition is a hidden string.
 			EvaluateException stop = Assert.Throws<EvaluateException>(() => report.ShowIn(shell.GetMainPanel()));
@@ -122,10 +122,10 @@ public class GridReportTests
 		{
 			// Groups of documents without the grouping value have an empty key.
 			AddGroup(report, 10m, 0m, 0m, 10m, 0m);
-			DataRow group = report.Data().Tables[ReportTables.drtUserPrints].Rows[0];
-			group[UserPrintColumns.drtPrintCountLose] = string.Empty;
+			DataRow group = report.Data().Tables[ReportTables.drtGroups].Rows[0];
+			group[UserPrintColumns.drtGroupKey] = string.Empty;
 			Assert.True(report.ShowIn(shell.GetMainPanel()));
-			Assert.Equal(T(-954627711), group[UserPrintColumns.drtUserName]);
+			Assert.Equal(T(-954627711), group[UserPrintColumns.drtGroupName]);
 
 			ReportGridForm form = GridForm(shell);
 			Assert.True(form.Refresh());
@@ -172,7 +172,7 @@ public class GridReportTests
 
 			// What ExportToExcel does after its file dialog: a copy of the shipped template, filled by GridExporter.
 			string file = shell.GetTempFolder() + Guid.NewGuid();
-			File.Copy(shell.GetTemplatePath() + CommonFiles.Comm_LogoFileExt, file, true);
+			File.Copy(shell.GetTemplatePath() + CommonFiles.Comm_ReportGridWorkbook, file, true);
 			FileSystemPaths.GridExporter exporter = new FileSystemPaths.GridExporter();
 			Assert.True(exporter.ExportGrid(grid, file, 1, 1, 1, true, ExcelTitles.Comm_ExcelVerticalTitle, ExcelTitles.Comm_ExcelHorizontalTitle), exporter.GetLastError());
 
