@@ -427,8 +427,8 @@ internal sealed class AppContext : Form
 	}
 
 	/// <summary>
-	/// Grants the user the named control in the accounting system; the data file of the stand-in is
-	/// read-only, so nothing is recorded.
+	/// Grants the user the named control in the accounting system; the data file is read-only, so
+	/// nothing is recorded.
 	/// </summary>
 	public void GrantControl(string name)
 	{
