@@ -1068,7 +1068,7 @@ internal sealed partial class ReportPresenter : IInputControl
 
 		private bool initialized;
 
-		private int selectedIndex;
+		private int companyId;
 
 		private string userName;
 
@@ -1146,14 +1146,14 @@ internal sealed partial class ReportPresenter : IInputControl
 			this.initialized = value;
 		}
 
-		public int SelectedIndex()
+		public int CompanyId()
 		{
-			return this.selectedIndex;
+			return this.companyId;
 		}
 
-		public void SetSelectedIndex(int value)
+		public void SetCompanyId(int value)
 		{
-			this.selectedIndex = value;
+			this.companyId = value;
 		}
 
 		public string UserName()
@@ -2407,7 +2407,7 @@ internal sealed partial class ReportPresenter : IInputControl
 		private bool LoadCompany()
 		{
 			bool result = false;
-			// Every key is processed, but each one replaces Totals and the selected index. Only
+			// Every key is processed, but each one replaces Totals and the company id. Only
 			// the last company's details remain, while every id is added to the processed list.
 			foreach (string key in this.View().Connection().cpm())
 			{
@@ -2420,8 +2420,8 @@ internal sealed partial class ReportPresenter : IInputControl
 					this.View().ShowError(StringTable.to(-954635590));
 					return result;
 				}
-				this.SetSelectedIndex(company.GetColByName(StringTable.to(-954638352)).AsInt);
-				this.ProcessedIds().Add(this.SelectedIndex());
+				this.SetCompanyId(company.GetColByName(StringTable.to(-954638352)).AsInt);
+				this.ProcessedIds().Add(this.CompanyId());
 				this.SetUserName(company.GetColByName(StringTable.to(-954635538)).AsString);
 				this.SetCaption(company.GetColByName(StringTable.to(-954635548)).AsString);
 				this.SetTotals(new ReportPresenter.ReportTotals());
@@ -2479,7 +2479,7 @@ internal sealed partial class ReportPresenter : IInputControl
 				this.Totals().SetPriceLists(company.GetColByName(StringTable.to(-954635156)).AsString);
 				this.Totals().SetActivity(company.GetColByName(StringTable.to(-954645655)).AsString);
 				int companyNumber = 0;
-				this.AddCompanyLink(ModuleKind.AdresarFirem, this.ModuleCode(ModuleKind.AdresarFirem), string.Empty, this.SelectedIndex().ToString(), out companyNumber);
+				this.AddCompanyLink(ModuleKind.AdresarFirem, this.ModuleCode(ModuleKind.AdresarFirem), string.Empty, this.CompanyId().ToString(), out companyNumber);
 				// A key that matches more than one company stops the load with a message. The
 				// first match's details have already been stored by then.
 				if (company.Count > 1)
