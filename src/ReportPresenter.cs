@@ -1428,8 +1428,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			}
 			decimal total = new decimal(0);
 			decimal totalWithVat = new decimal(0);
-			DateTime today = DateTime.Today;
-			DateTime thisMonthStart = new DateTime(today.Year, DateTime.Today.Month, 1);
+			DateTime thisMonthStart = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
 			DateTime nextMonthStart = thisMonthStart.AddMonths(1);
 			DateTime thisMonthEnd = nextMonthStart.AddDays(-1.0);
 			decimal thisMonthSum = new decimal(0);
@@ -1443,8 +1442,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			{
 				thisMonthInRange = true;
 			}
-			DateTime today2 = DateTime.Today;
-			DateTime lastMonthStart = new DateTime(today2.Year, DateTime.Today.Month, 1).AddMonths(-1);
+			DateTime lastMonthStart = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-1);
 			DateTime lastMonthNext = lastMonthStart.AddMonths(1);
 			DateTime lastMonthEnd = lastMonthNext.AddDays(-1.0);
 			decimal lastMonthSum = new decimal(0);
@@ -1473,10 +1471,8 @@ internal sealed partial class ReportPresenter : IInputControl
 			{
 				lastQuarterInRange = true;
 			}
-			DateTime today3 = DateTime.Today;
-			DateTime thisYearStart = new DateTime(today3.Year, 1, 1);
-			DateTime today4 = DateTime.Today;
-			DateTime thisYearEnd = new DateTime(today4.Year, 12, 31);
+			DateTime thisYearStart = new DateTime(DateTime.Today.Year, 1, 1);
+			DateTime thisYearEnd = new DateTime(DateTime.Today.Year, 12, 31);
 			decimal thisYearSum = new decimal(0);
 			decimal thisYearSumWithVat = new decimal(0);
 			bool thisYearInRange = false;
@@ -1484,8 +1480,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			{
 				thisYearInRange = true;
 			}
-			DateTime today5 = DateTime.Today;
-			DateTime lastYearStart = new DateTime(today5.Year - 1, 1, 1);
+			DateTime lastYearStart = new DateTime(DateTime.Today.Year - 1, 1, 1);
 			DateTime lastYearEnd = new DateTime(DateTime.Today.Year - 1, 12, 31);
 			decimal lastYearSum = new decimal(0);
 			decimal lastYearSumWithVat = new decimal(0);
@@ -2813,13 +2808,12 @@ internal sealed partial class ReportPresenter : IInputControl
 				// SetupFields also has a due-date column, so the due date read below has been set.
 				if ((DateTime)dataRow[StringTable.to(-954658384)] == DateTime.MinValue)
 				{
-					DateTime today = DateTime.Today;
 					// Days overdue is today's date minus the due date, counted in whole days. A
 					// due date ten days before today gives 10. A due date in the future gives a
 					// negative number, which the next step clamps to 0. This path runs only when
 					// the paid date is empty, so a paid document always keeps 0 days and counts as
 					// settled.
-					overdueDays = (int)(today.Date.ToOADate() - ((DateTime)dataRow[StringTable.to(-954658386)]).Date.ToOADate());
+					overdueDays = (int)(DateTime.Today.Date.ToOADate() - ((DateTime)dataRow[StringTable.to(-954658386)]).Date.ToOADate());
 					if (overdueDays < 0)
 					{
 						overdueDays = 0;
@@ -2902,10 +2896,9 @@ internal sealed partial class ReportPresenter : IInputControl
 			dataRow[StringTable.to(-954637540)] = 0;
 			dataRow[StringTable.to(-954637497)] = 0;
 			dataRow[StringTable.to(-954658661)] = this.CountReminders(document);
-			ReportPresenter.ReportTotals reportTotals = this.Totals();
 			// The reminder total grows with every document loaded and is never reduced. ResetData
 			// does not clear it either.
-			reportTotals.SetReminderCount(reportTotals.ReminderCount() + (int)dataRow[StringTable.to(-954658661)]);
+			this.Totals().SetReminderCount(this.Totals().ReminderCount() + (int)dataRow[StringTable.to(-954658661)]);
 			this.Data().Tables[StringTable.to(-954638162)].Rows.Add(dataRow);
 			// For stock documents only items of the stock kind are loaded. Other modules load all
 			// items.
