@@ -2040,11 +2040,10 @@ internal sealed partial class ReportPresenter : IInputControl
 						if (group.GetColByName(StringTable.to(-954635961)).AsBool)
 						{
 							string members = group.GetColByName(StringTable.to(-954643271)).AsString;
-							char[] separator = new char[]
+							string[] memberCodes = members.Split(new char[]
 							{
 								';'
-							};
-							string[] memberCodes = members.Split(separator);
+							});
 							foreach (string member in memberCodes)
 							{
 								if (!string.IsNullOrEmpty(member))
@@ -2541,20 +2540,18 @@ internal sealed partial class ReportPresenter : IInputControl
 			bool result = false;
 			ids.Clear();
 			int count = 0;
-			string[] value = new string[]
+			MonS3API.MonS3APIDataWhereList whereList = DateHelper.QueryBuilder.jr(new string[]
 			{
 				string.Format(StringTable.to(-954634290), this.currentYear.Year),
 				string.Format(StringTable.to(-954634257), this.fields.NumberColumn())
-			};
-			MonS3API.MonS3APIDataWhereList whereList = DateHelper.QueryBuilder.jr(value);
+			});
 			if (!string.IsNullOrEmpty(this.fields.ConditionColumn()))
 			{
 				whereList.AddOperatorAND();
-				string[] value2 = new string[]
+				DateHelper.QueryBuilder.jr(ref whereList, new string[]
 				{
 					string.Format(StringTable.to(-954634241), this.fields.ConditionColumn())
-				};
-				DateHelper.QueryBuilder.jr(ref whereList, value2);
+				});
 			}
 			if (this.Filter().IncludeAdjustments())
 			{
@@ -2563,12 +2560,11 @@ internal sealed partial class ReportPresenter : IInputControl
 				DateTime toDate = this.Filter().UseCustomRange() ? this.Filter().ToDate() : DateTime.MaxValue;
 				whereList.AddOperatorAND();
 				whereList.AddBracketStart();
-				string[] value3 = new string[]
+				DateHelper.QueryBuilder.jr(ref whereList, new string[]
 				{
 					string.Format(StringTable.to(-954634739), this.fields.DateColumn(), DateHelper.QueryBuilder.js(this.Filter().FromDate())),
 					string.Format(StringTable.to(-954634734), this.fields.DateColumn(), DateHelper.QueryBuilder.js(toDate))
-				};
-				DateHelper.QueryBuilder.jr(ref whereList, value3);
+				});
 				whereList.AddBracketEnd();
 			}
 			// Invoices get an extra bracketed condition group. Stock documents get their own
@@ -2577,46 +2573,42 @@ internal sealed partial class ReportPresenter : IInputControl
 			{
 				whereList.AddOperatorAND();
 				whereList.AddBracketStart();
-				string[] value4 = new string[]
+				DateHelper.QueryBuilder.js(ref whereList, new string[]
 				{
 					StringTable.to(-954634717),
 					StringTable.to(-954634704),
 					StringTable.to(-954634687),
 					StringTable.to(-954634666),
 					StringTable.to(-954634649)
-				};
-				DateHelper.QueryBuilder.js(ref whereList, value4);
+				});
 				whereList.AddBracketEnd();
 			}
 			if (this.fields.Kind() == ModuleKind.SkladoveDoklady)
 			{
 				whereList.AddOperatorAND();
 				whereList.AddBracketStart();
-				string[] value5 = new string[]
+				DateHelper.QueryBuilder.js(ref whereList, new string[]
 				{
 					StringTable.to(-954634636),
 					StringTable.to(-954634620)
-				};
-				DateHelper.QueryBuilder.js(ref whereList, value5);
+				});
 				if (this.View().Current().IsConfigured())
 				{
 					whereList.AddOperatorOR();
-					string[] value6 = new string[]
+					DateHelper.QueryBuilder.js(ref whereList, new string[]
 					{
 						StringTable.to(-954634604)
-					};
-					DateHelper.QueryBuilder.js(ref whereList, value6);
+					});
 				}
 				whereList.AddBracketEnd();
 			}
 			if (!string.IsNullOrEmpty(this.fields.FilterColumn()))
 			{
 				whereList.AddOperatorAND();
-				string[] value7 = new string[]
+				DateHelper.QueryBuilder.jr(ref whereList, new string[]
 				{
 					string.Format(StringTable.to(-954634588), this.fields.FilterColumn(), this.fields.FilterValue())
-				};
-				DateHelper.QueryBuilder.jr(ref whereList, value7);
+				});
 			}
 			// In by-id mode the base conditions are copied for each company. This way the company
 			// condition added below never builds up in the shared list.
@@ -2634,11 +2626,10 @@ internal sealed partial class ReportPresenter : IInputControl
 						companyWhereList.Add(item);
 					}
 					companyWhereList.AddOperatorAND();
-					string[] value8 = new string[]
+					DateHelper.QueryBuilder.jr(ref companyWhereList, new string[]
 					{
 						string.Format(StringTable.to(-954634273), this.fields.CompanyIdColumn(), companyId)
-					};
-					DateHelper.QueryBuilder.jr(ref companyWhereList, value8);
+					});
 					MonS3API.MonS3APIDataSelectResult documents = DateHelper.SelectRows(this.View().Connection().DataBase(), this.fields.Agenda(), companyWhereList, null, null, 0, -1);
 					if (documents != null)
 					{
@@ -2669,11 +2660,10 @@ internal sealed partial class ReportPresenter : IInputControl
 				if (this.Filter().Level() == DataSourceKind.ByUser)
 				{
 					whereList.AddOperatorAND();
-					string[] value9 = new string[]
+					DateHelper.QueryBuilder.jr(ref whereList, new string[]
 					{
 						string.Format(StringTable.to(-954634588), this.fields.UserNameColumn(), this.UserName())
-					};
-					DateHelper.QueryBuilder.jr(ref whereList, value9);
+					});
 				}
 				if (this.Filter().Level() == DataSourceKind.ByText)
 				{
@@ -3606,20 +3596,18 @@ internal sealed partial class ReportPresenter : IInputControl
 			decimal domesticAdvanceVat = new decimal(0);
 			decimal advanceBase = new decimal(0);
 			decimal advanceVat = new decimal(0);
-			string[] conditions = new string[]
+			MonS3API.MonS3APIDataWhereList whereList = DateHelper.QueryBuilder.jr(new string[]
 			{
 				string.Format(StringTable.to(-954634290), this.currentYear.Year),
 				string.Format(StringTable.to(-954634273), this.fields.ItemsParentColumn(), documentId)
-			};
-			MonS3API.MonS3APIDataWhereList whereList = DateHelper.QueryBuilder.jr(conditions);
+			});
 			if (!string.IsNullOrEmpty(itemKind))
 			{
 				whereList.AddOperatorAND();
-				string[] kindConditions = new string[]
+				DateHelper.QueryBuilder.jr(ref whereList, new string[]
 				{
 					string.Format(StringTable.to(-954634588), this.fields.ItemsKindColumn(), itemKind)
-				};
-				DateHelper.QueryBuilder.jr(ref whereList, kindConditions);
+				});
 			}
 			MonS3API.MonS3APIDataSelectResult items = DateHelper.SelectRows(this.View().Connection().DataBase(), this.fields.ItemsAgenda(), whereList, null, null, 0, -1);
 			// A document without items still reaches the dimension totals, using its domestic
@@ -3891,12 +3879,11 @@ internal sealed partial class ReportPresenter : IInputControl
 					}
 					else
 					{
-						string[] value = new string[]
+						MonS3API.MonS3APIDataSelectResult record = DateHelper.SelectRows(this.View().Connection().DataBase(), agenda, DateHelper.QueryBuilder.jr(new string[]
 						{
 							string.Format(StringTable.to(-954634290), this.View().Connection().cpr().Year),
 							string.Format(StringTable.to(-954635981), dataRow[StringTable.to(-954638727)].ToString())
-						};
-						MonS3API.MonS3APIDataSelectResult record = DateHelper.SelectRows(this.View().Connection().DataBase(), agenda, DateHelper.QueryBuilder.jr(value), null, null, 0, -1);
+						}), null, null, 0, -1);
 						if (record != null)
 						{
 							dataRow[StringTable.to(-954638807)] = record.GetColByName(StringTable.to(-954638807)).AsString;
