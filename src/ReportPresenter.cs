@@ -1598,31 +1598,31 @@ internal sealed partial class ReportPresenter : IInputControl
 			switch (moduleFilter)
 			{
 			case DokladyModuleFilter.VystaveneFaktury:
-				result = string.Format(StringTable.to(-954637641), 0.ToString());
+				result = string.Format(StringTable.to(-954637641), ((int)ModuleKind.VystaveneFaktury).ToString());
 				break;
 			case DokladyModuleFilter.PrijateFaktury:
-				result = string.Format(StringTable.to(-954637641), 1.ToString());
+				result = string.Format(StringTable.to(-954637641), ((int)ModuleKind.PrijateFaktury).ToString());
 				break;
 			case DokladyModuleFilter.OstatniPohledavky:
-				result = string.Format(StringTable.to(-954637641), 2.ToString());
+				result = string.Format(StringTable.to(-954637641), ((int)ModuleKind.OstatniPohledavky).ToString());
 				break;
 			case DokladyModuleFilter.OstatniZavazky:
-				result = string.Format(StringTable.to(-954637641), 3.ToString());
+				result = string.Format(StringTable.to(-954637641), ((int)ModuleKind.OstatniZavazky).ToString());
 				break;
 			case DokladyModuleFilter.Prodejky:
-				result = string.Format(StringTable.to(-954637604), 4.ToString(), 4.ToString());
+				result = string.Format(StringTable.to(-954637604), ((int)ModuleKind.SkladoveDoklady).ToString(), 4.ToString());
 				break;
 			case DokladyModuleFilter.VystaveneDodListy:
-				result = string.Format(StringTable.to(-954637604), 4.ToString(), 5.ToString());
+				result = string.Format(StringTable.to(-954637604), ((int)ModuleKind.SkladoveDoklady).ToString(), 5.ToString());
 				break;
 			case DokladyModuleFilter.PrijateDodListy:
-				result = string.Format(StringTable.to(-954637604), 4.ToString(), 6.ToString());
+				result = string.Format(StringTable.to(-954637604), ((int)ModuleKind.SkladoveDoklady).ToString(), 6.ToString());
 				break;
 			case DokladyModuleFilter.PrijateObjednavky:
-				result = string.Format(StringTable.to(-954637641), 5.ToString());
+				result = string.Format(StringTable.to(-954637641), ((int)ModuleKind.PrijateObjednavky).ToString());
 				break;
 			case DokladyModuleFilter.VystaveneObjednavky:
-				result = string.Format(StringTable.to(-954637641), 6.ToString());
+				result = string.Format(StringTable.to(-954637641), ((int)ModuleKind.VystaveneObjednavky).ToString());
 				break;
 			}
 			return result;
