@@ -1988,7 +1988,7 @@ internal sealed partial class ReportPresenter : IInputControl
 								// An empty end date comes back as 1 January of year 1. It is
 								// treated as "no end date", so such a list stays valid from its
 								// start date onward.
-								if (validTo == new DateTime(1, 1, 1))
+								if (validTo == DateTime.MinValue)
 								{
 									validTo = DateTime.MaxValue;
 								}
