@@ -1068,7 +1068,7 @@ internal sealed partial class ReportPresenter : IInputControl
 
 		private bool initialized;
 
-		private int selectedIndex;
+		private int companyId;
 
 		private string userName;
 
@@ -1146,14 +1146,14 @@ internal sealed partial class ReportPresenter : IInputControl
 			this.initialized = value;
 		}
 
-		public int SelectedIndex()
+		public int CompanyId()
 		{
-			return this.selectedIndex;
+			return this.companyId;
 		}
 
-		public void SetSelectedIndex(int value)
+		public void SetCompanyId(int value)
 		{
-			this.selectedIndex = value;
+			this.companyId = value;
 		}
 
 		public string UserName()
@@ -1428,8 +1428,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			}
 			decimal total = new decimal(0);
 			decimal totalWithVat = new decimal(0);
-			DateTime today = DateTime.Today;
-			DateTime thisMonthStart = new DateTime(today.Year, DateTime.Today.Month, 1);
+			DateTime thisMonthStart = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
 			DateTime nextMonthStart = thisMonthStart.AddMonths(1);
 			DateTime thisMonthEnd = nextMonthStart.AddDays(-1.0);
 			decimal thisMonthSum = new decimal(0);
@@ -1443,8 +1442,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			{
 				thisMonthInRange = true;
 			}
-			DateTime today2 = DateTime.Today;
-			DateTime lastMonthStart = new DateTime(today2.Year, DateTime.Today.Month, 1).AddMonths(-1);
+			DateTime lastMonthStart = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-1);
 			DateTime lastMonthNext = lastMonthStart.AddMonths(1);
 			DateTime lastMonthEnd = lastMonthNext.AddDays(-1.0);
 			decimal lastMonthSum = new decimal(0);
@@ -1473,10 +1471,8 @@ internal sealed partial class ReportPresenter : IInputControl
 			{
 				lastQuarterInRange = true;
 			}
-			DateTime today3 = DateTime.Today;
-			DateTime thisYearStart = new DateTime(today3.Year, 1, 1);
-			DateTime today4 = DateTime.Today;
-			DateTime thisYearEnd = new DateTime(today4.Year, 12, 31);
+			DateTime thisYearStart = new DateTime(DateTime.Today.Year, 1, 1);
+			DateTime thisYearEnd = new DateTime(DateTime.Today.Year, 12, 31);
 			decimal thisYearSum = new decimal(0);
 			decimal thisYearSumWithVat = new decimal(0);
 			bool thisYearInRange = false;
@@ -1484,8 +1480,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			{
 				thisYearInRange = true;
 			}
-			DateTime today5 = DateTime.Today;
-			DateTime lastYearStart = new DateTime(today5.Year - 1, 1, 1);
+			DateTime lastYearStart = new DateTime(DateTime.Today.Year - 1, 1, 1);
 			DateTime lastYearEnd = new DateTime(DateTime.Today.Year - 1, 12, 31);
 			decimal lastYearSum = new decimal(0);
 			decimal lastYearSumWithVat = new decimal(0);
@@ -1603,31 +1598,31 @@ internal sealed partial class ReportPresenter : IInputControl
 			switch (moduleFilter)
 			{
 			case DokladyModuleFilter.VystaveneFaktury:
-				result = string.Format(StringTable.to(-954637641), 0.ToString());
+				result = string.Format(StringTable.to(-954637641), ((int)ModuleKind.VystaveneFaktury).ToString());
 				break;
 			case DokladyModuleFilter.PrijateFaktury:
-				result = string.Format(StringTable.to(-954637641), 1.ToString());
+				result = string.Format(StringTable.to(-954637641), ((int)ModuleKind.PrijateFaktury).ToString());
 				break;
 			case DokladyModuleFilter.OstatniPohledavky:
-				result = string.Format(StringTable.to(-954637641), 2.ToString());
+				result = string.Format(StringTable.to(-954637641), ((int)ModuleKind.OstatniPohledavky).ToString());
 				break;
 			case DokladyModuleFilter.OstatniZavazky:
-				result = string.Format(StringTable.to(-954637641), 3.ToString());
+				result = string.Format(StringTable.to(-954637641), ((int)ModuleKind.OstatniZavazky).ToString());
 				break;
 			case DokladyModuleFilter.Prodejky:
-				result = string.Format(StringTable.to(-954637604), 4.ToString(), 4.ToString());
+				result = string.Format(StringTable.to(-954637604), ((int)ModuleKind.SkladoveDoklady).ToString(), 4.ToString());
 				break;
 			case DokladyModuleFilter.VystaveneDodListy:
-				result = string.Format(StringTable.to(-954637604), 4.ToString(), 5.ToString());
+				result = string.Format(StringTable.to(-954637604), ((int)ModuleKind.SkladoveDoklady).ToString(), 5.ToString());
 				break;
 			case DokladyModuleFilter.PrijateDodListy:
-				result = string.Format(StringTable.to(-954637604), 4.ToString(), 6.ToString());
+				result = string.Format(StringTable.to(-954637604), ((int)ModuleKind.SkladoveDoklady).ToString(), 6.ToString());
 				break;
 			case DokladyModuleFilter.PrijateObjednavky:
-				result = string.Format(StringTable.to(-954637641), 5.ToString());
+				result = string.Format(StringTable.to(-954637641), ((int)ModuleKind.PrijateObjednavky).ToString());
 				break;
 			case DokladyModuleFilter.VystaveneObjednavky:
-				result = string.Format(StringTable.to(-954637641), 6.ToString());
+				result = string.Format(StringTable.to(-954637641), ((int)ModuleKind.VystaveneObjednavky).ToString());
 				break;
 			}
 			return result;
@@ -1993,7 +1988,7 @@ internal sealed partial class ReportPresenter : IInputControl
 								// An empty end date comes back as 1 January of year 1. It is
 								// treated as "no end date", so such a list stays valid from its
 								// start date onward.
-								if (validTo == new DateTime(1, 1, 1))
+								if (validTo == DateTime.MinValue)
 								{
 									validTo = DateTime.MaxValue;
 								}
@@ -2045,11 +2040,10 @@ internal sealed partial class ReportPresenter : IInputControl
 						if (group.GetColByName(StringTable.to(-954635961)).AsBool)
 						{
 							string members = group.GetColByName(StringTable.to(-954643271)).AsString;
-							char[] separator = new char[]
+							string[] memberCodes = members.Split(new char[]
 							{
 								';'
-							};
-							string[] memberCodes = members.Split(separator);
+							});
 							foreach (string member in memberCodes)
 							{
 								if (!string.IsNullOrEmpty(member))
@@ -2407,7 +2401,7 @@ internal sealed partial class ReportPresenter : IInputControl
 		private bool LoadCompany()
 		{
 			bool result = false;
-			// Every key is processed, but each one replaces Totals and the selected index. Only
+			// Every key is processed, but each one replaces Totals and the company id. Only
 			// the last company's details remain, while every id is added to the processed list.
 			foreach (string key in this.View().Connection().SelectedCompanyKeys())
 			{
@@ -2420,8 +2414,8 @@ internal sealed partial class ReportPresenter : IInputControl
 					this.View().ShowError(StringTable.to(-954635590));
 					return result;
 				}
-				this.SetSelectedIndex(company.GetColByName(StringTable.to(-954638352)).AsInt);
-				this.ProcessedIds().Add(this.SelectedIndex());
+				this.SetCompanyId(company.GetColByName(StringTable.to(-954638352)).AsInt);
+				this.ProcessedIds().Add(this.CompanyId());
 				this.SetUserName(company.GetColByName(StringTable.to(-954635538)).AsString);
 				this.SetCaption(company.GetColByName(StringTable.to(-954635548)).AsString);
 				this.SetTotals(new ReportPresenter.ReportTotals());
@@ -2479,7 +2473,7 @@ internal sealed partial class ReportPresenter : IInputControl
 				this.Totals().SetPriceLists(company.GetColByName(StringTable.to(-954635156)).AsString);
 				this.Totals().SetActivity(company.GetColByName(StringTable.to(-954645655)).AsString);
 				int companyNumber = 0;
-				this.AddCompanyLink(ModuleKind.AdresarFirem, this.ModuleCode(ModuleKind.AdresarFirem), string.Empty, this.SelectedIndex().ToString(), out companyNumber);
+				this.AddCompanyLink(ModuleKind.AdresarFirem, this.ModuleCode(ModuleKind.AdresarFirem), string.Empty, this.CompanyId().ToString(), out companyNumber);
 				// A key that matches more than one company stops the load with a message. The
 				// first match's details have already been stored by then.
 				if (company.Count > 1)
@@ -2546,20 +2540,18 @@ internal sealed partial class ReportPresenter : IInputControl
 			bool result = false;
 			ids.Clear();
 			int count = 0;
-			string[] value = new string[]
+			MonS3API.MonS3APIDataWhereList whereList = DateHelper.QueryBuilder.And(new string[]
 			{
 				string.Format(StringTable.to(-954634290), this.currentYear.Year),
 				string.Format(StringTable.to(-954634257), this.fields.NumberColumn())
-			};
-			MonS3API.MonS3APIDataWhereList whereList = DateHelper.QueryBuilder.And(value);
+			});
 			if (!string.IsNullOrEmpty(this.fields.ConditionColumn()))
 			{
 				whereList.AddOperatorAND();
-				string[] value2 = new string[]
+				DateHelper.QueryBuilder.And(ref whereList, new string[]
 				{
 					string.Format(StringTable.to(-954634241), this.fields.ConditionColumn())
-				};
-				DateHelper.QueryBuilder.And(ref whereList, value2);
+				});
 			}
 			if (this.Filter().IncludeAdjustments())
 			{
@@ -2568,12 +2560,11 @@ internal sealed partial class ReportPresenter : IInputControl
 				DateTime toDate = this.Filter().UseCustomRange() ? this.Filter().ToDate() : DateTime.MaxValue;
 				whereList.AddOperatorAND();
 				whereList.AddBracketStart();
-				string[] value3 = new string[]
+				DateHelper.QueryBuilder.And(ref whereList, new string[]
 				{
 					string.Format(StringTable.to(-954634739), this.fields.DateColumn(), DateHelper.QueryBuilder.DateLiteral(this.Filter().FromDate())),
 					string.Format(StringTable.to(-954634734), this.fields.DateColumn(), DateHelper.QueryBuilder.DateLiteral(toDate))
-				};
-				DateHelper.QueryBuilder.And(ref whereList, value3);
+				});
 				whereList.AddBracketEnd();
 			}
 			// Invoices get an extra bracketed condition group. Stock documents get their own
@@ -2582,46 +2573,42 @@ internal sealed partial class ReportPresenter : IInputControl
 			{
 				whereList.AddOperatorAND();
 				whereList.AddBracketStart();
-				string[] value4 = new string[]
+				DateHelper.QueryBuilder.Or(ref whereList, new string[]
 				{
 					StringTable.to(-954634717),
 					StringTable.to(-954634704),
 					StringTable.to(-954634687),
 					StringTable.to(-954634666),
 					StringTable.to(-954634649)
-				};
-				DateHelper.QueryBuilder.Or(ref whereList, value4);
+				});
 				whereList.AddBracketEnd();
 			}
 			if (this.fields.Kind() == ModuleKind.SkladoveDoklady)
 			{
 				whereList.AddOperatorAND();
 				whereList.AddBracketStart();
-				string[] value5 = new string[]
+				DateHelper.QueryBuilder.Or(ref whereList, new string[]
 				{
 					StringTable.to(-954634636),
 					StringTable.to(-954634620)
-				};
-				DateHelper.QueryBuilder.Or(ref whereList, value5);
+				});
 				if (this.View().Rights().IsConfigured())
 				{
 					whereList.AddOperatorOR();
-					string[] value6 = new string[]
+					DateHelper.QueryBuilder.Or(ref whereList, new string[]
 					{
 						StringTable.to(-954634604)
-					};
-					DateHelper.QueryBuilder.Or(ref whereList, value6);
+					});
 				}
 				whereList.AddBracketEnd();
 			}
 			if (!string.IsNullOrEmpty(this.fields.FilterColumn()))
 			{
 				whereList.AddOperatorAND();
-				string[] value7 = new string[]
+				DateHelper.QueryBuilder.And(ref whereList, new string[]
 				{
 					string.Format(StringTable.to(-954634588), this.fields.FilterColumn(), this.fields.FilterValue())
-				};
-				DateHelper.QueryBuilder.And(ref whereList, value7);
+				});
 			}
 			// In by-id mode the base conditions are copied for each company. This way the company
 			// condition added below never builds up in the shared list.
@@ -2639,11 +2626,10 @@ internal sealed partial class ReportPresenter : IInputControl
 						companyWhereList.Add(item);
 					}
 					companyWhereList.AddOperatorAND();
-					string[] value8 = new string[]
+					DateHelper.QueryBuilder.And(ref companyWhereList, new string[]
 					{
 						string.Format(StringTable.to(-954634273), this.fields.CompanyIdColumn(), companyId)
-					};
-					DateHelper.QueryBuilder.And(ref companyWhereList, value8);
+					});
 					MonS3API.MonS3APIDataSelectResult documents = DateHelper.SelectRows(this.View().Connection().DataBase(), this.fields.Agenda(), companyWhereList, null, null, 0, -1);
 					if (documents != null)
 					{
@@ -2674,11 +2660,10 @@ internal sealed partial class ReportPresenter : IInputControl
 				if (this.Filter().Level() == DataSourceKind.ByUser)
 				{
 					whereList.AddOperatorAND();
-					string[] value9 = new string[]
+					DateHelper.QueryBuilder.And(ref whereList, new string[]
 					{
 						string.Format(StringTable.to(-954634588), this.fields.UserNameColumn(), this.UserName())
-					};
-					DateHelper.QueryBuilder.And(ref whereList, value9);
+					});
 				}
 				if (this.Filter().Level() == DataSourceKind.ByText)
 				{
@@ -2813,13 +2798,12 @@ internal sealed partial class ReportPresenter : IInputControl
 				// SetupFields also has a due-date column, so the due date read below has been set.
 				if ((DateTime)dataRow[StringTable.to(-954658384)] == DateTime.MinValue)
 				{
-					DateTime today = DateTime.Today;
 					// Days overdue is today's date minus the due date, counted in whole days. A
 					// due date ten days before today gives 10. A due date in the future gives a
 					// negative number, which the next step clamps to 0. This path runs only when
 					// the paid date is empty, so a paid document always keeps 0 days and counts as
 					// settled.
-					overdueDays = (int)(today.Date.ToOADate() - ((DateTime)dataRow[StringTable.to(-954658386)]).Date.ToOADate());
+					overdueDays = (int)(DateTime.Today.Date.ToOADate() - ((DateTime)dataRow[StringTable.to(-954658386)]).Date.ToOADate());
 					if (overdueDays < 0)
 					{
 						overdueDays = 0;
@@ -2902,10 +2886,9 @@ internal sealed partial class ReportPresenter : IInputControl
 			dataRow[StringTable.to(-954637540)] = 0;
 			dataRow[StringTable.to(-954637497)] = 0;
 			dataRow[StringTable.to(-954658661)] = this.CountReminders(document);
-			ReportPresenter.ReportTotals reportTotals = this.Totals();
 			// The reminder total grows with every document loaded and is never reduced. ResetData
 			// does not clear it either.
-			reportTotals.SetReminderCount(reportTotals.ReminderCount() + (int)dataRow[StringTable.to(-954658661)]);
+			this.Totals().SetReminderCount(this.Totals().ReminderCount() + (int)dataRow[StringTable.to(-954658661)]);
 			this.Data().Tables[StringTable.to(-954638162)].Rows.Add(dataRow);
 			// For stock documents only items of the stock kind are loaded. Other modules load all
 			// items.
@@ -3613,20 +3596,18 @@ internal sealed partial class ReportPresenter : IInputControl
 			decimal domesticAdvanceVat = new decimal(0);
 			decimal advanceBase = new decimal(0);
 			decimal advanceVat = new decimal(0);
-			string[] conditions = new string[]
+			MonS3API.MonS3APIDataWhereList whereList = DateHelper.QueryBuilder.And(new string[]
 			{
 				string.Format(StringTable.to(-954634290), this.currentYear.Year),
 				string.Format(StringTable.to(-954634273), this.fields.ItemsParentColumn(), documentId)
-			};
-			MonS3API.MonS3APIDataWhereList whereList = DateHelper.QueryBuilder.And(conditions);
+			});
 			if (!string.IsNullOrEmpty(itemKind))
 			{
 				whereList.AddOperatorAND();
-				string[] kindConditions = new string[]
+				DateHelper.QueryBuilder.And(ref whereList, new string[]
 				{
 					string.Format(StringTable.to(-954634588), this.fields.ItemsKindColumn(), itemKind)
-				};
-				DateHelper.QueryBuilder.And(ref whereList, kindConditions);
+				});
 			}
 			MonS3API.MonS3APIDataSelectResult items = DateHelper.SelectRows(this.View().Connection().DataBase(), this.fields.ItemsAgenda(), whereList, null, null, 0, -1);
 			// A document without items still reaches the dimension totals, using its domestic
@@ -3898,12 +3879,11 @@ internal sealed partial class ReportPresenter : IInputControl
 					}
 					else
 					{
-						string[] value = new string[]
+						MonS3API.MonS3APIDataSelectResult record = DateHelper.SelectRows(this.View().Connection().DataBase(), agenda, DateHelper.QueryBuilder.And(new string[]
 						{
 							string.Format(StringTable.to(-954634290), this.View().Connection().CurrentYear().Year),
 							string.Format(StringTable.to(-954635981), dataRow[StringTable.to(-954638727)].ToString())
-						};
-						MonS3API.MonS3APIDataSelectResult record = DateHelper.SelectRows(this.View().Connection().DataBase(), agenda, DateHelper.QueryBuilder.And(value), null, null, 0, -1);
+						}), null, null, 0, -1);
 						if (record != null)
 						{
 							dataRow[StringTable.to(-954638807)] = record.GetColByName(StringTable.to(-954638807)).AsString;
