@@ -223,8 +223,8 @@ internal sealed partial class MainForm : Form
             // The expanded height is a fixed pixel value and does not depend on what the pane
             // holds.
             sidePanel.Height = 271;
-            sideFilter.ald.Visible = true;
-            sideFilter.ale.Visible = true;
+            sideFilter.captionLabel.Visible = true;
+            sideFilter.linePanel.Visible = true;
             // The early return keeps the collapse branch below from overwriting the expanded
             // layout.
             return;
@@ -233,8 +233,8 @@ internal sealed partial class MainForm : Form
         // screen. If the bar's height changes later, this follows it; the expanded height of 271
         // does not.
         sidePanel.Height = sideFilter.Height;
-        sideFilter.ald.Visible = false;
-        sideFilter.ale.Visible = false;
+        sideFilter.captionLabel.Visible = false;
+        sideFilter.linePanel.Visible = false;
     }
 
     private bool GetFilterVisible()

@@ -2,36 +2,36 @@ using System.Drawing;
 using System.Windows.Forms;
 
 /// <summary>
-/// Caption strip docked at the top of a pane: the caption (ald) with a line under it (ale), both in the line colour.
+/// Caption strip docked at the top of a pane: the caption (captionLabel) with a line under it (linePanel), both in the line colour.
 /// </summary>
 internal sealed class TitleBar : UserControl
 {
-    public Label ald;
-    public Panel ale;
+    public Label captionLabel;
+    public Panel linePanel;
 
     public TitleBar()
     {
-        this.ale = new Panel();
-        this.ale.Dock = DockStyle.Bottom;
-        this.ale.Height = 1;
-        this.ald = new Label();
-        this.ald.Dock = DockStyle.Fill;
-        this.ald.TextAlign = ContentAlignment.MiddleLeft;
-        this.ald.AutoEllipsis = true;
-        this.Controls.Add(this.ald);
-        this.Controls.Add(this.ale);
+        this.linePanel = new Panel();
+        this.linePanel.Dock = DockStyle.Bottom;
+        this.linePanel.Height = 1;
+        this.captionLabel = new Label();
+        this.captionLabel.Dock = DockStyle.Fill;
+        this.captionLabel.TextAlign = ContentAlignment.MiddleLeft;
+        this.captionLabel.AutoEllipsis = true;
+        this.Controls.Add(this.captionLabel);
+        this.Controls.Add(this.linePanel);
         this.Size = new Size(200, 24);
         this.LineColor(Color.LightSlateGray);
     }
 
     public void Title(string value)
     {
-        this.ald.Text = value;
+        this.captionLabel.Text = value;
     }
 
     public void LineColor(Color value)
     {
-        this.ale.BackColor = value;
-        this.ald.ForeColor = value;
+        this.linePanel.BackColor = value;
+        this.captionLabel.ForeColor = value;
     }
 }
