@@ -12,22 +12,22 @@ internal sealed class SummaryBar : System.Windows.Forms.UserControl
     private System.ComponentModel.IContainer components;
     private Bevel.BevelControl bevelControl1;
     private Bevel.BevelControl bevelControl2;
-    private System.Windows.Forms.Label eDate;
-    private System.Windows.Forms.Label gate_No;
-    private System.Windows.Forms.Label qty;
-    private System.Windows.Forms.Label lDate;
-    private System.Windows.Forms.Label location;
-    private System.Windows.Forms.Label roll;
-    private System.Windows.Forms.Label dyelot;
-    private System.Windows.Forms.Label tOalQty;
-    private System.Windows.Forms.Label actQty;
-    private Bevel.BevelControl actQtyBev;
+    private System.Windows.Forms.Label titleLabel;
+    private System.Windows.Forms.Label countCaption;
+    private System.Windows.Forms.Label countLabel;
+    private System.Windows.Forms.Label totalCaption;
+    private System.Windows.Forms.Label overdueLabel;
+    private System.Windows.Forms.Label overdueCaption;
+    private System.Windows.Forms.Label balanceCaption;
+    private System.Windows.Forms.Label balanceLabel;
+    private System.Windows.Forms.Label totalLabel;
+    private Bevel.BevelControl overdueFrame;
     private string currency;
     private int count;
     private decimal total;
     private decimal balance;
-    private decimal Bin;
-    private System.Drawing.Color OneColor = System.Drawing.Color.SteelBlue;
+    private decimal overdue;
+    private System.Drawing.Color accentColor = System.Drawing.Color.SteelBlue;
 
     public SummaryBar()
     {
@@ -36,27 +36,27 @@ internal sealed class SummaryBar : System.Windows.Forms.UserControl
 
     public System.Drawing.Color AccentColor()
     {
-        return this.OneColor;
+        return this.accentColor;
     }
 
     public void AccentColor(System.Drawing.Color value)
     {
-        this.OneColor = value;
-        this.bevelControl2.ShadowColor = this.OneColor;
-        this.bevelControl1.BackColor = this.OneColor;
-        this.bevelControl1.HighlightColor = this.OneColor;
-        this.bevelControl1.ShadowColor = this.OneColor;
-        this.eDate.BackColor = this.OneColor;
+        this.accentColor = value;
+        this.bevelControl2.ShadowColor = this.accentColor;
+        this.bevelControl1.BackColor = this.accentColor;
+        this.bevelControl1.HighlightColor = this.accentColor;
+        this.bevelControl1.ShadowColor = this.accentColor;
+        this.titleLabel.BackColor = this.accentColor;
     }
 
     public string Title()
     {
-        return this.eDate.Text;
+        return this.titleLabel.Text;
     }
 
     public void Title(string value)
     {
-        this.eDate.Text = value;
+        this.titleLabel.Text = value;
     }
 
     public string CurrencyCode()
@@ -77,7 +77,7 @@ internal sealed class SummaryBar : System.Windows.Forms.UserControl
     public void ItemCount(int value)
     {
         this.count = value;
-        this.qty.Text = this.count.ToString();
+        this.countLabel.Text = this.count.ToString();
     }
 
     public decimal Total()
@@ -91,7 +91,7 @@ internal sealed class SummaryBar : System.Windows.Forms.UserControl
         // The currency code is read at format time, so set CurrencyCode before Total, Balance or
         // Overdue, or the amount shows the old code. Changing the code later does not redraw
         // amounts already shown.
-        this.actQty.Text = string.Format(StringTable.to(-954641798), this.total.ToString(StringTable.to(-954641060)), this.CurrencyCode());
+        this.totalLabel.Text = string.Format(StringTable.to(-954641798), this.total.ToString(StringTable.to(-954641060)), this.CurrencyCode());
     }
 
     public decimal Balance()
@@ -108,41 +108,41 @@ internal sealed class SummaryBar : System.Windows.Forms.UserControl
         {
             // A new Font is built from the current one on every call, and the replaced Font is not
             // disposed here.
-            this.tOalQty.Font = new System.Drawing.Font(this.tOalQty.Font, System.Drawing.FontStyle.Bold);
+            this.balanceLabel.Font = new System.Drawing.Font(this.balanceLabel.Font, System.Drawing.FontStyle.Bold);
         }
         else
         {
-            this.tOalQty.Font = new System.Drawing.Font(this.tOalQty.Font, System.Drawing.FontStyle.Regular);
+            this.balanceLabel.Font = new System.Drawing.Font(this.balanceLabel.Font, System.Drawing.FontStyle.Regular);
         }
-        this.tOalQty.Text = string.Format(StringTable.to(-954641798), this.balance.ToString(StringTable.to(-954641060)), this.CurrencyCode());
+        this.balanceLabel.Text = string.Format(StringTable.to(-954641798), this.balance.ToString(StringTable.to(-954641060)), this.CurrencyCode());
     }
 
     public decimal Overdue()
     {
-        return this.Bin;
+        return this.overdue;
     }
 
     public void Overdue(decimal value)
     {
-        this.Bin = value;
+        this.overdue = value;
         // Nonzero overdue shows white bold text on orange plus the orange frame; zero hides the
         // frame and greys the text.
-        if (this.Bin != 0)
+        if (this.overdue != 0)
         {
-            this.location.ForeColor = System.Drawing.Color.White;
-            this.location.BackColor = System.Drawing.Color.DarkOrange;
-            this.location.Font = new System.Drawing.Font(this.location.Font, System.Drawing.FontStyle.Bold);
-            this.actQtyBev.Visible = true;
+            this.overdueLabel.ForeColor = System.Drawing.Color.White;
+            this.overdueLabel.BackColor = System.Drawing.Color.DarkOrange;
+            this.overdueLabel.Font = new System.Drawing.Font(this.overdueLabel.Font, System.Drawing.FontStyle.Bold);
+            this.overdueFrame.Visible = true;
         }
         else
         {
-            this.location.ForeColor = System.Drawing.Color.FromName("DarkGray");
-            this.location.BackColor = System.Drawing.Color.White;
-            this.location.Font = new System.Drawing.Font(this.location.Font, System.Drawing.FontStyle.Regular);
-            this.actQtyBev.Visible = false;
+            this.overdueLabel.ForeColor = System.Drawing.Color.FromName("DarkGray");
+            this.overdueLabel.BackColor = System.Drawing.Color.White;
+            this.overdueLabel.Font = new System.Drawing.Font(this.overdueLabel.Font, System.Drawing.FontStyle.Regular);
+            this.overdueFrame.Visible = false;
         }
         // The label is repainted on every call with the same format used for total and balance.
-        this.location.Text = string.Format(StringTable.to(-954641798), this.Bin.ToString(StringTable.to(-954641060)), this.CurrencyCode());
+        this.overdueLabel.Text = string.Format(StringTable.to(-954641798), this.overdue.ToString(StringTable.to(-954641060)), this.CurrencyCode());
     }
 
     public void ResetColors()
@@ -150,16 +150,16 @@ internal sealed class SummaryBar : System.Windows.Forms.UserControl
         // Setting the accent to Silver also recolours the title strip, and every value label below
         // copies that colour.
         this.AccentColor(System.Drawing.Color.Silver);
-        this.gate_No.ForeColor = this.AccentColor();
-        this.qty.ForeColor = this.AccentColor();
-        this.lDate.ForeColor = this.AccentColor();
-        this.actQty.ForeColor = this.AccentColor();
-        this.dyelot.ForeColor = this.AccentColor();
-        this.tOalQty.ForeColor = this.AccentColor();
-        this.roll.ForeColor = this.AccentColor();
+        this.countCaption.ForeColor = this.AccentColor();
+        this.countLabel.ForeColor = this.AccentColor();
+        this.totalCaption.ForeColor = this.AccentColor();
+        this.totalLabel.ForeColor = this.AccentColor();
+        this.balanceCaption.ForeColor = this.AccentColor();
+        this.balanceLabel.ForeColor = this.AccentColor();
+        this.overdueCaption.ForeColor = this.AccentColor();
         // This overrides the overdue foreground, so calling Overdue afterwards restores white or
         // grey text.
-        this.location.ForeColor = this.AccentColor();
+        this.overdueLabel.ForeColor = this.AccentColor();
     }
 
     protected override void Dispose(bool disposing)
@@ -173,86 +173,86 @@ internal sealed class SummaryBar : System.Windows.Forms.UserControl
 
     private void InitializeComponent()
     {
-        this.eDate = new System.Windows.Forms.Label();
-        this.gate_No = new System.Windows.Forms.Label();
-        this.qty = new System.Windows.Forms.Label();
-        this.lDate = new System.Windows.Forms.Label();
-        this.location = new System.Windows.Forms.Label();
-        this.roll = new System.Windows.Forms.Label();
-        this.dyelot = new System.Windows.Forms.Label();
-        this.tOalQty = new System.Windows.Forms.Label();
-        this.actQty = new System.Windows.Forms.Label();
-        this.actQtyBev = new Bevel.BevelControl();
+        this.titleLabel = new System.Windows.Forms.Label();
+        this.countCaption = new System.Windows.Forms.Label();
+        this.countLabel = new System.Windows.Forms.Label();
+        this.totalCaption = new System.Windows.Forms.Label();
+        this.overdueLabel = new System.Windows.Forms.Label();
+        this.overdueCaption = new System.Windows.Forms.Label();
+        this.balanceCaption = new System.Windows.Forms.Label();
+        this.balanceLabel = new System.Windows.Forms.Label();
+        this.totalLabel = new System.Windows.Forms.Label();
+        this.overdueFrame = new Bevel.BevelControl();
         this.bevelControl1 = new Bevel.BevelControl();
         this.bevelControl2 = new Bevel.BevelControl();
         this.SuspendLayout();
-        this.eDate.AutoSize = true;
-        this.eDate.BackColor = System.Drawing.Color.SteelBlue;
-        this.eDate.ForeColor = System.Drawing.Color.White;
-        this.eDate.Location = new System.Drawing.Point(9, 8);
-        this.eDate.Name = "eDate";
-        this.eDate.Size = new System.Drawing.Size(15, 15);
-        this.eDate.TabIndex = 9;
-        this.eDate.Text = "E";
-        this.gate_No.AutoSize = true;
-        this.gate_No.Location = new System.Drawing.Point(166, 8);
-        this.gate_No.Name = "GateNo";
-        this.gate_No.Size = new System.Drawing.Size(54, 15);
-        this.gate_No.TabIndex = 10;
-        this.gate_No.Text = "Gate No";
-        this.qty.Location = new System.Drawing.Point(229, 8);
-        this.qty.Name = "qty";
-        this.qty.Size = new System.Drawing.Size(26, 15);
-        this.qty.TabIndex = 11;
-        this.qty.Text = "E";
-        this.qty.TextAlign = System.Drawing.ContentAlignment.TopRight;
-        this.lDate.AutoSize = true;
-        this.lDate.Location = new System.Drawing.Point(268, 8);
-        this.lDate.Name = "lDate";
-        this.lDate.Size = new System.Drawing.Size(115, 15);
-        this.lDate.TabIndex = 12;
-        this.lDate.Text = "total arrival amount";
-        this.dyelot.AutoSize = true;
-        this.dyelot.Location = new System.Drawing.Point(545, 8);
-        this.dyelot.Name = "dyelot";
-        this.dyelot.Size = new System.Drawing.Size(116, 15);
-        this.dyelot.TabIndex = 14;
-        this.dyelot.Text = "yearly arrival amount";
-        this.roll.AutoSize = true;
-        this.roll.Location = new System.Drawing.Point(835, 8);
-        this.roll.Name = "roll";
-        this.roll.Size = new System.Drawing.Size(178, 15);
-        this.roll.TabIndex = 16;
-        this.roll.Text = "Bulk LORVARA Ref# (FIO)";
-        this.tOalQty.Font = new System.Drawing.Font("Verdana", 9F);
-        this.tOalQty.Location = new System.Drawing.Point(668, 8);
-        this.tOalQty.Name = "tOalQty";
-        this.tOalQty.Size = new System.Drawing.Size(154, 15);
-        this.tOalQty.TabIndex = 18;
-        this.tOalQty.Text = "E";
-        this.tOalQty.TextAlign = System.Drawing.ContentAlignment.TopRight;
-        this.actQty.Location = new System.Drawing.Point(395, 8);
-        this.actQty.Name = "locationMtlAmount";
-        this.actQty.Size = new System.Drawing.Size(136, 15);
-        this.actQty.TabIndex = 19;
-        this.actQty.Text = "E";
-        this.actQty.TextAlign = System.Drawing.ContentAlignment.TopRight;
-        this.location.BackColor = System.Drawing.Color.DarkOrange;
-        this.location.Location = new System.Drawing.Point(1027, 8);
-        this.location.Name = StringTable.to(-954615088);
-        this.location.Size = new System.Drawing.Size(154, 15);
-        this.location.TabIndex = 21;
-        this.location.Text = "E";
-        this.location.TextAlign = System.Drawing.ContentAlignment.TopRight;
-        this.actQtyBev.BackColor = System.Drawing.Color.DarkOrange;
-        this.actQtyBev.BevelStyle = Bevel.BevelStyle.Flat;
-        this.actQtyBev.BevelType = Bevel.BevelType.Box;
-        this.actQtyBev.HighlightColor = System.Drawing.Color.DarkOrange;
-        this.actQtyBev.Location = new System.Drawing.Point(1024, 2);
-        this.actQtyBev.Name = "actQtyBev";
-        this.actQtyBev.ShadowColor = System.Drawing.Color.DarkOrange;
-        this.actQtyBev.Size = new System.Drawing.Size(161, 27);
-        this.actQtyBev.TabIndex = 20;
+        this.titleLabel.AutoSize = true;
+        this.titleLabel.BackColor = System.Drawing.Color.SteelBlue;
+        this.titleLabel.ForeColor = System.Drawing.Color.White;
+        this.titleLabel.Location = new System.Drawing.Point(9, 8);
+        this.titleLabel.Name = "eDate";
+        this.titleLabel.Size = new System.Drawing.Size(15, 15);
+        this.titleLabel.TabIndex = 9;
+        this.titleLabel.Text = "E";
+        this.countCaption.AutoSize = true;
+        this.countCaption.Location = new System.Drawing.Point(166, 8);
+        this.countCaption.Name = "GateNo";
+        this.countCaption.Size = new System.Drawing.Size(54, 15);
+        this.countCaption.TabIndex = 10;
+        this.countCaption.Text = "Gate No";
+        this.countLabel.Location = new System.Drawing.Point(229, 8);
+        this.countLabel.Name = "qty";
+        this.countLabel.Size = new System.Drawing.Size(26, 15);
+        this.countLabel.TabIndex = 11;
+        this.countLabel.Text = "E";
+        this.countLabel.TextAlign = System.Drawing.ContentAlignment.TopRight;
+        this.totalCaption.AutoSize = true;
+        this.totalCaption.Location = new System.Drawing.Point(268, 8);
+        this.totalCaption.Name = "lDate";
+        this.totalCaption.Size = new System.Drawing.Size(115, 15);
+        this.totalCaption.TabIndex = 12;
+        this.totalCaption.Text = "total arrival amount";
+        this.balanceCaption.AutoSize = true;
+        this.balanceCaption.Location = new System.Drawing.Point(545, 8);
+        this.balanceCaption.Name = "dyelot";
+        this.balanceCaption.Size = new System.Drawing.Size(116, 15);
+        this.balanceCaption.TabIndex = 14;
+        this.balanceCaption.Text = "yearly arrival amount";
+        this.overdueCaption.AutoSize = true;
+        this.overdueCaption.Location = new System.Drawing.Point(835, 8);
+        this.overdueCaption.Name = "roll";
+        this.overdueCaption.Size = new System.Drawing.Size(178, 15);
+        this.overdueCaption.TabIndex = 16;
+        this.overdueCaption.Text = "Bulk LORVARA Ref# (FIO)";
+        this.balanceLabel.Font = new System.Drawing.Font("Verdana", 9F);
+        this.balanceLabel.Location = new System.Drawing.Point(668, 8);
+        this.balanceLabel.Name = "tOalQty";
+        this.balanceLabel.Size = new System.Drawing.Size(154, 15);
+        this.balanceLabel.TabIndex = 18;
+        this.balanceLabel.Text = "E";
+        this.balanceLabel.TextAlign = System.Drawing.ContentAlignment.TopRight;
+        this.totalLabel.Location = new System.Drawing.Point(395, 8);
+        this.totalLabel.Name = "locationMtlAmount";
+        this.totalLabel.Size = new System.Drawing.Size(136, 15);
+        this.totalLabel.TabIndex = 19;
+        this.totalLabel.Text = "E";
+        this.totalLabel.TextAlign = System.Drawing.ContentAlignment.TopRight;
+        this.overdueLabel.BackColor = System.Drawing.Color.DarkOrange;
+        this.overdueLabel.Location = new System.Drawing.Point(1027, 8);
+        this.overdueLabel.Name = StringTable.to(-954615088);
+        this.overdueLabel.Size = new System.Drawing.Size(154, 15);
+        this.overdueLabel.TabIndex = 21;
+        this.overdueLabel.Text = "E";
+        this.overdueLabel.TextAlign = System.Drawing.ContentAlignment.TopRight;
+        this.overdueFrame.BackColor = System.Drawing.Color.DarkOrange;
+        this.overdueFrame.BevelStyle = Bevel.BevelStyle.Flat;
+        this.overdueFrame.BevelType = Bevel.BevelType.Box;
+        this.overdueFrame.HighlightColor = System.Drawing.Color.DarkOrange;
+        this.overdueFrame.Location = new System.Drawing.Point(1024, 2);
+        this.overdueFrame.Name = "actQtyBev";
+        this.overdueFrame.ShadowColor = System.Drawing.Color.DarkOrange;
+        this.overdueFrame.Size = new System.Drawing.Size(161, 27);
+        this.overdueFrame.TabIndex = 20;
         this.bevelControl1.BackColor = System.Drawing.Color.SteelBlue;
         this.bevelControl1.BevelStyle = Bevel.BevelStyle.Flat;
         this.bevelControl1.BevelType = Bevel.BevelType.Diagonal;
@@ -275,16 +275,16 @@ internal sealed class SummaryBar : System.Windows.Forms.UserControl
         this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.BackColor = System.Drawing.Color.White;
-        this.Controls.Add(this.location);
-        this.Controls.Add(this.actQtyBev);
-        this.Controls.Add(this.actQty);
-        this.Controls.Add(this.tOalQty);
-        this.Controls.Add(this.roll);
-        this.Controls.Add(this.dyelot);
-        this.Controls.Add(this.lDate);
-        this.Controls.Add(this.qty);
-        this.Controls.Add(this.gate_No);
-        this.Controls.Add(this.eDate);
+        this.Controls.Add(this.overdueLabel);
+        this.Controls.Add(this.overdueFrame);
+        this.Controls.Add(this.totalLabel);
+        this.Controls.Add(this.balanceLabel);
+        this.Controls.Add(this.overdueCaption);
+        this.Controls.Add(this.balanceCaption);
+        this.Controls.Add(this.totalCaption);
+        this.Controls.Add(this.countLabel);
+        this.Controls.Add(this.countCaption);
+        this.Controls.Add(this.titleLabel);
         this.Controls.Add(this.bevelControl1);
         this.Controls.Add(this.bevelControl2);
         this.Font = new System.Drawing.Font("Verdana", 9F);
