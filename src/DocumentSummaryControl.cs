@@ -27,22 +27,22 @@ internal sealed class DocumentSummaryControl : UserControl {
 
     private IContainer components;
     private Bevel.BevelControl bevelCheatSheet;
-    private Label label1;
-    private Label label2;
-    private Label label3;
-    private Label label4;
-    private Label labelDKKoncepty;
-    private Label labelDKVydane;
-    private Label labelDKSchvalene;
-    private Label labelDKZrusene;
-    private LinkLabel linkKoncepty;
-    private LinkLabel linkVydane;
-    private LinkLabel linkSchvalene;
-    private LinkLabel linkZrusene;
+    private Label labelStrediska;
+    private Label labelZakazky;
+    private Label labelCinnosti;
+    private Label labelKomentare;
+    private Label labelDoklady;
+    private Label labelPolozky;
+    private Label labelUpominky;
+    private Label labelZasoby;
+    private LinkLabel linkDoklady;
+    private LinkLabel linkStrediska;
+    private LinkLabel linkPolozky;
     private LinkLabel linkZakazky;
-    private LinkLabel linkPoDatSpl;
-    private LinkLabel linkPoNedatSpl;
-    private LinkLabel linkPoDobre;
+    private LinkLabel linkUpominky;
+    private LinkLabel linkCinnosti;
+    private LinkLabel linkZasoby;
+    private LinkLabel linkKomentare;
 
 	public DocumentSummaryControl() {
 		InitializeComponent();
@@ -74,93 +74,93 @@ internal sealed class DocumentSummaryControl : UserControl {
 	/// </summary>
 	public void SetDokladyCount(int value) {
 		dokladyCount = value;
-		labelDKKoncepty.Text = dokladyCount.ToString();
-		linkKoncepty.Enabled = (dokladyCount != 0);
-		labelDKKoncepty.Enabled = (dokladyCount != 0);
+		labelDoklady.Text = dokladyCount.ToString();
+		linkDoklady.Enabled = (dokladyCount != 0);
+		labelDoklady.Enabled = (dokladyCount != 0);
 	}
 	public int GetPolozkyDokladuCount() {
 		return polozkyDokladuCount;
 	}
 	/// <summary>
-	/// This setter enables linkSchvalene, whose click opens PolozkyDokladu.
+	/// This setter enables linkPolozky, whose click opens PolozkyDokladu.
 	/// </summary>
 	public void SetPolozkyDokladuCount(int value) {
 		polozkyDokladuCount = value;
-		labelDKVydane.Text = polozkyDokladuCount.ToString();
-		linkSchvalene.Enabled = (polozkyDokladuCount != 0);
-		labelDKVydane.Enabled = (polozkyDokladuCount != 0);
+		labelPolozky.Text = polozkyDokladuCount.ToString();
+		linkPolozky.Enabled = (polozkyDokladuCount != 0);
+		labelPolozky.Enabled = (polozkyDokladuCount != 0);
 	}
 	public int GetUpominkyCount() {
 		return upominkyCount;
 	}
 	/// <summary>
-	/// This setter enables linkZakazky, whose click opens Upominky.
+	/// This setter enables linkUpominky, whose click opens Upominky.
 	/// </summary>
 	public void SetUpominkyCount(int value) {
 		upominkyCount = value;
-		labelDKSchvalene.Text = upominkyCount.ToString();
-		linkZakazky.Enabled = (upominkyCount != 0);
-		labelDKSchvalene.Enabled = (upominkyCount != 0);
+		labelUpominky.Text = upominkyCount.ToString();
+		linkUpominky.Enabled = (upominkyCount != 0);
+		labelUpominky.Enabled = (upominkyCount != 0);
 	}
 	public int GetZasobyCount() {
 		return zasobyCount;
 	}
 	/// <summary>
-	/// This setter enables linkPoNedatSpl, whose click opens Zasoby.
+	/// This setter enables linkZasoby, whose click opens Zasoby.
 	/// </summary>
 	public void SetZasobyCount(int value) {
 		zasobyCount = value;
-		labelDKZrusene.Text = zasobyCount.ToString();
-		linkPoNedatSpl.Enabled = (zasobyCount != 0);
-		labelDKZrusene.Enabled = (zasobyCount != 0);
+		labelZasoby.Text = zasobyCount.ToString();
+		linkZasoby.Enabled = (zasobyCount != 0);
+		labelZasoby.Enabled = (zasobyCount != 0);
 	}
 	public int GetStrediskaCount() {
 		return strediskaCount;
 	}
 	/// <summary>
-	/// This setter enables linkVydane, whose click opens Strediska.
+	/// This setter enables linkStrediska, whose click opens Strediska.
 	/// </summary>
 	public void SetStrediskaCount(int value) {
 		strediskaCount = value;
-		label1.Text = strediskaCount.ToString();
-		linkVydane.Enabled = (strediskaCount != 0);
-		label1.Enabled = (strediskaCount != 0);
+		labelStrediska.Text = strediskaCount.ToString();
+		linkStrediska.Enabled = (strediskaCount != 0);
+		labelStrediska.Enabled = (strediskaCount != 0);
 	}
 	public int GetZakazkyCount() {
 		return zakazkyCount;
 	}
 	/// <summary>
-	/// This setter enables linkZrusene, whose click opens Zakazky.
+	/// This setter enables linkZakazky, whose click opens Zakazky.
 	/// </summary>
 	public void SetZakazkyCount(int value) {
 		zakazkyCount = value;
-		label2.Text = zakazkyCount.ToString();
-		linkZrusene.Enabled = (zakazkyCount != 0);
-		label2.Enabled = (zakazkyCount != 0);
+		labelZakazky.Text = zakazkyCount.ToString();
+		linkZakazky.Enabled = (zakazkyCount != 0);
+		labelZakazky.Enabled = (zakazkyCount != 0);
 	}
 	public int GetCinnostiCount() {
 		return cinnostiCount;
 	}
 	/// <summary>
-	/// This setter enables linkPoDatSpl, whose click opens Cinnosti.
+	/// This setter enables linkCinnosti, whose click opens Cinnosti.
 	/// </summary>
 	public void SetCinnostiCount(int value) {
 		cinnostiCount = value;
-		label3.Text = cinnostiCount.ToString();
-		linkPoDatSpl.Enabled = (cinnostiCount != 0);
-		label3.Enabled = (cinnostiCount != 0);
+		labelCinnosti.Text = cinnostiCount.ToString();
+		linkCinnosti.Enabled = (cinnostiCount != 0);
+		labelCinnosti.Enabled = (cinnostiCount != 0);
 	}
 	public int GetKomentareCount() {
 		return komentareCount;
 	}
 	/// <summary>
-	/// This setter enables linkPoDobre, whose click opens Komentare.
+	/// This setter enables linkKomentare, whose click opens Komentare.
 	/// </summary>
 	public void SetKomentareCount(int value) {
 		komentareCount = value;
-		label4.Text = komentareCount.ToString();
-		linkPoDobre.Enabled = (komentareCount != 0);
-		label4.Enabled = (komentareCount != 0);
+		labelKomentare.Text = komentareCount.ToString();
+		linkKomentare.Enabled = (komentareCount != 0);
+		labelKomentare.Enabled = (komentareCount != 0);
 	}
 
 	private void OnNavigatedDefault(object sender, EventArgs args) {
@@ -170,10 +170,10 @@ internal sealed class DocumentSummaryControl : UserControl {
 	/// Each link handler passes the category as the sender and ignores the clicked LinkLabel. Which
 	/// handler a link uses is set in InitializeComponent, not by the handler names.
 	/// </summary>
-	private void linkKoncepty_LinkClicked(object sender, LinkLabelLinkClickedEventArgs args) {
+	private void linkDoklady_LinkClicked(object sender, LinkLabelLinkClickedEventArgs args) {
 		linkHandler(RecordCategory.Doklady, null);
 	}
-	private void linkVydane_LinkClicked(object sender, LinkLabelLinkClickedEventArgs args) {
+	private void linkStrediska_LinkClicked(object sender, LinkLabelLinkClickedEventArgs args) {
 		linkHandler(RecordCategory.Strediska, null);
 	}
 	private void linkPolozky_LinkClicked(object sender, LinkLabelLinkClickedEventArgs args) {
@@ -182,16 +182,16 @@ internal sealed class DocumentSummaryControl : UserControl {
 	private void linkZakazky_LinkClicked(object sender, LinkLabelLinkClickedEventArgs args) {
 		linkHandler(RecordCategory.Zakazky, null);
 	}
-	private void linkPoDatSpl_LinkClicked(object sender, LinkLabelLinkClickedEventArgs args) {
+	private void linkUpominky_LinkClicked(object sender, LinkLabelLinkClickedEventArgs args) {
 		linkHandler(RecordCategory.Upominky, null);
 	}
-	private void linkPoNedatSpl_LinkClicked(object sender, LinkLabelLinkClickedEventArgs args) {
+	private void linkCinnosti_LinkClicked(object sender, LinkLabelLinkClickedEventArgs args) {
 		linkHandler(RecordCategory.Cinnosti, null);
 	}
-	private void linkPoDobre_LinkClicked(object sender, LinkLabelLinkClickedEventArgs args) {
+	private void linkZasoby_LinkClicked(object sender, LinkLabelLinkClickedEventArgs args) {
 		linkHandler(RecordCategory.Zasoby, null);
 	}
-	private void linkkomentare_LinkClicked(object sender, LinkLabelLinkClickedEventArgs args) {
+	private void linkKomentare_LinkClicked(object sender, LinkLabelLinkClickedEventArgs args) {
 		linkHandler(RecordCategory.Komentare, null);
 	}
 
@@ -212,60 +212,60 @@ internal sealed class DocumentSummaryControl : UserControl {
 	/// </summary>
 	private void InitializeComponent()
 	{
-		this.labelDKKoncepty = new System.Windows.Forms.Label();
-		this.labelDKVydane = new System.Windows.Forms.Label();
-		this.labelDKSchvalene = new System.Windows.Forms.Label();
-		this.labelDKZrusene = new System.Windows.Forms.Label();
-		this.linkKoncepty = new System.Windows.Forms.LinkLabel();
-		this.linkVydane = new System.Windows.Forms.LinkLabel();
-		this.linkSchvalene = new System.Windows.Forms.LinkLabel();
-		this.linkZrusene = new System.Windows.Forms.LinkLabel();
+		this.labelDoklady = new System.Windows.Forms.Label();
+		this.labelPolozky = new System.Windows.Forms.Label();
+		this.labelUpominky = new System.Windows.Forms.Label();
+		this.labelZasoby = new System.Windows.Forms.Label();
+		this.linkDoklady = new System.Windows.Forms.LinkLabel();
+		this.linkStrediska = new System.Windows.Forms.LinkLabel();
+		this.linkPolozky = new System.Windows.Forms.LinkLabel();
 		this.linkZakazky = new System.Windows.Forms.LinkLabel();
-		this.linkPoDatSpl = new System.Windows.Forms.LinkLabel();
-		this.linkPoNedatSpl = new System.Windows.Forms.LinkLabel();
-		this.linkPoDobre = new System.Windows.Forms.LinkLabel();
-		this.label1 = new System.Windows.Forms.Label();
-		this.label2 = new System.Windows.Forms.Label();
-		this.label3 = new System.Windows.Forms.Label();
-		this.label4 = new System.Windows.Forms.Label();
+		this.linkUpominky = new System.Windows.Forms.LinkLabel();
+		this.linkCinnosti = new System.Windows.Forms.LinkLabel();
+		this.linkZasoby = new System.Windows.Forms.LinkLabel();
+		this.linkKomentare = new System.Windows.Forms.LinkLabel();
+		this.labelStrediska = new System.Windows.Forms.Label();
+		this.labelZakazky = new System.Windows.Forms.Label();
+		this.labelCinnosti = new System.Windows.Forms.Label();
+		this.labelKomentare = new System.Windows.Forms.Label();
 		this.bevelCheatSheet = new Bevel.BevelControl();
 		this.SuspendLayout();
 		// 
-		// labelDKKoncepty
+		// labelDoklady
 		// 
-		this.labelDKKoncepty.Location = new System.Drawing.Point(131, 8);
-		this.labelDKKoncepty.Name = "labelDKKoncepty";
-		this.labelDKKoncepty.Size = new System.Drawing.Size(57, 15);
-		this.labelDKKoncepty.TabIndex = 12;
-		this.labelDKKoncepty.Text = "0";
-		this.labelDKKoncepty.TextAlign = System.Drawing.ContentAlignment.TopRight;
+		this.labelDoklady.Location = new System.Drawing.Point(131, 8);
+		this.labelDoklady.Name = "labelDKKoncepty";
+		this.labelDoklady.Size = new System.Drawing.Size(57, 15);
+		this.labelDoklady.TabIndex = 12;
+		this.labelDoklady.Text = "0";
+		this.labelDoklady.TextAlign = System.Drawing.ContentAlignment.TopRight;
 		// 
-		// labelDKVydane
+		// labelPolozky
 		// 
-		this.labelDKVydane.Location = new System.Drawing.Point(455, 8);
-		this.labelDKVydane.Name = "labelDKVydane";
-		this.labelDKVydane.Size = new System.Drawing.Size(57, 15);
-		this.labelDKVydane.TabIndex = 14;
-		this.labelDKVydane.Text = "0";
-		this.labelDKVydane.TextAlign = System.Drawing.ContentAlignment.TopRight;
+		this.labelPolozky.Location = new System.Drawing.Point(455, 8);
+		this.labelPolozky.Name = "labelDKVydane";
+		this.labelPolozky.Size = new System.Drawing.Size(57, 15);
+		this.labelPolozky.TabIndex = 14;
+		this.labelPolozky.Text = "0";
+		this.labelPolozky.TextAlign = System.Drawing.ContentAlignment.TopRight;
 		// 
-		// labelDKSchvalene
+		// labelUpominky
 		// 
-		this.labelDKSchvalene.Location = new System.Drawing.Point(804, 8);
-		this.labelDKSchvalene.Name = "labelDKSchvalene";
-		this.labelDKSchvalene.Size = new System.Drawing.Size(57, 15);
-		this.labelDKSchvalene.TabIndex = 16;
-		this.labelDKSchvalene.Text = "0";
-		this.labelDKSchvalene.TextAlign = System.Drawing.ContentAlignment.TopRight;
+		this.labelUpominky.Location = new System.Drawing.Point(804, 8);
+		this.labelUpominky.Name = "labelDKSchvalene";
+		this.labelUpominky.Size = new System.Drawing.Size(57, 15);
+		this.labelUpominky.TabIndex = 16;
+		this.labelUpominky.Text = "0";
+		this.labelUpominky.TextAlign = System.Drawing.ContentAlignment.TopRight;
 		// 
-		// labelDKZrusene
+		// labelZasoby
 		// 
-		this.labelDKZrusene.Location = new System.Drawing.Point(1083, 8);
-		this.labelDKZrusene.Name = "labelDKZrusene";
-		this.labelDKZrusene.Size = new System.Drawing.Size(57, 15);
-		this.labelDKZrusene.TabIndex = 18;
-		this.labelDKZrusene.Text = "0";
-		this.labelDKZrusene.TextAlign = System.Drawing.ContentAlignment.TopRight;
+		this.labelZasoby.Location = new System.Drawing.Point(1083, 8);
+		this.labelZasoby.Name = "labelDKZrusene";
+		this.labelZasoby.Size = new System.Drawing.Size(57, 15);
+		this.labelZasoby.TabIndex = 18;
+		this.labelZasoby.Text = "0";
+		this.labelZasoby.TextAlign = System.Drawing.ContentAlignment.TopRight;
 		// 
 		// bevelCheatSheet
 		// 
@@ -279,151 +279,151 @@ internal sealed class DocumentSummaryControl : UserControl {
 		this.bevelCheatSheet.TabIndex = 8;
 		this.bevelCheatSheet.Text = null;
 		// 
-		// label1
+		// labelStrediska
 		// 
-		this.label1.Location = new System.Drawing.Point(131, 31);
-		this.label1.Name = "label1";
-		this.label1.Size = new System.Drawing.Size(57, 15);
-		this.label1.TabIndex = 20;
-		this.label1.Text = "0";
-		this.label1.TextAlign = System.Drawing.ContentAlignment.TopRight;
+		this.labelStrediska.Location = new System.Drawing.Point(131, 31);
+		this.labelStrediska.Name = "label1";
+		this.labelStrediska.Size = new System.Drawing.Size(57, 15);
+		this.labelStrediska.TabIndex = 20;
+		this.labelStrediska.Text = "0";
+		this.labelStrediska.TextAlign = System.Drawing.ContentAlignment.TopRight;
 		// 
-		// label2
+		// labelZakazky
 		// 
-		this.label2.Location = new System.Drawing.Point(455, 31);
-		this.label2.Name = "label2";
-		this.label2.Size = new System.Drawing.Size(57, 15);
-		this.label2.TabIndex = 22;
-		this.label2.Text = "0";
-		this.label2.TextAlign = System.Drawing.ContentAlignment.TopRight;
+		this.labelZakazky.Location = new System.Drawing.Point(455, 31);
+		this.labelZakazky.Name = "label2";
+		this.labelZakazky.Size = new System.Drawing.Size(57, 15);
+		this.labelZakazky.TabIndex = 22;
+		this.labelZakazky.Text = "0";
+		this.labelZakazky.TextAlign = System.Drawing.ContentAlignment.TopRight;
 		// 
-		// label3
+		// labelCinnosti
 		// 
-		this.label3.Location = new System.Drawing.Point(804, 31);
-		this.label3.Name = "label3";
-		this.label3.Size = new System.Drawing.Size(57, 15);
-		this.label3.TabIndex = 24;
-		this.label3.Text = "0";
-		this.label3.TextAlign = System.Drawing.ContentAlignment.TopRight;
+		this.labelCinnosti.Location = new System.Drawing.Point(804, 31);
+		this.labelCinnosti.Name = "label3";
+		this.labelCinnosti.Size = new System.Drawing.Size(57, 15);
+		this.labelCinnosti.TabIndex = 24;
+		this.labelCinnosti.Text = "0";
+		this.labelCinnosti.TextAlign = System.Drawing.ContentAlignment.TopRight;
 		// 
-		// label4
+		// labelKomentare
 		// 
-		this.label4.Location = new System.Drawing.Point(1083, 31);
-		this.label4.Name = "label4";
-		this.label4.Size = new System.Drawing.Size(57, 15);
-		this.label4.TabIndex = 26;
-		this.label4.Text = "0";
-		this.label4.TextAlign = System.Drawing.ContentAlignment.TopRight;
+		this.labelKomentare.Location = new System.Drawing.Point(1083, 31);
+		this.labelKomentare.Name = "label4";
+		this.labelKomentare.Size = new System.Drawing.Size(57, 15);
+		this.labelKomentare.TabIndex = 26;
+		this.labelKomentare.Text = "0";
+		this.labelKomentare.TextAlign = System.Drawing.ContentAlignment.TopRight;
 		// 
-		// linkKoncepty
+		// linkDoklady
 		// 
-		this.linkKoncepty.AutoSize = true;
-		this.linkKoncepty.Location = new System.Drawing.Point(6, 8);
-		this.linkKoncepty.Name = "linkKoncepty";
-		this.linkKoncepty.Size = new System.Drawing.Size(127, 15);
-		this.linkKoncepty.TabIndex = 27;
-		this.linkKoncepty.TabStop = true;
-		this.linkKoncepty.Text = "Neuložené doklady:";
-		this.linkKoncepty.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkKoncepty_LinkClicked);
+		this.linkDoklady.AutoSize = true;
+		this.linkDoklady.Location = new System.Drawing.Point(6, 8);
+		this.linkDoklady.Name = "linkKoncepty";
+		this.linkDoklady.Size = new System.Drawing.Size(127, 15);
+		this.linkDoklady.TabIndex = 27;
+		this.linkDoklady.TabStop = true;
+		this.linkDoklady.Text = "Neuložené doklady:";
+		this.linkDoklady.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkDoklady_LinkClicked);
 		// 
-		// linkVydane
+		// linkStrediska
 		// 
-		this.linkVydane.AutoSize = true;
-		this.linkVydane.Location = new System.Drawing.Point(6, 31);
-		this.linkVydane.Name = "linkVydane";
-		this.linkVydane.Size = new System.Drawing.Size(130, 15);
-		this.linkVydane.TabIndex = 28;
-		this.linkVydane.TabStop = true;
-		this.linkVydane.Text = "Kusovníky upomienky:";
-		this.linkVydane.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkVydane_LinkClicked);
+		this.linkStrediska.AutoSize = true;
+		this.linkStrediska.Location = new System.Drawing.Point(6, 31);
+		this.linkStrediska.Name = "linkVydane";
+		this.linkStrediska.Size = new System.Drawing.Size(130, 15);
+		this.linkStrediska.TabIndex = 28;
+		this.linkStrediska.TabStop = true;
+		this.linkStrediska.Text = "Kusovníky upomienky:";
+		this.linkStrediska.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkStrediska_LinkClicked);
 		// 
-		// linkSchvalene
+		// linkPolozky
 		// 
-		this.linkSchvalene.AutoSize = true;
-		this.linkSchvalene.Location = new System.Drawing.Point(283, 8);
-		this.linkSchvalene.Name = "linkSchvalene";
-		this.linkSchvalene.Size = new System.Drawing.Size(174, 15);
-		this.linkSchvalene.TabIndex = 29;
-		this.linkSchvalene.TabStop = true;
-		this.linkSchvalene.Text = "Články nevyhovujúce filtrom:";
-		this.linkSchvalene.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkPolozky_LinkClicked);
-		// 
-		// linkZrusene
-		// 
-		this.linkZrusene.AutoSize = true;
-		this.linkZrusene.Location = new System.Drawing.Point(283, 31);
-		this.linkZrusene.Name = "linkZrusene";
-		this.linkZrusene.Size = new System.Drawing.Size(124, 15);
-		this.linkZrusene.TabIndex = 30;
-		this.linkZrusene.TabStop = true;
-		this.linkZrusene.Text = "Zrušené doklady:";
-		this.linkZrusene.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkZakazky_LinkClicked);
+		this.linkPolozky.AutoSize = true;
+		this.linkPolozky.Location = new System.Drawing.Point(283, 8);
+		this.linkPolozky.Name = "linkSchvalene";
+		this.linkPolozky.Size = new System.Drawing.Size(174, 15);
+		this.linkPolozky.TabIndex = 29;
+		this.linkPolozky.TabStop = true;
+		this.linkPolozky.Text = "Články nevyhovujúce filtrom:";
+		this.linkPolozky.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkPolozky_LinkClicked);
 		// 
 		// linkZakazky
 		// 
 		this.linkZakazky.AutoSize = true;
-		this.linkZakazky.Location = new System.Drawing.Point(610, 8);
-		this.linkZakazky.Name = "linkZakazky";
-		this.linkZakazky.Size = new System.Drawing.Size(192, 15);
-		this.linkZakazky.TabIndex = 31;
+		this.linkZakazky.Location = new System.Drawing.Point(283, 31);
+		this.linkZakazky.Name = "linkZrusene";
+		this.linkZakazky.Size = new System.Drawing.Size(124, 15);
+		this.linkZakazky.TabIndex = 30;
 		this.linkZakazky.TabStop = true;
-		this.linkZakazky.Text = "Vybrané doklady - Upomienky:";
-		this.linkZakazky.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkPoDatSpl_LinkClicked);
+		this.linkZakazky.Text = "Zrušené doklady:";
+		this.linkZakazky.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkZakazky_LinkClicked);
 		// 
-		// linkPoDatSpl
+		// linkUpominky
 		// 
-		this.linkPoDatSpl.AutoSize = true;
-		this.linkPoDatSpl.Location = new System.Drawing.Point(610, 31);
-		this.linkPoDatSpl.Name = "linkPoDatSpl";
-		this.linkPoDatSpl.Size = new System.Drawing.Size(126, 15);
-		this.linkPoDatSpl.TabIndex = 32;
-		this.linkPoDatSpl.TabStop = true;
-		this.linkPoDatSpl.Text = "Neuzavreté zákazky:";
-		this.linkPoDatSpl.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkPoNedatSpl_LinkClicked);
+		this.linkUpominky.AutoSize = true;
+		this.linkUpominky.Location = new System.Drawing.Point(610, 8);
+		this.linkUpominky.Name = "linkZakazky";
+		this.linkUpominky.Size = new System.Drawing.Size(192, 15);
+		this.linkUpominky.TabIndex = 31;
+		this.linkUpominky.TabStop = true;
+		this.linkUpominky.Text = "Vybrané doklady - Upomienky:";
+		this.linkUpominky.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkUpominky_LinkClicked);
 		// 
-		// linkPoNedatSpl
+		// linkCinnosti
 		// 
-		this.linkPoNedatSpl.AutoSize = true;
-		this.linkPoNedatSpl.Location = new System.Drawing.Point(948, 8);
-		this.linkPoNedatSpl.Name = "linkPoNedatSpl";
-		this.linkPoNedatSpl.Size = new System.Drawing.Size(134, 15);
-		this.linkPoNedatSpl.TabIndex = 33;
-		this.linkPoNedatSpl.TabStop = true;
-		this.linkPoNedatSpl.Text = "Otvorené komentáre:";
-		this.linkPoNedatSpl.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkPoDobre_LinkClicked);
+		this.linkCinnosti.AutoSize = true;
+		this.linkCinnosti.Location = new System.Drawing.Point(610, 31);
+		this.linkCinnosti.Name = "linkPoDatSpl";
+		this.linkCinnosti.Size = new System.Drawing.Size(126, 15);
+		this.linkCinnosti.TabIndex = 32;
+		this.linkCinnosti.TabStop = true;
+		this.linkCinnosti.Text = "Neuzavreté zákazky:";
+		this.linkCinnosti.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkCinnosti_LinkClicked);
 		// 
-		// linkPoDobre
+		// linkZasoby
 		// 
-		this.linkPoDobre.AutoSize = true;
-		this.linkPoDobre.Location = new System.Drawing.Point(948, 31);
-		this.linkPoDobre.Name = "linkPoDobre";
-		this.linkPoDobre.Size = new System.Drawing.Size(142, 15);
-		this.linkPoDobre.TabIndex = 34;
-		this.linkPoDobre.TabStop = true;
-		this.linkPoDobre.Text = "Neobchodované články:";
-		this.linkPoDobre.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkkomentare_LinkClicked);
+		this.linkZasoby.AutoSize = true;
+		this.linkZasoby.Location = new System.Drawing.Point(948, 8);
+		this.linkZasoby.Name = "linkPoNedatSpl";
+		this.linkZasoby.Size = new System.Drawing.Size(134, 15);
+		this.linkZasoby.TabIndex = 33;
+		this.linkZasoby.TabStop = true;
+		this.linkZasoby.Text = "Otvorené komentáre:";
+		this.linkZasoby.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkZasoby_LinkClicked);
+		// 
+		// linkKomentare
+		// 
+		this.linkKomentare.AutoSize = true;
+		this.linkKomentare.Location = new System.Drawing.Point(948, 31);
+		this.linkKomentare.Name = "linkPoDobre";
+		this.linkKomentare.Size = new System.Drawing.Size(142, 15);
+		this.linkKomentare.TabIndex = 34;
+		this.linkKomentare.TabStop = true;
+		this.linkKomentare.Text = "Neobchodované články:";
+		this.linkKomentare.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkKomentare_LinkClicked);
 		// 
 		// DocumentSummaryControl
 		// 
 		this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
 		this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 		this.BackColor = System.Drawing.Color.White;
-		this.Controls.Add(this.linkPoDobre);
-		this.Controls.Add(this.linkPoNedatSpl);
-		this.Controls.Add(this.linkPoDatSpl);
+		this.Controls.Add(this.linkKomentare);
+		this.Controls.Add(this.linkZasoby);
+		this.Controls.Add(this.linkCinnosti);
+		this.Controls.Add(this.linkUpominky);
 		this.Controls.Add(this.linkZakazky);
-		this.Controls.Add(this.linkZrusene);
-		this.Controls.Add(this.linkSchvalene);
-		this.Controls.Add(this.linkVydane);
-		this.Controls.Add(this.linkKoncepty);
-		this.Controls.Add(this.label4);
-		this.Controls.Add(this.label3);
-		this.Controls.Add(this.label2);
-		this.Controls.Add(this.label1);
-		this.Controls.Add(this.labelDKZrusene);
-		this.Controls.Add(this.labelDKSchvalene);
-		this.Controls.Add(this.labelDKVydane);
-		this.Controls.Add(this.labelDKKoncepty);
+		this.Controls.Add(this.linkPolozky);
+		this.Controls.Add(this.linkStrediska);
+		this.Controls.Add(this.linkDoklady);
+		this.Controls.Add(this.labelKomentare);
+		this.Controls.Add(this.labelCinnosti);
+		this.Controls.Add(this.labelZakazky);
+		this.Controls.Add(this.labelStrediska);
+		this.Controls.Add(this.labelZasoby);
+		this.Controls.Add(this.labelUpominky);
+		this.Controls.Add(this.labelPolozky);
+		this.Controls.Add(this.labelDoklady);
 		this.Controls.Add(this.bevelCheatSheet);
 		this.Font = new System.Drawing.Font("Segoe UI", 9F);
 		this.Name = "LcsCheatSheet";
