@@ -14,17 +14,17 @@ sealed class FilterHeader : UserControl
     private string _Text;
     private IContainer components;
     private Label label_Text;
-    private ComboBox comboBox_ProductNoList;
+    private ComboBox comboBox_CategoryList;
     private DataSet _ComboData = new DataSet();
-    private Label label_Sep1;
+    private Label label_Quantity;
     private ComboBox comboBox_ProductList;
     private Label label_Total_PC;
     private Label label_Total_WT;
     private Label label_Total_PRICE;
     private Label label_Total_QT;
     private Label label_Total_Title;
-    private bool _LeafsOnly = true;
-    private bool _LeafNodes = true;
+    private bool _LabelsVisible = true;
+    private bool _Active = true;
     private Color _TitleColor = Color.SteelBlue;
 
     public FilterHeader()
@@ -49,7 +49,7 @@ sealed class FilterHeader : UserControl
 
     public bool GetLabelsVisible()
     {
-        return _LeafsOnly;
+        return _LabelsVisible;
     }
 
     /// <summary>
@@ -58,14 +58,14 @@ sealed class FilterHeader : UserControl
     /// </summary>
     public void SetLabelsVisible(bool value)
     {
-        _LeafsOnly = value;
-        label_Total_QT.Visible = _LeafsOnly;
-        label_Total_PRICE.Visible = _LeafsOnly;
+        _LabelsVisible = value;
+        label_Total_QT.Visible = _LabelsVisible;
+        label_Total_PRICE.Visible = _LabelsVisible;
     }
 
     public bool GetActive()
     {
-        return _LeafNodes;
+        return _Active;
     }
 
     /// <summary>
@@ -74,11 +74,11 @@ sealed class FilterHeader : UserControl
     /// </summary>
     public void SetActive(bool value)
     {
-        _LeafNodes = value;
+        _Active = value;
 
-        label_Total_Title.Visible = !_LeafNodes;
+        label_Total_Title.Visible = !_Active;
 
-        if (_LeafNodes)
+        if (_Active)
         {
             label_Text.ForeColor = _TitleColor;
             label_Text.Text = _Text;
@@ -89,13 +89,13 @@ sealed class FilterHeader : UserControl
             label_Text.Text = _Text;        // リーフノード以外でも表示する
         }
 
-        comboBox_ProductNoList.Visible = _LeafNodes;
-        label_Sep1.Visible = _LeafNodes;
-        label_Total_QT.Visible = _LeafNodes;
-        label_Total_PC.Visible = _LeafNodes;
-        label_Total_WT.Visible = _LeafNodes;
-        label_Total_PRICE.Visible = _LeafNodes;
-        comboBox_ProductList.Visible = _LeafNodes;
+        comboBox_CategoryList.Visible = _Active;
+        label_Quantity.Visible = _Active;
+        label_Total_QT.Visible = _Active;
+        label_Total_PC.Visible = _Active;
+        label_Total_WT.Visible = _Active;
+        label_Total_PRICE.Visible = _Active;
+        comboBox_ProductList.Visible = _Active;
     }
 
     /// <summary>
@@ -171,8 +171,8 @@ sealed class FilterHeader : UserControl
         _Category_BindingSource.DataSource = _ComboData;
         _Category_BindingSource.DataMember = StringTable.Get(-954658518);
 
-        comboBox_ProductNoList.DataSource = _Category_BindingSource;
-        comboBox_ProductNoList.DisplayMember = StringTable.Get(-954630016);
+        comboBox_CategoryList.DataSource = _Category_BindingSource;
+        comboBox_CategoryList.DisplayMember = StringTable.Get(-954630016);
 
         BindingSource _ProductList_BindingSource = new BindingSource();
         // Chaining this source to the group source through the relation name makes the item list
@@ -183,9 +183,9 @@ sealed class FilterHeader : UserControl
         comboBox_ProductList.DataSource = _ProductList_BindingSource;
         comboBox_ProductList.DisplayMember = StringTable.Get(-954630016);
 
-        // Bound without formatting, so the raw quantity text drives label_Sep1_TextChanged; the
+        // Bound without formatting, so the raw quantity text drives label_Quantity_TextChanged; the
         // handler compares against this unformatted text.
-        label_Sep1.DataBindings.Add(StringTable.Get(-954658920), _ProductList_BindingSource, StringTable.Get(-954658034));
+        label_Quantity.DataBindings.Add(StringTable.Get(-954658920), _ProductList_BindingSource, StringTable.Get(-954658034));
 
         // Formatting is enabled and the update mode is Never, so these labels only display values
         // and never write back to the row.
@@ -200,7 +200,7 @@ sealed class FilterHeader : UserControl
     /// Recolors the row of totals whenever the bound quantity text changes; it does nothing while
     /// the header is inactive, so SetActive's colors are kept.
     /// </summary>
-    private void label_Sep1_TextChanged(object sender, EventArgs e)
+    private void label_Quantity_TextChanged(object sender, EventArgs e)
     {
         if (!GetActive())
         {
@@ -209,10 +209,10 @@ sealed class FilterHeader : UserControl
 
         // A matching text greys every label to the total title color; any other value restores the
         // title color and the named color.
-        if (label_Sep1.Text == StringTable.Get(-954641983))
+        if (label_Quantity.Text == StringTable.Get(-954641983))
         {
             label_Text.ForeColor = label_Total_Title.ForeColor;
-            label_Sep1.ForeColor = label_Total_Title.ForeColor;
+            label_Quantity.ForeColor = label_Total_Title.ForeColor;
             label_Total_PC.ForeColor = label_Total_Title.ForeColor;
             label_Total_WT.ForeColor = label_Total_Title.ForeColor;
             label_Total_PRICE.ForeColor = label_Total_Title.ForeColor;
@@ -221,7 +221,7 @@ sealed class FilterHeader : UserControl
         else
         {
             label_Text.ForeColor = _TitleColor;
-            label_Sep1.ForeColor = Color.FromName(StringTable.Get(-954629939));
+            label_Quantity.ForeColor = Color.FromName(StringTable.Get(-954629939));
             label_Total_PC.ForeColor = Color.FromName(StringTable.Get(-954629939));
             label_Total_WT.ForeColor = Color.FromName(StringTable.Get(-954629939));
             label_Total_PRICE.ForeColor = Color.FromName(StringTable.Get(-954629939));
@@ -246,8 +246,8 @@ sealed class FilterHeader : UserControl
     private void InitializeComponent()
     {
         label_Text = new Label();
-        comboBox_ProductNoList = new ComboBox();
-        label_Sep1 = new Label();
+        comboBox_CategoryList = new ComboBox();
+        label_Quantity = new Label();
         comboBox_ProductList = new ComboBox();
         label_Total_PC = new Label();
         label_Total_WT = new Label();
@@ -267,24 +267,24 @@ sealed class FilterHeader : UserControl
         label_Text.TabIndex = 1;
         label_Text.Text = StringTable.Get(-954642305);
         // 
-        // comboBox_ProductNoList
+        // comboBox_CategoryList
         // 
-        comboBox_ProductNoList.DropDownStyle = ComboBoxStyle.DropDownList;
-        comboBox_ProductNoList.FormattingEnabled = true;
-        comboBox_ProductNoList.Location = new Point(164, 0);
-        comboBox_ProductNoList.Name = StringTable.Get(-954629913);
-        comboBox_ProductNoList.Size = new Size(108, 23);
-        comboBox_ProductNoList.TabIndex = 2;
+        comboBox_CategoryList.DropDownStyle = ComboBoxStyle.DropDownList;
+        comboBox_CategoryList.FormattingEnabled = true;
+        comboBox_CategoryList.Location = new Point(164, 0);
+        comboBox_CategoryList.Name = StringTable.Get(-954629913);
+        comboBox_CategoryList.Size = new Size(108, 23);
+        comboBox_CategoryList.TabIndex = 2;
         // 
-        // label_Sep1
+        // label_Quantity
         // 
-        label_Sep1.Location = new Point(304, 6);
-        label_Sep1.Name = StringTable.Get(-954629365);
-        label_Sep1.Size = new Size(71, 15);
-        label_Sep1.TabIndex = 3;
-        label_Sep1.Text = StringTable.Get(-954642118);
-        label_Sep1.TextAlign = ContentAlignment.TopRight;
-        label_Sep1.TextChanged += new System.EventHandler(label_Sep1_TextChanged);
+        label_Quantity.Location = new Point(304, 6);
+        label_Quantity.Name = StringTable.Get(-954629365);
+        label_Quantity.Size = new Size(71, 15);
+        label_Quantity.TabIndex = 3;
+        label_Quantity.Text = StringTable.Get(-954642118);
+        label_Quantity.TextAlign = ContentAlignment.TopRight;
+        label_Quantity.TextChanged += new System.EventHandler(label_Quantity_TextChanged);
         // 
         // comboBox_ProductList
         // 
@@ -352,8 +352,8 @@ sealed class FilterHeader : UserControl
         this.Controls.Add(label_Total_WT);
         this.Controls.Add(label_Total_PC);
         this.Controls.Add(comboBox_ProductList);
-        this.Controls.Add(label_Sep1);
-        this.Controls.Add(comboBox_ProductNoList);
+        this.Controls.Add(label_Quantity);
+        this.Controls.Add(comboBox_CategoryList);
         this.Controls.Add(label_Text);
         this.DoubleBuffered = true;
         this.Font = new Font(StringTable.Get(-954642152), 9F);
