@@ -151,13 +151,13 @@ sealed partial class MainForm : Form
 		header.AddDetailRow(groupId, caption, count, valueOne, valueTwo, valueThree, valueFour);
 	}
 	/// <summary>
-	/// Ignored while isLoaded is set, so programmatic changes to the combo do not refilter. The
+	/// Ignored while isLoading is set, so programmatic changes to the combo do not refilter. The
 	/// combo index is cast directly to the enum, which means the combo items must stay in the same
 	/// order as the DokladyModuleFilter values.
 	/// </summary>
 	private void OnDocumentsFilterChanged(object sender, EventArgs e)
 	{
-		if (!(isLoaded))
+		if (!(isLoading))
 		{
 			// The search box is closed and the selection cleared first. Otherwise selected rows
 			// could point at records the new filter hides.
@@ -187,11 +187,11 @@ sealed partial class MainForm : Form
 		((BindingSource)(documentsGrid.dgwMain.DataSource)).Filter = filter;
 	}
 	/// <summary>
-	/// Same isLoaded guard as the documents filter. The index-to-enum cast applies here too.
+	/// Same isLoading guard as the documents filter. The index-to-enum cast applies here too.
 	/// </summary>
 	private void OnModuleFilterChanged(object sender, EventArgs e)
 	{
-		if (!(isLoaded))
+		if (!(isLoading))
 		{
 			itemsGrid.CloseSearchBox();
 			ApplyModuleFilter((DokladyModuleFilter)(moduleFilterCombo.SelectedIndex));
@@ -264,7 +264,7 @@ sealed partial class MainForm : Form
 	}
 	private void OnClearSelectionClick(object sender, EventArgs e)
 	{
-		if (!(isLoaded))
+		if (!(isLoading))
 		{
 			issuedResourcesGrid.UnSelectAll();
 			resourcesGrid.UnSelectAll();
@@ -380,7 +380,7 @@ sealed partial class MainForm : Form
 	/// </summary>
 	private void OnPinToggleClick(object sender, EventArgs e)
 	{
-		if (!(isLoaded))
+		if (!(isLoading))
 		{
 			SetAutoRefresh(!GetAutoRefresh());
 			OnDocumentsFilterChanged(this, null);

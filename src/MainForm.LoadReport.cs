@@ -23,11 +23,11 @@ internal sealed partial class MainForm : Form
 	/// </summary>
 	public bool LoadReport()
 	{
-		// isLoaded stays true for the whole setup and is cleared only just before the return.
+		// isLoading stays true for the whole setup and is cleared only just before the return.
 		// Change handlers that fire while grids and option boxes are filled can test it and skip
 		// work that expects a finished window. An exception anywhere below leaves it true and
 		// leaves request open.
-		isLoaded = true;
+		isLoading = true;
 
 		// The saved category is read and applied first, because everything below reads
 		// GetActiveView().Category() and would otherwise build against the category that was
@@ -521,9 +521,9 @@ internal sealed partial class MainForm : Form
 							GetActiveView().ChangeSection(GetActiveView().Section());
 
 							// The settings request is closed only after all saved values have been
-							// read. isLoaded is cleared last, so any handler that runs during
+							// read. isLoading is cleared last, so any handler that runs during
 							// setup still sees that loading is in progress.
-							request.Close(); request = null; isLoaded = false;
+							request.Close(); request = null; isLoading = false;
 							return true;
 						}
 					}

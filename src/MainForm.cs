@@ -5,7 +5,7 @@ using lcs3view;
 
 internal sealed partial class MainForm : Form
 {
-    private bool isLoaded;
+    private bool isLoading;
     private bool filterVisible;
     private bool detailsVisible;
     private bool leftPaneVisible;
