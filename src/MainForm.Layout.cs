@@ -1971,8 +1971,8 @@ internal sealed partial class MainForm : Form
 		helpLink.TabIndex = 22;
 		helpLink.TabStop = true;
 		helpLink.Text = StringTable.to(-954650752);
-		// The help link's LinkClicked event is wired to the GetContext handler.
-		helpLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(GetContext);
+		// The help link's LinkClicked event is wired to the OnHelpLinkClicked handler.
+		helpLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(OnHelpLinkClicked);
 		//
 		// aboutLabelThree
 		//

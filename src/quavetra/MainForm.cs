@@ -40,7 +40,7 @@ using System.Windows.Forms;
 			this.SetPanelExpanded(!this.IsPanelExpanded());
 		}
 
-		private void GetContext(object sender, LinkLabelLinkClickedEventArgs e)
+		private void OnHelpLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			this.ShowHelp();
 		}
