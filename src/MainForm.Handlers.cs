@@ -202,22 +202,22 @@ sealed partial class MainForm : Form
 	{
 		((BindingSource)(itemsGrid.dgwMain.DataSource)).Filter = GetActiveView().ModuleFilterText(filterValue);
 	}
-	private void OnToggleOneClick(object sender, EventArgs e)
+	private void OnDetailsToggleClick(object sender, EventArgs e)
 	{
 		SetDetailsVisible(!GetDetailsVisible());
 		UpdateResourcesLayout();
 	}
-	private void OnToggleTwoClick(object sender, EventArgs e)
+	private void OnFilterToggleClick(object sender, EventArgs e)
 	{
 		SetFilterVisible(!GetFilterVisible());
 		UpdateResourcesLayout();
 	}
-	private void OnToggleThreeClick(object sender, EventArgs e)
+	private void OnSecondaryToggleClick(object sender, EventArgs e)
 	{
 		SetSecondaryVisible(!GetSecondaryVisible());
 		UpdatePriceListLayout();
 	}
-	private void OnToggleFourClick(object sender, EventArgs e)
+	private void OnLeftPaneToggleClick(object sender, EventArgs e)
 	{
 		SetLeftPaneVisible(!GetLeftPaneVisible());
 	}

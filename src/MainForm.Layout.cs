@@ -617,7 +617,7 @@ internal sealed partial class MainForm : Form
 		firstToolButton.Name = StringTable.to(-954647147);
 		firstToolButton.Size = new System.Drawing.Size(35, 26);
 		firstToolButton.Text = StringTable.to(-954642305);
-		firstToolButton.Click += new System.EventHandler(OnToggleFourClick);
+		firstToolButton.Click += new System.EventHandler(OnLeftPaneToggleClick);
 		//
 		// secondToolButton
 		//
@@ -1174,7 +1174,7 @@ internal sealed partial class MainForm : Form
 		thirdToolButtonOne.Name = StringTable.to(-954654204);
 		thirdToolButtonOne.Size = new System.Drawing.Size(35, 22);
 		thirdToolButtonOne.Text = StringTable.to(-954642305);
-		thirdToolButtonOne.Click += new System.EventHandler(OnToggleTwoClick);
+		thirdToolButtonOne.Click += new System.EventHandler(OnFilterToggleClick);
 		//
 		// thirdToolButtonTwo
 		//
@@ -1184,7 +1184,7 @@ internal sealed partial class MainForm : Form
 		thirdToolButtonTwo.Name = StringTable.to(-954654137);
 		thirdToolButtonTwo.Size = new System.Drawing.Size(35, 22);
 		thirdToolButtonTwo.Text = StringTable.to(-954642305);
-		thirdToolButtonTwo.Click += new System.EventHandler(OnToggleOneClick);
+		thirdToolButtonTwo.Click += new System.EventHandler(OnDetailsToggleClick);
 		//
 		// thirdToolSplitButton
 		//
@@ -2354,7 +2354,7 @@ internal sealed partial class MainForm : Form
 		sideToggleButton.Name = StringTable.to(-954607879);
 		sideToggleButton.Size = new System.Drawing.Size(35, 22);
 		sideToggleButton.Text = StringTable.to(-954642305);
-		sideToggleButton.Click += new System.EventHandler(OnToggleThreeClick);
+		sideToggleButton.Click += new System.EventHandler(OnSecondaryToggleClick);
 		//
 		// sideToolButton
 		//
