@@ -598,11 +598,11 @@ sealed partial class MainForm : Form
 	}
 	private void OnPrintClick(object sender, EventArgs e)
 	{
-		ExportDocumentsReport();
+		ExportSectionReport();
 	}
 	private void OnExportClick(object sender, EventArgs e)
 	{
-		ExportDocumentsReport();
+		ExportSectionReport();
 	}
 	/// <summary>
 	/// Exports the section currently shown. A one-row header table carries the status label text.
@@ -610,7 +610,7 @@ sealed partial class MainForm : Form
 	/// section matches no case, the report name and title stay empty and only the header table is
 	/// exported.
 	/// </summary>
-	private void ExportDocumentsReport()
+	private void ExportSectionReport()
 	{
 		DataTable mainTable;
 		DataSet reportData = new DataSet();
@@ -760,29 +760,29 @@ sealed partial class MainForm : Form
 		ReportExporter exporter = new ReportExporter(GetActiveView().View(), reportData);
 		exporter.SaveReport(reportName, reportTitle);
 	}
-	private void OnRefreshAClick(object sender, EventArgs e)
+	private void OnItemsExportClick(object sender, EventArgs e)
 	{
-		ExportDocumentsReport();
+		ExportSectionReport();
 	}
-	private void OnRefreshBClick(object sender, EventArgs e)
+	private void OnDocumentsExportClick(object sender, EventArgs e)
 	{
-		ExportDocumentsReport();
+		ExportSectionReport();
 	}
-	private void OnRefreshCClick(object sender, EventArgs e)
+	private void OnCostCentresExportClick(object sender, EventArgs e)
 	{
-		ExportDocumentsReport();
+		ExportSectionReport();
 	}
-	private void OnRefreshDClick(object sender, EventArgs e)
+	private void OnProjectsExportClick(object sender, EventArgs e)
 	{
-		ExportDocumentsReport();
+		ExportSectionReport();
 	}
-	private void OnRefreshEClick(object sender, EventArgs e)
+	private void OnActivitiesExportClick(object sender, EventArgs e)
 	{
-		ExportDocumentsReport();
+		ExportSectionReport();
 	}
-	private void OnRefreshFClick(object sender, EventArgs e)
+	private void OnCommentsExportClick(object sender, EventArgs e)
 	{
-		ExportDocumentsReport();
+		ExportSectionReport();
 	}
 	private void OnSplitButtonMouseDown(object sender, MouseEventArgs e)
 	{

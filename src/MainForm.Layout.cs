@@ -670,7 +670,7 @@ internal sealed partial class MainForm : Form
 		toolButtonFive.Name = StringTable.to(-954646743);
 		toolButtonFive.Size = new System.Drawing.Size(61, 26);
 		toolButtonFive.Text = StringTable.to(-954646736);
-		toolButtonFive.Click += new System.EventHandler(OnRefreshBClick);
+		toolButtonFive.Click += new System.EventHandler(OnDocumentsExportClick);
 		//
 		// firstToolFilter
 		//
@@ -1006,7 +1006,7 @@ internal sealed partial class MainForm : Form
 		toolButtonSix.Name = StringTable.to(-954654628);
 		toolButtonSix.Size = new System.Drawing.Size(61, 26);
 		toolButtonSix.Text = StringTable.to(-954646736);
-		toolButtonSix.Click += new System.EventHandler(OnRefreshAClick);
+		toolButtonSix.Click += new System.EventHandler(OnItemsExportClick);
 		//
 		// secondToolFilter
 		//
@@ -1381,7 +1381,7 @@ internal sealed partial class MainForm : Form
 		toolButtonSeven.Name = StringTable.to(-954652676);
 		toolButtonSeven.Size = new System.Drawing.Size(61, 26);
 		toolButtonSeven.Text = StringTable.to(-954646736);
-		toolButtonSeven.Click += new System.EventHandler(OnRefreshCClick);
+		toolButtonSeven.Click += new System.EventHandler(OnCostCentresExportClick);
 		//
 		// sixthFilter
 		//
@@ -1479,7 +1479,7 @@ internal sealed partial class MainForm : Form
 		toolButtonEight.Name = StringTable.to(-954652392);
 		toolButtonEight.Size = new System.Drawing.Size(61, 26);
 		toolButtonEight.Text = StringTable.to(-954646736);
-		toolButtonEight.Click += new System.EventHandler(OnRefreshDClick);
+		toolButtonEight.Click += new System.EventHandler(OnProjectsExportClick);
 		//
 		// seventhFilter
 		//
@@ -1577,7 +1577,7 @@ internal sealed partial class MainForm : Form
 		toolButtonNine.Name = StringTable.to(-954652609);
 		toolButtonNine.Size = new System.Drawing.Size(61, 26);
 		toolButtonNine.Text = StringTable.to(-954646736);
-		toolButtonNine.Click += new System.EventHandler(OnRefreshEClick);
+		toolButtonNine.Click += new System.EventHandler(OnActivitiesExportClick);
 		//
 		// eighthFilter
 		//
@@ -1712,7 +1712,7 @@ internal sealed partial class MainForm : Form
 		toolButtonTen.Name = StringTable.to(-954651654);
 		toolButtonTen.Size = new System.Drawing.Size(61, 26);
 		toolButtonTen.Text = StringTable.to(-954646736);
-		toolButtonTen.Click += new System.EventHandler(OnRefreshFClick);
+		toolButtonTen.Click += new System.EventHandler(OnCommentsExportClick);
 		//
 		// ninthFilter
 		//
