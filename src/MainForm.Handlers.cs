@@ -394,27 +394,27 @@ sealed partial class MainForm : Form
 	private void OnFormClosedSaveState(object sender, FormClosedEventArgs e)
 	{
 		DataRequest request = new DataRequest(GetActiveView().View(), this.Name);
-		request.SetValue(StringTable.to(-954662578), ValueKind.Integer, (object)((int)GetActiveView().Section()));
-		request.SetValue(StringTable.to(-954662574), ValueKind.Boolean, (object)(IsPanelExpanded()));
-		request.SetValue(StringTable.to(-954661976), ValueKind.Integer, (object)((int)fourthState.GetMode()));
-		request.SetValue(StringTable.to(-954661966), ValueKind.Boolean, (object)(fourthState.IsCompactChecked()));
-		request.SetValue(StringTable.to(-954661934), ValueKind.Boolean, (object)(fourthState.IsAltModeChecked()));
-		request.SetValue(StringTable.to(-954661892), ValueKind.Boolean, (object)(fourthState.IsFullChecked()));
-		request.SetValue(StringTable.to(-954662372), ValueKind.Boolean, (object)(fourthState.IsExtraChecked()));
+		request.SetValue(StringTable.to(-954662578), ValueKind.Integer, (int)GetActiveView().Section());
+		request.SetValue(StringTable.to(-954662574), ValueKind.Boolean, IsPanelExpanded());
+		request.SetValue(StringTable.to(-954661976), ValueKind.Integer, (int)fourthState.GetMode());
+		request.SetValue(StringTable.to(-954661966), ValueKind.Boolean, fourthState.IsCompactChecked());
+		request.SetValue(StringTable.to(-954661934), ValueKind.Boolean, fourthState.IsAltModeChecked());
+		request.SetValue(StringTable.to(-954661892), ValueKind.Boolean, fourthState.IsFullChecked());
+		request.SetValue(StringTable.to(-954662372), ValueKind.Boolean, fourthState.IsExtraChecked());
 		// Grid layouts are serialized to strings, one key per grid.
-		request.SetValue(StringTable.to(-954661708), ValueKind.String, (object)(FileSystemPaths.GridExporter.GetLayout(documentsGrid.dgwMain)));
-		request.SetValue(StringTable.to(-954661671), ValueKind.Boolean, (object)(GetLeftPaneVisible()));
-		request.SetValue(StringTable.to(-954661637), ValueKind.Boolean, (object)(GetAutoRefresh()));
-		request.SetValue(StringTable.to(-954660883), ValueKind.String, (object)(FileSystemPaths.GridExporter.GetLayout(itemsGrid.dgwMain)));
-		request.SetValue(StringTable.to(-954660525), ValueKind.String, (object)(FileSystemPaths.GridExporter.GetLayout(issuedResourcesGrid.dgwMain)));
-		request.SetValue(StringTable.to(-954660637), ValueKind.String, (object)(FileSystemPaths.GridExporter.GetLayout(resourcesGrid.dgwMain)));
-		request.SetValue(StringTable.to(-954660088), ValueKind.Boolean, (object)(GetFilterVisible()));
-		request.SetValue(StringTable.to(-954660074), ValueKind.Boolean, (object)(GetDetailsVisible()));
-		request.SetValue(StringTable.to(-954660120), ValueKind.String, (object)(FileSystemPaths.GridExporter.GetLayout(priceListItemsGrid.dgwMain)));
-		request.SetValue(StringTable.to(-954660112), ValueKind.Boolean, (object)(GetSecondaryVisible()));
-		request.SetValue(StringTable.to(-954659800), ValueKind.String, (object)(FileSystemPaths.GridExporter.GetLayout(costCentresGrid.dgwMain)));
-		request.SetValue(StringTable.to(-954659725), ValueKind.String, (object)(FileSystemPaths.GridExporter.GetLayout(projectsGrid.dgwMain)));
-		request.SetValue(StringTable.to(-954659058), ValueKind.String, (object)(FileSystemPaths.GridExporter.GetLayout(activitiesGrid.dgwMain)));
+		request.SetValue(StringTable.to(-954661708), ValueKind.String, FileSystemPaths.GridExporter.GetLayout(documentsGrid.dgwMain));
+		request.SetValue(StringTable.to(-954661671), ValueKind.Boolean, GetLeftPaneVisible());
+		request.SetValue(StringTable.to(-954661637), ValueKind.Boolean, GetAutoRefresh());
+		request.SetValue(StringTable.to(-954660883), ValueKind.String, FileSystemPaths.GridExporter.GetLayout(itemsGrid.dgwMain));
+		request.SetValue(StringTable.to(-954660525), ValueKind.String, FileSystemPaths.GridExporter.GetLayout(issuedResourcesGrid.dgwMain));
+		request.SetValue(StringTable.to(-954660637), ValueKind.String, FileSystemPaths.GridExporter.GetLayout(resourcesGrid.dgwMain));
+		request.SetValue(StringTable.to(-954660088), ValueKind.Boolean, GetFilterVisible());
+		request.SetValue(StringTable.to(-954660074), ValueKind.Boolean, GetDetailsVisible());
+		request.SetValue(StringTable.to(-954660120), ValueKind.String, FileSystemPaths.GridExporter.GetLayout(priceListItemsGrid.dgwMain));
+		request.SetValue(StringTable.to(-954660112), ValueKind.Boolean, GetSecondaryVisible());
+		request.SetValue(StringTable.to(-954659800), ValueKind.String, FileSystemPaths.GridExporter.GetLayout(costCentresGrid.dgwMain));
+		request.SetValue(StringTable.to(-954659725), ValueKind.String, FileSystemPaths.GridExporter.GetLayout(projectsGrid.dgwMain));
+		request.SetValue(StringTable.to(-954659058), ValueKind.String, FileSystemPaths.GridExporter.GetLayout(activitiesGrid.dgwMain));
 		request.Close();
 		request = null;
 	}
@@ -786,13 +786,11 @@ sealed partial class MainForm : Form
 	}
 	private void OnSplitButtonMouseDown(object sender, MouseEventArgs e)
 	{
-		object button = sender;
-		((ToolStripSplitButton)(button)).ShowDropDown();
+		((ToolStripSplitButton)(sender)).ShowDropDown();
 	}
 	private void OnSecondSplitButtonMouseDown(object sender, MouseEventArgs e)
 	{
-		object button = sender;
-		((ToolStripSplitButton)(button)).ShowDropDown();
+		((ToolStripSplitButton)(sender)).ShowDropDown();
 	}
 	private void OnReloadClick(object sender, EventArgs e)
 	{
