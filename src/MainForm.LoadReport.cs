@@ -59,20 +59,16 @@ internal sealed partial class MainForm : Form
 			sideOptionOne.FirstValue(GetActiveView().Totals().DeliveryName()); sideOptionOne.Query(GetActiveView().Totals().DeliveryStreet()); sideOptionOne.ValueText(GetActiveView().Totals().DeliveryCity()); sideOptionOne.CodeValue(GetActiveView().Totals().DeliveryZip()); sideOptionOne.FourthValue(GetActiveView().Totals().DeliveryCountry());
 			if (GetActiveView().Totals().DeliveryDiffers()) sideOptionOne.AccentColor(System.Drawing.Color.DarkOrange);
 			sideState.NameValue(GetActiveView().Totals().Code()); sideState.CodeValue(GetActiveView().Totals().RegistrationNumber()); sideState.KindValue(GetActiveView().Totals().TaxNumber()); sideState.LocationValue(GetActiveView().Totals().BankAccount()); sideState.NotesValue(GetActiveView().Totals().BankCode());
-			// statusPanel and ownerPanel are both just sideState under another name, so these
-			// values go to the same panel as the lines above.
-			InfoPanel statusPanel = sideState;
 			string statusText;
 			// When there is no status, a fixed text is shown instead of an amount. The owner value
 			// below reuses the same fixed text when there is no owner amount.
 			if (GetActiveView().Totals().HasDueDays()) { statusText = string.Format(StringTable.Get(-954662415), GetActiveView().Totals().DueDays().ToString()); } else statusText = StringTable.Get(-954662408);
-			statusPanel.StatusValue(statusText);
-			InfoPanel ownerPanel = sideState;
+			sideState.StatusValue(statusText);
 			string ownerText;
 			// The owner amount is formatted with the same numeric format string that the money
 			// columns in the grids use, followed by the company currency.
 			if (GetActiveView().Totals().HasDiscount()) { ownerText = string.Format(StringTable.Get(-954662906), GetActiveView().Totals().Discount().ToString(StringTable.Get(-954641060)), GetActiveView().View().GetCompany().Currency()); } else ownerText = StringTable.Get(-954662408);
-			ownerPanel.OwnerValue(ownerText);
+			sideState.OwnerValue(ownerText);
 			sideState.ContactValue(GetActiveView().Totals().Note()); sideState.PrimaryValue(GetActiveView().Totals().Phone()); sideState.SecondaryValue(GetActiveView().Totals().Mobile()); sideState.PrimaryLinkValue(GetActiveView().Totals().Fax()); sideState.SecondaryLinkValue(GetActiveView().Totals().Email());
 			sideState.DetailOneValue(GetActiveView().Totals().Web()); sideState.DetailTwoValue(GetActiveView().Totals().PriceGroups()); sideState.DetailThreeValue(GetActiveView().Totals().PriceLists()); sideState.DetailFourValue(GetActiveView().Totals().Activity());
 		}
