@@ -32,7 +32,7 @@ internal sealed partial class MainForm : Form
 		// The saved category is read and applied first, because everything below reads
 		// GetActiveView().Category() and would otherwise build against the category that was
 		// active before loading. The default of 9 is used when nothing was saved.
-		DataRequest request = new DataRequest(GetActiveView().View(), Name); GetActiveView().SetSection((RecordCategory)request.GetValue(StringTable.Get(-954662578), ValueKind.Integer, 9));
+		DataRequest request = new DataRequest(GetActiveView().View(), Name); GetActiveView().SetSection((RecordCategory)request.GetValue(StringTable.Get(-954662578), ValueKind.Integer, (int)RecordCategory.Info));
 
 		// All toolbars are made visible before UpdateToolStripLayout runs, so the layout pass
 		// measures every strip. Showing a strip after that call would leave it out of the computed
@@ -98,7 +98,7 @@ internal sealed partial class MainForm : Form
 		// The saved settings are applied only after all entries are added, so each choice applies
 		// to the full list. The filter is cleared before it is switched on, so no stale text
 		// narrows the list.
-		fourthState.SetEnabled(false); fourthState.SetSelectedItemText(string.Empty); fourthState.SetSecondary(true); fourthState.SetMode((ReportData)request.GetValue(StringTable.Get(-954661976), ValueKind.Integer, 0));
+		fourthState.SetEnabled(false); fourthState.SetSelectedItemText(string.Empty); fourthState.SetSecondary(true); fourthState.SetMode((ReportData)request.GetValue(StringTable.Get(-954661976), ValueKind.Integer, (int)ReportData.Cash));
 		fourthState.SetCompactChecked((bool)request.GetValue(StringTable.Get(-954661966), ValueKind.Boolean, true)); fourthState.CheckAltMode((bool)request.GetValue(StringTable.Get(-954661934), ValueKind.Boolean, true));
 		fourthState.SetFullChecked((bool)request.GetValue(StringTable.Get(-954661892), ValueKind.Boolean, true)); fourthState.SetExtraChecked((bool)request.GetValue(StringTable.Get(-954662372), ValueKind.Boolean, true));
 		// The handler is attached only after every saved option is set, so restoring those options
