@@ -66,41 +66,41 @@ sealed partial class MainForm : Form
 		// The panel is only enabled when the active view's filter allows this document type. The
 		// same applies to every SetActive call below.
 		issuedInvoicesSummary.SetActive(GetActiveView().Filter().IncludeSales());
-		FillSummaryRow(gridFilterOne, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.PrijateFaktury));
-		FillSummaryRow(gridFilterOne, StringTable.to(-954650157), string.Format(StringTable.to(-954637604), 1.ToString(), 1.ToString()));
-		FillSummaryRow(gridFilterOne, StringTable.to(-954650142), string.Format(StringTable.to(-954637604), 1.ToString(), 2.ToString()));
-		FillSummaryRow(gridFilterOne, StringTable.to(-954650115), string.Format(StringTable.to(-954637604), 1.ToString(), 3.ToString()));
-		gridFilterOne.SetActive(GetActiveView().Filter().IncludeReturns());
-		FillSummaryRow(gridFilterThree, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.OstatniPohledavky));
-		FillSummaryRow(gridFilterThree, StringTable.to(-954650157), string.Format(StringTable.to(-954637604), 2.ToString(), 1.ToString()));
-		FillSummaryRow(gridFilterThree, StringTable.to(-954650115), string.Format(StringTable.to(-954637604), 2.ToString(), 3.ToString()));
-		gridFilterThree.SetActive(GetActiveView().Filter().IncludeCredits());
-		FillSummaryRow(gridFilterTwo, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.OstatniZavazky));
-		FillSummaryRow(gridFilterTwo, StringTable.to(-954650157), string.Format(StringTable.to(-954637604), 3.ToString(), 1.ToString()));
-		FillSummaryRow(gridFilterTwo, StringTable.to(-954650115), string.Format(StringTable.to(-954637604), 3.ToString(), 3.ToString()));
-		gridFilterTwo.SetActive(GetActiveView().Filter().IncludeDiscounts());
-		FillSummaryRow(gridFilterFour, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.Prodejky));
+		FillSummaryRow(receivedInvoicesSummary, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.PrijateFaktury));
+		FillSummaryRow(receivedInvoicesSummary, StringTable.to(-954650157), string.Format(StringTable.to(-954637604), 1.ToString(), 1.ToString()));
+		FillSummaryRow(receivedInvoicesSummary, StringTable.to(-954650142), string.Format(StringTable.to(-954637604), 1.ToString(), 2.ToString()));
+		FillSummaryRow(receivedInvoicesSummary, StringTable.to(-954650115), string.Format(StringTable.to(-954637604), 1.ToString(), 3.ToString()));
+		receivedInvoicesSummary.SetActive(GetActiveView().Filter().IncludeReturns());
+		FillSummaryRow(otherReceivablesSummary, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.OstatniPohledavky));
+		FillSummaryRow(otherReceivablesSummary, StringTable.to(-954650157), string.Format(StringTable.to(-954637604), 2.ToString(), 1.ToString()));
+		FillSummaryRow(otherReceivablesSummary, StringTable.to(-954650115), string.Format(StringTable.to(-954637604), 2.ToString(), 3.ToString()));
+		otherReceivablesSummary.SetActive(GetActiveView().Filter().IncludeCredits());
+		FillSummaryRow(otherPayablesSummary, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.OstatniZavazky));
+		FillSummaryRow(otherPayablesSummary, StringTable.to(-954650157), string.Format(StringTable.to(-954637604), 3.ToString(), 1.ToString()));
+		FillSummaryRow(otherPayablesSummary, StringTable.to(-954650115), string.Format(StringTable.to(-954637604), 3.ToString(), 3.ToString()));
+		otherPayablesSummary.SetActive(GetActiveView().Filter().IncludeDiscounts());
+		FillSummaryRow(salesReceiptsSummary, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.Prodejky));
 		// Panels with a single group hide their labels.
-		gridFilterFour.SetLabelsVisible(false);
-		gridFilterFour.SetActive(GetActiveView().Filter().IncludeTaxes());
-		FillSummaryRow(gridFilterFive, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.VystaveneDodListy));
-		gridFilterFive.SetLabelsVisible(false);
-		gridFilterFive.SetActive(GetActiveView().Filter().IncludeTaxes());
-		FillSummaryRow(gridFilterSix, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.PrijateDodListy));
-		gridFilterSix.SetLabelsVisible(false);
-		gridFilterSix.SetActive(GetActiveView().Filter().IncludeTaxes());
+		salesReceiptsSummary.SetLabelsVisible(false);
+		salesReceiptsSummary.SetActive(GetActiveView().Filter().IncludeTaxes());
+		FillSummaryRow(issuedDeliveryNotesSummary, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.VystaveneDodListy));
+		issuedDeliveryNotesSummary.SetLabelsVisible(false);
+		issuedDeliveryNotesSummary.SetActive(GetActiveView().Filter().IncludeTaxes());
+		FillSummaryRow(receivedDeliveryNotesSummary, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.PrijateDodListy));
+		receivedDeliveryNotesSummary.SetLabelsVisible(false);
+		receivedDeliveryNotesSummary.SetActive(GetActiveView().Filter().IncludeTaxes());
 		// This check must run after the SetActive call above. It can only switch the panel off,
 		// never on, so the view-level condition overrides the filter.
 		if (!(GetActiveView().View().Current().IsConfigured()))
 		{
-			gridFilterSix.SetActive(false);
+			receivedDeliveryNotesSummary.SetActive(false);
 		}
-		FillSummaryRow(gridFilterSeven, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.PrijateObjednavky));
-		gridFilterSeven.SetLabelsVisible(false);
-		gridFilterSeven.SetActive(GetActiveView().Filter().IncludeFees());
-		FillSummaryRow(gridFilterEight, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.VystaveneObjednavky));
-		gridFilterEight.SetLabelsVisible(false);
-		gridFilterEight.SetActive(GetActiveView().Filter().IncludeRefunds());
+		FillSummaryRow(receivedOrdersSummary, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.PrijateObjednavky));
+		receivedOrdersSummary.SetLabelsVisible(false);
+		receivedOrdersSummary.SetActive(GetActiveView().Filter().IncludeFees());
+		FillSummaryRow(issuedOrdersSummary, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.VystaveneObjednavky));
+		issuedOrdersSummary.SetLabelsVisible(false);
+		issuedOrdersSummary.SetActive(GetActiveView().Filter().IncludeRefunds());
 	}
 	/// <summary>
 	/// Adds one group to the panel under a new Guid, so repeated captions never merge into one

@@ -48,14 +48,14 @@ internal sealed partial class MainForm : Form
 		toolButtonFive = new System.Windows.Forms.ToolStripButton();
 		firstToolFilter = new TitleBar();
 		leftPanel = new System.Windows.Forms.Panel();
-		gridFilterEight = new FilterHeader();
-		gridFilterSeven = new FilterHeader();
-		gridFilterSix = new FilterHeader();
-		gridFilterFive = new FilterHeader();
-		gridFilterFour = new FilterHeader();
-		gridFilterTwo = new FilterHeader();
-		gridFilterThree = new FilterHeader();
-		gridFilterOne = new FilterHeader();
+		issuedOrdersSummary = new FilterHeader();
+		receivedOrdersSummary = new FilterHeader();
+		receivedDeliveryNotesSummary = new FilterHeader();
+		issuedDeliveryNotesSummary = new FilterHeader();
+		salesReceiptsSummary = new FilterHeader();
+		otherPayablesSummary = new FilterHeader();
+		otherReceivablesSummary = new FilterHeader();
+		receivedInvoicesSummary = new FilterHeader();
 		issuedInvoicesSummary = new FilterHeader();
 		pathLabel = new System.Windows.Forms.Label();
 		sizeLabel = new System.Windows.Forms.Label();
@@ -687,14 +687,14 @@ internal sealed partial class MainForm : Form
 		//
 		// leftPanel
 		//
-		leftPanel.Controls.Add(gridFilterEight);
-		leftPanel.Controls.Add(gridFilterSeven);
-		leftPanel.Controls.Add(gridFilterSix);
-		leftPanel.Controls.Add(gridFilterFive);
-		leftPanel.Controls.Add(gridFilterFour);
-		leftPanel.Controls.Add(gridFilterTwo);
-		leftPanel.Controls.Add(gridFilterThree);
-		leftPanel.Controls.Add(gridFilterOne);
+		leftPanel.Controls.Add(issuedOrdersSummary);
+		leftPanel.Controls.Add(receivedOrdersSummary);
+		leftPanel.Controls.Add(receivedDeliveryNotesSummary);
+		leftPanel.Controls.Add(issuedDeliveryNotesSummary);
+		leftPanel.Controls.Add(salesReceiptsSummary);
+		leftPanel.Controls.Add(otherPayablesSummary);
+		leftPanel.Controls.Add(otherReceivablesSummary);
+		leftPanel.Controls.Add(receivedInvoicesSummary);
 		leftPanel.Controls.Add(issuedInvoicesSummary);
 		leftPanel.Controls.Add(pathLabel);
 		leftPanel.Controls.Add(sizeLabel);
@@ -710,109 +710,109 @@ internal sealed partial class MainForm : Form
 		leftPanel.Size = new System.Drawing.Size(1379, 242);
 		leftPanel.TabIndex = 0;
 		//
-		// gridFilterEight
+		// issuedOrdersSummary
 		//
-		gridFilterEight.BackColor = System.Drawing.Color.FromArgb(230, 230, 242);
-		gridFilterEight.SetActive(true);
-		gridFilterEight.Dock = DockStyle.Top;
-		gridFilterEight.Font = new System.Drawing.Font(StringTable.to(-954642152), 9F);
-		gridFilterEight.Location = new System.Drawing.Point(0, 216);
-		gridFilterEight.SetTitle(StringTable.to(-954638327));
-		gridFilterEight.Name = StringTable.to(-954646660);
-		gridFilterEight.Size = new System.Drawing.Size(1379, 24);
-		gridFilterEight.TabIndex = 17;
-		gridFilterEight.SetLabelsVisible(true);
+		issuedOrdersSummary.BackColor = System.Drawing.Color.FromArgb(230, 230, 242);
+		issuedOrdersSummary.SetActive(true);
+		issuedOrdersSummary.Dock = DockStyle.Top;
+		issuedOrdersSummary.Font = new System.Drawing.Font(StringTable.to(-954642152), 9F);
+		issuedOrdersSummary.Location = new System.Drawing.Point(0, 216);
+		issuedOrdersSummary.SetTitle(StringTable.to(-954638327));
+		issuedOrdersSummary.Name = StringTable.to(-954646660);
+		issuedOrdersSummary.Size = new System.Drawing.Size(1379, 24);
+		issuedOrdersSummary.TabIndex = 17;
+		issuedOrdersSummary.SetLabelsVisible(true);
 		//
-		// gridFilterSeven
+		// receivedOrdersSummary
 		//
-		gridFilterSeven.BackColor = System.Drawing.Color.FromArgb(241, 241, 248);
-		gridFilterSeven.SetActive(true);
-		gridFilterSeven.Dock = DockStyle.Top;
-		gridFilterSeven.Font = new System.Drawing.Font(StringTable.to(-954642152), 9F);
-		gridFilterSeven.Location = new System.Drawing.Point(0, 192);
-		gridFilterSeven.SetTitle(StringTable.to(-954637870));
-		gridFilterSeven.Name = StringTable.to(-954646631);
-		gridFilterSeven.Size = new System.Drawing.Size(1379, 24);
-		gridFilterSeven.TabIndex = 16;
-		gridFilterSeven.SetLabelsVisible(true);
+		receivedOrdersSummary.BackColor = System.Drawing.Color.FromArgb(241, 241, 248);
+		receivedOrdersSummary.SetActive(true);
+		receivedOrdersSummary.Dock = DockStyle.Top;
+		receivedOrdersSummary.Font = new System.Drawing.Font(StringTable.to(-954642152), 9F);
+		receivedOrdersSummary.Location = new System.Drawing.Point(0, 192);
+		receivedOrdersSummary.SetTitle(StringTable.to(-954637870));
+		receivedOrdersSummary.Name = StringTable.to(-954646631);
+		receivedOrdersSummary.Size = new System.Drawing.Size(1379, 24);
+		receivedOrdersSummary.TabIndex = 16;
+		receivedOrdersSummary.SetLabelsVisible(true);
 		//
-		// gridFilterSix
+		// receivedDeliveryNotesSummary
 		//
-		gridFilterSix.BackColor = System.Drawing.Color.FromArgb(230, 230, 242);
-		gridFilterSix.SetActive(true);
-		gridFilterSix.Dock = DockStyle.Top;
-		gridFilterSix.Font = new System.Drawing.Font(StringTable.to(-954642152), 9F);
-		gridFilterSix.Location = new System.Drawing.Point(0, 168);
-		gridFilterSix.SetTitle(StringTable.to(-954650209));
-		gridFilterSix.Name = StringTable.to(-954646620);
-		gridFilterSix.Size = new System.Drawing.Size(1379, 24);
-		gridFilterSix.TabIndex = 15;
-		gridFilterSix.SetLabelsVisible(true);
+		receivedDeliveryNotesSummary.BackColor = System.Drawing.Color.FromArgb(230, 230, 242);
+		receivedDeliveryNotesSummary.SetActive(true);
+		receivedDeliveryNotesSummary.Dock = DockStyle.Top;
+		receivedDeliveryNotesSummary.Font = new System.Drawing.Font(StringTable.to(-954642152), 9F);
+		receivedDeliveryNotesSummary.Location = new System.Drawing.Point(0, 168);
+		receivedDeliveryNotesSummary.SetTitle(StringTable.to(-954650209));
+		receivedDeliveryNotesSummary.Name = StringTable.to(-954646620);
+		receivedDeliveryNotesSummary.Size = new System.Drawing.Size(1379, 24);
+		receivedDeliveryNotesSummary.TabIndex = 15;
+		receivedDeliveryNotesSummary.SetLabelsVisible(true);
 		//
-		// gridFilterFive
+		// issuedDeliveryNotesSummary
 		//
-		gridFilterFive.BackColor = System.Drawing.Color.FromArgb(241, 241, 248);
-		gridFilterFive.SetActive(true);
-		gridFilterFive.Dock = DockStyle.Top;
-		gridFilterFive.Font = new System.Drawing.Font(StringTable.to(-954642152), 9F);
-		gridFilterFive.Location = new System.Drawing.Point(0, 144);
-		gridFilterFive.SetTitle(StringTable.to(-954650254));
-		gridFilterFive.Name = StringTable.to(-954646579);
-		gridFilterFive.Size = new System.Drawing.Size(1379, 24);
-		gridFilterFive.TabIndex = 14;
-		gridFilterFive.SetLabelsVisible(true);
+		issuedDeliveryNotesSummary.BackColor = System.Drawing.Color.FromArgb(241, 241, 248);
+		issuedDeliveryNotesSummary.SetActive(true);
+		issuedDeliveryNotesSummary.Dock = DockStyle.Top;
+		issuedDeliveryNotesSummary.Font = new System.Drawing.Font(StringTable.to(-954642152), 9F);
+		issuedDeliveryNotesSummary.Location = new System.Drawing.Point(0, 144);
+		issuedDeliveryNotesSummary.SetTitle(StringTable.to(-954650254));
+		issuedDeliveryNotesSummary.Name = StringTable.to(-954646579);
+		issuedDeliveryNotesSummary.Size = new System.Drawing.Size(1379, 24);
+		issuedDeliveryNotesSummary.TabIndex = 14;
+		issuedDeliveryNotesSummary.SetLabelsVisible(true);
 		//
-		// gridFilterFour
+		// salesReceiptsSummary
 		//
-		gridFilterFour.BackColor = System.Drawing.Color.FromArgb(230, 230, 242);
-		gridFilterFour.SetActive(true);
-		gridFilterFour.Dock = DockStyle.Top;
-		gridFilterFour.Font = new System.Drawing.Font(StringTable.to(-954642152), 9F);
-		gridFilterFour.Location = new System.Drawing.Point(0, 120);
-		gridFilterFour.SetTitle(StringTable.to(-954650269));
-		gridFilterFour.Name = StringTable.to(-954646552);
-		gridFilterFour.Size = new System.Drawing.Size(1379, 24);
-		gridFilterFour.TabIndex = 13;
-		gridFilterFour.SetLabelsVisible(true);
+		salesReceiptsSummary.BackColor = System.Drawing.Color.FromArgb(230, 230, 242);
+		salesReceiptsSummary.SetActive(true);
+		salesReceiptsSummary.Dock = DockStyle.Top;
+		salesReceiptsSummary.Font = new System.Drawing.Font(StringTable.to(-954642152), 9F);
+		salesReceiptsSummary.Location = new System.Drawing.Point(0, 120);
+		salesReceiptsSummary.SetTitle(StringTable.to(-954650269));
+		salesReceiptsSummary.Name = StringTable.to(-954646552);
+		salesReceiptsSummary.Size = new System.Drawing.Size(1379, 24);
+		salesReceiptsSummary.TabIndex = 13;
+		salesReceiptsSummary.SetLabelsVisible(true);
 		//
-		// gridFilterTwo
+		// otherPayablesSummary
 		//
-		gridFilterTwo.BackColor = System.Drawing.Color.FromArgb(241, 241, 248);
-		gridFilterTwo.SetActive(true);
-		gridFilterTwo.Dock = DockStyle.Top;
-		gridFilterTwo.Font = new System.Drawing.Font(StringTable.to(-954642152), 9F);
-		gridFilterTwo.Location = new System.Drawing.Point(0, 96);
-		gridFilterTwo.SetTitle(StringTable.to(-954633672));
-		gridFilterTwo.Name = StringTable.to(-954646530);
-		gridFilterTwo.Size = new System.Drawing.Size(1379, 24);
-		gridFilterTwo.TabIndex = 12;
-		gridFilterTwo.SetLabelsVisible(true);
+		otherPayablesSummary.BackColor = System.Drawing.Color.FromArgb(241, 241, 248);
+		otherPayablesSummary.SetActive(true);
+		otherPayablesSummary.Dock = DockStyle.Top;
+		otherPayablesSummary.Font = new System.Drawing.Font(StringTable.to(-954642152), 9F);
+		otherPayablesSummary.Location = new System.Drawing.Point(0, 96);
+		otherPayablesSummary.SetTitle(StringTable.to(-954633672));
+		otherPayablesSummary.Name = StringTable.to(-954646530);
+		otherPayablesSummary.Size = new System.Drawing.Size(1379, 24);
+		otherPayablesSummary.TabIndex = 12;
+		otherPayablesSummary.SetLabelsVisible(true);
 		//
-		// gridFilterThree
+		// otherReceivablesSummary
 		//
-		gridFilterThree.BackColor = System.Drawing.Color.FromArgb(230, 230, 242);
-		gridFilterThree.SetActive(true);
-		gridFilterThree.Dock = DockStyle.Top;
-		gridFilterThree.Font = new System.Drawing.Font(StringTable.to(-954642152), 9F);
-		gridFilterThree.Location = new System.Drawing.Point(0, 72);
-		gridFilterThree.SetTitle(StringTable.to(-954633709));
-		gridFilterThree.Name = StringTable.to(-954647034);
-		gridFilterThree.Size = new System.Drawing.Size(1379, 24);
-		gridFilterThree.TabIndex = 11;
-		gridFilterThree.SetLabelsVisible(true);
+		otherReceivablesSummary.BackColor = System.Drawing.Color.FromArgb(230, 230, 242);
+		otherReceivablesSummary.SetActive(true);
+		otherReceivablesSummary.Dock = DockStyle.Top;
+		otherReceivablesSummary.Font = new System.Drawing.Font(StringTable.to(-954642152), 9F);
+		otherReceivablesSummary.Location = new System.Drawing.Point(0, 72);
+		otherReceivablesSummary.SetTitle(StringTable.to(-954633709));
+		otherReceivablesSummary.Name = StringTable.to(-954647034);
+		otherReceivablesSummary.Size = new System.Drawing.Size(1379, 24);
+		otherReceivablesSummary.TabIndex = 11;
+		otherReceivablesSummary.SetLabelsVisible(true);
 		//
-		// gridFilterOne
+		// receivedInvoicesSummary
 		//
-		gridFilterOne.BackColor = System.Drawing.Color.FromArgb(241, 241, 248);
-		gridFilterOne.SetActive(true);
-		gridFilterOne.Dock = DockStyle.Top;
-		gridFilterOne.Font = new System.Drawing.Font(StringTable.to(-954642152), 9F);
-		gridFilterOne.Location = new System.Drawing.Point(0, 48);
-		gridFilterOne.SetTitle(StringTable.to(-954633218));
-		gridFilterOne.Name = StringTable.to(-954646995);
-		gridFilterOne.Size = new System.Drawing.Size(1379, 24);
-		gridFilterOne.TabIndex = 10;
-		gridFilterOne.SetLabelsVisible(true);
+		receivedInvoicesSummary.BackColor = System.Drawing.Color.FromArgb(241, 241, 248);
+		receivedInvoicesSummary.SetActive(true);
+		receivedInvoicesSummary.Dock = DockStyle.Top;
+		receivedInvoicesSummary.Font = new System.Drawing.Font(StringTable.to(-954642152), 9F);
+		receivedInvoicesSummary.Location = new System.Drawing.Point(0, 48);
+		receivedInvoicesSummary.SetTitle(StringTable.to(-954633218));
+		receivedInvoicesSummary.Name = StringTable.to(-954646995);
+		receivedInvoicesSummary.Size = new System.Drawing.Size(1379, 24);
+		receivedInvoicesSummary.TabIndex = 10;
+		receivedInvoicesSummary.SetLabelsVisible(true);
 		//
 		// issuedInvoicesSummary
 		//
