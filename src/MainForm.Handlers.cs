@@ -66,41 +66,41 @@ sealed partial class MainForm : Form
 		// The panel is only enabled when the active view's filter allows this document type. The
 		// same applies to every SetActive call below.
 		issuedInvoicesSummary.SetActive(GetActiveView().Filter().IncludeSales());
-		FillSummaryRow(gridFilterOne, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.PrijateFaktury));
-		FillSummaryRow(gridFilterOne, StringTable.to(-954650157), string.Format(StringTable.to(-954637604), 1.ToString(), 1.ToString()));
-		FillSummaryRow(gridFilterOne, StringTable.to(-954650142), string.Format(StringTable.to(-954637604), 1.ToString(), 2.ToString()));
-		FillSummaryRow(gridFilterOne, StringTable.to(-954650115), string.Format(StringTable.to(-954637604), 1.ToString(), 3.ToString()));
-		gridFilterOne.SetActive(GetActiveView().Filter().IncludeReturns());
-		FillSummaryRow(gridFilterThree, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.OstatniPohledavky));
-		FillSummaryRow(gridFilterThree, StringTable.to(-954650157), string.Format(StringTable.to(-954637604), 2.ToString(), 1.ToString()));
-		FillSummaryRow(gridFilterThree, StringTable.to(-954650115), string.Format(StringTable.to(-954637604), 2.ToString(), 3.ToString()));
-		gridFilterThree.SetActive(GetActiveView().Filter().IncludeCredits());
-		FillSummaryRow(gridFilterTwo, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.OstatniZavazky));
-		FillSummaryRow(gridFilterTwo, StringTable.to(-954650157), string.Format(StringTable.to(-954637604), 3.ToString(), 1.ToString()));
-		FillSummaryRow(gridFilterTwo, StringTable.to(-954650115), string.Format(StringTable.to(-954637604), 3.ToString(), 3.ToString()));
-		gridFilterTwo.SetActive(GetActiveView().Filter().IncludeDiscounts());
-		FillSummaryRow(gridFilterFour, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.Prodejky));
+		FillSummaryRow(receivedInvoicesSummary, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.PrijateFaktury));
+		FillSummaryRow(receivedInvoicesSummary, StringTable.to(-954650157), string.Format(StringTable.to(-954637604), 1.ToString(), 1.ToString()));
+		FillSummaryRow(receivedInvoicesSummary, StringTable.to(-954650142), string.Format(StringTable.to(-954637604), 1.ToString(), 2.ToString()));
+		FillSummaryRow(receivedInvoicesSummary, StringTable.to(-954650115), string.Format(StringTable.to(-954637604), 1.ToString(), 3.ToString()));
+		receivedInvoicesSummary.SetActive(GetActiveView().Filter().IncludeReturns());
+		FillSummaryRow(otherReceivablesSummary, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.OstatniPohledavky));
+		FillSummaryRow(otherReceivablesSummary, StringTable.to(-954650157), string.Format(StringTable.to(-954637604), 2.ToString(), 1.ToString()));
+		FillSummaryRow(otherReceivablesSummary, StringTable.to(-954650115), string.Format(StringTable.to(-954637604), 2.ToString(), 3.ToString()));
+		otherReceivablesSummary.SetActive(GetActiveView().Filter().IncludeCredits());
+		FillSummaryRow(otherPayablesSummary, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.OstatniZavazky));
+		FillSummaryRow(otherPayablesSummary, StringTable.to(-954650157), string.Format(StringTable.to(-954637604), 3.ToString(), 1.ToString()));
+		FillSummaryRow(otherPayablesSummary, StringTable.to(-954650115), string.Format(StringTable.to(-954637604), 3.ToString(), 3.ToString()));
+		otherPayablesSummary.SetActive(GetActiveView().Filter().IncludeDiscounts());
+		FillSummaryRow(salesReceiptsSummary, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.Prodejky));
 		// Panels with a single group hide their labels.
-		gridFilterFour.SetLabelsVisible(false);
-		gridFilterFour.SetActive(GetActiveView().Filter().IncludeTaxes());
-		FillSummaryRow(gridFilterFive, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.VystaveneDodListy));
-		gridFilterFive.SetLabelsVisible(false);
-		gridFilterFive.SetActive(GetActiveView().Filter().IncludeTaxes());
-		FillSummaryRow(gridFilterSix, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.PrijateDodListy));
-		gridFilterSix.SetLabelsVisible(false);
-		gridFilterSix.SetActive(GetActiveView().Filter().IncludeTaxes());
+		salesReceiptsSummary.SetLabelsVisible(false);
+		salesReceiptsSummary.SetActive(GetActiveView().Filter().IncludeTaxes());
+		FillSummaryRow(issuedDeliveryNotesSummary, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.VystaveneDodListy));
+		issuedDeliveryNotesSummary.SetLabelsVisible(false);
+		issuedDeliveryNotesSummary.SetActive(GetActiveView().Filter().IncludeTaxes());
+		FillSummaryRow(receivedDeliveryNotesSummary, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.PrijateDodListy));
+		receivedDeliveryNotesSummary.SetLabelsVisible(false);
+		receivedDeliveryNotesSummary.SetActive(GetActiveView().Filter().IncludeTaxes());
 		// This check must run after the SetActive call above. It can only switch the panel off,
 		// never on, so the view-level condition overrides the filter.
 		if (!(GetActiveView().View().Rights().IsConfigured()))
 		{
-			gridFilterSix.SetActive(false);
+			receivedDeliveryNotesSummary.SetActive(false);
 		}
-		FillSummaryRow(gridFilterSeven, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.PrijateObjednavky));
-		gridFilterSeven.SetLabelsVisible(false);
-		gridFilterSeven.SetActive(GetActiveView().Filter().IncludeFees());
-		FillSummaryRow(gridFilterEight, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.VystaveneObjednavky));
-		gridFilterEight.SetLabelsVisible(false);
-		gridFilterEight.SetActive(GetActiveView().Filter().IncludeRefunds());
+		FillSummaryRow(receivedOrdersSummary, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.PrijateObjednavky));
+		receivedOrdersSummary.SetLabelsVisible(false);
+		receivedOrdersSummary.SetActive(GetActiveView().Filter().IncludeFees());
+		FillSummaryRow(issuedOrdersSummary, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.VystaveneObjednavky));
+		issuedOrdersSummary.SetLabelsVisible(false);
+		issuedOrdersSummary.SetActive(GetActiveView().Filter().IncludeRefunds());
 	}
 	/// <summary>
 	/// Adds one group to the panel under a new Guid, so repeated captions never merge into one
@@ -151,13 +151,13 @@ sealed partial class MainForm : Form
 		header.AddDetailRow(groupId, caption, count, valueOne, valueTwo, valueThree, valueFour);
 	}
 	/// <summary>
-	/// Ignored while isLoaded is set, so programmatic changes to the combo do not refilter. The
+	/// Ignored while isLoading is set, so programmatic changes to the combo do not refilter. The
 	/// combo index is cast directly to the enum, which means the combo items must stay in the same
 	/// order as the DokladyModuleFilter values.
 	/// </summary>
 	private void OnDocumentsFilterChanged(object sender, EventArgs e)
 	{
-		if (!(isLoaded))
+		if (!(isLoading))
 		{
 			// The search box is closed and the selection cleared first. Otherwise selected rows
 			// could point at records the new filter hides.
@@ -187,11 +187,11 @@ sealed partial class MainForm : Form
 		((BindingSource)(documentsGrid.dgwMain.DataSource)).Filter = filter;
 	}
 	/// <summary>
-	/// Same isLoaded guard as the documents filter. The index-to-enum cast applies here too.
+	/// Same isLoading guard as the documents filter. The index-to-enum cast applies here too.
 	/// </summary>
 	private void OnModuleFilterChanged(object sender, EventArgs e)
 	{
-		if (!(isLoaded))
+		if (!(isLoading))
 		{
 			itemsGrid.CloseSearchBox();
 			ApplyModuleFilter((DokladyModuleFilter)(moduleFilterCombo.SelectedIndex));
@@ -202,22 +202,22 @@ sealed partial class MainForm : Form
 	{
 		((BindingSource)(itemsGrid.dgwMain.DataSource)).Filter = GetActiveView().ModuleFilterText(filterValue);
 	}
-	private void OnToggleOneClick(object sender, EventArgs e)
+	private void OnDetailsToggleClick(object sender, EventArgs e)
 	{
 		SetDetailsVisible(!GetDetailsVisible());
 		UpdateResourcesLayout();
 	}
-	private void OnToggleTwoClick(object sender, EventArgs e)
+	private void OnFilterToggleClick(object sender, EventArgs e)
 	{
 		SetFilterVisible(!GetFilterVisible());
 		UpdateResourcesLayout();
 	}
-	private void OnToggleThreeClick(object sender, EventArgs e)
+	private void OnSecondaryToggleClick(object sender, EventArgs e)
 	{
 		SetSecondaryVisible(!GetSecondaryVisible());
 		UpdatePriceListLayout();
 	}
-	private void OnToggleFourClick(object sender, EventArgs e)
+	private void OnLeftPaneToggleClick(object sender, EventArgs e)
 	{
 		SetLeftPaneVisible(!GetLeftPaneVisible());
 	}
@@ -264,7 +264,7 @@ sealed partial class MainForm : Form
 	}
 	private void OnClearSelectionClick(object sender, EventArgs e)
 	{
-		if (!(isLoaded))
+		if (!(isLoading))
 		{
 			issuedResourcesGrid.UnSelectAll();
 			resourcesGrid.UnSelectAll();
@@ -380,7 +380,7 @@ sealed partial class MainForm : Form
 	/// </summary>
 	private void OnPinToggleClick(object sender, EventArgs e)
 	{
-		if (!(isLoaded))
+		if (!(isLoading))
 		{
 			SetAutoRefresh(!GetAutoRefresh());
 			OnDocumentsFilterChanged(this, null);
@@ -394,27 +394,27 @@ sealed partial class MainForm : Form
 	private void OnFormClosedSaveState(object sender, FormClosedEventArgs e)
 	{
 		DataRequest request = new DataRequest(GetActiveView().View(), this.Name);
-		request.SetValue(StringTable.to(-954662578), ValueKind.Integer, (object)((int)GetActiveView().Section()));
-		request.SetValue(StringTable.to(-954662574), ValueKind.Boolean, (object)(IsPanelExpanded()));
-		request.SetValue(StringTable.to(-954661976), ValueKind.Integer, (object)((int)fourthState.GetMode()));
-		request.SetValue(StringTable.to(-954661966), ValueKind.Boolean, (object)(fourthState.IsCompactChecked()));
-		request.SetValue(StringTable.to(-954661934), ValueKind.Boolean, (object)(fourthState.IsAltModeChecked()));
-		request.SetValue(StringTable.to(-954661892), ValueKind.Boolean, (object)(fourthState.IsFullChecked()));
-		request.SetValue(StringTable.to(-954662372), ValueKind.Boolean, (object)(fourthState.IsExtraChecked()));
+		request.SetValue(StringTable.to(-954662578), ValueKind.Integer, (int)GetActiveView().Section());
+		request.SetValue(StringTable.to(-954662574), ValueKind.Boolean, IsPanelExpanded());
+		request.SetValue(StringTable.to(-954661976), ValueKind.Integer, (int)fourthState.GetMode());
+		request.SetValue(StringTable.to(-954661966), ValueKind.Boolean, fourthState.IsCompactChecked());
+		request.SetValue(StringTable.to(-954661934), ValueKind.Boolean, fourthState.IsAltModeChecked());
+		request.SetValue(StringTable.to(-954661892), ValueKind.Boolean, fourthState.IsFullChecked());
+		request.SetValue(StringTable.to(-954662372), ValueKind.Boolean, fourthState.IsExtraChecked());
 		// Grid layouts are serialized to strings, one key per grid.
-		request.SetValue(StringTable.to(-954661708), ValueKind.String, (object)(FileSystemPaths.GridExporter.GetLayout(documentsGrid.dgwMain)));
-		request.SetValue(StringTable.to(-954661671), ValueKind.Boolean, (object)(GetLeftPaneVisible()));
-		request.SetValue(StringTable.to(-954661637), ValueKind.Boolean, (object)(GetAutoRefresh()));
-		request.SetValue(StringTable.to(-954660883), ValueKind.String, (object)(FileSystemPaths.GridExporter.GetLayout(itemsGrid.dgwMain)));
-		request.SetValue(StringTable.to(-954660525), ValueKind.String, (object)(FileSystemPaths.GridExporter.GetLayout(issuedResourcesGrid.dgwMain)));
-		request.SetValue(StringTable.to(-954660637), ValueKind.String, (object)(FileSystemPaths.GridExporter.GetLayout(resourcesGrid.dgwMain)));
-		request.SetValue(StringTable.to(-954660088), ValueKind.Boolean, (object)(GetFilterVisible()));
-		request.SetValue(StringTable.to(-954660074), ValueKind.Boolean, (object)(GetDetailsVisible()));
-		request.SetValue(StringTable.to(-954660120), ValueKind.String, (object)(FileSystemPaths.GridExporter.GetLayout(priceListItemsGrid.dgwMain)));
-		request.SetValue(StringTable.to(-954660112), ValueKind.Boolean, (object)(GetSecondaryVisible()));
-		request.SetValue(StringTable.to(-954659800), ValueKind.String, (object)(FileSystemPaths.GridExporter.GetLayout(costCentresGrid.dgwMain)));
-		request.SetValue(StringTable.to(-954659725), ValueKind.String, (object)(FileSystemPaths.GridExporter.GetLayout(projectsGrid.dgwMain)));
-		request.SetValue(StringTable.to(-954659058), ValueKind.String, (object)(FileSystemPaths.GridExporter.GetLayout(activitiesGrid.dgwMain)));
+		request.SetValue(StringTable.to(-954661708), ValueKind.String, FileSystemPaths.GridExporter.GetLayout(documentsGrid.dgwMain));
+		request.SetValue(StringTable.to(-954661671), ValueKind.Boolean, GetLeftPaneVisible());
+		request.SetValue(StringTable.to(-954661637), ValueKind.Boolean, GetAutoRefresh());
+		request.SetValue(StringTable.to(-954660883), ValueKind.String, FileSystemPaths.GridExporter.GetLayout(itemsGrid.dgwMain));
+		request.SetValue(StringTable.to(-954660525), ValueKind.String, FileSystemPaths.GridExporter.GetLayout(issuedResourcesGrid.dgwMain));
+		request.SetValue(StringTable.to(-954660637), ValueKind.String, FileSystemPaths.GridExporter.GetLayout(resourcesGrid.dgwMain));
+		request.SetValue(StringTable.to(-954660088), ValueKind.Boolean, GetFilterVisible());
+		request.SetValue(StringTable.to(-954660074), ValueKind.Boolean, GetDetailsVisible());
+		request.SetValue(StringTable.to(-954660120), ValueKind.String, FileSystemPaths.GridExporter.GetLayout(priceListItemsGrid.dgwMain));
+		request.SetValue(StringTable.to(-954660112), ValueKind.Boolean, GetSecondaryVisible());
+		request.SetValue(StringTable.to(-954659800), ValueKind.String, FileSystemPaths.GridExporter.GetLayout(costCentresGrid.dgwMain));
+		request.SetValue(StringTable.to(-954659725), ValueKind.String, FileSystemPaths.GridExporter.GetLayout(projectsGrid.dgwMain));
+		request.SetValue(StringTable.to(-954659058), ValueKind.String, FileSystemPaths.GridExporter.GetLayout(activitiesGrid.dgwMain));
 		request.Close();
 		request = null;
 	}
@@ -598,11 +598,11 @@ sealed partial class MainForm : Form
 	}
 	private void OnPrintClick(object sender, EventArgs e)
 	{
-		ExportDocumentsReport();
+		ExportSectionReport();
 	}
 	private void OnExportClick(object sender, EventArgs e)
 	{
-		ExportDocumentsReport();
+		ExportSectionReport();
 	}
 	/// <summary>
 	/// Exports the section currently shown. A one-row header table carries the status label text.
@@ -610,7 +610,7 @@ sealed partial class MainForm : Form
 	/// section matches no case, the report name and title stay empty and only the header table is
 	/// exported.
 	/// </summary>
-	private void ExportDocumentsReport()
+	private void ExportSectionReport()
 	{
 		DataTable mainTable;
 		DataSet reportData = new DataSet();
@@ -760,39 +760,37 @@ sealed partial class MainForm : Form
 		ReportExporter exporter = new ReportExporter(GetActiveView().View(), reportData);
 		exporter.SaveReport(reportName, reportTitle);
 	}
-	private void OnRefreshAClick(object sender, EventArgs e)
+	private void OnItemsExportClick(object sender, EventArgs e)
 	{
-		ExportDocumentsReport();
+		ExportSectionReport();
 	}
-	private void OnRefreshBClick(object sender, EventArgs e)
+	private void OnDocumentsExportClick(object sender, EventArgs e)
 	{
-		ExportDocumentsReport();
+		ExportSectionReport();
 	}
-	private void OnRefreshCClick(object sender, EventArgs e)
+	private void OnCostCentresExportClick(object sender, EventArgs e)
 	{
-		ExportDocumentsReport();
+		ExportSectionReport();
 	}
-	private void OnRefreshDClick(object sender, EventArgs e)
+	private void OnProjectsExportClick(object sender, EventArgs e)
 	{
-		ExportDocumentsReport();
+		ExportSectionReport();
 	}
-	private void OnRefreshEClick(object sender, EventArgs e)
+	private void OnActivitiesExportClick(object sender, EventArgs e)
 	{
-		ExportDocumentsReport();
+		ExportSectionReport();
 	}
-	private void OnRefreshFClick(object sender, EventArgs e)
+	private void OnCommentsExportClick(object sender, EventArgs e)
 	{
-		ExportDocumentsReport();
+		ExportSectionReport();
 	}
 	private void OnSplitButtonMouseDown(object sender, MouseEventArgs e)
 	{
-		object button = sender;
-		((ToolStripSplitButton)(button)).ShowDropDown();
+		((ToolStripSplitButton)(sender)).ShowDropDown();
 	}
 	private void OnSecondSplitButtonMouseDown(object sender, MouseEventArgs e)
 	{
-		object button = sender;
-		((ToolStripSplitButton)(button)).ShowDropDown();
+		((ToolStripSplitButton)(sender)).ShowDropDown();
 	}
 	private void OnReloadClick(object sender, EventArgs e)
 	{

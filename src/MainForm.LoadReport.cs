@@ -23,16 +23,16 @@ internal sealed partial class MainForm : Form
 	/// </summary>
 	public bool LoadReport()
 	{
-		// isLoaded stays true for the whole setup and is cleared only just before the return.
+		// isLoading stays true for the whole setup and is cleared only just before the return.
 		// Change handlers that fire while grids and option boxes are filled can test it and skip
 		// work that expects a finished window. An exception anywhere below leaves it true and
 		// leaves request open.
-		isLoaded = true;
+		isLoading = true;
 
 		// The saved category is read and applied first, because everything below reads
 		// GetActiveView().Category() and would otherwise build against the category that was
 		// active before loading. The default of 9 is used when nothing was saved.
-		DataRequest request = new DataRequest(GetActiveView().View(), Name); GetActiveView().SetSection((RecordCategory)request.GetValue(StringTable.Get(-954662578), ValueKind.Integer, 9));
+		DataRequest request = new DataRequest(GetActiveView().View(), Name); GetActiveView().SetSection((RecordCategory)request.GetValue(StringTable.Get(-954662578), ValueKind.Integer, (int)RecordCategory.Info));
 
 		// All toolbars are made visible before UpdateToolStripLayout runs, so the layout pass
 		// measures every strip. Showing a strip after that call would leave it out of the computed
@@ -59,20 +59,16 @@ internal sealed partial class MainForm : Form
 			sideOptionOne.FirstValue(GetActiveView().Totals().DeliveryName()); sideOptionOne.Query(GetActiveView().Totals().DeliveryStreet()); sideOptionOne.ValueText(GetActiveView().Totals().DeliveryCity()); sideOptionOne.CodeValue(GetActiveView().Totals().DeliveryZip()); sideOptionOne.FourthValue(GetActiveView().Totals().DeliveryCountry());
 			if (GetActiveView().Totals().DeliveryDiffers()) sideOptionOne.AccentColor(System.Drawing.Color.DarkOrange);
 			sideState.NameValue(GetActiveView().Totals().Code()); sideState.CodeValue(GetActiveView().Totals().RegistrationNumber()); sideState.KindValue(GetActiveView().Totals().TaxNumber()); sideState.LocationValue(GetActiveView().Totals().BankAccount()); sideState.NotesValue(GetActiveView().Totals().BankCode());
-			// statusPanel and ownerPanel are both just sideState under another name, so these
-			// values go to the same panel as the lines above.
-			InfoPanel statusPanel = sideState;
 			string statusText;
 			// When there is no status, a fixed text is shown instead of an amount. The owner value
 			// below reuses the same fixed text when there is no owner amount.
 			if (GetActiveView().Totals().HasDueDays()) { statusText = string.Format(StringTable.Get(-954662415), GetActiveView().Totals().DueDays().ToString()); } else statusText = StringTable.Get(-954662408);
-			statusPanel.StatusValue(statusText);
-			InfoPanel ownerPanel = sideState;
+			sideState.StatusValue(statusText);
 			string ownerText;
 			// The owner amount is formatted with the same numeric format string that the money
 			// columns in the grids use, followed by the company currency.
 			if (GetActiveView().Totals().HasDiscount()) { ownerText = string.Format(StringTable.Get(-954662906), GetActiveView().Totals().Discount().ToString(StringTable.Get(-954641060)), GetActiveView().View().GetCompany().Currency()); } else ownerText = StringTable.Get(-954662408);
-			ownerPanel.OwnerValue(ownerText);
+			sideState.OwnerValue(ownerText);
 			sideState.ContactValue(GetActiveView().Totals().Note()); sideState.PrimaryValue(GetActiveView().Totals().Phone()); sideState.SecondaryValue(GetActiveView().Totals().Mobile()); sideState.PrimaryLinkValue(GetActiveView().Totals().Fax()); sideState.SecondaryLinkValue(GetActiveView().Totals().Email());
 			sideState.DetailOneValue(GetActiveView().Totals().Web()); sideState.DetailTwoValue(GetActiveView().Totals().PriceGroups()); sideState.DetailThreeValue(GetActiveView().Totals().PriceLists()); sideState.DetailFourValue(GetActiveView().Totals().Activity());
 		}
@@ -102,7 +98,7 @@ internal sealed partial class MainForm : Form
 		// The saved settings are applied only after all entries are added, so each choice applies
 		// to the full list. The filter is cleared before it is switched on, so no stale text
 		// narrows the list.
-		fourthState.SetEnabled(false); fourthState.SetSelectedItemText(string.Empty); fourthState.SetSecondary(true); fourthState.SetMode((ReportData)request.GetValue(StringTable.Get(-954661976), ValueKind.Integer, 0));
+		fourthState.SetEnabled(false); fourthState.SetSelectedItemText(string.Empty); fourthState.SetSecondary(true); fourthState.SetMode((ReportData)request.GetValue(StringTable.Get(-954661976), ValueKind.Integer, (int)ReportData.Cash));
 		fourthState.SetCompactChecked((bool)request.GetValue(StringTable.Get(-954661966), ValueKind.Boolean, true)); fourthState.CheckAltMode((bool)request.GetValue(StringTable.Get(-954661934), ValueKind.Boolean, true));
 		fourthState.SetFullChecked((bool)request.GetValue(StringTable.Get(-954661892), ValueKind.Boolean, true)); fourthState.SetExtraChecked((bool)request.GetValue(StringTable.Get(-954662372), ValueKind.Boolean, true));
 		// The handler is attached only after every saved option is set, so restoring those options
@@ -521,9 +517,9 @@ internal sealed partial class MainForm : Form
 							GetActiveView().ChangeSection(GetActiveView().Section());
 
 							// The settings request is closed only after all saved values have been
-							// read. isLoaded is cleared last, so any handler that runs during
+							// read. isLoading is cleared last, so any handler that runs during
 							// setup still sees that loading is in progress.
-							request.Close(); request = null; isLoaded = false;
+							request.Close(); request = null; isLoading = false;
 							return true;
 						}
 					}

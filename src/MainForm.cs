@@ -5,7 +5,7 @@ using lcs3view;
 
 internal sealed partial class MainForm : Form
 {
-    private bool isLoaded;
+    private bool isLoading;
     private bool filterVisible;
     private bool detailsVisible;
     private bool leftPaneVisible;
@@ -30,14 +30,14 @@ internal sealed partial class MainForm : Form
     private Label sizeLabel;
     private Label pathLabel;
     private LCGrid documentsGrid;
-    private FilterHeader gridFilterOne;
-    private FilterHeader gridFilterTwo;
-    private FilterHeader gridFilterThree;
-    private FilterHeader gridFilterFour;
-    private FilterHeader gridFilterFive;
-    private FilterHeader gridFilterSix;
-    private FilterHeader gridFilterSeven;
-    private FilterHeader gridFilterEight;
+    private FilterHeader receivedInvoicesSummary;
+    private FilterHeader otherPayablesSummary;
+    private FilterHeader otherReceivablesSummary;
+    private FilterHeader salesReceiptsSummary;
+    private FilterHeader issuedDeliveryNotesSummary;
+    private FilterHeader receivedDeliveryNotesSummary;
+    private FilterHeader receivedOrdersSummary;
+    private FilterHeader issuedOrdersSummary;
     private TabPage secondTab;
     private LCGrid itemsGrid;
     private Panel secondPanel;
@@ -223,8 +223,8 @@ internal sealed partial class MainForm : Form
             // The expanded height is a fixed pixel value and does not depend on what the pane
             // holds.
             sidePanel.Height = 271;
-            sideFilter.ald.Visible = true;
-            sideFilter.ale.Visible = true;
+            sideFilter.captionLabel.Visible = true;
+            sideFilter.linePanel.Visible = true;
             // The early return keeps the collapse branch below from overwriting the expanded
             // layout.
             return;
@@ -233,8 +233,8 @@ internal sealed partial class MainForm : Form
         // screen. If the bar's height changes later, this follows it; the expanded height of 271
         // does not.
         sidePanel.Height = sideFilter.Height;
-        sideFilter.ald.Visible = false;
-        sideFilter.ale.Visible = false;
+        sideFilter.captionLabel.Visible = false;
+        sideFilter.linePanel.Visible = false;
     }
 
     private bool GetFilterVisible()
