@@ -107,7 +107,7 @@ namespace FileSystemPaths
         /// The folder as a prefix for the program's files under it: full path, no closing separator (the
         /// callers add the separator with the file's relative path).
         /// </summary>
-        public static string ajs(string folder)
+        public static string GetFolderPrefix(string folder)
         {
             return Path.GetFullPath(folder).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
         }
@@ -116,9 +116,9 @@ namespace FileSystemPaths
         /// The state of a stock card, read from its "Blocked" flag (the card's column that the code does not
         /// name; the accounting data file holds it under this name).
         /// </summary>
-        public static bq ajs(MonS3API.MonS3APIDataSelectResult card)
+        public static StockCardState GetCardState(MonS3API.MonS3APIDataSelectResult card)
         {
-            return card.GetColByName("Blocked").AsBool ? bq.Blocked : bq.Active;
+            return card.GetColByName("Blocked").AsBool ? StockCardState.Blocked : StockCardState.Active;
         }
 
         /// <summary>

@@ -1732,7 +1732,7 @@ internal sealed partial class ReportPresenter : IInputControl
 					// Items with no stock card, or whose card reports as blocked, are left out of
 					// the export. The count still advances for them, so the progress text counts
 					// every item row.
-					if (card != null && FileSystemPaths.GridExporter.ajs(card) != bq.Blocked)
+					if (card != null && FileSystemPaths.GridExporter.GetCardState(card) != StockCardState.Blocked)
 					{
 						DataRow groupRow = this.GetOrAddGroupRow(items.GetColByName(StringTable.to(-954637252)).AsInt);
 						this.ComputePrices(items, priceGroups, priceLists, mode, out price, out priceWithVat, out vatRate, out listPrice, out listPriceWithVat, out listVatRate, out listSourceId, out listCode);
@@ -2310,7 +2310,7 @@ internal sealed partial class ReportPresenter : IInputControl
 				reset = true;
 				this.View().ShowInfo(StringTable.to(-954636099));
 			}
-			if (this.View().LinkState() == 2 && !FileAgeChecker.ala(this.View().LinkFile(), FileSystemPaths.GridExporter.ajs(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + StringTable.to(-954635735), 30))
+			if (this.View().LinkState() == 2 && !FileAgeChecker.ala(this.View().LinkFile(), FileSystemPaths.GridExporter.GetFolderPrefix(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + StringTable.to(-954635735), 30))
 			{
 				reset = true;
 			}
