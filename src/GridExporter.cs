@@ -125,7 +125,7 @@ namespace FileSystemPaths
         /// Makes current the row of the list whose column holds the value (a remembered choice); without such a
         /// row the position stays.
         /// </summary>
-        public static void SetColumnVisibleIndex(BindingSource source, string column, int value)
+        public static void SelectRowByValue(BindingSource source, string column, int value)
         {
             int index = source.Find(column, value);
             if (index >= 0)

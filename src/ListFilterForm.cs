@@ -72,7 +72,7 @@ internal sealed partial class ListFilterForm : Form
 		// The section name matches the form's designer Name. SaveDataOfControls writes under the
 		// same section and keys, so renaming one side loses the remembered values.
 		DataRequest LCReg = new DataRequest(this.GetContext().Context(), "FormEditDataProviderParams");
-		FileSystemPaths.GridExporter.SetColumnVisibleIndex(_bindingSource, StringTable.to(-954638352), (int)LCReg.GetValue("NrColumnVisibleIndex", ValueKind.Integer, 0));
+		FileSystemPaths.GridExporter.SelectRowByValue(_bindingSource, StringTable.to(-954638352), (int)LCReg.GetValue("NrColumnVisibleIndex", ValueKind.Integer, 0));
 		checkBox1.Checked = (bool)LCReg.GetValue("CheckBox1Checked", ValueKind.Boolean, true);
 		// SelectedIndex is later cast straight to PricingMode. The combo items must stay in enum
 		// order (Money = 0, Economic = 1), and the stored default Economic selects the second
