@@ -436,7 +436,7 @@ internal sealed partial class ReportGenerator : IInputControl
 
         // SessionRecord 0 loads Debit and/or Simulation documents. Any other value loads only
         // Credit. Each kind is gated by its own preference.
-        if (Options().SessionRecord() == 0)
+        if (Options().SessionRecord() == SessionRecord.Debit)
         {
             if (Options().IsActive())
             {
@@ -521,7 +521,7 @@ internal sealed partial class ReportGenerator : IInputControl
             // grid sees committed values.
             row.BeginEdit();
 
-            if (Options().UpdateMode() == 0)
+            if (Options().UpdateMode() == ModeKind.Standard)
             {
                 // In UpdateMode 0 the key is a numeric id written by GetGroupKey. The empty key
                 // produced when the empty-value mode is not Main reads as id 0.
@@ -1014,11 +1014,11 @@ internal sealed partial class ReportGenerator : IInputControl
     /// </summary>
     private DocumentGroup ToDocumentGroup(ObjectKind kind)
     {
-        ObjectKind selected = kind; if (selected == ObjectKind.Debit) { return DocumentGroup.VystaveneFaktury; }
+        if (kind == ObjectKind.Debit) { return DocumentGroup.VystaveneFaktury; }
 
-        if (selected == ObjectKind.Credit) { return DocumentGroup.PrijateFaktury; }
+        if (kind == ObjectKind.Credit) { return DocumentGroup.PrijateFaktury; }
 
-        if (selected == ObjectKind.Simulation) { return DocumentGroup.SkladoveDoklady; }
+        if (kind == ObjectKind.Simulation) { return DocumentGroup.SkladoveDoklady; }
 
         return DocumentGroup.VystaveneFaktury;
     }
@@ -1031,7 +1031,7 @@ internal sealed partial class ReportGenerator : IInputControl
     {
         // The checks are separate ifs, not else-ifs. Only one matches because kind has a single
         // value.
-        ObjectKind selected = kind; if (selected == ObjectKind.Debit)
+        if (kind == ObjectKind.Debit)
         {
             columns.SetKind((ModuleKind)kind);
 
@@ -1120,7 +1120,7 @@ internal sealed partial class ReportGenerator : IInputControl
             columns.SetItemsActivityColumn(StringTable.to(-954658436));
         }
 
-        if (selected == ObjectKind.Credit)
+        if (kind == ObjectKind.Credit)
         {
             columns.SetKind((ModuleKind)kind);
 
@@ -1209,7 +1209,7 @@ internal sealed partial class ReportGenerator : IInputControl
             columns.SetItemsActivityColumn(StringTable.to(-954658436));
         }
 
-        if (selected == ObjectKind.Simulation)
+        if (kind == ObjectKind.Simulation)
         {
             columns.SetKind((ModuleKind)kind);
 
@@ -1439,7 +1439,7 @@ internal sealed partial class ReportGenerator : IInputControl
 
         // UpdateMode 0 keys by the numeric CompanyIdColumn. Other modes key by the UserNameColumn text.
         // ResolveGroupNames branches the same way.
-        if (Options().UpdateMode() == 0)
+        if (Options().UpdateMode() == ModeKind.Standard)
         {
             groupId = source.GetColByName(columns.CompanyIdColumn()).AsInt;
 
