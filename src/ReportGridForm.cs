@@ -14,7 +14,7 @@ sealed partial class ReportGridForm : Form
     string sortColumnName;
     ListSortDirection sortDirection;
     BindingSource bindingSource;
-    decimal maxManazelCount = 0;
+    decimal maxCount = 0;
     ReportGenerator model;
 
 
@@ -50,7 +50,7 @@ sealed partial class ReportGridForm : Form
 
         lblTotalCountPrintsLose.Text = string.Format("{0} چاپ و {1} فقره چاپ", GetModel().RunningTotal().ToString("N0"), GetModel().ResolveAgendaName());
 
-        maxManazelCount = 0;
+        maxCount = 0;
 
         // The sort expression is expected to put the largest count first, so rows[0] gives the
         // maximum used to scale the bars. It stays 0 when the table is empty or the top count is
@@ -63,7 +63,7 @@ sealed partial class ReportGridForm : Form
             // would throw here.
             if ((decimal)rows[0][PrintCountColumns.drtManazelCount] > 0)
             {
-                maxManazelCount = (decimal)rows[0][PrintCountColumns.drtManazelCount];
+                maxCount = (decimal)rows[0][PrintCountColumns.drtManazelCount];
             }
         }
 
@@ -176,16 +176,15 @@ sealed partial class ReportGridForm : Form
     {
         DataRowView row = null, row1 = null;
         string columnName;
-        decimal mnzPersent;
-        Color mnzColor;
+        decimal barPercent;
+        Color barColor;
         int imageval;
 
         // A negative column index is the row header. Its default painting is replaced by image 0
         // from imageList1 for bound rows.
         if (e.RowIndex > -1 && e.ColumnIndex < 0)
         {
-            var tempLoopVar_row = gridMain.MainGrid.Rows[e.RowIndex].DataBoundItem as DataRowView;
-            row1 = tempLoopVar_row;
+            row1 = gridMain.MainGrid.Rows[e.RowIndex].DataBoundItem as DataRowView;
             imageval = 0;
 
             if (row1 != null)
@@ -202,8 +201,7 @@ sealed partial class ReportGridForm : Form
 
         if (e.RowIndex > -1 && e.ColumnIndex > -1)
         {
-            var tempLoopVar_row2 = gridMain.MainGrid.Rows[e.RowIndex].DataBoundItem as DataRowView;
-            row = tempLoopVar_row2;
+            row = gridMain.MainGrid.Rows[e.RowIndex].DataBoundItem as DataRowView;
 
             if (row != null)
             {
@@ -213,43 +211,43 @@ sealed partial class ReportGridForm : Form
                 {
                     e.PaintBackground(e.ClipBounds, true);
 
-                    mnzPersent = 0;
-                    mnzColor = Color.Empty;
+                    barPercent = 0;
+                    barColor = Color.Empty;
 
                     // Zero or negative counts get no bar, because the color stays Empty and the
-                    // width stays 0. The maxManazelCount check guards against dividing by zero.
+                    // width stays 0. The maxCount check guards against dividing by zero.
                     if ((decimal)row[columnName] > 0)
                     {
-                        mnzColor = Color.Green;
+                        barColor = Color.Green;
 
-                        if (maxManazelCount != 0)
+                        if (maxCount != 0)
                         {
                             // Each bar is a percent of the top count, rounded to two places. For
                             // example, 45 against a maximum of 120 gives 37.5, so a 200-pixel cell
                             // draws a bar 75 pixels wide.
-                            mnzPersent = Math.Round((decimal)row[columnName] / maxManazelCount * 100, 2, MidpointRounding.AwayFromZero);
+                            barPercent = Math.Round((decimal)row[columnName] / maxCount * 100, 2, MidpointRounding.AwayFromZero);
                         }
                     }
 
-                    Point mnzCorrd = e.CellBounds.Location;
+                    Point cellLocation = e.CellBounds.Location;
 
                     e.PaintBackground(e.ClipBounds, true);
 
-                    int mnzWidth = Convert.ToInt32(Convert.ToDecimal(e.CellBounds.Width) / 100 * mnzPersent);
+                    int barWidth = Convert.ToInt32(Convert.ToDecimal(e.CellBounds.Width) / 100 * barPercent);
 
-                    using (SolidBrush brush = new SolidBrush(Color.FromArgb(155, mnzColor)))
-                        e.Graphics.FillRectangle(brush, mnzCorrd.X, mnzCorrd.Y, mnzWidth, e.CellBounds.Height);
+                    using (SolidBrush brush = new SolidBrush(Color.FromArgb(155, barColor)))
+                        e.Graphics.FillRectangle(brush, cellLocation.X, cellLocation.Y, barWidth, e.CellBounds.Height);
 
-                    Color mnzForeColor = Color.Black;
+                    Color textColor = Color.Black;
 
                     // The selected row gets white text so the number stays readable on the
                     // selection color. This assumes CurrentCell is not null while painting.
                     if (e.RowIndex == gridMain.dgwMain.CurrentCell.RowIndex)
                     {
-                        mnzForeColor = Color.White;
+                        textColor = Color.White;
                     }
 
-                    TextRenderer.DrawText(e.Graphics, String.Format("{0}", ((decimal)row[columnName]).ToString("N0")), e.CellStyle.Font, new Rectangle(mnzCorrd.X, mnzCorrd.Y + 2, e.CellBounds.Width, e.CellBounds.Height), mnzForeColor, TextFormatFlags.Right);
+                    TextRenderer.DrawText(e.Graphics, String.Format("{0}", ((decimal)row[columnName]).ToString("N0")), e.CellStyle.Font, new Rectangle(cellLocation.X, cellLocation.Y + 2, e.CellBounds.Width, e.CellBounds.Height), textColor, TextFormatFlags.Right);
 
                     e.Handled = true;
                 }
@@ -354,8 +352,7 @@ sealed partial class ReportGridForm : Form
         // The export is first written to a new Guid-named temp copy of the template. Only after
         // that succeeds is it copied to the chosen path, so a failed export leaves the user's file
         // untouched.
-        Guid newGuid = Guid.NewGuid();
-        string fileName = GetModel().Session().GetTempFolder() + newGuid.ToString();
+        string fileName = GetModel().Session().GetTempFolder() + Guid.NewGuid().ToString();
         // The temp path is registered with the session before the file is created, so it is
         // tracked even if a later step fails.
         GetModel().Session().GetTempFiles().Add(fileName);
