@@ -13,11 +13,11 @@ sealed partial class ReportGridForm
 	private global::System.Windows.Forms.PictureBox imgLoadingStatus;
 	private global::System.Windows.Forms.Label lblStatusSearch;
 	private global::System.Windows.Forms.ToolStripButton btnFilter;
-	private global::System.Windows.Forms.ToolStripButton btnAdkariStatement;
+	private global::System.Windows.Forms.ToolStripButton btnDetails;
 	private global::System.Windows.Forms.ToolStripLabel lblPrint;
 	private global::System.Windows.Forms.ToolStripLabel lblTotalCountPrints;
 	private global::System.Windows.Forms.ToolStripLabel lblTotalCountPrintsLose;
-	private global::System.Windows.Forms.ToolStripButton cmdExetel;
+	private global::System.Windows.Forms.ToolStripButton cmdExcel;
 
 	#endregion
 
@@ -39,8 +39,8 @@ sealed partial class ReportGridForm
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(global::ReportGridForm));
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
-            this.btnAdkariStatement = new System.Windows.Forms.ToolStripButton();
-            this.cmdExetel = new System.Windows.Forms.ToolStripButton();
+            this.btnDetails = new System.Windows.Forms.ToolStripButton();
+            this.cmdExcel = new System.Windows.Forms.ToolStripButton();
             this.btnFilter = new System.Windows.Forms.ToolStripButton();
             this.lblPrint = new System.Windows.Forms.ToolStripLabel();
             this.lblTotalCountPrints = new System.Windows.Forms.ToolStripLabel();
@@ -60,8 +60,8 @@ sealed partial class ReportGridForm
             // toolStrip1
             // 
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.btnAdkariStatement,
-            this.cmdExetel,
+            this.btnDetails,
+            this.cmdExcel,
             this.btnFilter,
             this.lblPrint,
             this.lblTotalCountPrints,
@@ -72,27 +72,27 @@ sealed partial class ReportGridForm
             this.toolStrip1.TabIndex = 0;
             this.toolStrip1.Text = "toolStrip1";
             // 
-            // btnAdkariStatement
+            // btnDetails
             // 
-            this.btnAdkariStatement.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-            this.btnAdkariStatement.AutoToolTip = false;
-            this.btnAdkariStatement.Image = ((System.Drawing.Image)(resources.GetObject("btnAdkariStatement.Image")));
-            this.btnAdkariStatement.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.btnAdkariStatement.Name = "btnAdkariStatement";
-            this.btnAdkariStatement.Size = new System.Drawing.Size(138, 22);
-            this.btnAdkariStatement.Text = "جزئیات اضمحلال";
-            this.btnAdkariStatement.Click += this.btnAdkariStatement_Click;
+            this.btnDetails.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.btnDetails.AutoToolTip = false;
+            this.btnDetails.Image = ((System.Drawing.Image)(resources.GetObject("btnDetails.Image")));
+            this.btnDetails.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnDetails.Name = "btnDetails";
+            this.btnDetails.Size = new System.Drawing.Size(138, 22);
+            this.btnDetails.Text = "جزئیات اضمحلال";
+            this.btnDetails.Click += this.btnDetails_Click;
             // 
-            // cmdExetel
+            // cmdExcel
             // 
-            this.cmdExetel.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-            this.cmdExetel.AutoToolTip = false;
-            this.cmdExetel.Image = ((System.Drawing.Image)(resources.GetObject("cmdExetel.Image")));
-            this.cmdExetel.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.cmdExetel.Name = "cmdExetel";
-            this.cmdExetel.Size = new System.Drawing.Size(128, 22);
-            this.cmdExetel.Text = "خروجی Excel";
-            this.cmdExetel.Click += this.cmdExetel_Click;
+            this.cmdExcel.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.cmdExcel.AutoToolTip = false;
+            this.cmdExcel.Image = ((System.Drawing.Image)(resources.GetObject("cmdExcel.Image")));
+            this.cmdExcel.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.cmdExcel.Name = "cmdExcel";
+            this.cmdExcel.Size = new System.Drawing.Size(128, 22);
+            this.cmdExcel.Text = "خروجی Excel";
+            this.cmdExcel.Click += this.cmdExcel_Click;
             // 
             // btnFilter
             // 

@@ -286,7 +286,7 @@ sealed partial class ReportGridForm : Form
         // has rows.
         bool allow = bindingSource.Count > 0;
 
-        btnAdkariStatement.Enabled = allow;
+        btnDetails.Enabled = allow;
         btnFilter.Enabled = allow;
     }
 
@@ -331,7 +331,7 @@ sealed partial class ReportGridForm : Form
         detailsForm.Open();
     }
 
-    private void btnAdkariStatement_Click(object sender, EventArgs e)
+    private void btnDetails_Click(object sender, EventArgs e)
     {
         ShowDetails();
     }
@@ -391,7 +391,7 @@ sealed partial class ReportGridForm : Form
         this.Cursor = Cursors.Default;
     }
 
-    private void cmdExetel_Click(object sender, EventArgs e)
+    private void cmdExcel_Click(object sender, EventArgs e)
     {
         RunExportAction();
     }

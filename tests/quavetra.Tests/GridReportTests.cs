@@ -150,7 +150,7 @@ public class GridReportTests
 			PropertyInfo context = thread.GetType().GetProperty("Context", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 			object before = context.GetValue(thread);
 			cancel.Start();
-			Exception stop = Record.Exception(() => ((ToolStrip)Find(form, "toolStrip1")).Items["btnAdkariStatement"].PerformClick());
+			Exception stop = Record.Exception(() => ((ToolStrip)Find(form, "toolStrip1")).Items["btnDetails"].PerformClick());
 			cancel.Stop();
 			context.SetValue(thread, before);
 			Application.DoEvents();
