@@ -363,8 +363,7 @@ sealed class PreferencesModel
 
             if (optionsForm.ShowDialog() == DialogResult.OK)
             {
-                bool bSaved = SaveToSession();
-                functionReturnValue = bSaved;
+                functionReturnValue = SaveToSession();
             }
         }
 
@@ -460,7 +459,7 @@ sealed class PreferencesModel
         //
         PageNames(new List<string>());
 
-        MonS3APIDataSelectResult pageRows = DateHelper.SelectRows((MonS3APIDataBase)Session().Connection().DataBase(), StringTable.Get(-954626804), null, null, null, 0, -1);
+        MonS3APIDataSelectResult pageRows = DateHelper.SelectRows(Session().Connection().DataBase(), StringTable.Get(-954626804), null, null, null, 0, -1);
 
         if (pageRows != null)
         {
