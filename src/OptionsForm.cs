@@ -109,73 +109,73 @@ public PreferencesModel GetConfig()
 			
 			 ccComboBox.Items.Clear();
 			 ccComboBox.Items.Add(GetConfig().Session().Settings().NoneItemText());
-			 foreach (string MyCC in GetConfig().PageNames())
+			 foreach (string MyCC in GetConfig().Currencies())
 				{
 					ccComboBox.Items.Add(MyCC);
 				}
 			 
 			//email data	
-			SetExpanded(GetConfig().IsRequired());
+			SetExpanded(GetConfig().IsEditorExpanded());
 			
 			//daily data
 			scheduleComboBox.SelectedIndex = (int)GetConfig().SessionRecord();
-			recipientComboBox.SelectedIndex = GetConfig().IsSynced() ? 0 : 1;
+			recipientComboBox.SelectedIndex = GetConfig().IsWithoutVat() ? 0 : 1;
 			
 			//weekly data
-			ccEnabledCheckBox.Checked = GetConfig().IsReadOnly();
+			ccEnabledCheckBox.Checked = GetConfig().IsCurrencyFiltered();
 			
 			//cc
-			SetSelectedItemText(GetConfig().Title());
+			SetSelectedItemText(GetConfig().Currency());
 			
 			//html format
-			SetSelectionRadioChecked(GetConfig().IsDirty());
+			SetSelectionRadioChecked(GetConfig().IsInDomesticCurrency());
 			
 			//send zero capital
-			sendZeroCapitalCheckBox.Checked = GetConfig().IsActive();
+			sendZeroCapitalCheckBox.Checked = GetConfig().IsDebitIncluded();
 			
 			//send with zero capital only
-			zeroCapitalOnlyCheckBox.Checked = GetConfig().IsVisible();
+			zeroCapitalOnlyCheckBox.Checked = GetConfig().IsCreditIncluded();
 			
 			//send with zero capital to FCR
-			zeroCapitalToFcrCheckBox.Checked = GetConfig().IsEnabled();
+			zeroCapitalToFcrCheckBox.Checked = GetConfig().IsSimulationIncluded();
 			
 			//zereo capital only attach basic data file
-			attachBasicDataCheckBox.Checked = GetConfig().IsLocked();
+			attachBasicDataCheckBox.Checked = GetConfig().IsPaidDateFiltered();
 			
 			
 			//output format
-			standardFormatRadioButton.Checked = GetConfig().UpdateMode() == ModeKind.Standard;
-			alternateFormatRadioButton.Checked = GetConfig().UpdateMode() == ModeKind.Alternate;
+			standardFormatRadioButton.Checked = GetConfig().GroupingMode() == ModeKind.Standard;
+			alternateFormatRadioButton.Checked = GetConfig().GroupingMode() == ModeKind.Alternate;
 			
 			//from date
-			fromDateCheckBox.Checked = GetConfig().IsArchived();
+			fromDateCheckBox.Checked = GetConfig().IsDateFiltered();
 			dateRangeEditor.Period(GetConfig().DisplayFormat());
 			if (GetConfig().DisplayFormat() == DisplayFormat.Custom)
 			{
-				dateRangeEditor.FromDate(GetConfig().CreatedDate());
-				dateRangeEditor.UseCustomRange(GetConfig().IsPublished());
-				dateRangeEditor.ToDate(GetConfig().ModifiedDate());
+				dateRangeEditor.FromDate(GetConfig().FromDate());
+				dateRangeEditor.UseCustomRange(GetConfig().IsToDateSet());
+				dateRangeEditor.ToDate(GetConfig().ToDate());
 			}
 			
 			//template
-			subjectCheckBox.Checked = GetConfig().IsExpanded();
+			subjectCheckBox.Checked = GetConfig().IsCompanyFiltered();
 			
 			//subject
-			subjectTextBox.Text = GetConfig().OwnerName();
+			subjectTextBox.Text = GetConfig().CompanyFilter();
 			
 			//email body
-			subjectExtraCheckBox.Checked = GetConfig().IsShared();
+			subjectExtraCheckBox.Checked = GetConfig().IsCompanyFilterExcluding();
 
 			//daily body
-			firstPickerCheckBox.Checked = GetConfig().IsHidden();
-			firstPickerBox.Value(GetConfig().GroupName());
-			firstExtraCheckBox.Checked = GetConfig().IsDefault();
-			secondPickerCheckBox.Checked = GetConfig().IsPinned();
-			secondPickerBox.Value(GetConfig().ContactEmail());
-			secondExtraCheckBox.Checked = GetConfig().IsNotified();
-			thirdPickerCheckBox.Checked = GetConfig().IsApproved();
-			thirdPickerBox.Value(GetConfig().Notes());
-			thirdExtraCheckBox.Checked = GetConfig().IsSelected();
+			firstPickerCheckBox.Checked = GetConfig().IsCentreFiltered();
+			firstPickerBox.Value(GetConfig().CentreFilter());
+			firstExtraCheckBox.Checked = GetConfig().IsCentreFilterExcluding();
+			secondPickerCheckBox.Checked = GetConfig().IsContractFiltered();
+			secondPickerBox.Value(GetConfig().ContractFilter());
+			secondExtraCheckBox.Checked = GetConfig().IsContractFilterExcluding();
+			thirdPickerCheckBox.Checked = GetConfig().IsActivityFiltered();
+			thirdPickerBox.Value(GetConfig().ActivityFilter());
+			thirdExtraCheckBox.Checked = GetConfig().IsActivityFilterExcluding();
 						
 			
 			 loading = false;
@@ -215,64 +215,64 @@ public PreferencesModel GetConfig()
 			}
 			
 			//email data
-			GetConfig().IsRequired(expanded);
+			GetConfig().IsEditorExpanded(expanded);
 			
 			//daily data
 			GetConfig().SessionRecord((SessionRecord)scheduleComboBox.SelectedIndex);
 			
 			//weekly data
-			GetConfig().IsReadOnly(ccEnabledCheckBox.Checked);
+			GetConfig().IsCurrencyFiltered(ccEnabledCheckBox.Checked);
 			
 			//cc
-			GetConfig().Title(GetSelectedItemText());
+			GetConfig().Currency(GetSelectedItemText());
 			
 			//html format
-			GetConfig().IsDirty(GetSelectionRadioChecked());
+			GetConfig().IsInDomesticCurrency(GetSelectionRadioChecked());
 			
 			//send zero capital
-			GetConfig().IsActive(sendZeroCapitalCheckBox.Checked);
+			GetConfig().IsDebitIncluded(sendZeroCapitalCheckBox.Checked);
 			
 			//send with zero capital only
-			GetConfig().IsVisible(zeroCapitalOnlyCheckBox.Checked);
+			GetConfig().IsCreditIncluded(zeroCapitalOnlyCheckBox.Checked);
 			
 			//send with zero capital to FCR
-			GetConfig().IsEnabled(zeroCapitalToFcrCheckBox.Checked);
+			GetConfig().IsSimulationIncluded(zeroCapitalToFcrCheckBox.Checked);
 			
 			//zereo capital only attach basic data file
-			GetConfig().IsLocked(attachBasicDataCheckBox.Checked);
+			GetConfig().IsPaidDateFiltered(attachBasicDataCheckBox.Checked);
 			
 			//output format
-			GetConfig().UpdateMode(standardFormatRadioButton.Checked ? ModeKind.Standard : ModeKind.Alternate);
+			GetConfig().GroupingMode(standardFormatRadioButton.Checked ? ModeKind.Standard : ModeKind.Alternate);
 			
 			//from date
-			GetConfig().IsArchived(fromDateCheckBox.Checked);
+			GetConfig().IsDateFiltered(fromDateCheckBox.Checked);
 			GetConfig().DisplayFormat(dateRangeEditor.Period());
-			GetConfig().CreatedDate(dateRangeEditor.FromDate());
-			GetConfig().IsPublished(dateRangeEditor.UseCustomRange());
-			GetConfig().ModifiedDate(dateRangeEditor.ToDate());
+			GetConfig().FromDate(dateRangeEditor.FromDate());
+			GetConfig().IsToDateSet(dateRangeEditor.UseCustomRange());
+			GetConfig().ToDate(dateRangeEditor.ToDate());
 			
 			//template
-			GetConfig().IsExpanded(subjectCheckBox.Checked);
+			GetConfig().IsCompanyFiltered(subjectCheckBox.Checked);
 			
 			//subject
-			GetConfig().OwnerName(subjectTextBox.Text);
+			GetConfig().CompanyFilter(subjectTextBox.Text);
 			
 			//email body
-			GetConfig().IsShared(subjectExtraCheckBox.Checked);
+			GetConfig().IsCompanyFilterExcluding(subjectExtraCheckBox.Checked);
 
 			//daily body
-			GetConfig().IsHidden(firstPickerCheckBox.Checked);
-			GetConfig().GroupName(firstPickerBox.Value());
-			GetConfig().IsDefault(firstExtraCheckBox.Checked);
-			GetConfig().IsPinned(secondPickerCheckBox.Checked);
-			GetConfig().ContactEmail(secondPickerBox.Value());
-			GetConfig().IsNotified(secondExtraCheckBox.Checked);
-			GetConfig().IsApproved(thirdPickerCheckBox.Checked);
-			GetConfig().Notes(thirdPickerBox.Value());
-			GetConfig().IsSelected(thirdExtraCheckBox.Checked);
+			GetConfig().IsCentreFiltered(firstPickerCheckBox.Checked);
+			GetConfig().CentreFilter(firstPickerBox.Value());
+			GetConfig().IsCentreFilterExcluding(firstExtraCheckBox.Checked);
+			GetConfig().IsContractFiltered(secondPickerCheckBox.Checked);
+			GetConfig().ContractFilter(secondPickerBox.Value());
+			GetConfig().IsContractFilterExcluding(secondExtraCheckBox.Checked);
+			GetConfig().IsActivityFiltered(thirdPickerCheckBox.Checked);
+			GetConfig().ActivityFilter(thirdPickerBox.Value());
+			GetConfig().IsActivityFilterExcluding(thirdExtraCheckBox.Checked);
 			
 			//email to recipient
-			GetConfig().IsSynced(recipientComboBox.SelectedIndex == 0);
+			GetConfig().IsWithoutVat(recipientComboBox.SelectedIndex == 0);
 			
 			return true;
 		}

@@ -10,34 +10,34 @@ sealed class PreferencesModel
     #region private
     private AppContext mvarSession;
     private SessionRecord mvarSessionRecord;
-    private bool mvarIsActive;
-    private bool mvarIsVisible;
-    private bool mvarIsEnabled;
-    private bool mvarIsLocked;
-    private bool mvarIsReadOnly;
-    private string mvarTitle;
-    private bool mvarIsDirty;
-    private ModeKind mvarUpdateMode;
-    private bool mvarIsArchived;
-    private DateTime mvarCreatedDate;
-    private bool mvarIsPublished;
-    private DateTime mvarModifiedDate;
+    private bool mvarIsDebitIncluded;
+    private bool mvarIsCreditIncluded;
+    private bool mvarIsSimulationIncluded;
+    private bool mvarIsPaidDateFiltered;
+    private bool mvarIsCurrencyFiltered;
+    private string mvarCurrency;
+    private bool mvarIsInDomesticCurrency;
+    private ModeKind mvarGroupingMode;
+    private bool mvarIsDateFiltered;
+    private DateTime mvarFromDate;
+    private bool mvarIsToDateSet;
+    private DateTime mvarToDate;
     private DisplayFormat mvarDisplayFormat;
-    private bool mvarIsExpanded;
-    private string mvarOwnerName;
-    private bool mvarIsShared;
-    private bool mvarIsHidden;
-    private string mvarGroupName;
-    private bool mvarIsDefault;
-    private bool mvarIsPinned;
-    private string mvarContactEmail;
-    private bool mvarIsNotified;
-    private bool mvarIsApproved;
-    private string mvarNotes;
-    private bool mvarIsSelected;
-    private bool mvarIsRequired;
-    private bool mvarIsSynced;
-    private List<string> mvarPageNames;
+    private bool mvarIsCompanyFiltered;
+    private string mvarCompanyFilter;
+    private bool mvarIsCompanyFilterExcluding;
+    private bool mvarIsCentreFiltered;
+    private string mvarCentreFilter;
+    private bool mvarIsCentreFilterExcluding;
+    private bool mvarIsContractFiltered;
+    private string mvarContractFilter;
+    private bool mvarIsContractFilterExcluding;
+    private bool mvarIsActivityFiltered;
+    private string mvarActivityFilter;
+    private bool mvarIsActivityFilterExcluding;
+    private bool mvarIsEditorExpanded;
+    private bool mvarIsWithoutVat;
+    private List<string> mvarCurrencies;
     #endregion private
 
     public PreferencesModel(AppContext theSession)
@@ -65,124 +65,124 @@ sealed class PreferencesModel
         mvarSessionRecord = value;
     }
 
-    public bool IsActive()
+    public bool IsDebitIncluded()
     {
-        return mvarIsActive;
+        return mvarIsDebitIncluded;
     }
 
-    public void IsActive(bool value)
+    public void IsDebitIncluded(bool value)
     {
-        mvarIsActive = value;
+        mvarIsDebitIncluded = value;
     }
 
-    public bool IsVisible()
+    public bool IsCreditIncluded()
     {
-        return mvarIsVisible;
+        return mvarIsCreditIncluded;
     }
 
-    public void IsVisible(bool value)
+    public void IsCreditIncluded(bool value)
     {
-        mvarIsVisible = value;
+        mvarIsCreditIncluded = value;
     }
 
-    public bool IsEnabled()
+    public bool IsSimulationIncluded()
     {
-        return mvarIsEnabled;
+        return mvarIsSimulationIncluded;
     }
 
-    public void IsEnabled(bool value)
+    public void IsSimulationIncluded(bool value)
     {
-        mvarIsEnabled = value;
+        mvarIsSimulationIncluded = value;
     }
 
-    public bool IsLocked()
+    public bool IsPaidDateFiltered()
     {
-        return mvarIsLocked;
+        return mvarIsPaidDateFiltered;
     }
 
-    public void IsLocked(bool value)
+    public void IsPaidDateFiltered(bool value)
     {
-        mvarIsLocked = value;
+        mvarIsPaidDateFiltered = value;
     }
 
-    public bool IsReadOnly()
+    public bool IsCurrencyFiltered()
     {
-        return mvarIsReadOnly;
+        return mvarIsCurrencyFiltered;
     }
 
-    public void IsReadOnly(bool value)
+    public void IsCurrencyFiltered(bool value)
     {
-        mvarIsReadOnly = value;
+        mvarIsCurrencyFiltered = value;
     }
 
-    public string Title()
+    public string Currency()
     {
-        return mvarTitle;
+        return mvarCurrency;
     }
 
-    public void Title(string value)
+    public void Currency(string value)
     {
-        mvarTitle = value;
+        mvarCurrency = value;
     }
 
-    public bool IsDirty()
+    public bool IsInDomesticCurrency()
     {
-        return mvarIsDirty;
+        return mvarIsInDomesticCurrency;
     }
 
-    public void IsDirty(bool value)
+    public void IsInDomesticCurrency(bool value)
     {
-        mvarIsDirty = value;
+        mvarIsInDomesticCurrency = value;
     }
 
-    public ModeKind UpdateMode()
+    public ModeKind GroupingMode()
     {
-        return mvarUpdateMode;
+        return mvarGroupingMode;
     }
 
-    public void UpdateMode(ModeKind value)
+    public void GroupingMode(ModeKind value)
     {
-        mvarUpdateMode = value;
+        mvarGroupingMode = value;
     }
 
-    public bool IsArchived()
+    public bool IsDateFiltered()
     {
-        return mvarIsArchived;
+        return mvarIsDateFiltered;
     }
 
-    public void IsArchived(bool value)
+    public void IsDateFiltered(bool value)
     {
-        mvarIsArchived = value;
+        mvarIsDateFiltered = value;
     }
 
-    public DateTime CreatedDate()
+    public DateTime FromDate()
     {
-        return mvarCreatedDate;
+        return mvarFromDate;
     }
 
-    public void CreatedDate(DateTime value)
+    public void FromDate(DateTime value)
     {
-        mvarCreatedDate = value;
+        mvarFromDate = value;
     }
 
-    public bool IsPublished()
+    public bool IsToDateSet()
     {
-        return mvarIsPublished;
+        return mvarIsToDateSet;
     }
 
-    public void IsPublished(bool value)
+    public void IsToDateSet(bool value)
     {
-        mvarIsPublished = value;
+        mvarIsToDateSet = value;
     }
 
-    public DateTime ModifiedDate()
+    public DateTime ToDate()
     {
-        return mvarModifiedDate;
+        return mvarToDate;
     }
 
-    public void ModifiedDate(DateTime value)
+    public void ToDate(DateTime value)
     {
-        mvarModifiedDate = value;
+        mvarToDate = value;
     }
 
     public DisplayFormat DisplayFormat()
@@ -195,144 +195,144 @@ sealed class PreferencesModel
         mvarDisplayFormat = value;
     }
 
-    public bool IsExpanded()
+    public bool IsCompanyFiltered()
     {
-        return mvarIsExpanded;
+        return mvarIsCompanyFiltered;
     }
 
-    public void IsExpanded(bool value)
+    public void IsCompanyFiltered(bool value)
     {
-        mvarIsExpanded = value;
+        mvarIsCompanyFiltered = value;
     }
 
-    public string OwnerName()
+    public string CompanyFilter()
     {
-        return mvarOwnerName;
+        return mvarCompanyFilter;
     }
 
-    public void OwnerName(string value)
+    public void CompanyFilter(string value)
     {
-        mvarOwnerName = value;
+        mvarCompanyFilter = value;
     }
 
-    public bool IsShared()
+    public bool IsCompanyFilterExcluding()
     {
-        return mvarIsShared;
+        return mvarIsCompanyFilterExcluding;
     }
 
-    public void IsShared(bool value)
+    public void IsCompanyFilterExcluding(bool value)
     {
-        mvarIsShared = value;
+        mvarIsCompanyFilterExcluding = value;
     }
 
-    public bool IsHidden()
+    public bool IsCentreFiltered()
     {
-        return mvarIsHidden;
+        return mvarIsCentreFiltered;
     }
 
-    public void IsHidden(bool value)
+    public void IsCentreFiltered(bool value)
     {
-        mvarIsHidden = value;
+        mvarIsCentreFiltered = value;
     }
 
-    public string GroupName()
+    public string CentreFilter()
     {
-        return mvarGroupName;
+        return mvarCentreFilter;
     }
 
-    public void GroupName(string value)
+    public void CentreFilter(string value)
     {
-        mvarGroupName = value;
+        mvarCentreFilter = value;
     }
 
-    public bool IsDefault()
+    public bool IsCentreFilterExcluding()
     {
-        return mvarIsDefault;
+        return mvarIsCentreFilterExcluding;
     }
 
-    public void IsDefault(bool value)
+    public void IsCentreFilterExcluding(bool value)
     {
-        mvarIsDefault = value;
+        mvarIsCentreFilterExcluding = value;
     }
 
-    public bool IsPinned()
+    public bool IsContractFiltered()
     {
-        return mvarIsPinned;
+        return mvarIsContractFiltered;
     }
 
-    public void IsPinned(bool value)
+    public void IsContractFiltered(bool value)
     {
-        mvarIsPinned = value;
+        mvarIsContractFiltered = value;
     }
 
-    public string ContactEmail()
+    public string ContractFilter()
     {
-        return mvarContactEmail;
+        return mvarContractFilter;
     }
 
-    public void ContactEmail(string value)
+    public void ContractFilter(string value)
     {
-        mvarContactEmail = value;
+        mvarContractFilter = value;
     }
 
-    public bool IsNotified()
+    public bool IsContractFilterExcluding()
     {
-        return mvarIsNotified;
+        return mvarIsContractFilterExcluding;
     }
 
-    public void IsNotified(bool value)
+    public void IsContractFilterExcluding(bool value)
     {
-        mvarIsNotified = value;
+        mvarIsContractFilterExcluding = value;
     }
 
-    public bool IsApproved()
+    public bool IsActivityFiltered()
     {
-        return mvarIsApproved;
+        return mvarIsActivityFiltered;
     }
 
-    public void IsApproved(bool value)
+    public void IsActivityFiltered(bool value)
     {
-        mvarIsApproved = value;
+        mvarIsActivityFiltered = value;
     }
 
-    public string Notes()
+    public string ActivityFilter()
     {
-        return mvarNotes;
+        return mvarActivityFilter;
     }
 
-    public void Notes(string value)
+    public void ActivityFilter(string value)
     {
-        mvarNotes = value;
+        mvarActivityFilter = value;
     }
 
-    public bool IsSelected()
+    public bool IsActivityFilterExcluding()
     {
-        return mvarIsSelected;
+        return mvarIsActivityFilterExcluding;
     }
 
-    public void IsSelected(bool value)
+    public void IsActivityFilterExcluding(bool value)
     {
-        mvarIsSelected = value;
+        mvarIsActivityFilterExcluding = value;
     }
 
-    public bool IsRequired()
+    public bool IsEditorExpanded()
     {
-        return mvarIsRequired;
+        return mvarIsEditorExpanded;
     }
 
-    public void IsRequired(bool value)
+    public void IsEditorExpanded(bool value)
     {
-        mvarIsRequired = value;
+        mvarIsEditorExpanded = value;
     }
 
-    public bool IsSynced()
+    public bool IsWithoutVat()
     {
-        return mvarIsSynced;
+        return mvarIsWithoutVat;
     }
 
-    public void IsSynced(bool value)
+    public void IsWithoutVat(bool value)
     {
-        mvarIsSynced = value;
+        mvarIsWithoutVat = value;
     }
 
     public EmptyValue EmptyValue()
@@ -340,14 +340,14 @@ sealed class PreferencesModel
         return default(EmptyValue);
     }
 
-    public List<string> PageNames()
+    public List<string> Currencies()
     {
-        return mvarPageNames;
+        return mvarCurrencies;
     }
 
-    public void PageNames(List<string> value)
+    public void Currencies(List<string> value)
     {
-        mvarPageNames = value;
+        mvarCurrencies = value;
     }
 
     public bool ShowEditor()
@@ -386,33 +386,33 @@ sealed class PreferencesModel
         DataRequest theData = new DataRequest(Session(), StringTable.Get(-954627162));
 
         theData.SetValue(StringTable.Get(-954627129), ValueKind.Integer, (int)SessionRecord());
-        theData.SetValue(StringTable.Get(-954642793), ValueKind.Boolean, IsActive());
-        theData.SetValue(StringTable.Get(-954642755), ValueKind.Boolean, IsVisible());
-        theData.SetValue(StringTable.Get(-954627113), ValueKind.Boolean, IsEnabled());
-        theData.SetValue(StringTable.Get(-954627075), ValueKind.Boolean, IsLocked());
-        theData.SetValue(StringTable.Get(-954627580), ValueKind.Boolean, IsReadOnly());
-        theData.SetValue(StringTable.Get(-954627544), ValueKind.String, Title());
-        theData.SetValue(StringTable.Get(-954627527), ValueKind.Boolean, IsDirty());
-        theData.SetValue(StringTable.Get(-954627519), ValueKind.Integer, (int)UpdateMode());
-        theData.SetValue(StringTable.Get(-954633895), ValueKind.Boolean, IsArchived());
+        theData.SetValue(StringTable.Get(-954642793), ValueKind.Boolean, IsDebitIncluded());
+        theData.SetValue(StringTable.Get(-954642755), ValueKind.Boolean, IsCreditIncluded());
+        theData.SetValue(StringTable.Get(-954627113), ValueKind.Boolean, IsSimulationIncluded());
+        theData.SetValue(StringTable.Get(-954627075), ValueKind.Boolean, IsPaidDateFiltered());
+        theData.SetValue(StringTable.Get(-954627580), ValueKind.Boolean, IsCurrencyFiltered());
+        theData.SetValue(StringTable.Get(-954627544), ValueKind.String, Currency());
+        theData.SetValue(StringTable.Get(-954627527), ValueKind.Boolean, IsInDomesticCurrency());
+        theData.SetValue(StringTable.Get(-954627519), ValueKind.Integer, (int)GroupingMode());
+        theData.SetValue(StringTable.Get(-954633895), ValueKind.Boolean, IsDateFiltered());
         theData.SetValue(StringTable.Get(-954633876), ValueKind.Integer, (int)DisplayFormat());
-        theData.SetValue(StringTable.Get(-954633866), ValueKind.String, XmlConvert.ToString(CreatedDate(), XmlDateTimeSerializationMode.Local));
-        theData.SetValue(StringTable.Get(-954633852), ValueKind.Boolean, IsPublished());
-        theData.SetValue(StringTable.Get(-954633815), ValueKind.String, XmlConvert.ToString(ModifiedDate(), XmlDateTimeSerializationMode.Local));
-        theData.SetValue(StringTable.Get(-954627502), ValueKind.Boolean, IsExpanded());
-        theData.SetValue(StringTable.Get(-954658809), ValueKind.String, OwnerName());
-        theData.SetValue(StringTable.Get(-954627482), ValueKind.Boolean, IsShared());
-        theData.SetValue(StringTable.Get(-954627447), ValueKind.Boolean, IsHidden());
-        theData.SetValue(StringTable.Get(-954658478), ValueKind.String, GroupName());
-        theData.SetValue(StringTable.Get(-954627428), ValueKind.Boolean, IsDefault());
-        theData.SetValue(StringTable.Get(-954627418), ValueKind.Boolean, IsPinned());
-        theData.SetValue(StringTable.Get(-954658462), ValueKind.String, ContactEmail());
-        theData.SetValue(StringTable.Get(-954627401), ValueKind.Boolean, IsNotified());
-        theData.SetValue(StringTable.Get(-954627365), ValueKind.Boolean, IsApproved());
-        theData.SetValue(StringTable.Get(-954658436), ValueKind.String, Notes());
-        theData.SetValue(StringTable.Get(-954627352), ValueKind.Boolean, IsSelected());
-        theData.SetValue(StringTable.Get(-954634116), ValueKind.Boolean, IsRequired());
-        theData.SetValue(StringTable.Get(-954627332), ValueKind.Boolean, IsSynced());
+        theData.SetValue(StringTable.Get(-954633866), ValueKind.String, XmlConvert.ToString(FromDate(), XmlDateTimeSerializationMode.Local));
+        theData.SetValue(StringTable.Get(-954633852), ValueKind.Boolean, IsToDateSet());
+        theData.SetValue(StringTable.Get(-954633815), ValueKind.String, XmlConvert.ToString(ToDate(), XmlDateTimeSerializationMode.Local));
+        theData.SetValue(StringTable.Get(-954627502), ValueKind.Boolean, IsCompanyFiltered());
+        theData.SetValue(StringTable.Get(-954658809), ValueKind.String, CompanyFilter());
+        theData.SetValue(StringTable.Get(-954627482), ValueKind.Boolean, IsCompanyFilterExcluding());
+        theData.SetValue(StringTable.Get(-954627447), ValueKind.Boolean, IsCentreFiltered());
+        theData.SetValue(StringTable.Get(-954658478), ValueKind.String, CentreFilter());
+        theData.SetValue(StringTable.Get(-954627428), ValueKind.Boolean, IsCentreFilterExcluding());
+        theData.SetValue(StringTable.Get(-954627418), ValueKind.Boolean, IsContractFiltered());
+        theData.SetValue(StringTable.Get(-954658462), ValueKind.String, ContractFilter());
+        theData.SetValue(StringTable.Get(-954627401), ValueKind.Boolean, IsContractFilterExcluding());
+        theData.SetValue(StringTable.Get(-954627365), ValueKind.Boolean, IsActivityFiltered());
+        theData.SetValue(StringTable.Get(-954658436), ValueKind.String, ActivityFilter());
+        theData.SetValue(StringTable.Get(-954627352), ValueKind.Boolean, IsActivityFilterExcluding());
+        theData.SetValue(StringTable.Get(-954634116), ValueKind.Boolean, IsEditorExpanded());
+        theData.SetValue(StringTable.Get(-954627332), ValueKind.Boolean, IsWithoutVat());
 
         theData.Close();
 
@@ -424,49 +424,49 @@ sealed class PreferencesModel
         DataRequest theData = new DataRequest(Session(), StringTable.Get(-954627162));
 
         SessionRecord((SessionRecord)theData.GetValue(StringTable.Get(-954627129), ValueKind.Integer, 0));
-        IsActive((bool)theData.GetValue(StringTable.Get(-954642793), ValueKind.Boolean, true));
-        IsVisible((bool)theData.GetValue(StringTable.Get(-954642755), ValueKind.Boolean, true));
-        IsEnabled((bool)theData.GetValue(StringTable.Get(-954627113), ValueKind.Boolean, true));
-        IsLocked((bool)theData.GetValue(StringTable.Get(-954627075), ValueKind.Boolean, false));
-        IsReadOnly((bool)theData.GetValue(StringTable.Get(-954627580), ValueKind.Boolean, false));
-        Title(theData.GetValue(StringTable.Get(-954627544), ValueKind.String, string.Empty).ToString());
-        IsDirty((bool)theData.GetValue(StringTable.Get(-954627527), ValueKind.Boolean, true));
-        UpdateMode((ModeKind)theData.GetValue(StringTable.Get(-954627519), ValueKind.Integer, (int)ModeKind.Standard));
-        IsArchived((bool)theData.GetValue(StringTable.Get(-954633895), ValueKind.Boolean, true));
+        IsDebitIncluded((bool)theData.GetValue(StringTable.Get(-954642793), ValueKind.Boolean, true));
+        IsCreditIncluded((bool)theData.GetValue(StringTable.Get(-954642755), ValueKind.Boolean, true));
+        IsSimulationIncluded((bool)theData.GetValue(StringTable.Get(-954627113), ValueKind.Boolean, true));
+        IsPaidDateFiltered((bool)theData.GetValue(StringTable.Get(-954627075), ValueKind.Boolean, false));
+        IsCurrencyFiltered((bool)theData.GetValue(StringTable.Get(-954627580), ValueKind.Boolean, false));
+        Currency(theData.GetValue(StringTable.Get(-954627544), ValueKind.String, string.Empty).ToString());
+        IsInDomesticCurrency((bool)theData.GetValue(StringTable.Get(-954627527), ValueKind.Boolean, true));
+        GroupingMode((ModeKind)theData.GetValue(StringTable.Get(-954627519), ValueKind.Integer, (int)ModeKind.Standard));
+        IsDateFiltered((bool)theData.GetValue(StringTable.Get(-954633895), ValueKind.Boolean, true));
         DisplayFormat((DisplayFormat)theData.GetValue(StringTable.Get(-954633876), ValueKind.Integer, (int)global::DisplayFormat.LastTwoYears));
-        CreatedDate(XmlConvert.ToDateTime(theData.GetValue(StringTable.Get(-954633866), ValueKind.String, XmlConvert.ToString(DateTime.Today, XmlDateTimeSerializationMode.Local)).ToString(), XmlDateTimeSerializationMode.Local));
-        IsPublished((bool)theData.GetValue(StringTable.Get(-954633852), ValueKind.Boolean, false));
-        ModifiedDate(XmlConvert.ToDateTime(theData.GetValue(StringTable.Get(-954633815), ValueKind.String, XmlConvert.ToString(DateTime.Today, XmlDateTimeSerializationMode.Local)).ToString(), XmlDateTimeSerializationMode.Local));
-        IsExpanded((bool)theData.GetValue(StringTable.Get(-954627502), ValueKind.Boolean, false));
-        OwnerName(theData.GetValue(StringTable.Get(-954658809), ValueKind.String, string.Empty).ToString());
-        IsShared((bool)theData.GetValue(StringTable.Get(-954627482), ValueKind.Boolean, false));
-        IsHidden((bool)theData.GetValue(StringTable.Get(-954627447), ValueKind.Boolean, false));
-        GroupName(theData.GetValue(StringTable.Get(-954658478), ValueKind.String, string.Empty).ToString());
-        IsDefault((bool)theData.GetValue(StringTable.Get(-954627428), ValueKind.Boolean, false));
-        IsPinned((bool)theData.GetValue(StringTable.Get(-954627418), ValueKind.Boolean, false));
-        ContactEmail(theData.GetValue(StringTable.Get(-954658462), ValueKind.String, string.Empty).ToString());
-        IsNotified((bool)theData.GetValue(StringTable.Get(-954627401), ValueKind.Boolean, false));
-        IsApproved((bool)theData.GetValue(StringTable.Get(-954627365), ValueKind.Boolean, false));
-        Notes(theData.GetValue(StringTable.Get(-954658436), ValueKind.String, string.Empty).ToString());
-        IsSelected((bool)theData.GetValue(StringTable.Get(-954627352), ValueKind.Boolean, false));
-        IsRequired((bool)theData.GetValue(StringTable.Get(-954634116), ValueKind.Boolean, false));
-        IsSynced((bool)theData.GetValue(StringTable.Get(-954627332), ValueKind.Boolean, true));
+        FromDate(XmlConvert.ToDateTime(theData.GetValue(StringTable.Get(-954633866), ValueKind.String, XmlConvert.ToString(DateTime.Today, XmlDateTimeSerializationMode.Local)).ToString(), XmlDateTimeSerializationMode.Local));
+        IsToDateSet((bool)theData.GetValue(StringTable.Get(-954633852), ValueKind.Boolean, false));
+        ToDate(XmlConvert.ToDateTime(theData.GetValue(StringTable.Get(-954633815), ValueKind.String, XmlConvert.ToString(DateTime.Today, XmlDateTimeSerializationMode.Local)).ToString(), XmlDateTimeSerializationMode.Local));
+        IsCompanyFiltered((bool)theData.GetValue(StringTable.Get(-954627502), ValueKind.Boolean, false));
+        CompanyFilter(theData.GetValue(StringTable.Get(-954658809), ValueKind.String, string.Empty).ToString());
+        IsCompanyFilterExcluding((bool)theData.GetValue(StringTable.Get(-954627482), ValueKind.Boolean, false));
+        IsCentreFiltered((bool)theData.GetValue(StringTable.Get(-954627447), ValueKind.Boolean, false));
+        CentreFilter(theData.GetValue(StringTable.Get(-954658478), ValueKind.String, string.Empty).ToString());
+        IsCentreFilterExcluding((bool)theData.GetValue(StringTable.Get(-954627428), ValueKind.Boolean, false));
+        IsContractFiltered((bool)theData.GetValue(StringTable.Get(-954627418), ValueKind.Boolean, false));
+        ContractFilter(theData.GetValue(StringTable.Get(-954658462), ValueKind.String, string.Empty).ToString());
+        IsContractFilterExcluding((bool)theData.GetValue(StringTable.Get(-954627401), ValueKind.Boolean, false));
+        IsActivityFiltered((bool)theData.GetValue(StringTable.Get(-954627365), ValueKind.Boolean, false));
+        ActivityFilter(theData.GetValue(StringTable.Get(-954658436), ValueKind.String, string.Empty).ToString());
+        IsActivityFilterExcluding((bool)theData.GetValue(StringTable.Get(-954627352), ValueKind.Boolean, false));
+        IsEditorExpanded((bool)theData.GetValue(StringTable.Get(-954634116), ValueKind.Boolean, false));
+        IsWithoutVat((bool)theData.GetValue(StringTable.Get(-954627332), ValueKind.Boolean, true));
 
         theData.Close();
 
         //
-        // Load the page names from the accounting database..
+        // Load the currencies from the accounting database..
         //
-        PageNames(new List<string>());
+        Currencies(new List<string>());
 
-        MonS3APIDataSelectResult pageRows = DateHelper.SelectRows(Session().Connection().DataBase(), StringTable.Get(-954626804), null, null, null, 0, -1);
+        MonS3APIDataSelectResult currencyRows = DateHelper.SelectRows(Session().Connection().DataBase(), StringTable.Get(-954626804), null, null, null, 0, -1);
 
-        if (pageRows != null)
+        if (currencyRows != null)
         {
             do
             {
-                PageNames().Add(pageRows.GetColByName(StringTable.Get(-954656411)).AsString);
-            } while (pageRows.Next());
+                Currencies().Add(currencyRows.GetColByName(StringTable.Get(-954656411)).AsString);
+            } while (currencyRows.Next());
         }
 
         return true;

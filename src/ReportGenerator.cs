@@ -239,7 +239,7 @@ internal sealed partial class ReportGenerator : IInputControl
     }
 
     /// <summary>
-    /// The suffix depends on IsSynced, which is the same flag InitializeData uses to pick the
+    /// The suffix depends on IsWithoutVat, which is the same flag InitializeData uses to pick the
     /// totalled columns.
     /// </summary>
     public string BuildTitle()
@@ -253,24 +253,24 @@ internal sealed partial class ReportGenerator : IInputControl
             title += StringTable.to(-954628362);
         }
 
-        title += (Options().IsSynced() ? StringTable.to(-954627790) : StringTable.to(-954627807));
+        title += (Options().IsWithoutVat() ? StringTable.to(-954627790) : StringTable.to(-954627807));
 
         return title;
     }
 
     /// <summary>
-    /// The preference title replaces the agenda name only when IsReadOnly is set and IsDirty is
+    /// The preference currency replaces the agenda name only when IsCurrencyFiltered is set and IsInDomesticCurrency is
     /// not.
     /// </summary>
     public string ResolveAgendaName()
     {
         string name = Session().Connection().aho();
 
-        if (Options().IsReadOnly())
+        if (Options().IsCurrencyFiltered())
         {
-            if (!Options().IsDirty())
+            if (!Options().IsInDomesticCurrency())
             {
-                name = Options().Title();
+                name = Options().Currency();
             }
         }
 
@@ -425,7 +425,7 @@ internal sealed partial class ReportGenerator : IInputControl
             return result;
         }
 
-        Years(DateHelper.jq(Session().Connection().DataBase(), Options().IsArchived(), Options().CreatedDate()));
+        Years(DateHelper.jq(Session().Connection().DataBase(), Options().IsDateFiltered(), Options().FromDate()));
 
         // When no fiscal year matches the filter, the current year is used so that at least one
         // query still runs.
@@ -438,7 +438,7 @@ internal sealed partial class ReportGenerator : IInputControl
         // Credit. Each kind is gated by its own preference.
         if (Options().SessionRecord() == SessionRecord.Debit)
         {
-            if (Options().IsActive())
+            if (Options().IsDebitIncluded())
             {
                 if (!(LoadDocuments(ObjectKind.Debit)))
                 {
@@ -446,7 +446,7 @@ internal sealed partial class ReportGenerator : IInputControl
                 }
             }
 
-            if (Options().IsEnabled())
+            if (Options().IsSimulationIncluded())
             {
                 if (!(LoadDocuments(ObjectKind.Simulation)))
                 {
@@ -456,7 +456,7 @@ internal sealed partial class ReportGenerator : IInputControl
         }
         else
         {
-            if (Options().IsVisible())
+            if (Options().IsCreditIncluded())
             {
                 if (!(LoadDocuments(ObjectKind.Credit)))
                 {
@@ -521,9 +521,9 @@ internal sealed partial class ReportGenerator : IInputControl
             // grid sees committed values.
             row.BeginEdit();
 
-            if (Options().UpdateMode() == ModeKind.Standard)
+            if (Options().GroupingMode() == ModeKind.Standard)
             {
-                // In UpdateMode 0 the key is a numeric id written by GetGroupKey. The empty key
+                // In GroupingMode 0 the key is a numeric id written by GetGroupKey. The empty key
                 // produced when the empty-value mode is not Main reads as id 0.
                 System.Int32.TryParse((row[StringTable.to(-954627723)]).ToString(), out groupId);
 
@@ -634,28 +634,28 @@ internal sealed partial class ReportGenerator : IInputControl
                 DateHelper.QueryBuilder.jr(ref where, string.Format(StringTable.to(-954634241), columns.ConditionColumn()));
             }
 
-            // The upper bound is open, set to MaxValue, unless IsPublished supplies ModifiedDate.
+            // The upper bound is open, set to MaxValue, unless IsToDateSet supplies ToDate.
             // It mirrors rangeFrom and rangeTo in InitializeData.
-            if (Options().IsArchived())
+            if (Options().IsDateFiltered())
             {
                 // Brackets keep the two date conditions together when more conditions are ANDed
                 // after them.
-                rangeEnd = (Options().IsPublished()) ? Options().ModifiedDate() : System.DateTime.MaxValue;
+                rangeEnd = (Options().IsToDateSet()) ? Options().ToDate() : System.DateTime.MaxValue;
 
                 where.AddOperatorAND();
 
                 where.AddBracketStart();
 
-                DateHelper.QueryBuilder.jr(ref where, string.Format(StringTable.to(-954634739), columns.DateColumn(), DateHelper.QueryBuilder.js(Options().CreatedDate())), string.Format(StringTable.to(-954634734), columns.DateColumn(), DateHelper.QueryBuilder.js(rangeEnd)));
+                DateHelper.QueryBuilder.jr(ref where, string.Format(StringTable.to(-954634739), columns.DateColumn(), DateHelper.QueryBuilder.js(Options().FromDate())), string.Format(StringTable.to(-954634734), columns.DateColumn(), DateHelper.QueryBuilder.js(rangeEnd)));
 
                 where.AddBracketEnd();
             }
 
-            if (Options().IsReadOnly())
+            if (Options().IsCurrencyFiltered())
             {
                 where.AddOperatorAND();
 
-                DateHelper.QueryBuilder.jr(ref where, string.Format(StringTable.to(-954634588), columns.CurrencyColumn(), Options().Title()));
+                DateHelper.QueryBuilder.jr(ref where, string.Format(StringTable.to(-954634588), columns.CurrencyColumn(), Options().Currency()));
             }
 
             // Only Simulation gets this fixed condition. Debit and Credit get their own below.
@@ -674,7 +674,7 @@ internal sealed partial class ReportGenerator : IInputControl
 
                 // This adds a condition comparing the PaidDateColumn against MinValue. Simulation has
                 // no PaidDateColumn, so it never gets this condition.
-                if (Options().IsLocked())
+                if (Options().IsPaidDateFiltered())
                 {
                     where.AddOperatorAND();
 
@@ -1311,13 +1311,13 @@ internal sealed partial class ReportGenerator : IInputControl
 
         found = false;
 
-        if (Options().IsExpanded())
+        if (Options().IsCompanyFiltered())
         {
             found = false;
 
             // Only this filter is case-insensitive and uses a substring match. An empty part
             // matches every value.
-            foreach (string part in (Options().OwnerName().ToLower()).Split(new char[] {
+            foreach (string part in (Options().CompanyFilter().ToLower()).Split(new char[] {
             ';'}))
             {
                 if ((source.GetColByName(columns.CompanyColumn()).AsString.ToLower()).Contains(part))
@@ -1330,17 +1330,17 @@ internal sealed partial class ReportGenerator : IInputControl
 
             // When found equals the second flag, the row is dropped. If the flag is true the list
             // excludes; if false, it includes.
-            if (found == Options().IsShared())
+            if (found == Options().IsCompanyFilterExcluding())
             {
                 return result;
             }
         }
 
-        if (Options().IsHidden())
+        if (Options().IsCentreFiltered())
         {
             found = false;
 
-            foreach (string part in (Options().GroupName()).Split(new char[] {
+            foreach (string part in (Options().CentreFilter()).Split(new char[] {
             ';'}))
             {
                 // The remaining filters need an exact, case-sensitive match with a list entry.
@@ -1352,17 +1352,17 @@ internal sealed partial class ReportGenerator : IInputControl
                 }
             }
 
-            if (found == Options().IsDefault())
+            if (found == Options().IsCentreFilterExcluding())
             {
                 return result;
             }
         }
 
-        if (Options().IsPinned())
+        if (Options().IsContractFiltered())
         {
             found = false;
 
-            foreach (string part in (Options().ContactEmail()).Split(new char[] {
+            foreach (string part in (Options().ContractFilter()).Split(new char[] {
             ';'}))
             {
                 if ((source.GetColByName(columns.ContractColumn()).AsString) == part)
@@ -1373,17 +1373,17 @@ internal sealed partial class ReportGenerator : IInputControl
                 }
             }
 
-            if (found == Options().IsNotified())
+            if (found == Options().IsContractFilterExcluding())
             {
                 return result;
             }
         }
 
-        if (Options().IsApproved())
+        if (Options().IsActivityFiltered())
         {
             found = false;
 
-            foreach (string part in (Options().Notes()).Split(new char[] {
+            foreach (string part in (Options().ActivityFilter()).Split(new char[] {
             ';'}))
             {
                 if ((source.GetColByName(columns.ActivityColumn()).AsString) == part)
@@ -1394,7 +1394,7 @@ internal sealed partial class ReportGenerator : IInputControl
                 }
             }
 
-            if (found == Options().IsSelected())
+            if (found == Options().IsActivityFilterExcluding())
             {
                 return result;
             }
@@ -1437,9 +1437,9 @@ internal sealed partial class ReportGenerator : IInputControl
             return;
         }
 
-        // UpdateMode 0 keys by the numeric CompanyIdColumn. Other modes key by the UserNameColumn text.
+        // GroupingMode 0 keys by the numeric CompanyIdColumn. Other modes key by the UserNameColumn text.
         // ResolveGroupNames branches the same way.
-        if (Options().UpdateMode() == ModeKind.Standard)
+        if (Options().GroupingMode() == ModeKind.Standard)
         {
             groupId = source.GetColByName(columns.CompanyIdColumn()).AsInt;
 
@@ -1555,13 +1555,13 @@ internal sealed partial class ReportGenerator : IInputControl
 
         rangeTo = System.DateTime.MaxValue;
 
-        if (Options().IsArchived())
+        if (Options().IsDateFiltered())
         {
-            rangeFrom = Options().CreatedDate();
+            rangeFrom = Options().FromDate();
 
-            if (Options().IsPublished())
+            if (Options().IsToDateSet())
             {
-                rangeTo = Options().ModifiedDate();
+                rangeTo = Options().ToDate();
             }
         }
 
@@ -1594,19 +1594,19 @@ internal sealed partial class ReportGenerator : IInputControl
 
         previousYearEnd = new System.DateTime(((System.DateTime.Today).Year) - 1, 12, 31);
 
-        // IsSynced picks which pair of amount columns is summed, and IsDirty picks between the
+        // IsWithoutVat picks which pair of amount columns is summed, and IsInDomesticCurrency picks between the
         // primary and secondary set. extraColumn pairs with the matching item-total column.
-        if (Options().IsSynced())
+        if (Options().IsWithoutVat())
         {
-            amountColumn = (Options().IsDirty()) ? StringTable.to(-954638135) : StringTable.to(-954638152);
+            amountColumn = (Options().IsInDomesticCurrency()) ? StringTable.to(-954638135) : StringTable.to(-954638152);
 
-            extraColumn = (Options().IsDirty()) ? StringTable.to(-954637540) : StringTable.to(-954638090);
+            extraColumn = (Options().IsInDomesticCurrency()) ? StringTable.to(-954637540) : StringTable.to(-954638090);
         }
         else
         {
-            amountColumn = (Options().IsDirty()) ? StringTable.to(-954638110) : StringTable.to(-954638115);
+            amountColumn = (Options().IsInDomesticCurrency()) ? StringTable.to(-954638110) : StringTable.to(-954638115);
 
-            extraColumn = (Options().IsDirty()) ? StringTable.to(-954637497) : StringTable.to(-954637511);
+            extraColumn = (Options().IsInDomesticCurrency()) ? StringTable.to(-954637497) : StringTable.to(-954637511);
         }
     }
 }

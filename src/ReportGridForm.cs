@@ -92,7 +92,7 @@ sealed partial class ReportGridForm : Form
         gridMain.AddColumn(PrintCountColumns.drtTranPrintCountCost, string.Format("تعداد {0} برای {1} ", GetModel().PriorMonthLabel().ToLower(), GetModel().ResolveAgendaName()), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "N0", true, 190);
         gridMain.AddColumn(PrintCountColumns.drtPrintCountLoseCost, string.Format("تعداد {0} برای {1} ", GetModel().YearLabel().ToLower(), GetModel().ResolveAgendaName()), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "N0", true, 190);
 
-        gridMain.AddColumn(UserPrintColumns.drtPrintCountLose, GetModel().Options().UpdateMode() == ModeKind.Standard ? "ضمایم" : "بطلانی", true, 80);
+        gridMain.AddColumn(UserPrintColumns.drtPrintCountLose, GetModel().Options().GroupingMode() == ModeKind.Standard ? "ضمایم" : "بطلانی", true, 80);
 
         // These handlers are attached on every load, so any left by an earlier load are taken off
         // first and each event runs its handler once.

@@ -15,7 +15,7 @@ public class GridReportTests
 		return StringTable.to(id);
 	}
 
-	// A data file with the current year, one issued invoice, the page names the preferences list, and the
+	// A data file with the current year, one issued invoice, the currencies the preferences list, and the
 	// session's agenda name.
 	static string DataFile()
 	{
@@ -41,11 +41,11 @@ public class GridReportTests
 			PreferencesModel preferences = new PreferencesModel(shell);
 			Assert.True(preferences.LoadFromSession());
 			preferences.SessionRecord(SessionRecord.Debit);
-			preferences.UpdateMode(ModeKind.Standard);
-			preferences.IsExpanded(false);
-			preferences.IsHidden(false);
-			preferences.IsPinned(false);
-			preferences.IsApproved(false);
+			preferences.GroupingMode(ModeKind.Standard);
+			preferences.IsCompanyFiltered(false);
+			preferences.IsCentreFiltered(false);
+			preferences.IsContractFiltered(false);
+			preferences.IsActivityFiltered(false);
 			setup(preferences);
 			test(shell, new ReportGenerator(shell, preferences));
 		}
@@ -84,7 +84,7 @@ public class GridReportTests
 	[Fact]
 	public void GroupingStopsAtTheHiddenDocumentConditionWithTheGroupTableAndItsFivePeriodTotalsReady()
 	{
-		WithReport(p => { p.IsActive(true); p.IsEnabled(true); }, (shell, report) =>
+		WithReport(p => { p.IsDebitIncluded(true); p.IsSimulationIncluded(true); }, (shell, report) =>
 		{
 			DataTable groups = report.Data().Tables[ReportTables.drtUserPrints];
 			foreach (string total in new[] { PrintCountColumns.drtManazelCount, PrintCountColumns.drtPrintCountCost, PrintCountColumns.drtCopyCountCost, PrintCountColumns.drtTranPrintCountCost, PrintCountColumns.drtPrintCountLoseCost })
@@ -103,7 +103,7 @@ public class GridReportTests
 	[Fact]
 	public void WithNoDocumentKindTheGridShowsItsMissingDataStatus()
 	{
-		WithReport(p => { p.IsActive(false); p.IsEnabled(false); }, (shell, report) =>
+		WithReport(p => { p.IsDebitIncluded(false); p.IsSimulationIncluded(false); }, (shell, report) =>
 		{
 			Assert.True(report.IsApplicableTo(shell.GetMainPanel()));
 			ReportGridForm form = GridForm(shell);
@@ -118,7 +118,7 @@ public class GridReportTests
 	[Fact]
 	public void AnEmptyGroupKeyTakesGroupZerosNameARepeatedRefreshKeepsTheColumnsAndTheDetailsButtonShowsDetails()
 	{
-		WithReport(p => { p.IsActive(false); p.IsEnabled(false); }, (shell, report) =>
+		WithReport(p => { p.IsDebitIncluded(false); p.IsSimulationIncluded(false); }, (shell, report) =>
 		{
 			// Groups of documents without the grouping value have an empty key.
 			AddGroup(report, 10m, 0m, 0m, 10m, 0m);
@@ -162,7 +162,7 @@ public class GridReportTests
 	[Fact]
 	public void TheGridSortedByTotalIsExportedIntoACopyOfTheTemplateAndReadBack()
 	{
-		WithReport(p => { p.IsActive(false); p.IsEnabled(false); }, (shell, report) =>
+		WithReport(p => { p.IsDebitIncluded(false); p.IsSimulationIncluded(false); }, (shell, report) =>
 		{
 			AddGroup(report, 120m, 20m, 0m, 120m, 0m);
 			AddGroup(report, 1200m, 100m, 200m, 700m, 500m);
@@ -193,7 +193,7 @@ public class GridReportTests
 	[Fact]
 	public void TheDetailsOfAGroupStopAtTheirHiddenFilter()
 	{
-		WithReport(p => { p.IsActive(false); p.IsEnabled(false); }, (shell, report) =>
+		WithReport(p => { p.IsDebitIncluded(false); p.IsSimulationIncluded(false); }, (shell, report) =>
 		{
 			Guid group = AddGroup(report, 10m, 0m, 0m, 10m, 0m);
 			DataTable documents = report.Data().Tables[T(-954638162)];
@@ -220,32 +220,32 @@ public class GridReportTests
 		{
 			PreferencesModel saved = new PreferencesModel(shell);
 			saved.SessionRecord(SessionRecord.Credit);
-			saved.UpdateMode(ModeKind.Alternate);
+			saved.GroupingMode(ModeKind.Alternate);
 			saved.DisplayFormat(DisplayFormat.Custom);
-			saved.CreatedDate(new DateTime(2024, 2, 3));
-			saved.ModifiedDate(new DateTime(2024, 5, 6));
-			saved.IsActive(false);
-			saved.IsSynced(false);
-			saved.IsHidden(true);
-			saved.Title("EUR");
-			saved.GroupName("A;B");
-			saved.Notes(string.Empty);
+			saved.FromDate(new DateTime(2024, 2, 3));
+			saved.ToDate(new DateTime(2024, 5, 6));
+			saved.IsDebitIncluded(false);
+			saved.IsWithoutVat(false);
+			saved.IsCentreFiltered(true);
+			saved.Currency("EUR");
+			saved.CentreFilter("A;B");
+			saved.ActivityFilter(string.Empty);
 			Assert.True(saved.SaveToSession());
 
 			PreferencesModel read = new PreferencesModel(shell);
 			Assert.True(read.LoadFromSession());
 			Assert.Equal(SessionRecord.Credit, read.SessionRecord());
-			Assert.Equal(ModeKind.Alternate, read.UpdateMode());
+			Assert.Equal(ModeKind.Alternate, read.GroupingMode());
 			Assert.Equal(DisplayFormat.Custom, read.DisplayFormat());
-			Assert.Equal(new DateTime(2024, 2, 3), read.CreatedDate());
-			Assert.Equal(new DateTime(2024, 5, 6), read.ModifiedDate());
-			Assert.False(read.IsActive());
-			Assert.False(read.IsSynced());
-			Assert.True(read.IsHidden());
-			Assert.Equal("EUR", read.Title());
-			Assert.Equal("A;B", read.GroupName());
-			Assert.Equal(string.Empty, read.Notes());
-			Assert.Equal(new List<string> { "Page A", "Page B" }, read.PageNames());
+			Assert.Equal(new DateTime(2024, 2, 3), read.FromDate());
+			Assert.Equal(new DateTime(2024, 5, 6), read.ToDate());
+			Assert.False(read.IsDebitIncluded());
+			Assert.False(read.IsWithoutVat());
+			Assert.True(read.IsCentreFiltered());
+			Assert.Equal("EUR", read.Currency());
+			Assert.Equal("A;B", read.CentreFilter());
+			Assert.Equal(string.Empty, read.ActivityFilter());
+			Assert.Equal(new List<string> { "Page A", "Page B" }, read.Currencies());
 		}
 		finally
 		{
