@@ -118,8 +118,8 @@ public PreferencesModel GetConfig()
 			SetExpanded(GetConfig().IsEditorExpanded());
 			
 			//daily data
-			scheduleComboBox.SelectedIndex = (int)GetConfig().SessionRecord();
-			recipientComboBox.SelectedIndex = GetConfig().IsWithoutVat() ? 0 : 1;
+			documentsComboBox.SelectedIndex = (int)GetConfig().SessionRecord();
+			vatComboBox.SelectedIndex = GetConfig().IsWithoutVat() ? 0 : 1;
 			
 			//weekly data
 			ccEnabledCheckBox.Checked = GetConfig().IsCurrencyFiltered();
@@ -131,21 +131,21 @@ public PreferencesModel GetConfig()
 			SetSelectionRadioChecked(GetConfig().IsInDomesticCurrency());
 			
 			//send zero capital
-			sendZeroCapitalCheckBox.Checked = GetConfig().IsDebitIncluded();
+			debitCheckBox.Checked = GetConfig().IsDebitIncluded();
 			
 			//send with zero capital only
-			zeroCapitalOnlyCheckBox.Checked = GetConfig().IsCreditIncluded();
+			creditCheckBox.Checked = GetConfig().IsCreditIncluded();
 			
 			//send with zero capital to FCR
-			zeroCapitalToFcrCheckBox.Checked = GetConfig().IsSimulationIncluded();
+			simulationCheckBox.Checked = GetConfig().IsSimulationIncluded();
 			
 			//zereo capital only attach basic data file
-			attachBasicDataCheckBox.Checked = GetConfig().IsPaidDateFiltered();
+			paidDateCheckBox.Checked = GetConfig().IsPaidDateFiltered();
 			
 			
 			//output format
-			standardFormatRadioButton.Checked = GetConfig().GroupingMode() == ModeKind.Standard;
-			alternateFormatRadioButton.Checked = GetConfig().GroupingMode() == ModeKind.Alternate;
+			standardGroupingRadioButton.Checked = GetConfig().GroupingMode() == ModeKind.Standard;
+			alternateGroupingRadioButton.Checked = GetConfig().GroupingMode() == ModeKind.Alternate;
 			
 			//from date
 			fromDateCheckBox.Checked = GetConfig().IsDateFiltered();
@@ -158,13 +158,13 @@ public PreferencesModel GetConfig()
 			}
 			
 			//template
-			subjectCheckBox.Checked = GetConfig().IsCompanyFiltered();
+			companyCheckBox.Checked = GetConfig().IsCompanyFiltered();
 			
 			//subject
-			subjectTextBox.Text = GetConfig().CompanyFilter();
+			companyTextBox.Text = GetConfig().CompanyFilter();
 			
 			//email body
-			subjectExtraCheckBox.Checked = GetConfig().IsCompanyFilterExcluding();
+			companyExtraCheckBox.Checked = GetConfig().IsCompanyFilterExcluding();
 
 			//daily body
 			firstPickerCheckBox.Checked = GetConfig().IsCentreFiltered();
@@ -186,14 +186,14 @@ public PreferencesModel GetConfig()
 			bool result = false;
 			string fmt1 = StringTable.Get(-954634070);
 			
-			if (scheduleComboBox.SelectedIndex == 0)
+			if (documentsComboBox.SelectedIndex == 0)
 			{
-				if (sendZeroCapitalCheckBox.Checked && GetConfig().Session().Current().PrimaryRecipient() == 0)
+				if (debitCheckBox.Checked && GetConfig().Session().Current().PrimaryRecipient() == 0)
 				{
 					GetConfig().Session().ShowError(string.Format(fmt1,StringTable.Get(-954633258)));
 					return result;
 				}
-				if (zeroCapitalToFcrCheckBox.Checked && GetConfig().Session().Current().EmailDataFile() == 0)
+				if (simulationCheckBox.Checked && GetConfig().Session().Current().EmailDataFile() == 0)
 				{
 					GetConfig().Session().ShowError(string.Format(fmt1,StringTable.Get(-954626789)));
 					return result;
@@ -201,13 +201,13 @@ public PreferencesModel GetConfig()
 			}
 			else
 			{
-				if (zeroCapitalOnlyCheckBox.Checked && GetConfig().Session().Current().SecondaryRecipient() == 0)
+				if (creditCheckBox.Checked && GetConfig().Session().Current().SecondaryRecipient() == 0)
 				{
 					GetConfig().Session().ShowError(string.Format(fmt1,StringTable.Get(-954633218)));
 					return result;
 				}
 				
-				if (!GetConfig().Session().Current().IsConfigured() && zeroCapitalOnlyCheckBox.Checked)
+				if (!GetConfig().Session().Current().IsConfigured() && creditCheckBox.Checked)
 				{
 					GetConfig().Session().ShowError(string.Format(fmt1,StringTable.Get(-954633218)) + StringTable.Get(-954632960));
 					return result;
@@ -218,7 +218,7 @@ public PreferencesModel GetConfig()
 			GetConfig().IsEditorExpanded(expanded);
 			
 			//daily data
-			GetConfig().SessionRecord((SessionRecord)scheduleComboBox.SelectedIndex);
+			GetConfig().SessionRecord((SessionRecord)documentsComboBox.SelectedIndex);
 			
 			//weekly data
 			GetConfig().IsCurrencyFiltered(ccEnabledCheckBox.Checked);
@@ -230,19 +230,19 @@ public PreferencesModel GetConfig()
 			GetConfig().IsInDomesticCurrency(GetSelectionRadioChecked());
 			
 			//send zero capital
-			GetConfig().IsDebitIncluded(sendZeroCapitalCheckBox.Checked);
+			GetConfig().IsDebitIncluded(debitCheckBox.Checked);
 			
 			//send with zero capital only
-			GetConfig().IsCreditIncluded(zeroCapitalOnlyCheckBox.Checked);
+			GetConfig().IsCreditIncluded(creditCheckBox.Checked);
 			
 			//send with zero capital to FCR
-			GetConfig().IsSimulationIncluded(zeroCapitalToFcrCheckBox.Checked);
+			GetConfig().IsSimulationIncluded(simulationCheckBox.Checked);
 			
 			//zereo capital only attach basic data file
-			GetConfig().IsPaidDateFiltered(attachBasicDataCheckBox.Checked);
+			GetConfig().IsPaidDateFiltered(paidDateCheckBox.Checked);
 			
 			//output format
-			GetConfig().GroupingMode(standardFormatRadioButton.Checked ? ModeKind.Standard : ModeKind.Alternate);
+			GetConfig().GroupingMode(standardGroupingRadioButton.Checked ? ModeKind.Standard : ModeKind.Alternate);
 			
 			//from date
 			GetConfig().IsDateFiltered(fromDateCheckBox.Checked);
@@ -252,13 +252,13 @@ public PreferencesModel GetConfig()
 			GetConfig().ToDate(dateRangeEditor.ToDate());
 			
 			//template
-			GetConfig().IsCompanyFiltered(subjectCheckBox.Checked);
+			GetConfig().IsCompanyFiltered(companyCheckBox.Checked);
 			
 			//subject
-			GetConfig().CompanyFilter(subjectTextBox.Text);
+			GetConfig().CompanyFilter(companyTextBox.Text);
 			
 			//email body
-			GetConfig().IsCompanyFilterExcluding(subjectExtraCheckBox.Checked);
+			GetConfig().IsCompanyFilterExcluding(companyExtraCheckBox.Checked);
 
 			//daily body
 			GetConfig().IsCentreFiltered(firstPickerCheckBox.Checked);
@@ -272,7 +272,7 @@ public PreferencesModel GetConfig()
 			GetConfig().IsActivityFilterExcluding(thirdExtraCheckBox.Checked);
 			
 			//email to recipient
-			GetConfig().IsWithoutVat(recipientComboBox.SelectedIndex == 0);
+			GetConfig().IsWithoutVat(vatComboBox.SelectedIndex == 0);
 			
 			return true;
 		}
@@ -313,15 +313,15 @@ public PreferencesModel GetConfig()
 				if (!ccEnabledCheckBox.Checked)
 					selectionRadioButton.Checked = true;
 				
-				sendZeroCapitalCheckBox.Visible			= scheduleComboBox.SelectedIndex == 0;
-				zeroCapitalOnlyCheckBox.Visible			= scheduleComboBox.SelectedIndex == 1;
-				zeroCapitalToFcrCheckBox.Visible			= scheduleComboBox.SelectedIndex == 0;
+				debitCheckBox.Visible			= documentsComboBox.SelectedIndex == 0;
+				creditCheckBox.Visible			= documentsComboBox.SelectedIndex == 1;
+				simulationCheckBox.Visible			= documentsComboBox.SelectedIndex == 0;
 									
 				dateRangeEditor.Enabled 		= fromDateCheckBox.Checked;
 				
 				
-				subjectTextBox.Enabled			= subjectCheckBox.Checked;
-				subjectExtraCheckBox.Enabled			= subjectCheckBox.Checked;
+				companyTextBox.Enabled			= companyCheckBox.Checked;
+				companyExtraCheckBox.Enabled			= companyCheckBox.Checked;
 
 				firstPickerBox.Enabled			= firstPickerCheckBox.Checked;
 				firstExtraCheckBox.Enabled			= firstPickerCheckBox.Checked;
@@ -333,7 +333,7 @@ public PreferencesModel GetConfig()
 		
 		
  
-			private void OnScheduleChanged(object sender, EventArgs e)
+			private void OnDocumentsChanged(object sender, EventArgs e)
 			{
 				if (!loading)
 					UpdateControlStates();
@@ -353,7 +353,7 @@ public PreferencesModel GetConfig()
 
 
 
-			private void OnSubjectCheckedChanged(object sender, EventArgs e)
+			private void OnCompanyCheckedChanged(object sender, EventArgs e)
 			{
 				if (!loading)
 					UpdateControlStates();
@@ -477,18 +477,18 @@ public PreferencesModel GetConfig()
 		private System.Windows.Forms.Label dateHintLabel;
 		private System.Windows.Forms.CheckBox fromDateCheckBox;
 		private System.Windows.Forms.GroupBox outputFormatGroupBox;
-		private System.Windows.Forms.RadioButton alternateFormatRadioButton;
+		private System.Windows.Forms.RadioButton alternateGroupingRadioButton;
 		private System.Windows.Forms.Label outputFormatHintLabel;
-		private System.Windows.Forms.RadioButton standardFormatRadioButton;
+		private System.Windows.Forms.RadioButton standardGroupingRadioButton;
 		private System.Windows.Forms.GroupBox scheduleGroupBox;
 		private System.Windows.Forms.Label scheduleLabel;
-		private System.Windows.Forms.ComboBox scheduleComboBox;
+		private System.Windows.Forms.ComboBox documentsComboBox;
 		private Bevel.BevelControl scheduleBevel;
-		private System.Windows.Forms.CheckBox zeroCapitalOnlyCheckBox;
-		private System.Windows.Forms.CheckBox zeroCapitalToFcrCheckBox;
-		private System.Windows.Forms.CheckBox attachBasicDataCheckBox;
+		private System.Windows.Forms.CheckBox creditCheckBox;
+		private System.Windows.Forms.CheckBox simulationCheckBox;
+		private System.Windows.Forms.CheckBox paidDateCheckBox;
 		private System.Windows.Forms.Label sendLabel;
-		private System.Windows.Forms.CheckBox sendZeroCapitalCheckBox;
+		private System.Windows.Forms.CheckBox debitCheckBox;
 		private System.Windows.Forms.GroupBox ccGroupBox;
 		private System.Windows.Forms.RadioButton otherRadioButton;
 		private System.Windows.Forms.RadioButton selectionRadioButton;
@@ -496,9 +496,9 @@ public PreferencesModel GetConfig()
 		private System.Windows.Forms.Label ccLabel;
 		private System.Windows.Forms.CheckBox ccEnabledCheckBox;
 		private System.Windows.Forms.GroupBox bodyGroupBox;
-		private System.Windows.Forms.CheckBox subjectExtraCheckBox;
-		private System.Windows.Forms.TextBox subjectTextBox;
-		private System.Windows.Forms.CheckBox subjectCheckBox;
+		private System.Windows.Forms.CheckBox companyExtraCheckBox;
+		private System.Windows.Forms.TextBox companyTextBox;
+		private System.Windows.Forms.CheckBox companyCheckBox;
 		private System.Windows.Forms.Label bodyHintLabel;
 		private System.Windows.Forms.Label subjectHintLabel;
 		private System.Windows.Forms.CheckBox thirdExtraCheckBox;
@@ -512,7 +512,7 @@ public PreferencesModel GetConfig()
 		private TextPickerBox firstPickerBox;
 		private SectionHeader bodyHeader;
 		private ToggleLink expandToggle;
-		private System.Windows.Forms.ComboBox recipientComboBox;
+		private System.Windows.Forms.ComboBox vatComboBox;
 
 		  
 	private DateRangeEditor dateRangeEditor;
@@ -539,19 +539,19 @@ public PreferencesModel GetConfig()
 			this.firstExtraCheckBox = new System.Windows.Forms.CheckBox();
 			this.firstPickerCheckBox = new System.Windows.Forms.CheckBox();
 			this.firstPickerBox = new TextPickerBox();
-			this.subjectExtraCheckBox = new System.Windows.Forms.CheckBox();
-			this.subjectTextBox = new System.Windows.Forms.TextBox();
-			this.subjectCheckBox = new System.Windows.Forms.CheckBox();
+			this.companyExtraCheckBox = new System.Windows.Forms.CheckBox();
+			this.companyTextBox = new System.Windows.Forms.TextBox();
+			this.companyCheckBox = new System.Windows.Forms.CheckBox();
 			this.scheduleGroupBox = new System.Windows.Forms.GroupBox();
-			this.recipientComboBox = new System.Windows.Forms.ComboBox();
+			this.vatComboBox = new System.Windows.Forms.ComboBox();
 			this.scheduleLabel = new System.Windows.Forms.Label();
-			this.scheduleComboBox = new System.Windows.Forms.ComboBox();
+			this.documentsComboBox = new System.Windows.Forms.ComboBox();
 			this.scheduleBevel = new Bevel.BevelControl();
-			this.zeroCapitalOnlyCheckBox = new System.Windows.Forms.CheckBox();
-			this.zeroCapitalToFcrCheckBox = new System.Windows.Forms.CheckBox();
-			this.attachBasicDataCheckBox = new System.Windows.Forms.CheckBox();
+			this.creditCheckBox = new System.Windows.Forms.CheckBox();
+			this.simulationCheckBox = new System.Windows.Forms.CheckBox();
+			this.paidDateCheckBox = new System.Windows.Forms.CheckBox();
 			this.sendLabel = new System.Windows.Forms.Label();
-			this.sendZeroCapitalCheckBox = new System.Windows.Forms.CheckBox();
+			this.debitCheckBox = new System.Windows.Forms.CheckBox();
 			this.ccGroupBox = new System.Windows.Forms.GroupBox();
 			this.otherRadioButton = new System.Windows.Forms.RadioButton();
 			this.selectionRadioButton = new System.Windows.Forms.RadioButton();
@@ -559,9 +559,9 @@ public PreferencesModel GetConfig()
 			this.ccLabel = new System.Windows.Forms.Label();
 			this.ccEnabledCheckBox = new System.Windows.Forms.CheckBox();
 			this.outputFormatGroupBox = new System.Windows.Forms.GroupBox();
-			this.alternateFormatRadioButton = new System.Windows.Forms.RadioButton();
+			this.alternateGroupingRadioButton = new System.Windows.Forms.RadioButton();
 			this.outputFormatHintLabel = new System.Windows.Forms.Label();
-			this.standardFormatRadioButton = new System.Windows.Forms.RadioButton();
+			this.standardGroupingRadioButton = new System.Windows.Forms.RadioButton();
 			this.dateGroupBox = new System.Windows.Forms.GroupBox();
 			this.dateRangeEditor = new DateRangeEditor();
 			this.dateHintLabel = new System.Windows.Forms.Label();
@@ -669,9 +669,9 @@ public PreferencesModel GetConfig()
 			this.bodyGroupBox.Controls.Add(this.firstExtraCheckBox);
 			this.bodyGroupBox.Controls.Add(this.firstPickerCheckBox);
 			this.bodyGroupBox.Controls.Add(this.firstPickerBox);
-			this.bodyGroupBox.Controls.Add(this.subjectExtraCheckBox);
-			this.bodyGroupBox.Controls.Add(this.subjectTextBox);
-			this.bodyGroupBox.Controls.Add(this.subjectCheckBox);
+			this.bodyGroupBox.Controls.Add(this.companyExtraCheckBox);
+			this.bodyGroupBox.Controls.Add(this.companyTextBox);
+			this.bodyGroupBox.Controls.Add(this.companyCheckBox);
 			this.bodyGroupBox.Location = new System.Drawing.Point(16, 381);
 			this.bodyGroupBox.Name = StringTable.Get(-954630511);
 			this.bodyGroupBox.Size = new System.Drawing.Size(611, 196);
@@ -809,45 +809,45 @@ public PreferencesModel GetConfig()
 			this.firstPickerBox.ButtonText(null);
 			this.firstPickerBox.AddButtonClicked(OnFirstPickerButtonClick);
 			// 
-			// subjectExtraCheckBox
+			// companyExtraCheckBox
 			// 
-			this.subjectExtraCheckBox.AutoSize = true;
-			this.subjectExtraCheckBox.Location = new System.Drawing.Point(540, 29);
-			this.subjectExtraCheckBox.Name = StringTable.Get(-954616991);
-			this.subjectExtraCheckBox.Size = new System.Drawing.Size(64, 19);
-			this.subjectExtraCheckBox.TabIndex = 2;
-			this.subjectExtraCheckBox.Text = StringTable.Get(-954617350);
-			this.subjectExtraCheckBox.UseVisualStyleBackColor = true;
+			this.companyExtraCheckBox.AutoSize = true;
+			this.companyExtraCheckBox.Location = new System.Drawing.Point(540, 29);
+			this.companyExtraCheckBox.Name = StringTable.Get(-954616991);
+			this.companyExtraCheckBox.Size = new System.Drawing.Size(64, 19);
+			this.companyExtraCheckBox.TabIndex = 2;
+			this.companyExtraCheckBox.Text = StringTable.Get(-954617350);
+			this.companyExtraCheckBox.UseVisualStyleBackColor = true;
 			// 
-			// subjectTextBox
+			// companyTextBox
 			// 
-			this.subjectTextBox.Location = new System.Drawing.Point(156, 26);
-			this.subjectTextBox.Name = StringTable.Get(-954616948);
-			this.subjectTextBox.Size = new System.Drawing.Size(372, 23);
-			this.subjectTextBox.TabIndex = 1;
+			this.companyTextBox.Location = new System.Drawing.Point(156, 26);
+			this.companyTextBox.Name = StringTable.Get(-954616948);
+			this.companyTextBox.Size = new System.Drawing.Size(372, 23);
+			this.companyTextBox.TabIndex = 1;
 			// 
-			// subjectCheckBox
+			// companyCheckBox
 			// 
-			this.subjectCheckBox.AutoSize = true;
-			this.subjectCheckBox.Location = new System.Drawing.Point(8, 29);
-			this.subjectCheckBox.Name = StringTable.Get(-954616941);
-			this.subjectCheckBox.Size = new System.Drawing.Size(146, 19);
-			this.subjectCheckBox.TabIndex = 0;
-			this.subjectCheckBox.Text = StringTable.Get(-954616901);
-			this.subjectCheckBox.UseVisualStyleBackColor = true;
-			this.subjectCheckBox.CheckedChanged += OnSubjectCheckedChanged;
+			this.companyCheckBox.AutoSize = true;
+			this.companyCheckBox.Location = new System.Drawing.Point(8, 29);
+			this.companyCheckBox.Name = StringTable.Get(-954616941);
+			this.companyCheckBox.Size = new System.Drawing.Size(146, 19);
+			this.companyCheckBox.TabIndex = 0;
+			this.companyCheckBox.Text = StringTable.Get(-954616901);
+			this.companyCheckBox.UseVisualStyleBackColor = true;
+			this.companyCheckBox.CheckedChanged += OnCompanyCheckedChanged;
 			// 
 			// scheduleGroupBox
 			// 
-			this.scheduleGroupBox.Controls.Add(this.recipientComboBox);
+			this.scheduleGroupBox.Controls.Add(this.vatComboBox);
 			this.scheduleGroupBox.Controls.Add(this.scheduleLabel);
-			this.scheduleGroupBox.Controls.Add(this.scheduleComboBox);
+			this.scheduleGroupBox.Controls.Add(this.documentsComboBox);
 			this.scheduleGroupBox.Controls.Add(this.scheduleBevel);
-			this.scheduleGroupBox.Controls.Add(this.zeroCapitalOnlyCheckBox);
-			this.scheduleGroupBox.Controls.Add(this.zeroCapitalToFcrCheckBox);
-			this.scheduleGroupBox.Controls.Add(this.attachBasicDataCheckBox);
+			this.scheduleGroupBox.Controls.Add(this.creditCheckBox);
+			this.scheduleGroupBox.Controls.Add(this.simulationCheckBox);
+			this.scheduleGroupBox.Controls.Add(this.paidDateCheckBox);
 			this.scheduleGroupBox.Controls.Add(this.sendLabel);
-			this.scheduleGroupBox.Controls.Add(this.sendZeroCapitalCheckBox);
+			this.scheduleGroupBox.Controls.Add(this.debitCheckBox);
 			this.scheduleGroupBox.Location = new System.Drawing.Point(16, 32);
 			this.scheduleGroupBox.Name = StringTable.Get(-954631389);
 			this.scheduleGroupBox.Size = new System.Drawing.Size(611, 74);
@@ -855,17 +855,17 @@ public PreferencesModel GetConfig()
 			this.scheduleGroupBox.TabStop = false;
 			this.scheduleGroupBox.Text = StringTable.Get(-954638162);
 			// 
-			// recipientComboBox
+			// vatComboBox
 			// 
-			this.recipientComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.recipientComboBox.FormattingEnabled = true;
-            this.recipientComboBox.Items.AddRange(new object[] {
+			this.vatComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.vatComboBox.FormattingEnabled = true;
+            this.vatComboBox.Items.AddRange(new object[] {
             StringTable.Get(-954646464),
             StringTable.Get(-954646403)});
-			this.recipientComboBox.Location = new System.Drawing.Point(181, 18);
-			this.recipientComboBox.Name = StringTable.Get(-954616852);
-			this.recipientComboBox.Size = new System.Drawing.Size(76, 23);
-			this.recipientComboBox.TabIndex = 8;
+			this.vatComboBox.Location = new System.Drawing.Point(181, 18);
+			this.vatComboBox.Name = StringTable.Get(-954616852);
+			this.vatComboBox.Size = new System.Drawing.Size(76, 23);
+			this.vatComboBox.TabIndex = 8;
 			// 
 			// scheduleLabel
 			// 
@@ -878,18 +878,18 @@ public PreferencesModel GetConfig()
 			this.scheduleLabel.TabIndex = 0;
 			this.scheduleLabel.Text = StringTable.Get(-954628904);
 			// 
-			// scheduleComboBox
+			// documentsComboBox
 			// 
-			this.scheduleComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.scheduleComboBox.FormattingEnabled = true;
-            this.scheduleComboBox.Items.AddRange(new object[] {
+			this.documentsComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.documentsComboBox.FormattingEnabled = true;
+            this.documentsComboBox.Items.AddRange(new object[] {
             StringTable.Get(-954628887),
             StringTable.Get(-954628344)});
-			this.scheduleComboBox.Location = new System.Drawing.Point(78, 18);
-			this.scheduleComboBox.Name = StringTable.Get(-954628321);
-			this.scheduleComboBox.Size = new System.Drawing.Size(97, 23);
-			this.scheduleComboBox.TabIndex = 1;
-			this.scheduleComboBox.SelectedIndexChanged += OnScheduleChanged;
+			this.documentsComboBox.Location = new System.Drawing.Point(78, 18);
+			this.documentsComboBox.Name = StringTable.Get(-954628321);
+			this.documentsComboBox.Size = new System.Drawing.Size(97, 23);
+			this.documentsComboBox.TabIndex = 1;
+			this.documentsComboBox.SelectedIndexChanged += OnDocumentsChanged;
 			// 
 			// scheduleBevel
 			// 
@@ -904,35 +904,35 @@ public PreferencesModel GetConfig()
 			this.scheduleBevel.TabIndex = 7;
 			this.scheduleBevel.Text = StringTable.Get(-954644275);
 			// 
-			// zeroCapitalOnlyCheckBox
+			// creditCheckBox
 			// 
-			this.zeroCapitalOnlyCheckBox.AutoSize = true;
-			this.zeroCapitalOnlyCheckBox.Location = new System.Drawing.Point(322, 23);
-			this.zeroCapitalOnlyCheckBox.Name = StringTable.Get(-954630839);
-			this.zeroCapitalOnlyCheckBox.Size = new System.Drawing.Size(106, 19);
-			this.zeroCapitalOnlyCheckBox.TabIndex = 6;
-			this.zeroCapitalOnlyCheckBox.Text = StringTable.Get(-954628318);
-			this.zeroCapitalOnlyCheckBox.UseVisualStyleBackColor = true;
+			this.creditCheckBox.AutoSize = true;
+			this.creditCheckBox.Location = new System.Drawing.Point(322, 23);
+			this.creditCheckBox.Name = StringTable.Get(-954630839);
+			this.creditCheckBox.Size = new System.Drawing.Size(106, 19);
+			this.creditCheckBox.TabIndex = 6;
+			this.creditCheckBox.Text = StringTable.Get(-954628318);
+			this.creditCheckBox.UseVisualStyleBackColor = true;
 			// 
-			// zeroCapitalToFcrCheckBox
+			// simulationCheckBox
 			// 
-			this.zeroCapitalToFcrCheckBox.AutoSize = true;
-			this.zeroCapitalToFcrCheckBox.Location = new System.Drawing.Point(322, 46);
-			this.zeroCapitalToFcrCheckBox.Name = StringTable.Get(-954628283);
-			this.zeroCapitalToFcrCheckBox.Size = new System.Drawing.Size(134, 19);
-			this.zeroCapitalToFcrCheckBox.TabIndex = 5;
-			this.zeroCapitalToFcrCheckBox.Text = StringTable.Get(-954628249);
-			this.zeroCapitalToFcrCheckBox.UseVisualStyleBackColor = true;
+			this.simulationCheckBox.AutoSize = true;
+			this.simulationCheckBox.Location = new System.Drawing.Point(322, 46);
+			this.simulationCheckBox.Name = StringTable.Get(-954628283);
+			this.simulationCheckBox.Size = new System.Drawing.Size(134, 19);
+			this.simulationCheckBox.TabIndex = 5;
+			this.simulationCheckBox.Text = StringTable.Get(-954628249);
+			this.simulationCheckBox.UseVisualStyleBackColor = true;
 			// 
-			// attachBasicDataCheckBox
+			// paidDateCheckBox
 			// 
-			this.attachBasicDataCheckBox.AutoSize = true;
-			this.attachBasicDataCheckBox.Location = new System.Drawing.Point(460, 22);
-			this.attachBasicDataCheckBox.Name = StringTable.Get(-954628211);
-			this.attachBasicDataCheckBox.Size = new System.Drawing.Size(130, 19);
-			this.attachBasicDataCheckBox.TabIndex = 4;
-			this.attachBasicDataCheckBox.Text = StringTable.Get(-954628184);
-			this.attachBasicDataCheckBox.UseVisualStyleBackColor = true;
+			this.paidDateCheckBox.AutoSize = true;
+			this.paidDateCheckBox.Location = new System.Drawing.Point(460, 22);
+			this.paidDateCheckBox.Name = StringTable.Get(-954628211);
+			this.paidDateCheckBox.Size = new System.Drawing.Size(130, 19);
+			this.paidDateCheckBox.TabIndex = 4;
+			this.paidDateCheckBox.Text = StringTable.Get(-954628184);
+			this.paidDateCheckBox.UseVisualStyleBackColor = true;
 			// 
 			// sendLabel
 			// 
@@ -943,15 +943,15 @@ public PreferencesModel GetConfig()
 			this.sendLabel.TabIndex = 3;
 			this.sendLabel.Text = StringTable.Get(-954628175);
 			// 
-			// sendZeroCapitalCheckBox
+			// debitCheckBox
 			// 
-			this.sendZeroCapitalCheckBox.AutoSize = true;
-			this.sendZeroCapitalCheckBox.Location = new System.Drawing.Point(322, 23);
-			this.sendZeroCapitalCheckBox.Name = StringTable.Get(-954630784);
-			this.sendZeroCapitalCheckBox.Size = new System.Drawing.Size(125, 19);
-			this.sendZeroCapitalCheckBox.TabIndex = 2;
-			this.sendZeroCapitalCheckBox.Text = StringTable.Get(-954628130);
-			this.sendZeroCapitalCheckBox.UseVisualStyleBackColor = true;
+			this.debitCheckBox.AutoSize = true;
+			this.debitCheckBox.Location = new System.Drawing.Point(322, 23);
+			this.debitCheckBox.Name = StringTable.Get(-954630784);
+			this.debitCheckBox.Size = new System.Drawing.Size(125, 19);
+			this.debitCheckBox.TabIndex = 2;
+			this.debitCheckBox.Text = StringTable.Get(-954628130);
+			this.debitCheckBox.UseVisualStyleBackColor = true;
 			// 
 			// ccGroupBox
 			// 
@@ -1020,9 +1020,9 @@ public PreferencesModel GetConfig()
 			// 
 			// outputFormatGroupBox
 			// 
-			this.outputFormatGroupBox.Controls.Add(this.alternateFormatRadioButton);
+			this.outputFormatGroupBox.Controls.Add(this.alternateGroupingRadioButton);
 			this.outputFormatGroupBox.Controls.Add(this.outputFormatHintLabel);
-			this.outputFormatGroupBox.Controls.Add(this.standardFormatRadioButton);
+			this.outputFormatGroupBox.Controls.Add(this.standardGroupingRadioButton);
 			this.outputFormatGroupBox.Location = new System.Drawing.Point(16, 276);
 			this.outputFormatGroupBox.Name = StringTable.Get(-954630166);
 			this.outputFormatGroupBox.Size = new System.Drawing.Size(343, 97);
@@ -1030,16 +1030,16 @@ public PreferencesModel GetConfig()
 			this.outputFormatGroupBox.TabStop = false;
 			this.outputFormatGroupBox.Text = StringTable.Get(-954616835);
 			// 
-			// alternateFormatRadioButton
+			// alternateGroupingRadioButton
 			// 
-			this.alternateFormatRadioButton.AutoSize = true;
-			this.alternateFormatRadioButton.Location = new System.Drawing.Point(8, 23);
-			this.alternateFormatRadioButton.Name = StringTable.Get(-954617340);
-			this.alternateFormatRadioButton.Size = new System.Drawing.Size(78, 19);
-			this.alternateFormatRadioButton.TabIndex = 1;
-			this.alternateFormatRadioButton.TabStop = true;
-			this.alternateFormatRadioButton.Text = StringTable.Get(-954617302);
-			this.alternateFormatRadioButton.UseVisualStyleBackColor = true;
+			this.alternateGroupingRadioButton.AutoSize = true;
+			this.alternateGroupingRadioButton.Location = new System.Drawing.Point(8, 23);
+			this.alternateGroupingRadioButton.Name = StringTable.Get(-954617340);
+			this.alternateGroupingRadioButton.Size = new System.Drawing.Size(78, 19);
+			this.alternateGroupingRadioButton.TabIndex = 1;
+			this.alternateGroupingRadioButton.TabStop = true;
+			this.alternateGroupingRadioButton.Text = StringTable.Get(-954617302);
+			this.alternateGroupingRadioButton.UseVisualStyleBackColor = true;
 			// 
 			// outputFormatHintLabel
 			// 
@@ -1050,16 +1050,16 @@ public PreferencesModel GetConfig()
 			this.outputFormatHintLabel.TabIndex = 6;
 			this.outputFormatHintLabel.Text = StringTable.Get(-954617293);
 			// 
-			// standardFormatRadioButton
+			// standardGroupingRadioButton
 			// 
-			this.standardFormatRadioButton.AutoSize = true;
-			this.standardFormatRadioButton.Location = new System.Drawing.Point(94, 23);
-			this.standardFormatRadioButton.Name = StringTable.Get(-954616478);
-			this.standardFormatRadioButton.Size = new System.Drawing.Size(169, 19);
-			this.standardFormatRadioButton.TabIndex = 0;
-			this.standardFormatRadioButton.TabStop = true;
-			this.standardFormatRadioButton.Text = StringTable.Get(-954616458);
-			this.standardFormatRadioButton.UseVisualStyleBackColor = true;
+			this.standardGroupingRadioButton.AutoSize = true;
+			this.standardGroupingRadioButton.Location = new System.Drawing.Point(94, 23);
+			this.standardGroupingRadioButton.Name = StringTable.Get(-954616478);
+			this.standardGroupingRadioButton.Size = new System.Drawing.Size(169, 19);
+			this.standardGroupingRadioButton.TabIndex = 0;
+			this.standardGroupingRadioButton.TabStop = true;
+			this.standardGroupingRadioButton.Text = StringTable.Get(-954616458);
+			this.standardGroupingRadioButton.UseVisualStyleBackColor = true;
 			// 
 			// dateGroupBox
 			// 
