@@ -14,42 +14,42 @@ using FlexCel.Report;
 internal sealed class ReportExporter
 {
     private DataSet dsReport;
-    private AppContext printClass;
+    private AppContext workspace;
 
     //Constructor
-    public ReportExporter(AppContext PrintClass, DataSet dataset)
+    public ReportExporter(AppContext workspace, DataSet dataset)
     {
-        SetWorkspace(PrintClass);
+        SetWorkspace(workspace);
         SetData(dataset);
     }
 
     public AppContext GetWorkspace()
     {
-        return printClass;
+        return workspace;
     }
-    public void SetWorkspace(AppContext PrintClass)
+    public void SetWorkspace(AppContext value)
     {
-        printClass = PrintClass;
+        workspace = value;
     }
 
     public DataSet GetData()
     {
         return dsReport;
     }
-    public void SetData(DataSet din)
+    public void SetData(DataSet value)
     {
-        dsReport = din;
+        dsReport = value;
     }
 
     public bool SaveReport(string reportTemplate, string fileSave)
     {
-        bool dsave = false;
-        using SaveFileDialog sa = new SaveFileDialog();
-        sa.FileName = fileSave;
+        bool saved = false;
+        using SaveFileDialog dialog = new SaveFileDialog();
+        dialog.FileName = fileSave;
         // The report run writes a workbook, so the file is offered with the templates' extension.
-        sa.Filter = string.Format("*.{0} | *.{0}", GetWorkspace().Extension);
-        sa.FilterIndex = 0;
-        if (sa.ShowDialog() == DialogResult.OK)
+        dialog.Filter = string.Format("*.{0} | *.{0}", GetWorkspace().Extension);
+        dialog.FilterIndex = 0;
+        if (dialog.ShowDialog() == DialogResult.OK)
         {
             string templatefile = string.Empty;
             // The local copy drops the template name's first character, e.g. "xSales" gives Path +
@@ -68,33 +68,33 @@ internal sealed class ReportExporter
 
             GetWorkspace().UpdateStatus("Generating PDF file, Please Wait...", false);
 
-            var report1 = new FlexCelReport(true);
+            var report = new FlexCelReport(true);
             // Each table of the data set is added, so the template can refer to them by name.
-            report1.AddTable(GetData());
+            report.AddTable(GetData());
             try
             {
-                report1.Run(templatefile, sa.FileName);
+                report.Run(templatefile, dialog.FileName);
                 // OpenFile catches its own errors, so a file that saves but fails to open still
                 // returns true.
-                OpenFile(sa.FileName);
-                dsave = true;
+                OpenFile(dialog.FileName);
+                saved = true;
             }
             catch (Exception ex)
             {
-                GetWorkspace().ShowError(string.Format("Unable to Print {0}, {1}", sa.FileName, ex.Message));
+                GetWorkspace().ShowError(string.Format("Unable to Print {0}, {1}", dialog.FileName, ex.Message));
             }
-            report1 = null;
+            report = null;
             // Runs after both success and failure, after any error text has been shown.
             GetWorkspace().EndWait();
         }
-        return dsave;
+        return saved;
     }
     /// <summary>
     /// Opens the file with its associated application; returns false instead of throwing.
     /// </summary>
     public bool OpenFile(string fileName)
     {
-        bool OpenFile = false;
+        bool opened = false;
         System.Diagnostics.ProcessStartInfo psi;
         psi = new System.Diagnostics.ProcessStartInfo(fileName);
         psi.UseShellExecute = true;
@@ -102,12 +102,12 @@ internal sealed class ReportExporter
         try
         {
             System.Diagnostics.Process.Start(psi);
-            OpenFile = true;
+            opened = true;
         }
         catch
         {
         }
 
-        return OpenFile;
+        return opened;
     }
 }
