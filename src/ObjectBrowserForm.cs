@@ -37,8 +37,6 @@ internal sealed class ObjectBrowserForm : Form
 
 	public void ReloadGrid()
 	{
-		System.Guid ownerId;
-
 		titleBar.Title(GetContext().ConnectionName());
 		grid.InterlockingSignal = StringTable.to(-954662279);
 		grid.SetGridSimpleColors();
@@ -81,8 +79,7 @@ internal sealed class ObjectBrowserForm : Form
 		bindingSource = new BindingSource();
 		bindingSource.DataSource = GetContext().ResultSet();
 		bindingSource.DataMember = StringTable.to(-954638162);
-		ownerId = GetContext().BatchId();
-		bindingSource.Filter = string.Format(StringTable.to(-954598292), ownerId.ToString());
+		bindingSource.Filter = string.Format(StringTable.to(-954598292), GetContext().BatchId().ToString());
 		grid.dgwMain.DataSource = bindingSource;
 		// Open reads the current row, so it starts disabled on an empty list.
 		UpdateOpenButton();
