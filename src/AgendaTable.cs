@@ -9,7 +9,7 @@ using System.Windows.Forms;
 /// </summary>
 internal sealed class AgendaTable
 {
-    private AppContext _ar_Management;
+    private AppContext _ar_Context;
     private int _int_Index;
     private PricingMode _bg_Item;
     private bool _bool_IsLoaded;
@@ -17,27 +17,25 @@ internal sealed class AgendaTable
     private string _string_Filter;
     private string _string_ErrorText;
 
-    public AgendaTable(AppContext arManagement)
+    public AgendaTable(AppContext arContext)
     {
-        Context(arManagement);
+        Context(arContext);
         sub_CreateDataTable();
     }
 
     public AppContext Context()
     {
-        var _state = this;
-        return (AppContext) _state._ar_Management;
+        return _ar_Context;
     }
 
     public void Context(AppContext arData)
     {
-        _ar_Management = arData;
+        _ar_Context = arData;
     }
 
     public int Index()
     {
-        var _state = this;
-        return (int) _state._int_Index;
+        return _int_Index;
     }
 
     public void Index(int intData)
@@ -47,8 +45,7 @@ internal sealed class AgendaTable
 
     public PricingMode Item()
     {
-        var _state = this;
-        return (PricingMode) _state._bg_Item;
+        return _bg_Item;
     }
 
     public void Item(PricingMode bgData)
@@ -58,8 +55,7 @@ internal sealed class AgendaTable
 
     public bool IsLoaded()
     {
-        var _state = this;
-        return (bool) _state._bool_IsLoaded;
+        return _bool_IsLoaded;
     }
 
     public void IsLoaded(bool boolData)
@@ -69,8 +65,7 @@ internal sealed class AgendaTable
 
     public DataTable Table()
     {
-        var _state = this;
-        return (DataTable) _state._dtTbl_Table;
+        return _dtTbl_Table;
     }
 
     public void Table(DataTable dtTblData)
@@ -80,8 +75,7 @@ internal sealed class AgendaTable
 
     public string Filter()
     {
-        var _state = this;
-        return (string) _state._string_Filter;
+        return _string_Filter;
     }
 
     public void Filter(string stringData)
@@ -91,8 +85,7 @@ internal sealed class AgendaTable
 
     public string ErrorText()
     {
-        var _state = this;
-        return (string) _state._string_ErrorText;
+        return _string_ErrorText;
     }
 
     private void ErrorText(string stringData)

@@ -4,7 +4,7 @@
 /// </summary>
 internal sealed class PageSettings
 {
-    private AppContext _ar_Management;
+    private AppContext _ar_Context;
     private string _string_Message;
     private int _int_Version;
     private bool _bool_IsEnabled;
@@ -14,26 +14,24 @@ internal sealed class PageSettings
     private bool _bool_IsReadOnly;
     private bool _bool_IsDefault;
 
-    public PageSettings(AppContext arManagement)
+    public PageSettings(AppContext arContext)
     {
-        Context(arManagement);
+        Context(arContext);
     }
 
     public AppContext Context()
     {
-        var _state = this;
-        return (AppContext) _state._ar_Management;
+        return _ar_Context;
     }
 
     public void Context(AppContext arData)
     {
-        _ar_Management = arData;
+        _ar_Context = arData;
     }
 
     public string Message()
     {
-        var _state = this;
-        return (string) _state._string_Message;
+        return _string_Message;
     }
 
     private void Message(string stringData)
@@ -43,8 +41,7 @@ internal sealed class PageSettings
 
     public int Version()
     {
-        var _state = this;
-        return (int) _state._int_Version;
+        return _int_Version;
     }
 
     public void Version(int intData)
@@ -54,8 +51,7 @@ internal sealed class PageSettings
 
     public bool IsEnabled()
     {
-        var _state = this;
-        return (bool) _state._bool_IsEnabled;
+        return _bool_IsEnabled;
     }
 
     public void IsEnabled(bool boolData)
@@ -65,8 +61,7 @@ internal sealed class PageSettings
 
     public bool IsVisible()
     {
-        var _state = this;
-        return (bool) _state._bool_IsVisible;
+        return _bool_IsVisible;
     }
 
     public void IsVisible(bool boolData)
@@ -76,8 +71,7 @@ internal sealed class PageSettings
 
     public bool IsLocked()
     {
-        var _state = this;
-        return (bool) _state._bool_IsLocked;
+        return _bool_IsLocked;
     }
 
     public void IsLocked(bool boolData)
@@ -87,8 +81,7 @@ internal sealed class PageSettings
 
     public bool IsHidden()
     {
-        var _state = this;
-        return (bool) _state._bool_IsHidden;
+        return _bool_IsHidden;
     }
 
     public void IsHidden(bool boolData)
@@ -98,8 +91,7 @@ internal sealed class PageSettings
 
     public bool IsReadOnly()
     {
-        var _state = this;
-        return (bool) _state._bool_IsReadOnly;
+        return _bool_IsReadOnly;
     }
 
     public void IsReadOnly(bool boolData)
@@ -109,8 +101,7 @@ internal sealed class PageSettings
 
     public bool IsDefault()
     {
-        var _state = this;
-        return (bool) _state._bool_IsDefault;
+        return _bool_IsDefault;
     }
 
     public void IsDefault(bool boolData)
@@ -135,11 +126,11 @@ internal sealed class PageSettings
             obj_Frm.SetSettings(this);
             if (obj_Frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                var _state = SaveSettings();
-                if (_state == false)
+                var boolSaved = SaveSettings();
+                if (boolSaved == false)
                     return boolReturn;
                 else
-                    boolReturn = _state;
+                    boolReturn = boolSaved;
             }
         }
         return boolReturn;
@@ -149,35 +140,35 @@ internal sealed class PageSettings
     {
         // Read and save both open the same section and keys, so any key added here must also be
         // written in SaveSettings.
-        DataRequest my_lctrn = new DataRequest(this.Context(), StringTable.to(-954613195));
+        DataRequest obj_Request = new DataRequest(this.Context(), StringTable.to(-954613195));
         // Each key falls back to the given default when absent: 90 for the version and true for
         // every flag.
-        Version((int) my_lctrn.GetValue(StringTable.to(-954613166), ValueKind.Integer, 90));
-        IsEnabled((bool) my_lctrn.GetValue(StringTable.to(-954613145), ValueKind.Boolean, true));
-        IsVisible((bool) my_lctrn.GetValue(StringTable.to(-954613131), ValueKind.Boolean, true));
-        IsLocked((bool) my_lctrn.GetValue(StringTable.to(-954613097), ValueKind.Boolean, true));
-        IsHidden((bool) my_lctrn.GetValue(StringTable.to(-954613081), ValueKind.Boolean, true));
-        IsReadOnly((bool) my_lctrn.GetValue(StringTable.to(-954613054), ValueKind.Boolean, true));
-        IsDefault((bool) my_lctrn.GetValue(StringTable.to(-954613016), ValueKind.Boolean, true));
+        Version((int) obj_Request.GetValue(StringTable.to(-954613166), ValueKind.Integer, 90));
+        IsEnabled((bool) obj_Request.GetValue(StringTable.to(-954613145), ValueKind.Boolean, true));
+        IsVisible((bool) obj_Request.GetValue(StringTable.to(-954613131), ValueKind.Boolean, true));
+        IsLocked((bool) obj_Request.GetValue(StringTable.to(-954613097), ValueKind.Boolean, true));
+        IsHidden((bool) obj_Request.GetValue(StringTable.to(-954613081), ValueKind.Boolean, true));
+        IsReadOnly((bool) obj_Request.GetValue(StringTable.to(-954613054), ValueKind.Boolean, true));
+        IsDefault((bool) obj_Request.GetValue(StringTable.to(-954613016), ValueKind.Boolean, true));
         // Closing releases the request; every path through this method reaches it because no step
         // returns early.
-        my_lctrn.Close();
-        my_lctrn = null;
+        obj_Request.Close();
+        obj_Request = null;
         return true;
     }
 
     public bool SaveSettings()
     {
-        var my_lctrn = new DataRequest(this.Context(), StringTable.to(-954613195));
-        my_lctrn.SetValue(StringTable.to(-954613166), ValueKind.Integer, Version());
-        my_lctrn.SetValue(StringTable.to(-954613145), ValueKind.Boolean, IsEnabled());
-        my_lctrn.SetValue(StringTable.to(-954613131), ValueKind.Boolean, IsVisible());
-        my_lctrn.SetValue(StringTable.to(-954613097), ValueKind.Boolean, IsLocked());
-        my_lctrn.SetValue(StringTable.to(-954613081), ValueKind.Boolean, IsHidden());
-        my_lctrn.SetValue(StringTable.to(-954613054), ValueKind.Boolean, IsReadOnly());
-        my_lctrn.SetValue(StringTable.to(-954613016), ValueKind.Boolean, IsDefault());
-        my_lctrn.Close();
-        my_lctrn = null;
+        var obj_Request = new DataRequest(this.Context(), StringTable.to(-954613195));
+        obj_Request.SetValue(StringTable.to(-954613166), ValueKind.Integer, Version());
+        obj_Request.SetValue(StringTable.to(-954613145), ValueKind.Boolean, IsEnabled());
+        obj_Request.SetValue(StringTable.to(-954613131), ValueKind.Boolean, IsVisible());
+        obj_Request.SetValue(StringTable.to(-954613097), ValueKind.Boolean, IsLocked());
+        obj_Request.SetValue(StringTable.to(-954613081), ValueKind.Boolean, IsHidden());
+        obj_Request.SetValue(StringTable.to(-954613054), ValueKind.Boolean, IsReadOnly());
+        obj_Request.SetValue(StringTable.to(-954613016), ValueKind.Boolean, IsDefault());
+        obj_Request.Close();
+        obj_Request = null;
         return true;
     }
 
