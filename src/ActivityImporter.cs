@@ -388,29 +388,29 @@ internal sealed class ActivityImporter
     // A count of -1 marks a kind the settings leave out, and 0 marks a kind that will be counted.
     // Each overdue counter starts from its total's value, so it also shows -1 for a kind that is
     // off.
-    this.SetTotalCount((!this.GetSession().IsEnabled()) ? -1 : 0);
+    this.SetTotalCount((!this.GetSession().IncludePlanned()) ? -1 : 0);
     this.SetOverdueCount(this.GetTotalCount());
-    this.SetServiceCount((!this.GetSession().IsLocked()) ? -1 : 0);
+    this.SetServiceCount((!this.GetSession().IncludeServices()) ? -1 : 0);
     this.SetOverdueServiceCount(this.GetServiceCount());
-    this.SetOrderCount((!this.GetSession().IsHidden()) ? -1 : 0);
+    this.SetOrderCount((!this.GetSession().IncludeOrders()) ? -1 : 0);
     this.SetOverdueOrderCount(this.GetOrderCount());
-    this.SetQuoteCount((!this.GetSession().IsReadOnly()) ? -1 : 0);
+    this.SetQuoteCount((!this.GetSession().IncludeQuotes()) ? -1 : 0);
     this.SetOverdueQuoteCount(this.GetQuoteCount());
-    this.SetInquiryCount((!this.GetSession().IsDefault()) ? -1 : 0);
+    this.SetInquiryCount((!this.GetSession().IncludeInquiries()) ? -1 : 0);
     this.SetOverdueInquiryCount(this.GetInquiryCount());
-    // The cutoff is today minus Version() days, with the time dropped. For example, Version 7 on
+    // The cutoff is today minus Days() days, with the time dropped. For example, Days 7 on
     // the 10th gives a cutoff of the 3rd at 00:00.
-    this.SetCutoffDate(DateTime.Now.Date.AddDays((double)(this.GetSession().Version() * -1)));
+    this.SetCutoffDate(DateTime.Now.Date.AddDays((double)(this.GetSession().Days() * -1)));
     // An empty selection means every agenda is included. Any selected IDs limit the queries to
     // those agendas.
     this.SetMatchAll(this.GetSelectedIds().Count == 0);
     // Planned activities are loaded first. A failure or cancel there stops the load before any
     // documents are read.
-    if (this.GetSession().IsEnabled() && !this.LoadPlannedActivities())
+    if (this.GetSession().IncludePlanned() && !this.LoadPlannedActivities())
     {
       return result;
     }
-    if (this.GetSession().IsLocked() || this.GetSession().IsHidden() || this.GetSession().IsReadOnly() || this.GetSession().IsDefault())
+    if (this.GetSession().IncludeServices() || this.GetSession().IncludeOrders() || this.GetSession().IncludeQuotes() || this.GetSession().IncludeInquiries())
     {
       if (!this.LoadDocuments())
       {
@@ -462,19 +462,19 @@ internal sealed class ActivityImporter
   {
     bool result = false;
     List<string> documentTypes = new List<string>();
-    if (this.GetSession().IsHidden())
+    if (this.GetSession().IncludeOrders())
     {
       documentTypes.Add("001");
     }
-    if (this.GetSession().IsReadOnly())
+    if (this.GetSession().IncludeQuotes())
     {
       documentTypes.Add("002");
     }
-    if (this.GetSession().IsDefault())
+    if (this.GetSession().IncludeInquiries())
     {
       documentTypes.Add("003");
     }
-    if (this.GetSession().IsLocked())
+    if (this.GetSession().IncludeServices())
     {
       documentTypes.Add("000");
     }
@@ -633,8 +633,8 @@ internal sealed class ActivityImporter
         $"DA_PLAN_DO_DATUM >= {DateHelper.QueryBuilder.js(this.GetCutoffDate())}"
       };
       MonS3APIDataWhereList monS3APIDataWhereList = DateHelper.QueryBuilder.jr(array);
-      // With IsVisible set, the query is also limited to rows whose active flag is 1.
-      if (this.GetSession().IsVisible())
+      // With OnlyActive set, the query is also limited to rows whose active flag is 1.
+      if (this.GetSession().OnlyActive())
       {
         monS3APIDataWhereList.AddOperatorAND();
         DateHelper.QueryBuilder.jr(ref monS3APIDataWhereList, new string[]
@@ -671,7 +671,7 @@ internal sealed class ActivityImporter
           $"DA_PLAN_DO_DATUM >= {DateHelper.QueryBuilder.js(this.GetCutoffDate())}"
         };
         MonS3APIDataWhereList monS3APIDataWhereList2 = DateHelper.QueryBuilder.jr(array2);
-        if (this.GetSession().IsVisible())
+        if (this.GetSession().OnlyActive())
         {
           monS3APIDataWhereList2.AddOperatorAND();
           DateHelper.QueryBuilder.jr(ref monS3APIDataWhereList2, new string[]

@@ -61,15 +61,15 @@ sealed class OptionsForm3 : Form
         // Setting Checked below raises CheckedChanged; the flag keeps updateControls from running
         // on half-loaded state.
         this.lFormLoad = true;
-        this.nFshi.SetValue((decimal)this.GetSettings().Version());
+        this.nFshi.SetValue((decimal)this.GetSettings().Days());
 
-        this.chFixSort.Checked = this.GetSettings().IsEnabled();
-        this.chkVisibleTitle.Checked = this.GetSettings().IsVisible();
+        this.chFixSort.Checked = this.GetSettings().IncludePlanned();
+        this.chkVisibleTitle.Checked = this.GetSettings().OnlyActive();
 
-        this.chkVisibleClProm.Checked = this.GetSettings().IsLocked();
-        this.chkVisibleClPromItem.Checked = this.GetSettings().IsHidden();
-        this.chkVisibleClSource.Checked = this.GetSettings().IsReadOnly();
-        this.chkVisibleClChange.Checked = this.GetSettings().IsDefault();
+        this.chkVisibleClProm.Checked = this.GetSettings().IncludeServices();
+        this.chkVisibleClPromItem.Checked = this.GetSettings().IncludeOrders();
+        this.chkVisibleClSource.Checked = this.GetSettings().IncludeQuotes();
+        this.chkVisibleClChange.Checked = this.GetSettings().IncludeInquiries();
         this.lFormLoad = false;
     }
 
@@ -78,14 +78,14 @@ sealed class OptionsForm3 : Form
         bool lRes = false;
 
         // The box allows 0 to 99 with no decimals, so the cast to int loses nothing in that range.
-        this.GetSettings().Version((int)this.nFshi.ParseValue());
-        this.GetSettings().IsEnabled(this.chFixSort.Checked);
-        this.GetSettings().IsVisible(this.chkVisibleTitle.Checked);
+        this.GetSettings().Days((int)this.nFshi.ParseValue());
+        this.GetSettings().IncludePlanned(this.chFixSort.Checked);
+        this.GetSettings().OnlyActive(this.chkVisibleTitle.Checked);
 
-        this.GetSettings().IsLocked(this.chkVisibleClProm.Checked);
-        this.GetSettings().IsHidden(this.chkVisibleClPromItem.Checked);
-        this.GetSettings().IsReadOnly(this.chkVisibleClSource.Checked);
-        this.GetSettings().IsDefault(this.chkVisibleClChange.Checked);
+        this.GetSettings().IncludeServices(this.chkVisibleClProm.Checked);
+        this.GetSettings().IncludeOrders(this.chkVisibleClPromItem.Checked);
+        this.GetSettings().IncludeQuotes(this.chkVisibleClSource.Checked);
+        this.GetSettings().IncludeInquiries(this.chkVisibleClChange.Checked);
         // All values are written to the settings before ValidateSettings runs, so they stay in the
         // settings object even when validation fails.
         if (!this.GetSettings().ValidateSettings(false))

@@ -1,18 +1,18 @@
 /// <summary>
-/// Holds the page-check options as one record: a version number, six on/off flags and the last
+/// Holds the page-check options as one record: a number of days, six on/off flags and the last
 /// validation message, all loaded from and saved to a single settings section.
 /// </summary>
 internal sealed class PageSettings
 {
     private AppContext _ar_Context;
     private string _string_Message;
-    private int _int_Version;
-    private bool _bool_IsEnabled;
-    private bool _bool_IsVisible;
-    private bool _bool_IsLocked;
-    private bool _bool_IsHidden;
-    private bool _bool_IsReadOnly;
-    private bool _bool_IsDefault;
+    private int _int_Days;
+    private bool _bool_IncludePlanned;
+    private bool _bool_OnlyActive;
+    private bool _bool_IncludeServices;
+    private bool _bool_IncludeOrders;
+    private bool _bool_IncludeQuotes;
+    private bool _bool_IncludeInquiries;
 
     public PageSettings(AppContext arContext)
     {
@@ -39,74 +39,74 @@ internal sealed class PageSettings
         _string_Message = stringData;
     }
 
-    public int Version()
+    public int Days()
     {
-        return _int_Version;
+        return _int_Days;
     }
 
-    public void Version(int intData)
+    public void Days(int intData)
     {
-        _int_Version = intData;
+        _int_Days = intData;
     }
 
-    public bool IsEnabled()
+    public bool IncludePlanned()
     {
-        return _bool_IsEnabled;
+        return _bool_IncludePlanned;
     }
 
-    public void IsEnabled(bool boolData)
+    public void IncludePlanned(bool boolData)
     {
-        _bool_IsEnabled = boolData;
+        _bool_IncludePlanned = boolData;
     }
 
-    public bool IsVisible()
+    public bool OnlyActive()
     {
-        return _bool_IsVisible;
+        return _bool_OnlyActive;
     }
 
-    public void IsVisible(bool boolData)
+    public void OnlyActive(bool boolData)
     {
-        _bool_IsVisible = boolData;
+        _bool_OnlyActive = boolData;
     }
 
-    public bool IsLocked()
+    public bool IncludeServices()
     {
-        return _bool_IsLocked;
+        return _bool_IncludeServices;
     }
 
-    public void IsLocked(bool boolData)
+    public void IncludeServices(bool boolData)
     {
-        _bool_IsLocked = boolData;
+        _bool_IncludeServices = boolData;
     }
 
-    public bool IsHidden()
+    public bool IncludeOrders()
     {
-        return _bool_IsHidden;
+        return _bool_IncludeOrders;
     }
 
-    public void IsHidden(bool boolData)
+    public void IncludeOrders(bool boolData)
     {
-        _bool_IsHidden = boolData;
+        _bool_IncludeOrders = boolData;
     }
 
-    public bool IsReadOnly()
+    public bool IncludeQuotes()
     {
-        return _bool_IsReadOnly;
+        return _bool_IncludeQuotes;
     }
 
-    public void IsReadOnly(bool boolData)
+    public void IncludeQuotes(bool boolData)
     {
-        _bool_IsReadOnly = boolData;
+        _bool_IncludeQuotes = boolData;
     }
 
-    public bool IsDefault()
+    public bool IncludeInquiries()
     {
-        return _bool_IsDefault;
+        return _bool_IncludeInquiries;
     }
 
-    public void IsDefault(bool boolData)
+    public void IncludeInquiries(bool boolData)
     {
-        _bool_IsDefault = boolData;
+        _bool_IncludeInquiries = boolData;
     }
 
     /// <summary>
@@ -141,15 +141,15 @@ internal sealed class PageSettings
         // Read and save both open the same section and keys, so any key added here must also be
         // written in SaveSettings.
         DataRequest obj_Request = new DataRequest(this.Context(), StringTable.to(-954613195));
-        // Each key falls back to the given default when absent: 90 for the version and true for
+        // Each key falls back to the given default when absent: 90 for the days and true for
         // every flag.
-        Version((int) obj_Request.GetValue(StringTable.to(-954613166), ValueKind.Integer, 90));
-        IsEnabled((bool) obj_Request.GetValue(StringTable.to(-954613145), ValueKind.Boolean, true));
-        IsVisible((bool) obj_Request.GetValue(StringTable.to(-954613131), ValueKind.Boolean, true));
-        IsLocked((bool) obj_Request.GetValue(StringTable.to(-954613097), ValueKind.Boolean, true));
-        IsHidden((bool) obj_Request.GetValue(StringTable.to(-954613081), ValueKind.Boolean, true));
-        IsReadOnly((bool) obj_Request.GetValue(StringTable.to(-954613054), ValueKind.Boolean, true));
-        IsDefault((bool) obj_Request.GetValue(StringTable.to(-954613016), ValueKind.Boolean, true));
+        Days((int) obj_Request.GetValue(StringTable.to(-954613166), ValueKind.Integer, 90));
+        IncludePlanned((bool) obj_Request.GetValue(StringTable.to(-954613145), ValueKind.Boolean, true));
+        OnlyActive((bool) obj_Request.GetValue(StringTable.to(-954613131), ValueKind.Boolean, true));
+        IncludeServices((bool) obj_Request.GetValue(StringTable.to(-954613097), ValueKind.Boolean, true));
+        IncludeOrders((bool) obj_Request.GetValue(StringTable.to(-954613081), ValueKind.Boolean, true));
+        IncludeQuotes((bool) obj_Request.GetValue(StringTable.to(-954613054), ValueKind.Boolean, true));
+        IncludeInquiries((bool) obj_Request.GetValue(StringTable.to(-954613016), ValueKind.Boolean, true));
         // Closing releases the request; every path through this method reaches it because no step
         // returns early.
         obj_Request.Close();
@@ -160,13 +160,13 @@ internal sealed class PageSettings
     public bool SaveSettings()
     {
         var obj_Request = new DataRequest(this.Context(), StringTable.to(-954613195));
-        obj_Request.SetValue(StringTable.to(-954613166), ValueKind.Integer, Version());
-        obj_Request.SetValue(StringTable.to(-954613145), ValueKind.Boolean, IsEnabled());
-        obj_Request.SetValue(StringTable.to(-954613131), ValueKind.Boolean, IsVisible());
-        obj_Request.SetValue(StringTable.to(-954613097), ValueKind.Boolean, IsLocked());
-        obj_Request.SetValue(StringTable.to(-954613081), ValueKind.Boolean, IsHidden());
-        obj_Request.SetValue(StringTable.to(-954613054), ValueKind.Boolean, IsReadOnly());
-        obj_Request.SetValue(StringTable.to(-954613016), ValueKind.Boolean, IsDefault());
+        obj_Request.SetValue(StringTable.to(-954613166), ValueKind.Integer, Days());
+        obj_Request.SetValue(StringTable.to(-954613145), ValueKind.Boolean, IncludePlanned());
+        obj_Request.SetValue(StringTable.to(-954613131), ValueKind.Boolean, OnlyActive());
+        obj_Request.SetValue(StringTable.to(-954613097), ValueKind.Boolean, IncludeServices());
+        obj_Request.SetValue(StringTable.to(-954613081), ValueKind.Boolean, IncludeOrders());
+        obj_Request.SetValue(StringTable.to(-954613054), ValueKind.Boolean, IncludeQuotes());
+        obj_Request.SetValue(StringTable.to(-954613016), ValueKind.Boolean, IncludeInquiries());
         obj_Request.Close();
         obj_Request = null;
         return true;
@@ -183,14 +183,14 @@ internal sealed class PageSettings
         // The same template is used for every flag, so only the inserted name changes between
         // messages.
         var strTemplate = StringTable.to(-954634070);
-        // Checks run in the order enabled, read-only, hidden, default, locked, so in report mode
+        // Checks run in the order planned, quotes, orders, inquiries, services, so in report mode
         // the message names the first failing flag in that order.
-        if (IsEnabled())
+        if (IncludePlanned())
         {
             if (Context().Current().int_EnabledPages() == 0)
             {
                 if (bool_Save)
-                    IsEnabled(false);
+                    IncludePlanned(false);
                 else
                 {
                     Message(string.Format(strTemplate, StringTable.to(-954613007)));
@@ -198,12 +198,12 @@ internal sealed class PageSettings
                 }
             }
         }
-        if (IsReadOnly())
+        if (IncludeQuotes())
         {
             if (Context().Current().int_ReadOnlyPages() == 0)
             {
                 if (bool_Save)
-                    IsReadOnly(false);
+                    IncludeQuotes(false);
                 else
                 {
                     Message(string.Format(strTemplate, StringTable.to(-954612458)));
@@ -211,12 +211,12 @@ internal sealed class PageSettings
                 }
             }
         }
-        if (IsHidden())
+        if (IncludeOrders())
         {
             if (Context().Current().int_HiddenPages() == 0)
             {
                 if (bool_Save)
-                    IsHidden(false);
+                    IncludeOrders(false);
                 else
                 {
                     Message(string.Format(strTemplate, StringTable.to(-954633643)));
@@ -224,12 +224,12 @@ internal sealed class PageSettings
                 }
             }
         }
-        if (IsDefault())
+        if (IncludeInquiries())
         {
             if (Context().Current().int_DefaultPages() == 0)
             {
                 if (bool_Save)
-                    IsDefault(false);
+                    IncludeInquiries(false);
                 else
                 {
                     Message(string.Format(strTemplate, StringTable.to(-954612418)));
@@ -237,12 +237,12 @@ internal sealed class PageSettings
                 }
             }
         }
-        if (IsLocked())
+        if (IncludeServices())
         {
             if (Context().Current().int_LockedPages() == 0)
             {
                 if (bool_Save)
-                    IsLocked(false);
+                    IncludeServices(false);
                 else
                 {
                     Message(string.Format(strTemplate, StringTable.to(-954612805)));

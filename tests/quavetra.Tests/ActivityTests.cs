@@ -59,13 +59,13 @@ public class ActivityTests
 		{
 			PageSettings settings = new PageSettings(shell);
 			settings.ReadSettings();
-			settings.Version(30);
-			settings.IsEnabled(true);
-			settings.IsVisible(true);
-			settings.IsLocked(true);
-			settings.IsHidden(true);
-			settings.IsReadOnly(true);
-			settings.IsDefault(true);
+			settings.Days(30);
+			settings.IncludePlanned(true);
+			settings.OnlyActive(true);
+			settings.IncludeServices(true);
+			settings.IncludeOrders(true);
+			settings.IncludeQuotes(true);
+			settings.IncludeInquiries(true);
 			settings.SaveSettings();
 
 			ActivityImporter importer = new ActivityImporter(shell);

@@ -63,10 +63,10 @@ public class OptionsTests
 
 			PageSettings read = new PageSettings(shell);
 			read.ReadSettings();
-			Assert.Equal(99, read.Version());
-			Assert.False(read.IsEnabled());
-			Assert.False(read.IsHidden());
-			Assert.True(read.IsLocked());
+			Assert.Equal(99, read.Days());
+			Assert.False(read.IncludePlanned());
+			Assert.False(read.IncludeOrders());
+			Assert.True(read.IncludeServices());
 		}
 	}
 
@@ -103,18 +103,18 @@ public class OptionsTests
 		{
 			PageSettings settings = new PageSettings(shell);
 			settings.ReadSettings();
-			settings.IsHidden(true);
-			settings.IsLocked(true);
+			settings.IncludeOrders(true);
+			settings.IncludeServices(true);
 			Assert.False(settings.ValidateSettings(false));
 			Assert.Equal(StringTable.to(-954634070), settings.Message());
-			Assert.True(settings.IsHidden());
+			Assert.True(settings.IncludeOrders());
 
 			Assert.True(settings.ValidateSettings(true));
-			Assert.False(settings.IsHidden());
+			Assert.False(settings.IncludeOrders());
 			PageSettings read = new PageSettings(shell);
 			read.ReadSettings();
-			Assert.False(read.IsHidden());
-			Assert.True(read.IsLocked());
+			Assert.False(read.IncludeOrders());
+			Assert.True(read.IncludeServices());
 		}
 	}
 	[Fact]
