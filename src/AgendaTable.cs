@@ -10,11 +10,11 @@ using System.Windows.Forms;
 internal sealed class AgendaTable
 {
     private AppContext _ar_Context;
-    private int _int_Index;
-    private PricingMode _bg_Item;
-    private bool _bool_IsLoaded;
+    private int _int_StoreNumber;
+    private PricingMode _bg_Pricing;
+    private bool _bool_UseLastPurchasePrice;
     private DataTable _dtTbl_Table;
-    private string _string_Filter;
+    private string _string_StoreName;
     private string _string_ErrorText;
 
     public AgendaTable(AppContext arContext)
@@ -33,34 +33,34 @@ internal sealed class AgendaTable
         _ar_Context = arData;
     }
 
-    public int Index()
+    public int StoreNumber()
     {
-        return _int_Index;
+        return _int_StoreNumber;
     }
 
-    public void Index(int intData)
+    public void StoreNumber(int intData)
     {
-        _int_Index = intData;
+        _int_StoreNumber = intData;
     }
 
-    public PricingMode Item()
+    public PricingMode Pricing()
     {
-        return _bg_Item;
+        return _bg_Pricing;
     }
 
-    public void Item(PricingMode bgData)
+    public void Pricing(PricingMode bgData)
     {
-        _bg_Item = bgData;
+        _bg_Pricing = bgData;
     }
 
-    public bool IsLoaded()
+    public bool UseLastPurchasePrice()
     {
-        return _bool_IsLoaded;
+        return _bool_UseLastPurchasePrice;
     }
 
-    public void IsLoaded(bool boolData)
+    public void UseLastPurchasePrice(bool boolData)
     {
-        _bool_IsLoaded = boolData;
+        _bool_UseLastPurchasePrice = boolData;
     }
 
     public DataTable Table()
@@ -73,14 +73,14 @@ internal sealed class AgendaTable
         _dtTbl_Table = dtTblData;
     }
 
-    public string Filter()
+    public string StoreName()
     {
-        return _string_Filter;
+        return _string_StoreName;
     }
 
-    public void Filter(string stringData)
+    public void StoreName(string stringData)
     {
-        _string_Filter = stringData;
+        _string_StoreName = stringData;
     }
 
     public string ErrorText()
@@ -141,7 +141,7 @@ internal sealed class AgendaTable
         // Zero means no filtering: every record is added. The id is taken from the context only
         // when the first value is present and the second is absent.
         int intUserTrackID = 0;
-        MonS3APIDataSelectResult dbsExistsRslt;
+        MonS3APIDataSelectResult dbsStoresRslt;
 
         if (this.Context().Current().fn_bool_HasValue(StringTable.to(-954599602)))
         {
@@ -150,9 +150,9 @@ internal sealed class AgendaTable
         }
         MonS3APIDataAgenda dbAgenda = this.Context().Connection().DataBase();
         strcFld = new string[] { StringTable.to(-954599560) };
-        dbsExistsRslt = DateHelper.SelectRows(dbAgenda, StringTable.to(-954638367), DateHelper.QueryBuilder.Columns(strcFld), null, null, 0, -1);
+        dbsStoresRslt = DateHelper.SelectRows(dbAgenda, StringTable.to(-954638367), DateHelper.QueryBuilder.Columns(strcFld), null, null, 0, -1);
         // An empty query result counts as success and leaves the table unchanged.
-        if (dbsExistsRslt == null)
+        if (dbsStoresRslt == null)
             return true;
         // A repeated load replaces the rows of the one before.
         this.Table().Clear();
@@ -161,17 +161,17 @@ internal sealed class AgendaTable
         // first record is always examined.
         do
         {
-            if (intUserTrackID == 0 || dbsExistsRslt.GetColByName(StringTable.to(-954638352)).AsInt == intUserTrackID)
+            if (intUserTrackID == 0 || dbsStoresRslt.GetColByName(StringTable.to(-954638352)).AsInt == intUserTrackID)
             {
                 drRow = this.Table().NewRow();
                 // Every row gets a fresh Guid key.
                 drRow[StringTable.to(-954638713)] = Guid.NewGuid();
-                drRow[StringTable.to(-954638352)] = dbsExistsRslt.GetColByName(StringTable.to(-954638352)).AsInt;
-                drRow[StringTable.to(-954638807)] = dbsExistsRslt.GetColByName(StringTable.to(-954638807)).AsString;
+                drRow[StringTable.to(-954638352)] = dbsStoresRslt.GetColByName(StringTable.to(-954638352)).AsInt;
+                drRow[StringTable.to(-954638807)] = dbsStoresRslt.GetColByName(StringTable.to(-954638807)).AsString;
                 this.Table().Rows.Add(drRow);
             }
         }
-        while (dbsExistsRslt.Next());
+        while (dbsStoresRslt.Next());
         return true;
     }
 

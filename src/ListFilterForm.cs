@@ -88,19 +88,19 @@ internal sealed partial class ListFilterForm : Form
 	{
 		// Assumes a row is current. OK is disabled whenever the grid has no rows (see
 		// RefreshCommandButtons), so confirming from an empty list is blocked.
-		this.GetContext().Index((int)((DataRowView)_bindingSource.Current).Row[StringTable.to(-954638352)]);
-		this.GetContext().Filter(((DataRowView)_bindingSource.Current).Row[StringTable.to(-954638807)].ToString());
-		this.GetContext().IsLoaded(this.checkBox1.Checked);
+		this.GetContext().StoreNumber((int)((DataRowView)_bindingSource.Current).Row[StringTable.to(-954638352)]);
+		this.GetContext().StoreName(((DataRowView)_bindingSource.Current).Row[StringTable.to(-954638807)].ToString());
+		this.GetContext().UseLastPurchasePrice(this.checkBox1.Checked);
 		// A direct cast with no range check. It relies on the combo item order matching
 		// PricingMode.
-		this.GetContext().Item((PricingMode)comboBox1.SelectedIndex);
+		this.GetContext().Pricing((PricingMode)comboBox1.SelectedIndex);
 
 		//UlozeniDatProDalsiPouzti
 		DataRequest LCReg = new DataRequest(this.GetContext().Context(), "FormEditDataProviderParams");
 		// These keys are read back in SetControls, so they must keep the same names and ValueKind.
-		LCReg.SetValue("NrColumnVisibleIndex", ValueKind.Integer, this.GetContext().Index());
-		LCReg.SetValue("CheckBox1Checked", ValueKind.Boolean, this.GetContext().IsLoaded());
-		LCReg.SetValue("DocumentsInDataSeriesSelectedIndex", ValueKind.Integer, (int)this.GetContext().Item());
+		LCReg.SetValue("NrColumnVisibleIndex", ValueKind.Integer, this.GetContext().StoreNumber());
+		LCReg.SetValue("CheckBox1Checked", ValueKind.Boolean, this.GetContext().UseLastPurchasePrice());
+		LCReg.SetValue("DocumentsInDataSeriesSelectedIndex", ValueKind.Integer, (int)this.GetContext().Pricing());
 		LCReg.Close();
 		LCReg = null;
 

@@ -1679,7 +1679,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			{
 				discount = this.Totals().Discount();
 			}
-			SummaryMode mode = this.GetSummaryMode(agenda.Index());
+			SummaryMode mode = this.GetSummaryMode(agenda.StoreNumber());
 			List<int> priceLists = this.FilterValidPriceLists(this.Totals().PriceLists());
 			List<string> priceGroups = this.ExpandPriceGroups(this.Totals().PriceGroups());
 			DataTable exportTable = this.Data().Tables[StringTable.to(-954638709)];
@@ -1693,7 +1693,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			// The group rows from the hierarchy are copied first, so item rows can point to
 			// existing groups. An item whose group is missing gets a placeholder row from
 			// GetOrAddGroupRow.
-			foreach (DataRow source in loader.GetResultTable().Select(string.Format(StringTable.to(-954636979), agenda.Index())))
+			foreach (DataRow source in loader.GetResultTable().Select(string.Format(StringTable.to(-954636979), agenda.StoreNumber())))
 			{
 				dataRow = groupTable.NewRow();
 				dataRow[StringTable.to(-954638713)] = source[StringTable.to(-954638713)];
@@ -1706,7 +1706,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			}
 			MonS3API.MonS3APIDataSelectResult items = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954636953), DateHelper.QueryBuilder.jr(new string[]
 			{
-				string.Format(StringTable.to(-954636938), agenda.Index()),
+				string.Format(StringTable.to(-954636938), agenda.StoreNumber()),
 				StringTable.to(-954636924)
 			}), null, null, 0, -1);
 			int count = 0;
@@ -1766,7 +1766,7 @@ internal sealed partial class ReportPresenter : IInputControl
 							// The card's purchase price is the default. It is replaced by the
 							// latest receipt price only when the agenda is loaded and a receipt
 							// exists.
-							if (agenda.IsLoaded() && this.TryGetLastPurchasePrice(items.GetColByName(StringTable.to(-954638819)).AsInt, items.GetColByName(StringTable.to(-954638352)).AsInt, out purchasePrice))
+							if (agenda.UseLastPurchasePrice() && this.TryGetLastPurchasePrice(items.GetColByName(StringTable.to(-954638819)).AsInt, items.GetColByName(StringTable.to(-954638352)).AsInt, out purchasePrice))
 							{
 								dataRow[StringTable.to(-954636402)] = purchasePrice;
 							}
@@ -1798,7 +1798,7 @@ internal sealed partial class ReportPresenter : IInputControl
 							// Markup or margin and the absolute difference are both based on the
 							// discounted list price and the stored purchase price. The item's
 							// pricing mode decides which of the two formulas is used.
-							dataRow[StringTable.to(-954636755)] = this.MarkupOrMargin((decimal)dataRow[StringTable.to(-954636381)], (decimal)dataRow[StringTable.to(-954636402)], agenda.Item());
+							dataRow[StringTable.to(-954636755)] = this.MarkupOrMargin((decimal)dataRow[StringTable.to(-954636381)], (decimal)dataRow[StringTable.to(-954636402)], agenda.Pricing());
 							dataRow[StringTable.to(-954636743)] = (decimal)dataRow[StringTable.to(-954636381)] - (decimal)dataRow[StringTable.to(-954636402)];
 						}
 						exportTable.Rows.Add(dataRow);

@@ -161,8 +161,8 @@ public class DataTests
 				AgendaTable chosen = new AgendaTable(shell);
 				Assert.True(chosen.ShowEditor());
 				Assert.Equal(new object[] { "Main", "Spare" }, listed);
-				Assert.Equal(2, chosen.Index());
-				Assert.Equal("Spare", chosen.Filter());
+				Assert.Equal(2, chosen.StoreNumber());
+				Assert.Equal("Spare", chosen.StoreName());
 			}
 			finally
 			{
