@@ -2,9 +2,9 @@ using System;
 using System.Windows.Forms;
 
 /// <summary>
-/// Sub-dialog of the report options: edits the two flags a ReportState holds (group by category
-/// in IsReadOnly, sort descending in IsModified). OK writes them back; Cancel leaves the state as
-/// it was. The texts of its two switches are not part of the sources: each shows its own name.
+/// Sub-dialog of the report options: edits the two flags a ReportState holds (GroupByCategory
+/// and SortDescending). OK writes them back; Cancel leaves the state as it was. The texts of its
+/// two switches are not part of the sources: each shows its own name.
 /// </summary>
 internal sealed class EditDialog : Form
 {
@@ -49,14 +49,14 @@ internal sealed class EditDialog : Form
     public void SetReportState(ReportState value)
     {
         state = value;
-        groupCheck.Checked = state.IsReadOnly;
-        sortCheck.Checked = state.IsModified;
+        groupCheck.Checked = state.GroupByCategory;
+        sortCheck.Checked = state.SortDescending;
     }
 
     private void OnOk(object sender, EventArgs e)
     {
-        state.IsReadOnly = groupCheck.Checked;
-        state.IsModified = sortCheck.Checked;
+        state.GroupByCategory = groupCheck.Checked;
+        state.SortDescending = sortCheck.Checked;
         DialogResult = DialogResult.OK;
     }
 }

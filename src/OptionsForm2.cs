@@ -349,16 +349,16 @@ sealed class OptionsForm2: Form
     {
         StopTimer();
 
-        ReportState lForm = new ReportState( m_Settings.Session() );
-        lForm.IsReadOnly    = m_bGroupByCategory;
-        lForm.IsModified    = m_bSortDescending;
+        ReportState lState = new ReportState( m_Settings.Session() );
+        lState.GroupByCategory  = m_bGroupByCategory;
+        lState.SortDescending   = m_bSortDescending;
 
         // Fields are updated only when the sub-dialog reports a confirmed edit; a cancelled edit
         // leaves them as they were.
-        if( lForm.EditWithDialog() )
+        if( lState.EditWithDialog() )
         {
-            m_bGroupByCategory  = lForm.IsReadOnly;
-            m_bSortDescending   = lForm.IsModified;
+            m_bGroupByCategory  = lState.GroupByCategory;
+            m_bSortDescending   = lState.SortDescending;
         }
 
     }

@@ -7,9 +7,9 @@ internal sealed class ReportState
 {
     private AppContext workspace;
 
-    private bool isReadOnly;
+    private bool groupByCategory;
 
-    private bool isModified;
+    private bool sortDescending;
 
     public ReportState(AppContext workspace)
     {
@@ -22,16 +22,16 @@ internal sealed class ReportState
         set { this.workspace = value; }
     }
 
-    public bool IsReadOnly
+    public bool GroupByCategory
     {
-        get { return this.isReadOnly; }
-        set { this.isReadOnly = value; }
+        get { return this.groupByCategory; }
+        set { this.groupByCategory = value; }
     }
 
-    public bool IsModified
+    public bool SortDescending
     {
-        get { return this.isModified; }
-        set { this.isModified = value; }
+        get { return this.sortDescending; }
+        set { this.sortDescending = value; }
     }
 
     /// <summary>
