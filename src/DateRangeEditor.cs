@@ -74,12 +74,12 @@ internal sealed class DateRangeEditor : UserControl
         toPicker.Value = value;
     }
 
-    public bool UseCustomRange()
+    public bool UseToDate()
     {
         return toCheck.Checked;
     }
 
-    public void UseCustomRange(bool value)
+    public void UseToDate(bool value)
     {
         toCheck.Checked = value;
     }

@@ -65,30 +65,30 @@ sealed partial class MainForm : Form
 		FillSummaryRow(issuedInvoicesSummary, StringTable.to(-954650115), string.Format(StringTable.to(-954637604), 0.ToString(), 3.ToString()));
 		// The panel is only enabled when the active view's filter allows this document type. The
 		// same applies to every SetActive call below.
-		issuedInvoicesSummary.SetActive(GetActiveView().Filter().IncludeSales());
+		issuedInvoicesSummary.SetActive(GetActiveView().Filter().IncludeIssuedInvoices());
 		FillSummaryRow(gridFilterOne, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.PrijateFaktury));
 		FillSummaryRow(gridFilterOne, StringTable.to(-954650157), string.Format(StringTable.to(-954637604), 1.ToString(), 1.ToString()));
 		FillSummaryRow(gridFilterOne, StringTable.to(-954650142), string.Format(StringTable.to(-954637604), 1.ToString(), 2.ToString()));
 		FillSummaryRow(gridFilterOne, StringTable.to(-954650115), string.Format(StringTable.to(-954637604), 1.ToString(), 3.ToString()));
-		gridFilterOne.SetActive(GetActiveView().Filter().IncludeReturns());
+		gridFilterOne.SetActive(GetActiveView().Filter().IncludeReceivedInvoices());
 		FillSummaryRow(gridFilterThree, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.OstatniPohledavky));
 		FillSummaryRow(gridFilterThree, StringTable.to(-954650157), string.Format(StringTable.to(-954637604), 2.ToString(), 1.ToString()));
 		FillSummaryRow(gridFilterThree, StringTable.to(-954650115), string.Format(StringTable.to(-954637604), 2.ToString(), 3.ToString()));
-		gridFilterThree.SetActive(GetActiveView().Filter().IncludeCredits());
+		gridFilterThree.SetActive(GetActiveView().Filter().IncludeOtherReceivables());
 		FillSummaryRow(gridFilterTwo, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.OstatniZavazky));
 		FillSummaryRow(gridFilterTwo, StringTable.to(-954650157), string.Format(StringTable.to(-954637604), 3.ToString(), 1.ToString()));
 		FillSummaryRow(gridFilterTwo, StringTable.to(-954650115), string.Format(StringTable.to(-954637604), 3.ToString(), 3.ToString()));
-		gridFilterTwo.SetActive(GetActiveView().Filter().IncludeDiscounts());
+		gridFilterTwo.SetActive(GetActiveView().Filter().IncludeOtherLiabilities());
 		FillSummaryRow(gridFilterFour, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.Prodejky));
 		// Panels with a single group hide their labels.
 		gridFilterFour.SetLabelsVisible(false);
-		gridFilterFour.SetActive(GetActiveView().Filter().IncludeTaxes());
+		gridFilterFour.SetActive(GetActiveView().Filter().IncludeStockDocuments());
 		FillSummaryRow(gridFilterFive, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.VystaveneDodListy));
 		gridFilterFive.SetLabelsVisible(false);
-		gridFilterFive.SetActive(GetActiveView().Filter().IncludeTaxes());
+		gridFilterFive.SetActive(GetActiveView().Filter().IncludeStockDocuments());
 		FillSummaryRow(gridFilterSix, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.PrijateDodListy));
 		gridFilterSix.SetLabelsVisible(false);
-		gridFilterSix.SetActive(GetActiveView().Filter().IncludeTaxes());
+		gridFilterSix.SetActive(GetActiveView().Filter().IncludeStockDocuments());
 		// This check must run after the SetActive call above. It can only switch the panel off,
 		// never on, so the view-level condition overrides the filter.
 		if (!(GetActiveView().View().Current().IsConfigured()))
@@ -97,10 +97,10 @@ sealed partial class MainForm : Form
 		}
 		FillSummaryRow(gridFilterSeven, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.PrijateObjednavky));
 		gridFilterSeven.SetLabelsVisible(false);
-		gridFilterSeven.SetActive(GetActiveView().Filter().IncludeFees());
+		gridFilterSeven.SetActive(GetActiveView().Filter().IncludeReceivedOrders());
 		FillSummaryRow(gridFilterEight, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.VystaveneObjednavky));
 		gridFilterEight.SetLabelsVisible(false);
-		gridFilterEight.SetActive(GetActiveView().Filter().IncludeRefunds());
+		gridFilterEight.SetActive(GetActiveView().Filter().IncludeIssuedOrders());
 	}
 	/// <summary>
 	/// Adds one group to the panel under a new Guid, so repeated captions never merge into one

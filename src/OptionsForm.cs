@@ -153,7 +153,7 @@ public PreferencesModel GetConfig()
 			if (GetConfig().DisplayFormat() == DisplayFormat.Custom)
 			{
 				dateRangeEditor.FromDate(GetConfig().CreatedDate());
-				dateRangeEditor.UseCustomRange(GetConfig().IsPublished());
+				dateRangeEditor.UseToDate(GetConfig().IsPublished());
 				dateRangeEditor.ToDate(GetConfig().ModifiedDate());
 			}
 			
@@ -248,7 +248,7 @@ public PreferencesModel GetConfig()
 			GetConfig().IsArchived(fromDateCheckBox.Checked);
 			GetConfig().DisplayFormat(dateRangeEditor.Period());
 			GetConfig().CreatedDate(dateRangeEditor.FromDate());
-			GetConfig().IsPublished(dateRangeEditor.UseCustomRange());
+			GetConfig().IsPublished(dateRangeEditor.UseToDate());
 			GetConfig().ModifiedDate(dateRangeEditor.ToDate());
 			
 			//template
@@ -1077,7 +1077,7 @@ public PreferencesModel GetConfig()
 			// 
 			this.dateRangeEditor.FromDate(new System.DateTime(2020, 8, 11, 0, 0, 0, 0));
 			this.dateRangeEditor.ToDate(new System.DateTime(2020, 8, 11, 0, 0, 0, 0));
-			this.dateRangeEditor.UseCustomRange(true);
+			this.dateRangeEditor.UseToDate(true);
 			this.dateRangeEditor.Font = new System.Drawing.Font(StringTable.Get(-954642152), 9F);
 			this.dateRangeEditor.Location = new System.Drawing.Point(168, 26);
 			this.dateRangeEditor.MaximumSize = new System.Drawing.Size(439, 25);

@@ -81,35 +81,35 @@ sealed class OptionsForm2: Form
         if( !String.IsNullOrEmpty( m_Settings.Caption() ) )
             m_btnProcess.Text = m_Settings.Caption();
 
-        m_chkOpenOptionFormOnError.Checked = m_Settings.AutoFit();
-        // The Landscape setting holds whether the advanced section is expanded, and is saved back
-        // from the same state.
-        SetAdvancedVisible( m_Settings.Landscape() );
+        m_chkOpenOptionFormOnError.Checked = m_Settings.OpenOnError();
+        // The AdvancedVisible setting holds whether the advanced section is expanded, and is saved
+        // back from the same state.
+        SetAdvancedVisible( m_Settings.AdvancedVisible() );
 
         // Opciones generales.
-        m_chkCorruptedFilesActivated.Checked    = m_Settings.IncludeSales();
-        m_chkPartialExecution.Checked           = m_Settings.IncludeReturns();
-        m_chkRequestDirectoryProcess.Checked    = m_Settings.IncludeCredits();
-        m_chkUseTempWorkDirectory.Checked       = m_Settings.IncludeDiscounts();
-        m_chkSTJustReportingDarVal.Checked      = m_Settings.IncludeTaxes();
-        m_chkSTOCRPIImageProc.Checked           = m_Settings.IncludeFees();
-        m_chkSTPrevDarVal.Checked               = m_Settings.IncludeRefunds();
+        m_chkCorruptedFilesActivated.Checked    = m_Settings.IncludeIssuedInvoices();
+        m_chkPartialExecution.Checked           = m_Settings.IncludeReceivedInvoices();
+        m_chkRequestDirectoryProcess.Checked    = m_Settings.IncludeOtherReceivables();
+        m_chkUseTempWorkDirectory.Checked       = m_Settings.IncludeOtherLiabilities();
+        m_chkSTJustReportingDarVal.Checked      = m_Settings.IncludeStockDocuments();
+        m_chkSTOCRPIImageProc.Checked           = m_Settings.IncludeReceivedOrders();
+        m_chkSTPrevDarVal.Checked               = m_Settings.IncludeIssuedOrders();
 
         // Opciones de ejecución.
-        m_chkConvOMEOptionActivated.Checked     = m_Settings.IncludeAdjustments();
+        m_chkConvOMEOptionActivated.Checked     = m_Settings.FilterByPeriod();
         m_panelExpander.Period( m_Settings.Period() );
         // The range is loaded only for a Custom period; otherwise the editor keeps its designer
         // dates.
         if( m_Settings.Period() == DisplayFormat.Custom )
         {
             m_panelExpander.FromDate( m_Settings.FromDate() );
-            m_panelExpander.UseCustomRange( m_Settings.UseCustomRange() );
+            m_panelExpander.UseToDate( m_Settings.UseToDate() );
             m_panelExpander.ToDate( m_Settings.ToDate() );
         }
 
         // Opciones de informes.
-        m_chkForcedCompleteReport.Checked   = m_Settings.ShowZeroRows();
-        m_chkRequestShowHTMLReport.Checked  = m_Settings.ShowSubtotals();
+        m_chkForcedCompleteReport.Checked   = m_Settings.IncludeCompanyLinks();
+        m_chkRequestShowHTMLReport.Checked  = m_Settings.IncludeStockMovements();
         // These two values have no control in this form; they are kept in fields and changed only
         // through the link sub-dialog.
         m_bGroupByCategory                  = m_Settings.GroupByCategory();
@@ -120,9 +120,9 @@ sealed class OptionsForm2: Form
         m_rbnOnlyComparationCube.Checked    = m_Settings.Level() == DataSourceKind.ById;
         m_rbnOnlyFinalSummary.Checked       = m_Settings.Level() == DataSourceKind.ByUser;
 
-        m_chkIgnoreCasingConversionProc.Checked = m_Settings.PrintHeader();
-        m_chkReportAfterExcelAndPpt.Checked     = m_Settings.PrintFooter();
-        m_chkReportAfterComparison.Checked      = m_Settings.PrintPageNumbers();
+        m_chkIgnoreCasingConversionProc.Checked = m_Settings.IncludeCentres();
+        m_chkReportAfterExcelAndPpt.Checked     = m_Settings.IncludeContracts();
+        m_chkReportAfterComparison.Checked      = m_Settings.IncludeActivities();
     }
 
     // Recuperar las opciones introducidas en el diálogo de configuración.
@@ -132,30 +132,30 @@ sealed class OptionsForm2: Form
         // either case, so a caller that cancels later still sees the edited values.
         bool bRetValue = false;
 
-        m_Settings.AutoFit( m_chkOpenOptionFormOnError.Checked );
-        m_Settings.Landscape( IsAdvancedVisible() );
+        m_Settings.OpenOnError( m_chkOpenOptionFormOnError.Checked );
+        m_Settings.AdvancedVisible( IsAdvancedVisible() );
 
         // Opciones generales.
-        m_Settings.IncludeSales( m_chkCorruptedFilesActivated.Checked );
-        m_Settings.IncludeReturns( m_chkPartialExecution.Checked );
-        m_Settings.IncludeCredits( m_chkRequestDirectoryProcess.Checked );
-        m_Settings.IncludeDiscounts( m_chkUseTempWorkDirectory.Checked );
-        m_Settings.IncludeTaxes( m_chkSTJustReportingDarVal.Checked );
-        m_Settings.IncludeFees( m_chkSTOCRPIImageProc.Checked );
-        m_Settings.IncludeRefunds( m_chkSTPrevDarVal.Checked );
+        m_Settings.IncludeIssuedInvoices( m_chkCorruptedFilesActivated.Checked );
+        m_Settings.IncludeReceivedInvoices( m_chkPartialExecution.Checked );
+        m_Settings.IncludeOtherReceivables( m_chkRequestDirectoryProcess.Checked );
+        m_Settings.IncludeOtherLiabilities( m_chkUseTempWorkDirectory.Checked );
+        m_Settings.IncludeStockDocuments( m_chkSTJustReportingDarVal.Checked );
+        m_Settings.IncludeReceivedOrders( m_chkSTOCRPIImageProc.Checked );
+        m_Settings.IncludeIssuedOrders( m_chkSTPrevDarVal.Checked );
 
         // Opciones de ejecución.
-        m_Settings.IncludeAdjustments( m_chkConvOMEOptionActivated.Checked );
+        m_Settings.FilterByPeriod( m_chkConvOMEOptionActivated.Checked );
         // Dates are always written back, although they are only loaded into the editor when the
         // period is Custom; for other periods the editor's own dates are stored.
         m_Settings.Period( m_panelExpander.Period() );
         m_Settings.FromDate( m_panelExpander.FromDate() );
-        m_Settings.UseCustomRange( m_panelExpander.UseCustomRange() );
+        m_Settings.UseToDate( m_panelExpander.UseToDate() );
         m_Settings.ToDate( m_panelExpander.ToDate() );
 
         // Opciones de informes.
-        m_Settings.ShowZeroRows( m_chkForcedCompleteReport.Checked );
-        m_Settings.ShowSubtotals( m_chkRequestShowHTMLReport.Checked );
+        m_Settings.IncludeCompanyLinks( m_chkForcedCompleteReport.Checked );
+        m_Settings.IncludeStockMovements( m_chkRequestShowHTMLReport.Checked );
         m_Settings.GroupByCategory( m_bGroupByCategory );
         m_Settings.SortDescending( m_bSortDescending );
 
@@ -167,9 +167,9 @@ sealed class OptionsForm2: Form
         else
             m_Settings.Level( DataSourceKind.ByUser );
 
-        m_Settings.PrintHeader( m_chkIgnoreCasingConversionProc.Checked );
-        m_Settings.PrintFooter( m_chkReportAfterExcelAndPpt.Checked );
-        m_Settings.PrintPageNumbers( m_chkReportAfterComparison.Checked );
+        m_Settings.IncludeCentres( m_chkIgnoreCasingConversionProc.Checked );
+        m_Settings.IncludeContracts( m_chkReportAfterExcelAndPpt.Checked );
+        m_Settings.IncludeActivities( m_chkReportAfterComparison.Checked );
 
         // On failure the advanced section is expanded first so the invalid field is visible when
         // the error message appears.
@@ -641,7 +641,7 @@ sealed class OptionsForm2: Form
         // 
         this.m_panelExpander.FromDate(new System.DateTime(2011, 11, 5, 0, 0, 0, 0));
         this.m_panelExpander.ToDate(new System.DateTime(2011, 11, 5, 0, 0, 0, 0));
-        this.m_panelExpander.UseCustomRange(true);
+        this.m_panelExpander.UseToDate(true);
         this.m_panelExpander.Font = new System.Drawing.Font("Tahoma", 9F);
         this.m_panelExpander.Location = new System.Drawing.Point(181, 30);
         this.m_panelExpander.MaximumSize = new System.Drawing.Size(439, 25);

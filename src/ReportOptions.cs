@@ -51,69 +51,69 @@ internal sealed class ReportOptions
     {
         filter = value;
     }
-    public bool IncludeSales()
+    public bool IncludeIssuedInvoices()
     {
-        return includeSales;
+        return includeIssuedInvoices;
     }
-    public void IncludeSales(bool value)
+    public void IncludeIssuedInvoices(bool value)
     {
-        includeSales = value;
+        includeIssuedInvoices = value;
     }
-    public bool IncludeReturns()
+    public bool IncludeReceivedInvoices()
     {
-        return includeReturns;
+        return includeReceivedInvoices;
     }
-    public void IncludeReturns(bool value)
+    public void IncludeReceivedInvoices(bool value)
     {
-        includeReturns = value;
+        includeReceivedInvoices = value;
     }
-    public bool IncludeCredits()
+    public bool IncludeOtherReceivables()
     {
-        return includeCredits;
+        return includeOtherReceivables;
     }
-    public void IncludeCredits(bool value)
+    public void IncludeOtherReceivables(bool value)
     {
-        includeCredits = value;
+        includeOtherReceivables = value;
     }
-    public bool IncludeDiscounts()
+    public bool IncludeOtherLiabilities()
     {
-        return includeDiscounts;
+        return includeOtherLiabilities;
     }
-    public void IncludeDiscounts(bool value)
+    public void IncludeOtherLiabilities(bool value)
     {
-        includeDiscounts = value;
+        includeOtherLiabilities = value;
     }
-    public bool IncludeTaxes()
+    public bool IncludeStockDocuments()
     {
-        return includeTaxes;
+        return includeStockDocuments;
     }
-    public void IncludeTaxes(bool value)
+    public void IncludeStockDocuments(bool value)
     {
-        includeTaxes = value;
+        includeStockDocuments = value;
     }
-    public bool IncludeFees()
+    public bool IncludeReceivedOrders()
     {
-        return includeFees;
+        return includeReceivedOrders;
     }
-    public void IncludeFees(bool value)
+    public void IncludeReceivedOrders(bool value)
     {
-        includeFees = value;
+        includeReceivedOrders = value;
     }
-    public bool IncludeRefunds()
+    public bool IncludeIssuedOrders()
     {
-        return includeRefunds;
+        return includeIssuedOrders;
     }
-    public void IncludeRefunds(bool value)
+    public void IncludeIssuedOrders(bool value)
     {
-        includeRefunds = value;
+        includeIssuedOrders = value;
     }
-    public bool IncludeAdjustments()
+    public bool FilterByPeriod()
     {
-        return includeAdjustments;
+        return filterByPeriod;
     }
-    public void IncludeAdjustments(bool value)
+    public void FilterByPeriod(bool value)
     {
-        includeAdjustments = value;
+        filterByPeriod = value;
     }
     public DateTime FromDate()
     {
@@ -123,13 +123,13 @@ internal sealed class ReportOptions
     {
         fromDate = value;
     }
-    public bool UseCustomRange()
+    public bool UseToDate()
     {
-        return useCustomRange;
+        return useToDate;
     }
-    public void UseCustomRange(bool value)
+    public void UseToDate(bool value)
     {
-        useCustomRange = value;
+        useToDate = value;
     }
     public DateTime ToDate()
     {
@@ -147,21 +147,21 @@ internal sealed class ReportOptions
     {
         period = value;
     }
-    public bool ShowZeroRows()
+    public bool IncludeCompanyLinks()
     {
-        return showZeroRows;
+        return includeCompanyLinks;
     }
-    public void ShowZeroRows(bool value)
+    public void IncludeCompanyLinks(bool value)
     {
-        showZeroRows = value;
+        includeCompanyLinks = value;
     }
-    public bool ShowSubtotals()
+    public bool IncludeStockMovements()
     {
-        return showSubtotals;
+        return includeStockMovements;
     }
-    public void ShowSubtotals(bool value)
+    public void IncludeStockMovements(bool value)
     {
-        showSubtotals = value;
+        includeStockMovements = value;
     }
     public bool GroupByCategory()
     {
@@ -179,53 +179,53 @@ internal sealed class ReportOptions
     {
         sortDescending = value;
     }
-    public string SortField()
+    public string PeriodLabel()
     {
-        return sortField;
+        return periodLabel;
     }
-    public void SortField(string value)
+    public void PeriodLabel(string value)
     {
-        sortField = value;
+        periodLabel = value;
     }
-    public bool PrintHeader()
+    public bool IncludeCentres()
     {
-        return printHeader;
+        return includeCentres;
     }
-    public void PrintHeader(bool value)
+    public void IncludeCentres(bool value)
     {
-        printHeader = value;
+        includeCentres = value;
     }
-    public bool PrintFooter()
+    public bool IncludeContracts()
     {
-        return printFooter;
+        return includeContracts;
     }
-    public void PrintFooter(bool value)
+    public void IncludeContracts(bool value)
     {
-        printFooter = value;
+        includeContracts = value;
     }
-    public bool PrintPageNumbers()
+    public bool IncludeActivities()
     {
-        return printPageNumbers;
+        return includeActivities;
     }
-    public void PrintPageNumbers(bool value)
+    public void IncludeActivities(bool value)
     {
-        printPageNumbers = value;
+        includeActivities = value;
     }
-    public bool Landscape()
+    public bool AdvancedVisible()
     {
-        return landscape;
+        return advancedVisible;
     }
-    public void Landscape(bool value)
+    public void AdvancedVisible(bool value)
     {
-        landscape = value;
+        advancedVisible = value;
     }
-    public bool AutoFit()
+    public bool OpenOnError()
     {
-        return autoFit;
+        return openOnError;
     }
-    public void AutoFit(bool value)
+    public void OpenOnError(bool value)
     {
-        autoFit = value;
+        openOnError = value;
     }
     /// <summary>
     /// Options are reloaded before the dialog opens, so unsaved in-memory changes are replaced by
@@ -252,32 +252,32 @@ internal sealed class ReportOptions
     public bool LoadOptions()
     {
         DataRequest request = new DataRequest(Session(), StringTable.to(-954642813));
-        IncludeSales((bool)request.GetValue(StringTable.to(-954642793), ValueKind.Boolean, true));
-        IncludeReturns((bool)request.GetValue(StringTable.to(-954642755), ValueKind.Boolean, true));
-        IncludeCredits((bool)request.GetValue(StringTable.to(-954642747), ValueKind.Boolean, true));
-        IncludeDiscounts((bool)request.GetValue(StringTable.to(-954642720), ValueKind.Boolean, true));
-        IncludeTaxes((bool)request.GetValue(StringTable.to(-954633976), ValueKind.Boolean, true));
-        IncludeFees((bool)request.GetValue(StringTable.to(-954633967), ValueKind.Boolean, true));
-        IncludeRefunds((bool)request.GetValue(StringTable.to(-954633924), ValueKind.Boolean, true));
-        IncludeAdjustments((bool)request.GetValue(StringTable.to(-954633895), ValueKind.Boolean, true));
+        IncludeIssuedInvoices((bool)request.GetValue(StringTable.to(-954642793), ValueKind.Boolean, true));
+        IncludeReceivedInvoices((bool)request.GetValue(StringTable.to(-954642755), ValueKind.Boolean, true));
+        IncludeOtherReceivables((bool)request.GetValue(StringTable.to(-954642747), ValueKind.Boolean, true));
+        IncludeOtherLiabilities((bool)request.GetValue(StringTable.to(-954642720), ValueKind.Boolean, true));
+        IncludeStockDocuments((bool)request.GetValue(StringTable.to(-954633976), ValueKind.Boolean, true));
+        IncludeReceivedOrders((bool)request.GetValue(StringTable.to(-954633967), ValueKind.Boolean, true));
+        IncludeIssuedOrders((bool)request.GetValue(StringTable.to(-954633924), ValueKind.Boolean, true));
+        FilterByPeriod((bool)request.GetValue(StringTable.to(-954633895), ValueKind.Boolean, true));
         Period((DisplayFormat)request.GetValue(StringTable.to(-954633876), ValueKind.Integer, 1));
         // Dates are stored as strings in the current culture's format; a date written under
         // another culture that does not parse here falls back to today, as a missing one does.
         DateTime storedDate;
         FromDate(DateTime.TryParse((string)request.GetValue(StringTable.to(-954633866), ValueKind.String, Convert.ToString(DateTime.Today)), out storedDate) ? storedDate : DateTime.Today);
-        UseCustomRange((bool)request.GetValue(StringTable.to(-954633852), ValueKind.Boolean, false));
+        UseToDate((bool)request.GetValue(StringTable.to(-954633852), ValueKind.Boolean, false));
         ToDate(DateTime.TryParse((string)request.GetValue(StringTable.to(-954633815), ValueKind.String, Convert.ToString(DateTime.Today)), out storedDate) ? storedDate : DateTime.Today);
-        ShowZeroRows((bool)request.GetValue(StringTable.to(-954633793), ValueKind.Boolean, true));
-        ShowSubtotals((bool)request.GetValue(StringTable.to(-954633790), ValueKind.Boolean, true));
+        IncludeCompanyLinks((bool)request.GetValue(StringTable.to(-954633793), ValueKind.Boolean, true));
+        IncludeStockMovements((bool)request.GetValue(StringTable.to(-954633790), ValueKind.Boolean, true));
         GroupByCategory((bool)request.GetValue(StringTable.to(-954633750), ValueKind.Boolean, true));
         SortDescending((bool)request.GetValue(StringTable.to(-954633741), ValueKind.Boolean, true));
         Level((DataSourceKind)request.GetValue(StringTable.to(-954634218), ValueKind.Integer, 0));
         Filter((string)request.GetValue(StringTable.to(-954634202), ValueKind.String, string.Empty));
-        PrintHeader((bool)request.GetValue(StringTable.to(-954634166), ValueKind.Boolean, true));
-        PrintFooter((bool)request.GetValue(StringTable.to(-954634151), ValueKind.Boolean, true));
-        PrintPageNumbers((bool)request.GetValue(StringTable.to(-954634130), ValueKind.Boolean, true));
-        Landscape((bool)request.GetValue(StringTable.to(-954634116), ValueKind.Boolean, false));
-        AutoFit((bool)request.GetValue(StringTable.to(-954634108), ValueKind.Boolean, false));
+        IncludeCentres((bool)request.GetValue(StringTable.to(-954634166), ValueKind.Boolean, true));
+        IncludeContracts((bool)request.GetValue(StringTable.to(-954634151), ValueKind.Boolean, true));
+        IncludeActivities((bool)request.GetValue(StringTable.to(-954634130), ValueKind.Boolean, true));
+        AdvancedVisible((bool)request.GetValue(StringTable.to(-954634116), ValueKind.Boolean, false));
+        OpenOnError((bool)request.GetValue(StringTable.to(-954634108), ValueKind.Boolean, false));
         // Close is called only after every value is read; an exception above skips it.
         request.Close();
         request = null;
@@ -288,8 +288,8 @@ internal sealed class ReportOptions
             Level(DataSourceKind.Default);
         }
         // Preset periods recompute the range from today on every load, so stored dates only
-        // persist for the Custom period or when adjustments are off.
-        if (IncludeAdjustments() && Period() != DisplayFormat.Custom)
+        // persist for the Custom period or when filtering by period is off.
+        if (FilterByPeriod() && Period() != DisplayFormat.Custom)
         {
             FromDate(ComputePeriodDate(Period(), true));
             ToDate(ComputePeriodDate(Period(), false));
@@ -301,29 +301,29 @@ internal sealed class ReportOptions
         // The keys and kinds here must stay paired with those in LoadOptions, or values load back
         // with the wrong type or default.
         DataRequest request = new DataRequest(Session(), StringTable.to(-954642813));
-        request.SetValue(StringTable.to(-954642793), ValueKind.Boolean, IncludeSales());
-        request.SetValue(StringTable.to(-954642755), ValueKind.Boolean, IncludeReturns());
-        request.SetValue(StringTable.to(-954642747), ValueKind.Boolean, IncludeCredits());
-        request.SetValue(StringTable.to(-954642720), ValueKind.Boolean, IncludeDiscounts());
-        request.SetValue(StringTable.to(-954633976), ValueKind.Boolean, IncludeTaxes());
-        request.SetValue(StringTable.to(-954633967), ValueKind.Boolean, IncludeFees());
-        request.SetValue(StringTable.to(-954633924), ValueKind.Boolean, IncludeRefunds());
-        request.SetValue(StringTable.to(-954633895), ValueKind.Boolean, IncludeAdjustments());
+        request.SetValue(StringTable.to(-954642793), ValueKind.Boolean, IncludeIssuedInvoices());
+        request.SetValue(StringTable.to(-954642755), ValueKind.Boolean, IncludeReceivedInvoices());
+        request.SetValue(StringTable.to(-954642747), ValueKind.Boolean, IncludeOtherReceivables());
+        request.SetValue(StringTable.to(-954642720), ValueKind.Boolean, IncludeOtherLiabilities());
+        request.SetValue(StringTable.to(-954633976), ValueKind.Boolean, IncludeStockDocuments());
+        request.SetValue(StringTable.to(-954633967), ValueKind.Boolean, IncludeReceivedOrders());
+        request.SetValue(StringTable.to(-954633924), ValueKind.Boolean, IncludeIssuedOrders());
+        request.SetValue(StringTable.to(-954633895), ValueKind.Boolean, FilterByPeriod());
         request.SetValue(StringTable.to(-954633876), ValueKind.Integer, (int)Period());
         request.SetValue(StringTable.to(-954633866), ValueKind.String, Convert.ToString(FromDate()));
-        request.SetValue(StringTable.to(-954633852), ValueKind.Boolean, UseCustomRange());
+        request.SetValue(StringTable.to(-954633852), ValueKind.Boolean, UseToDate());
         request.SetValue(StringTable.to(-954633815), ValueKind.String, Convert.ToString(ToDate()));
-        request.SetValue(StringTable.to(-954633793), ValueKind.Boolean, ShowZeroRows());
-        request.SetValue(StringTable.to(-954633790), ValueKind.Boolean, ShowSubtotals());
+        request.SetValue(StringTable.to(-954633793), ValueKind.Boolean, IncludeCompanyLinks());
+        request.SetValue(StringTable.to(-954633790), ValueKind.Boolean, IncludeStockMovements());
         request.SetValue(StringTable.to(-954633750), ValueKind.Boolean, GroupByCategory());
         request.SetValue(StringTable.to(-954633741), ValueKind.Boolean, SortDescending());
         request.SetValue(StringTable.to(-954634218), ValueKind.Integer, (int)Level());
         request.SetValue(StringTable.to(-954634202), ValueKind.String, Filter());
-        request.SetValue(StringTable.to(-954634166), ValueKind.Boolean, PrintHeader());
-        request.SetValue(StringTable.to(-954634151), ValueKind.Boolean, PrintFooter());
-        request.SetValue(StringTable.to(-954634130), ValueKind.Boolean, PrintPageNumbers());
-        request.SetValue(StringTable.to(-954634116), ValueKind.Boolean, Landscape());
-        request.SetValue(StringTable.to(-954634108), ValueKind.Boolean, AutoFit());
+        request.SetValue(StringTable.to(-954634166), ValueKind.Boolean, IncludeCentres());
+        request.SetValue(StringTable.to(-954634151), ValueKind.Boolean, IncludeContracts());
+        request.SetValue(StringTable.to(-954634130), ValueKind.Boolean, IncludeActivities());
+        request.SetValue(StringTable.to(-954634116), ValueKind.Boolean, AdvancedVisible());
+        request.SetValue(StringTable.to(-954634108), ValueKind.Boolean, OpenOnError());
         request.Close();
         request = null;
         return true;
@@ -336,13 +336,14 @@ internal sealed class ReportOptions
     {
         bool result = false;
         string format = StringTable.to(-954634070);
-        // This flag chooses which of two session checks governs credits and discounts.
+        // This flag chooses which of two session checks governs other receivables and other
+        // liabilities.
         bool flag = Session().Connection().cpt();
-        if (IncludeSales() && (int)Session().Current().PrimaryRecipient() == 0)
+        if (IncludeIssuedInvoices() && (int)Session().Current().PrimaryRecipient() == 0)
         {
             if (b)
             {
-                IncludeSales(false);
+                IncludeIssuedInvoices(false);
             }
             else
             {
@@ -350,11 +351,11 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (IncludeReturns() && (int)Session().Current().SecondaryRecipient() == 0)
+        if (IncludeReceivedInvoices() && (int)Session().Current().SecondaryRecipient() == 0)
         {
             if (b)
             {
-                IncludeReturns(false);
+                IncludeReceivedInvoices(false);
             }
             else
             {
@@ -362,7 +363,7 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (IncludeCredits())
+        if (IncludeOtherReceivables())
         {
             if (flag)
             {
@@ -370,7 +371,7 @@ internal sealed class ReportOptions
                 {
                     if (b)
                     {
-                        IncludeCredits(false);
+                        IncludeOtherReceivables(false);
                     }
                     else
                     {
@@ -383,7 +384,7 @@ internal sealed class ReportOptions
             {
                 if (b)
                 {
-                    IncludeCredits(false);
+                    IncludeOtherReceivables(false);
                 }
                 else
                 {
@@ -392,7 +393,7 @@ internal sealed class ReportOptions
                 }
             }
         }
-        if (IncludeDiscounts())
+        if (IncludeOtherLiabilities())
         {
             if (flag)
             {
@@ -400,7 +401,7 @@ internal sealed class ReportOptions
                 {
                     if (b)
                     {
-                        IncludeDiscounts(false);
+                        IncludeOtherLiabilities(false);
                     }
                     else
                     {
@@ -413,7 +414,7 @@ internal sealed class ReportOptions
             {
                 if (b)
                 {
-                    IncludeDiscounts(false);
+                    IncludeOtherLiabilities(false);
                 }
                 else
                 {
@@ -422,11 +423,11 @@ internal sealed class ReportOptions
                 }
             }
         }
-        if (IncludeTaxes() && (int)Session().Current().dag() == 0)
+        if (IncludeStockDocuments() && (int)Session().Current().dag() == 0)
         {
             if (b)
             {
-                IncludeTaxes(false);
+                IncludeStockDocuments(false);
             }
             else
             {
@@ -434,11 +435,11 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (IncludeFees() && (int)Session().Current().byj() == 0)
+        if (IncludeReceivedOrders() && (int)Session().Current().byj() == 0)
         {
             if (b)
             {
-                IncludeFees(false);
+                IncludeReceivedOrders(false);
             }
             else
             {
@@ -446,11 +447,11 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (IncludeRefunds() && (int)Session().Current().bym() == 0)
+        if (IncludeIssuedOrders() && (int)Session().Current().bym() == 0)
         {
             if (b)
             {
-                IncludeRefunds(false);
+                IncludeIssuedOrders(false);
             }
             else
             {
@@ -458,11 +459,11 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (ShowSubtotals() && (int)Session().Current().bys() == 0)
+        if (IncludeStockMovements() && (int)Session().Current().bys() == 0)
         {
             if (b)
             {
-                ShowSubtotals(false);
+                IncludeStockMovements(false);
             }
             else
             {
@@ -470,11 +471,11 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (PrintHeader() && (int)Session().Current().byy() == 0)
+        if (IncludeCentres() && (int)Session().Current().byy() == 0)
         {
             if (b)
             {
-                PrintHeader(false);
+                IncludeCentres(false);
             }
             else
             {
@@ -482,11 +483,11 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (PrintFooter() && (int)Session().Current().byd() == 0)
+        if (IncludeContracts() && (int)Session().Current().byd() == 0)
         {
             if (b)
             {
-                PrintFooter(false);
+                IncludeContracts(false);
             }
             else
             {
@@ -494,11 +495,11 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (PrintPageNumbers() && (int)Session().Current().byz() == 0)
+        if (IncludeActivities() && (int)Session().Current().byz() == 0)
         {
             if (b)
             {
-                PrintPageNumbers(false);
+                IncludeActivities(false);
             }
             else
             {
@@ -506,15 +507,15 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        // When this session check fails, returns and refunds are refused again even if their own
-        // checks passed, with an extra suffix on the message.
+        // When this session check fails, received invoices and issued orders are refused again
+        // even if their own checks passed, with an extra suffix on the message.
         if (!Session().Current().IsConfigured())
         {
-            if (IncludeReturns())
+            if (IncludeReceivedInvoices())
             {
                 if (b)
                 {
-                    IncludeReturns(false);
+                    IncludeReceivedInvoices(false);
                 }
                 else
                 {
@@ -522,11 +523,11 @@ internal sealed class ReportOptions
                     return result;
                 }
             }
-            if (IncludeRefunds())
+            if (IncludeIssuedOrders())
             {
                 if (b)
                 {
-                    IncludeRefunds(false);
+                    IncludeIssuedOrders(false);
                 }
                 else
                 {
@@ -535,9 +536,9 @@ internal sealed class ReportOptions
                 }
             }
         }
-        // SortField is rebuilt only after every check passes; a failed validation leaves it
+        // PeriodLabel is rebuilt only after every check passes; a failed validation leaves it
         // unchanged.
-        SortField(BuildPeriodLabel());
+        PeriodLabel(BuildPeriodLabel());
         result = true;
         return result;
     }
@@ -619,19 +620,20 @@ internal sealed class ReportOptions
         return d;
     }
     /// <summary>
-    /// The label falls back to the default text when adjustments are off or the period has no case.
+    /// The label falls back to the default text when filtering by period is off or the period has
+    /// no case.
     /// </summary>
     public string BuildPeriodLabel()
     {
         string result = StringTable.to(-954632835);
-        if (IncludeAdjustments())
+        if (FilterByPeriod())
         {
             switch (Period())
             {
                 case DisplayFormat.Custom:
-                    // The second date is appended only when UseCustomRange is set; both use the
+                    // The second date is appended only when UseToDate is set; both use the
                     // same format string.
-                    result = string.Format(StringTable.to(-954642265), FromDate().ToString(StringTable.to(-954642256))) + (UseCustomRange() ? string.Format(StringTable.to(-954642232), ToDate().ToString(StringTable.to(-954642256))) : string.Empty);
+                    result = string.Format(StringTable.to(-954642265), FromDate().ToString(StringTable.to(-954642256))) + (UseToDate() ? string.Format(StringTable.to(-954642232), ToDate().ToString(StringTable.to(-954642256))) : string.Empty);
                     break;
                 case DisplayFormat.LastTwoYears:
                     result = StringTable.to(-954642217);
@@ -657,26 +659,26 @@ internal sealed class ReportOptions
     string caption;
     DataSourceKind level;
     string filter;
-    bool includeSales;
-    bool includeReturns;
-    bool includeCredits;
-    bool includeDiscounts;
-    bool includeTaxes;
-    bool includeFees;
-    bool includeRefunds;
-    bool includeAdjustments;
+    bool includeIssuedInvoices;
+    bool includeReceivedInvoices;
+    bool includeOtherReceivables;
+    bool includeOtherLiabilities;
+    bool includeStockDocuments;
+    bool includeReceivedOrders;
+    bool includeIssuedOrders;
+    bool filterByPeriod;
     DateTime fromDate;
-    bool useCustomRange;
+    bool useToDate;
     DateTime toDate;
     DisplayFormat period;
-    bool showZeroRows;
-    bool showSubtotals;
+    bool includeCompanyLinks;
+    bool includeStockMovements;
     bool groupByCategory;
     bool sortDescending;
-    string sortField;
-    bool printHeader;
-    bool printFooter;
-    bool printPageNumbers;
-    bool landscape;
-    bool autoFit;
+    string periodLabel;
+    bool includeCentres;
+    bool includeContracts;
+    bool includeActivities;
+    bool advancedVisible;
+    bool openOnError;
 }

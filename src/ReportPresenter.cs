@@ -1418,10 +1418,10 @@ internal sealed partial class ReportPresenter : IInputControl
 			DateTime rangeTo = DateTime.MaxValue;
 			// The report range applies only when adjustments are included. Without a custom range
 			// the end stays open at DateTime.MaxValue.
-			if (this.Filter().IncludeAdjustments())
+			if (this.Filter().FilterByPeriod())
 			{
 				rangeFrom = this.Filter().FromDate();
-				if (this.Filter().UseCustomRange())
+				if (this.Filter().UseToDate())
 				{
 					rangeTo = this.Filter().ToDate();
 				}
@@ -2260,38 +2260,38 @@ internal sealed partial class ReportPresenter : IInputControl
 			}
 			// The loaded years follow the adjustment setting and its start date. When none are
 			// returned, the current year is used, so the module loops always run at least once.
-			this.SetYears(DateHelper.jq(this.View().Connection().DataBase(), this.Filter().IncludeAdjustments(), this.Filter().FromDate()));
+			this.SetYears(DateHelper.jq(this.View().Connection().DataBase(), this.Filter().FilterByPeriod(), this.Filter().FromDate()));
 			if (this.Years().Count < 1)
 			{
 				this.Years().Add(this.View().Connection().cpr());
 			}
 			// The modules are loaded in a fixed order. The first failure or cancel stops the whole
 			// load, and modules already loaded keep their rows.
-			if (this.Filter().IncludeSales() && !this.LoadModule(ModuleKind.VystaveneFaktury))
+			if (this.Filter().IncludeIssuedInvoices() && !this.LoadModule(ModuleKind.VystaveneFaktury))
 			{
 				return result;
 			}
-			if (this.Filter().IncludeReturns() && !this.LoadModule(ModuleKind.PrijateFaktury))
+			if (this.Filter().IncludeReceivedInvoices() && !this.LoadModule(ModuleKind.PrijateFaktury))
 			{
 				return result;
 			}
-			if (this.Filter().IncludeCredits() && !this.LoadModule(ModuleKind.OstatniPohledavky))
+			if (this.Filter().IncludeOtherReceivables() && !this.LoadModule(ModuleKind.OstatniPohledavky))
 			{
 				return result;
 			}
-			if (this.Filter().IncludeDiscounts() && !this.LoadModule(ModuleKind.OstatniZavazky))
+			if (this.Filter().IncludeOtherLiabilities() && !this.LoadModule(ModuleKind.OstatniZavazky))
 			{
 				return result;
 			}
-			if (this.Filter().IncludeTaxes() && !this.LoadModule(ModuleKind.SkladoveDoklady))
+			if (this.Filter().IncludeStockDocuments() && !this.LoadModule(ModuleKind.SkladoveDoklady))
 			{
 				return result;
 			}
-			if (this.Filter().IncludeFees() && !this.LoadModule(ModuleKind.PrijateObjednavky))
+			if (this.Filter().IncludeReceivedOrders() && !this.LoadModule(ModuleKind.PrijateObjednavky))
 			{
 				return result;
 			}
-			if (this.Filter().IncludeRefunds() && !this.LoadModule(ModuleKind.VystaveneObjednavky))
+			if (this.Filter().IncludeIssuedOrders() && !this.LoadModule(ModuleKind.VystaveneObjednavky))
 			{
 				return result;
 			}
@@ -2561,11 +2561,11 @@ internal sealed partial class ReportPresenter : IInputControl
 				};
 				DateHelper.QueryBuilder.jr(ref whereList, value2);
 			}
-			if (this.Filter().IncludeAdjustments())
+			if (this.Filter().FilterByPeriod())
 			{
 				// Without a custom range the upper bound is DateTime.MaxValue, so the filter is
 				// open-ended.
-				DateTime toDate = this.Filter().UseCustomRange() ? this.Filter().ToDate() : DateTime.MaxValue;
+				DateTime toDate = this.Filter().UseToDate() ? this.Filter().ToDate() : DateTime.MaxValue;
 				whereList.AddOperatorAND();
 				whereList.AddBracketStart();
 				string[] value3 = new string[]
@@ -2910,7 +2910,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			// For stock documents only items of the stock kind are loaded. Other modules load all
 			// items.
 			this.AddItems(document.GetColByName(this.fields.IdColumn()).AsInt, (this.fields.Kind() == ModuleKind.SkladoveDoklady) ? StringTable.to(-954658641) : string.Empty, dataRow, roundingFlag);
-			if (this.Filter().ShowSubtotals())
+			if (this.Filter().IncludeStockMovements())
 			{
 				// Stock movements are collected only when subtotals are requested.
 				this.AddStockMovements(document.GetColByName(this.fields.IdColumn()).AsInt, dataRow, roundingFlag);
@@ -3067,7 +3067,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			companyNumber = 0;
 			// Company links are looked up only when zero rows are shown. Otherwise this returns an
 			// empty Guid and a company number of 0 without querying.
-			if (!this.Filter().ShowZeroRows())
+			if (!this.Filter().IncludeCompanyLinks())
 			{
 				return result;
 			}
@@ -3810,15 +3810,15 @@ internal sealed partial class ReportPresenter : IInputControl
 			}
 			// Each dimension table is filled only when its filter flag is set. With a flag off,
 			// that table stays empty for the whole load.
-			if (this.Filter().PrintHeader())
+			if (this.Filter().IncludeCentres())
 			{
 				this.AddDimensionAmount(StringTable.to(-954645671), centre, amount, amountWithVat, direction, apply);
 			}
-			if (this.Filter().PrintFooter())
+			if (this.Filter().IncludeContracts())
 			{
 				this.AddDimensionAmount(StringTable.to(-954645681), contract, amount, amountWithVat, direction, apply);
 			}
-			if (this.Filter().PrintPageNumbers())
+			if (this.Filter().IncludeActivities())
 			{
 				this.AddDimensionAmount(StringTable.to(-954645655), activity, amount, amountWithVat, direction, apply);
 			}

@@ -25,8 +25,8 @@ public class MainFormTests
 
 	static void SetModules(ReportOptions options, bool on)
 	{
-		options.IncludeSales(on); options.IncludeReturns(on); options.IncludeCredits(on); options.IncludeDiscounts(on);
-		options.IncludeTaxes(on); options.IncludeFees(on); options.IncludeRefunds(on);
+		options.IncludeIssuedInvoices(on); options.IncludeReceivedInvoices(on); options.IncludeOtherReceivables(on); options.IncludeOtherLiabilities(on);
+		options.IncludeStockDocuments(on); options.IncludeReceivedOrders(on); options.IncludeIssuedOrders(on);
 	}
 
 	// The shell is not shown, so its start (the licence screen) does not run; the test sends the action

@@ -168,9 +168,9 @@ public class OptionsTests
 				ReportOptions read = new ReportOptions(shell);
 				read.LoadOptions();
 				Assert.Equal(new[] { false, true, false, true, false, true, false },
-					new[] { read.IncludeSales(), read.IncludeReturns(), read.IncludeCredits(), read.IncludeDiscounts(),
-						read.IncludeTaxes(), read.IncludeFees(), read.IncludeRefunds() });
-				Assert.True(read.IncludeAdjustments());
+					new[] { read.IncludeIssuedInvoices(), read.IncludeReceivedInvoices(), read.IncludeOtherReceivables(), read.IncludeOtherLiabilities(),
+						read.IncludeStockDocuments(), read.IncludeReceivedOrders(), read.IncludeIssuedOrders() });
+				Assert.True(read.FilterByPeriod());
 				Assert.Equal(DisplayFormat.PreviousYear, read.Period());
 				Assert.Equal(new DateTime(year, 1, 1), read.FromDate());
 				Assert.Equal(new DateTime(year, 12, 31), read.ToDate());
@@ -219,15 +219,15 @@ public class OptionsTests
 		using (AppContext shell = new AppContext(new[] { DataFile("PrimaryRecipient") }))
 		{
 			ReportOptions options = new ReportOptions(shell);
-			options.IncludeSales(true);
-			options.IncludeReturns(true);
+			options.IncludeIssuedInvoices(true);
+			options.IncludeReceivedInvoices(true);
 			Assert.False(options.Validate(false));
 			Assert.Equal(StringTable.to(-954634070), options.ErrorMessage());
-			Assert.True(options.IncludeSales());
+			Assert.True(options.IncludeIssuedInvoices());
 
 			Assert.True(options.Validate(true));
-			Assert.False(options.IncludeSales());
-			Assert.True(options.IncludeReturns());
+			Assert.False(options.IncludeIssuedInvoices());
+			Assert.True(options.IncludeReceivedInvoices());
 		}
 	}
 }
