@@ -243,8 +243,7 @@ internal sealed class ReportOptions
             form.SetSettings(this);
             if (form.ShowDialog() == DialogResult.OK)
             {
-                bool flag = SaveOptions();
-                result = flag;
+                result = SaveOptions();
             }
         }
         return result;
@@ -329,19 +328,19 @@ internal sealed class ReportOptions
         return true;
     }
     /// <summary>
-    /// With b true, each option the session does not permit is switched off and checking continues;
-    /// with b false, the first such option stops checking and sets ErrorMessage.
+    /// With switchOff true, each option the session does not permit is switched off and checking
+    /// continues; with switchOff false, the first such option stops checking and sets ErrorMessage.
     /// </summary>
-    public bool Validate(bool b)
+    public bool Validate(bool switchOff)
     {
         bool result = false;
         string format = StringTable.to(-954634070);
         // This flag chooses which of two session checks governs other receivables and other
         // liabilities.
         bool flag = Session().Connection().cpt();
-        if (IncludeIssuedInvoices() && (int)Session().Current().PrimaryRecipient() == 0)
+        if (IncludeIssuedInvoices() && Session().Current().PrimaryRecipient() == 0)
         {
-            if (b)
+            if (switchOff)
             {
                 IncludeIssuedInvoices(false);
             }
@@ -351,9 +350,9 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (IncludeReceivedInvoices() && (int)Session().Current().SecondaryRecipient() == 0)
+        if (IncludeReceivedInvoices() && Session().Current().SecondaryRecipient() == 0)
         {
-            if (b)
+            if (switchOff)
             {
                 IncludeReceivedInvoices(false);
             }
@@ -367,9 +366,9 @@ internal sealed class ReportOptions
         {
             if (flag)
             {
-                if ((int)Session().Current().byi() == 0)
+                if (Session().Current().byi() == 0)
                 {
-                    if (b)
+                    if (switchOff)
                     {
                         IncludeOtherReceivables(false);
                     }
@@ -380,9 +379,9 @@ internal sealed class ReportOptions
                     }
                 }
             }
-            else if ((int)Session().Current().byx() == 0)
+            else if (Session().Current().byx() == 0)
             {
-                if (b)
+                if (switchOff)
                 {
                     IncludeOtherReceivables(false);
                 }
@@ -397,9 +396,9 @@ internal sealed class ReportOptions
         {
             if (flag)
             {
-                if ((int)Session().Current().byh() == 0)
+                if (Session().Current().byh() == 0)
                 {
-                    if (b)
+                    if (switchOff)
                     {
                         IncludeOtherLiabilities(false);
                     }
@@ -410,9 +409,9 @@ internal sealed class ReportOptions
                     }
                 }
             }
-            else if ((int)Session().Current().byw() == 0)
+            else if (Session().Current().byw() == 0)
             {
-                if (b)
+                if (switchOff)
                 {
                     IncludeOtherLiabilities(false);
                 }
@@ -423,9 +422,9 @@ internal sealed class ReportOptions
                 }
             }
         }
-        if (IncludeStockDocuments() && (int)Session().Current().dag() == 0)
+        if (IncludeStockDocuments() && Session().Current().dag() == 0)
         {
-            if (b)
+            if (switchOff)
             {
                 IncludeStockDocuments(false);
             }
@@ -435,9 +434,9 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (IncludeReceivedOrders() && (int)Session().Current().byj() == 0)
+        if (IncludeReceivedOrders() && Session().Current().byj() == 0)
         {
-            if (b)
+            if (switchOff)
             {
                 IncludeReceivedOrders(false);
             }
@@ -447,9 +446,9 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (IncludeIssuedOrders() && (int)Session().Current().bym() == 0)
+        if (IncludeIssuedOrders() && Session().Current().bym() == 0)
         {
-            if (b)
+            if (switchOff)
             {
                 IncludeIssuedOrders(false);
             }
@@ -459,9 +458,9 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (IncludeStockMovements() && (int)Session().Current().bys() == 0)
+        if (IncludeStockMovements() && Session().Current().bys() == 0)
         {
-            if (b)
+            if (switchOff)
             {
                 IncludeStockMovements(false);
             }
@@ -471,9 +470,9 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (IncludeCentres() && (int)Session().Current().byy() == 0)
+        if (IncludeCentres() && Session().Current().byy() == 0)
         {
-            if (b)
+            if (switchOff)
             {
                 IncludeCentres(false);
             }
@@ -483,9 +482,9 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (IncludeContracts() && (int)Session().Current().byd() == 0)
+        if (IncludeContracts() && Session().Current().byd() == 0)
         {
-            if (b)
+            if (switchOff)
             {
                 IncludeContracts(false);
             }
@@ -495,9 +494,9 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (IncludeActivities() && (int)Session().Current().byz() == 0)
+        if (IncludeActivities() && Session().Current().byz() == 0)
         {
-            if (b)
+            if (switchOff)
             {
                 IncludeActivities(false);
             }
@@ -513,7 +512,7 @@ internal sealed class ReportOptions
         {
             if (IncludeReceivedInvoices())
             {
-                if (b)
+                if (switchOff)
                 {
                     IncludeReceivedInvoices(false);
                 }
@@ -525,7 +524,7 @@ internal sealed class ReportOptions
             }
             if (IncludeIssuedOrders())
             {
-                if (b)
+                if (switchOff)
                 {
                     IncludeIssuedOrders(false);
                 }
@@ -546,75 +545,58 @@ internal sealed class ReportOptions
     /// Returns the start or end of a preset period as a date with no time part; for Custom or any
     /// other value it returns today's date.
     /// </summary>
-    public DateTime ComputePeriodDate(DisplayFormat i, bool start)
+    public DateTime ComputePeriodDate(DisplayFormat format, bool start)
     {
         DateTime d;
-        DateTime today = DateTime.Now;
-        d = today.Date;
-        DisplayFormat format = i;
+        d = DateTime.Now.Date;
         switch (format)
         {
             // Spans last year and this year, e.g. in 2024 start is 1 Jan 2023 and end is 31 Dec
             // 2024.
             case DisplayFormat.LastTwoYears:
-                DateTime d2;
                 if (!start)
                 {
-                    DateTime today2 = DateTime.Today;
-                    d2 = new DateTime(today2.Year, 12, 31);
+                    d = new DateTime(DateTime.Today.Year, 12, 31);
                 }
                 else
-                    d2 = new DateTime(DateTime.Today.Year - 1, 1, 1);
-                d = d2;
+                    d = new DateTime(DateTime.Today.Year - 1, 1, 1);
                 break;
             case DisplayFormat.CurrentYear:
-                DateTime d3;
                 if (!start)
                 {
-                    DateTime today3 = DateTime.Today;
-                    d3 = new DateTime(today3.Year, 12, 31);
+                    d = new DateTime(DateTime.Today.Year, 12, 31);
                 }
                 else
-                    d3 = new DateTime(DateTime.Today.Year, 1, 1);
-                d = d3;
+                    d = new DateTime(DateTime.Today.Year, 1, 1);
                 break;
             case DisplayFormat.PreviousYear:
-                DateTime d4;
                 if (!start)
                 {
-                    DateTime today4 = DateTime.Today;
-                    d4 = new DateTime(today4.Year - 1, 12, 31);
+                    d = new DateTime(DateTime.Today.Year - 1, 12, 31);
                 }
                 else
-                    d4 = new DateTime(DateTime.Today.Year - 1, 1, 1);
-                d = d4;
+                    d = new DateTime(DateTime.Today.Year - 1, 1, 1);
                 break;
             case DisplayFormat.CurrentMonth:
-                DateTime d5;
                 if (!start)
                 {
-                    DateTime today5 = DateTime.Today;
-                    DateTime today6 = DateTime.Today;
                     // First day of the month plus one month minus one day gives the last day; for
                     // February 2024 that is the 29th.
-                    d5 = new DateTime(today5.Year, today6.Month, 1).AddMonths(1).AddDays(-1.0);
+                    d = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(1).AddDays(-1.0);
                 }
                 else
-                    d5 = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
-                d = d5;
+                    d = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
                 break;
             case DisplayFormat.PreviousMonth:
-                DateTime d6;
                 // AddMonths handles the year change, so in January this is 1 December of the prior
                 // year.
-                DateTime d7 = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-1);
+                DateTime monthStart = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-1);
                 if (!start)
                 {
-                    d6 = d7.AddMonths(1).AddDays(-1.0);
+                    d = monthStart.AddMonths(1).AddDays(-1.0);
                 }
                 else
-                    d6 = d7;
-                d = d6;
+                    d = monthStart;
                 break;
         }
         return d;
