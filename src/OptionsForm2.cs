@@ -41,7 +41,7 @@ sealed class OptionsForm2: Form
         m_bExpanded = value;
         // The toggle shows its "extended" text while the section is collapsed, so IsOn is the
         // inverse of the flag.
-        m_btnDCForClarroUi.IsOn( !m_bExpanded );
+        m_tglExtendedMode.IsOn( !m_bExpanded );
         m_bvlSepInfoParamsForm.Visible = m_bExpanded;
 
         if( m_bExpanded )
@@ -97,14 +97,14 @@ sealed class OptionsForm2: Form
 
         // Opciones de ejecución.
         m_chkConvOMEOptionActivated.Checked     = m_Settings.FilterByPeriod();
-        m_panelExpander.Period( m_Settings.Period() );
+        m_dateRangeEditor.Period( m_Settings.Period() );
         // The range is loaded only for a Custom period; otherwise the editor keeps its designer
         // dates.
         if( m_Settings.Period() == DisplayFormat.Custom )
         {
-            m_panelExpander.FromDate( m_Settings.FromDate() );
-            m_panelExpander.UseToDate( m_Settings.UseToDate() );
-            m_panelExpander.ToDate( m_Settings.ToDate() );
+            m_dateRangeEditor.FromDate( m_Settings.FromDate() );
+            m_dateRangeEditor.UseToDate( m_Settings.UseToDate() );
+            m_dateRangeEditor.ToDate( m_Settings.ToDate() );
         }
 
         // Opciones de informes.
@@ -148,10 +148,10 @@ sealed class OptionsForm2: Form
         m_Settings.FilterByPeriod( m_chkConvOMEOptionActivated.Checked );
         // Dates are always written back, although they are only loaded into the editor when the
         // period is Custom; for other periods the editor's own dates are stored.
-        m_Settings.Period( m_panelExpander.Period() );
-        m_Settings.FromDate( m_panelExpander.FromDate() );
-        m_Settings.UseToDate( m_panelExpander.UseToDate() );
-        m_Settings.ToDate( m_panelExpander.ToDate() );
+        m_Settings.Period( m_dateRangeEditor.Period() );
+        m_Settings.FromDate( m_dateRangeEditor.FromDate() );
+        m_Settings.UseToDate( m_dateRangeEditor.UseToDate() );
+        m_Settings.ToDate( m_dateRangeEditor.ToDate() );
 
         // Opciones de informes.
         m_Settings.IncludeCompanyLinks( m_chkForcedCompleteReport.Checked );
@@ -308,12 +308,12 @@ sealed class OptionsForm2: Form
     private void DarValParamsForm_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
     {
         // KeyPreview is on, so these keys reach the form even when a child control has focus.
-        if( e.KeyValue == 13 )  // Presionónada la tecla enter.
+        if( e.KeyCode == Keys.Enter )  // Presionónada la tecla enter.
         {
             m_btnProcess.PerformClick();
         }
 
-        if( e.KeyValue == 27 )  // Presionónada la tecla escape.
+        if( e.KeyCode == Keys.Escape )  // Presionónada la tecla escape.
         {
             m_btnCancel.PerformClick();
         }
@@ -325,7 +325,7 @@ sealed class OptionsForm2: Form
     /// </summary>
     private void ShowControlStatus()
     {
-        m_panelExpander.Enabled = m_chkConvOMEOptionActivated.Checked;
+        m_dateRangeEditor.Enabled = m_chkConvOMEOptionActivated.Checked;
         m_lblLink  .Enabled = m_chkRequestShowHTMLReport.Checked;
     }
 
@@ -385,10 +385,10 @@ sealed class OptionsForm2: Form
 
     private void switcher1_Click(object sender, EventArgs e)
     {
-         ByeShowOptions();
+         ShowSessionOptions();
     }
 
-    private void ByeShowOptions()
+    private void ShowSessionOptions()
     {
          StopTimer();
          // Opens the options through the session; the timer is stopped first so this form is not
@@ -428,7 +428,7 @@ sealed class OptionsForm2: Form
         this.m_gbxDarValExecutionOptions = new System.Windows.Forms.GroupBox();
         this.m_panel4 = new BorderedPanel();
         this.m_lblNote4 = new System.Windows.Forms.Label();
-        this.m_panelExpander = new DateRangeEditor();
+        this.m_dateRangeEditor = new DateRangeEditor();
         this.m_chkConvOMEOptionActivated = new System.Windows.Forms.CheckBox();
         this.m_gbxDarValReportOptions = new System.Windows.Forms.GroupBox();
         this.m_chkReportAfterComparison = new System.Windows.Forms.CheckBox();
@@ -447,7 +447,7 @@ sealed class OptionsForm2: Form
         this.m_lblInfoParamsECData = new System.Windows.Forms.Label();
         this.m_pibInfoParamsECData = new System.Windows.Forms.PictureBox();
         this.m_bvlSepInfoParamsForm = new Bevel.BevelControl();
-        this.m_btnDCForClarroUi = new ToggleLink();
+        this.m_tglExtendedMode = new ToggleLink();
         this.m_chkOpenOptionFormOnError = new System.Windows.Forms.CheckBox();
         this.m_tbrOptions.SuspendLayout();
         this.m_gpbGeneralOptions.SuspendLayout();
@@ -606,7 +606,7 @@ sealed class OptionsForm2: Form
         // m_gbxDarValExecutionOptions
         // 
         this.m_gbxDarValExecutionOptions.Controls.Add(this.m_panel4);
-        this.m_gbxDarValExecutionOptions.Controls.Add(this.m_panelExpander);
+        this.m_gbxDarValExecutionOptions.Controls.Add(this.m_dateRangeEditor);
         this.m_gbxDarValExecutionOptions.Controls.Add(this.m_chkConvOMEOptionActivated);
         this.m_gbxDarValExecutionOptions.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
         this.m_gbxDarValExecutionOptions.Location = new System.Drawing.Point(14, 120);
@@ -637,19 +637,19 @@ sealed class OptionsForm2: Form
         this.m_lblNote4.TabIndex = 2;
         this.m_lblNote4.Text = resources.GetString("m_lblNote4.Text");
         // 
-        // m_panelExpander
+        // m_dateRangeEditor
         // 
-        this.m_panelExpander.FromDate(new System.DateTime(2011, 11, 5, 0, 0, 0, 0));
-        this.m_panelExpander.ToDate(new System.DateTime(2011, 11, 5, 0, 0, 0, 0));
-        this.m_panelExpander.UseToDate(true);
-        this.m_panelExpander.Font = new System.Drawing.Font("Tahoma", 9F);
-        this.m_panelExpander.Location = new System.Drawing.Point(181, 30);
-        this.m_panelExpander.MaximumSize = new System.Drawing.Size(439, 25);
-        this.m_panelExpander.MinimumSize = new System.Drawing.Size(439, 25);
-        this.m_panelExpander.Name = "m_panelExpander";
-        this.m_panelExpander.Period(DisplayFormat.Custom);
-        this.m_panelExpander.Size = new System.Drawing.Size(439, 25);
-        this.m_panelExpander.TabIndex = 1;
+        this.m_dateRangeEditor.FromDate(new System.DateTime(2011, 11, 5, 0, 0, 0, 0));
+        this.m_dateRangeEditor.ToDate(new System.DateTime(2011, 11, 5, 0, 0, 0, 0));
+        this.m_dateRangeEditor.UseToDate(true);
+        this.m_dateRangeEditor.Font = new System.Drawing.Font("Tahoma", 9F);
+        this.m_dateRangeEditor.Location = new System.Drawing.Point(181, 30);
+        this.m_dateRangeEditor.MaximumSize = new System.Drawing.Size(439, 25);
+        this.m_dateRangeEditor.MinimumSize = new System.Drawing.Size(439, 25);
+        this.m_dateRangeEditor.Name = "m_dateRangeEditor";
+        this.m_dateRangeEditor.Period(DisplayFormat.Custom);
+        this.m_dateRangeEditor.Size = new System.Drawing.Size(439, 25);
+        this.m_dateRangeEditor.TabIndex = 1;
         // 
         // m_chkConvOMEOptionActivated
         // 
@@ -864,18 +864,18 @@ sealed class OptionsForm2: Form
         this.m_bvlSepInfoParamsForm.TabStop = false;
         this.m_bvlSepInfoParamsForm.Text = "bevelControl1";
         // 
-        // m_btnDCForClarroUi
+        // m_tglExtendedMode
         // 
-        this.m_btnDCForClarroUi.BackColor = System.Drawing.SystemColors.Control;
-        this.m_btnDCForClarroUi.Cursor = System.Windows.Forms.Cursors.Hand;
-        this.m_btnDCForClarroUi.Location = new System.Drawing.Point(524, 283);
-        this.m_btnDCForClarroUi.Name = "m_btnDCForClarroUi";
-        this.m_btnDCForClarroUi.Size = new System.Drawing.Size(114, 21);
-        this.m_btnDCForClarroUi.IsOn(true);
-        this.m_btnDCForClarroUi.TabIndex = 7;
-        this.m_btnDCForClarroUi.OnText("To extended mode");
-        this.m_btnDCForClarroUi.OffText("To normal mode");
-        this.m_btnDCForClarroUi.AddToggled(new System.EventHandler(this.Switch_ExtendedMode));
+        this.m_tglExtendedMode.BackColor = System.Drawing.SystemColors.Control;
+        this.m_tglExtendedMode.Cursor = System.Windows.Forms.Cursors.Hand;
+        this.m_tglExtendedMode.Location = new System.Drawing.Point(524, 283);
+        this.m_tglExtendedMode.Name = "m_tglExtendedMode";
+        this.m_tglExtendedMode.Size = new System.Drawing.Size(114, 21);
+        this.m_tglExtendedMode.IsOn(true);
+        this.m_tglExtendedMode.TabIndex = 7;
+        this.m_tglExtendedMode.OnText("To extended mode");
+        this.m_tglExtendedMode.OffText("To normal mode");
+        this.m_tglExtendedMode.AddToggled(new System.EventHandler(this.Switch_ExtendedMode));
         // 
         // m_chkOpenOptionFormOnError
         // 
@@ -894,7 +894,7 @@ sealed class OptionsForm2: Form
         this.ClientSize = new System.Drawing.Size(654, 651);
         this.Controls.Add(this.m_chkOpenOptionFormOnError);
         this.Controls.Add(this.m_bvlSepInfoParamsForm);
-        this.Controls.Add(this.m_btnDCForClarroUi);
+        this.Controls.Add(this.m_tglExtendedMode);
         this.Controls.Add(this.m_gdbExecutionParamsInfo);
         this.Controls.Add(this.m_gdbDarValOptionsToProcess);
         this.Controls.Add(this.m_gbxDarValReportOptions);
@@ -966,7 +966,7 @@ sealed class OptionsForm2: Form
     private System.Windows.Forms.RadioButton        m_rbnCompleteProcess;
     private BorderedPanel                           m_panel3;
     private System.Windows.Forms.Label              m_lblNOTE;
-    private DateRangeEditor                         m_panelExpander;
+    private DateRangeEditor                         m_dateRangeEditor;
     private BorderedPanel                           m_panel4;
     private System.Windows.Forms.Label              m_lblNote4;
     private System.Windows.Forms.CheckBox           m_chkReportAfterComparison;
@@ -975,7 +975,7 @@ sealed class OptionsForm2: Form
     private System.Windows.Forms.GroupBox           m_gdbExecutionParamsInfo;
     private System.Windows.Forms.Label              m_lblInfoParamsECData;
     private System.Windows.Forms.PictureBox         m_pibInfoParamsECData;
-    private ToggleLink                              m_btnDCForClarroUi;
+    private ToggleLink                              m_tglExtendedMode;
     private Bevel.BevelControl      m_bvlSepInfoParamsForm;
     private System.Windows.Forms.ToolStripButton m_switcher1;
     private System.Windows.Forms.CheckBox m_chkOpenOptionFormOnError;

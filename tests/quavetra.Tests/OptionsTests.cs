@@ -135,7 +135,7 @@ public class OptionsTests
 					for (int i = 0; i < modules.Length; i++)
 						Find<CheckBox>(form, modules[i]).Checked = i % 2 == 1;
 					Find<CheckBox>(form, "m_chkConvOMEOptionActivated").Checked = true;
-					Find<DateRangeEditor>(form, "m_panelExpander").Period(DisplayFormat.PreviousYear);
+					Find<DateRangeEditor>(form, "m_dateRangeEditor").Period(DisplayFormat.PreviousYear);
 					Find<CheckBox>(form, "m_chkRequestShowHTMLReport").Checked = true;
 
 					// The link opens the sub-dialog whose two flags come back into the options.
