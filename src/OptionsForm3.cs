@@ -23,7 +23,7 @@ sealed class OptionsForm3 : Form
     private ToolStripButton buttonCn;
     private GroupBox groupBox1;
     private Label label1;
-    private CurrencyTextBox nFshi;
+    private CurrencyTextBox nDays;
     private CheckBox chkVisibleTitle;
     private Label label2;
     private GroupBox groupBox2;
@@ -51,7 +51,7 @@ sealed class OptionsForm3 : Form
 
     public void SetSettings(PageSettings value) { settings = value; }
 
-    void fcLoad(object sender, EventArgs e)
+    void formLoad(object sender, EventArgs e)
     {
         this.loadSettings();
     }
@@ -61,7 +61,7 @@ sealed class OptionsForm3 : Form
         // Setting Checked below raises CheckedChanged; the flag keeps updateControls from running
         // on half-loaded state.
         this.lFormLoad = true;
-        this.nFshi.SetValue((decimal)this.GetSettings().Days());
+        this.nDays.SetValue(this.GetSettings().Days());
 
         this.chFixSort.Checked = this.GetSettings().IncludePlanned();
         this.chkVisibleTitle.Checked = this.GetSettings().OnlyActive();
@@ -78,7 +78,7 @@ sealed class OptionsForm3 : Form
         bool lRes = false;
 
         // The box allows 0 to 99 with no decimals, so the cast to int loses nothing in that range.
-        this.GetSettings().Days((int)this.nFshi.ParseValue());
+        this.GetSettings().Days((int)this.nDays.ParseValue());
         this.GetSettings().IncludePlanned(this.chFixSort.Checked);
         this.GetSettings().OnlyActive(this.chkVisibleTitle.Checked);
 
@@ -99,7 +99,7 @@ sealed class OptionsForm3 : Form
         return lRes;
     }
 
-    void gbmCancel(object sender, EventArgs e)
+    void buttonCnClick(object sender, EventArgs e)
     {
         this.exCancel();
     }
@@ -109,7 +109,7 @@ sealed class OptionsForm3 : Form
         this.DialogResult = DialogResult.Cancel;
     }
 
-    void gbmOk(object sender, EventArgs e)
+    void buttonApplyClick(object sender, EventArgs e)
     {
         this.exOk();
     }
@@ -128,20 +128,20 @@ sealed class OptionsForm3 : Form
         this.DialogResult = DialogResult.OK;
     }
 
-    void formActivated(object sender, EventArgs e)
+    void formShown(object sender, EventArgs e)
     {
         // Runs on Shown, after loadSettings, so the enabled state matches the loaded values.
         this.updateControls();
     }
 
-    void fdKeyDown(object sender, KeyEventArgs e)
+    void formKeyDown(object sender, KeyEventArgs e)
     {
         // Enter and Escape run the OK and Cancel buttons; KeyPreview lets the form see them first.
-        if (e.KeyValue == 13)
+        if (e.KeyCode == Keys.Enter)
         {
             buttonApply.PerformClick();
         }
-        if (e.KeyValue == 27)
+        if (e.KeyCode == Keys.Escape)
         {
             this.buttonCn.PerformClick();
         }
@@ -153,7 +153,7 @@ sealed class OptionsForm3 : Form
         chkVisibleTitle.Enabled = chFixSort.Checked;
     }
 
-    void checkTitleFRTOCheckedChanged(object sender, EventArgs e)
+    void chFixSortCheckedChanged(object sender, EventArgs e)
     {
         if (lFormLoad) { return; }
 
@@ -177,7 +177,7 @@ sealed class OptionsForm3 : Form
         this.buttonCn = new ToolStripButton();
         this.groupBox1 = new GroupBox();
         this.label2 = new Label();
-        this.nFshi = new CurrencyTextBox();
+        this.nDays = new CurrencyTextBox();
         this.label1 = new Label();
         this.chkVisibleTitle = new CheckBox();
         this.groupBox2 = new GroupBox();
@@ -211,7 +211,7 @@ sealed class OptionsForm3 : Form
         this.buttonApply.Name = "buttonApply";
         this.buttonApply.Size = new Size(57, 22);
         this.buttonApply.Text = "ОК";
-        this.buttonApply.Click += new EventHandler(this.gbmOk);
+        this.buttonApply.Click += new EventHandler(this.buttonApplyClick);
         // 
         // buttonCn
         // 
@@ -221,12 +221,12 @@ sealed class OptionsForm3 : Form
         this.buttonCn.Name = "buttonCn";
         this.buttonCn.Size = new Size(62, 22);
         this.buttonCn.Text = "Отмена";
-        this.buttonCn.Click += new EventHandler(this.gbmCancel);
+        this.buttonCn.Click += new EventHandler(this.buttonCnClick);
         // 
         // groupBox1
         // 
         this.groupBox1.Controls.Add(this.label2);
-        this.groupBox1.Controls.Add(this.nFshi);
+        this.groupBox1.Controls.Add(this.nDays);
         this.groupBox1.Controls.Add(this.label1);
         this.groupBox1.Font = new Font("Segoe UI", 9F, FontStyle.Bold);
         this.groupBox1.Location = new Point(19, 278);
@@ -246,31 +246,31 @@ sealed class OptionsForm3 : Form
         this.label2.TabIndex = 2;
         this.label2.Text = "Значение проверяется при сохранении настроек.";
         // 
-        // nFshi
+        // nDays
         // 
-        this.nFshi.SetFormatEnabled(true);
-        this.nFshi.SetDecimalDigits(0);
-        this.nFshi.SetDecimalSeparator(",");
-        this.nFshi.SetGroupSeparator(" ");
-        this.nFshi.SetValue(new decimal(new int[] {
+        this.nDays.SetFormatEnabled(true);
+        this.nDays.SetDecimalDigits(0);
+        this.nDays.SetDecimalSeparator(",");
+        this.nDays.SetGroupSeparator(" ");
+        this.nDays.SetValue(new decimal(new int[] {
             0,
             0,
             0,
             0}));
-        this.nFshi.Font = new Font("Segoe UI", 9F);
-        this.nFshi.Location = new Point(203, 17);
-        this.nFshi.SetMaximum("99");
-        this.nFshi.SetMinimum("0");
-        this.nFshi.Name = "nFshi";
-        this.nFshi.AssignValue(new decimal(new int[] {
+        this.nDays.Font = new Font("Segoe UI", 9F);
+        this.nDays.Location = new Point(203, 17);
+        this.nDays.SetMaximum("99");
+        this.nDays.SetMinimum("0");
+        this.nDays.Name = "nDays";
+        this.nDays.AssignValue(new decimal(new int[] {
             0,
             0,
             0,
             0}));
-        this.nFshi.Size = new Size(44, 23);
-        this.nFshi.TabIndex = 1;
-        this.nFshi.Text = "0";
-        this.nFshi.TextAlign = HorizontalAlignment.Right;
+        this.nDays.Size = new Size(44, 23);
+        this.nDays.TabIndex = 1;
+        this.nDays.Text = "0";
+        this.nDays.TextAlign = HorizontalAlignment.Right;
         // 
         // label1
         // 
@@ -373,7 +373,7 @@ sealed class OptionsForm3 : Form
         this.chFixSort.TabIndex = 0;
         this.chFixSort.Text = "Включить";
         this.chFixSort.UseVisualStyleBackColor = true;
-        this.chFixSort.CheckedChanged += new EventHandler(this.checkTitleFRTOCheckedChanged);
+        this.chFixSort.CheckedChanged += new EventHandler(this.chFixSortCheckedChanged);
         // 
         // OptionsForm3
         // 
@@ -393,9 +393,9 @@ sealed class OptionsForm3 : Form
         this.ShowInTaskbar = false;
         this.StartPosition = FormStartPosition.CenterScreen;
         this.Text = "Параметры";
-        this.Load += new EventHandler(this.fcLoad);
-        this.Shown += new EventHandler(this.formActivated);
-        this.KeyDown += new KeyEventHandler(this.fdKeyDown);
+        this.Load += new EventHandler(this.formLoad);
+        this.Shown += new EventHandler(this.formShown);
+        this.KeyDown += new KeyEventHandler(this.formKeyDown);
         this.toolStrip1.ResumeLayout(false);
         this.toolStrip1.PerformLayout();
         this.groupBox1.ResumeLayout(false);

@@ -55,8 +55,8 @@ public class OptionsTests
 				Find<CheckBox>(form, "chFixSort").Checked = false;
 				Find<CheckBox>(form, "chkVisibleClPromItem").Checked = false;
 				// The box allows 0 to 99: more is brought down to 99.
-				Find<CurrencyTextBox>(form, "nFshi").Text = "150";
-				Assert.Equal("99", Find<CurrencyTextBox>(form, "nFshi").Text);
+				Find<CurrencyTextBox>(form, "nDays").Text = "150";
+				Assert.Equal("99", Find<CurrencyTextBox>(form, "nDays").Text);
 				((ToolStrip)form.Controls["toolStrip2"]).Items["buttonApply"].PerformClick();
 			});
 			Assert.True(settings.EditPages());
