@@ -19,30 +19,30 @@ public sealed class MonthGridCalendar : UserControl
 	private Button mNextButton;
 	private Label mCMonth;
 
-	Dictionary<DateTime, int> mSD;
+	Dictionary<DateTime, int> mMarkedDates;
 
-	DateTime mNow = DateTime.Now;
+	DateTime mShownDate = DateTime.Now;
 
-	Color mMonthBorderColor = Color.Silver;
-	Color mMonthDayColor = Color.White;
+	Color mOtherMonthForeColor = Color.Silver;
+	Color mOtherMonthBackColor = Color.White;
 
-	Color mFriSatDayForeColor = Color.DarkGray;
+	Color mOtherMonthMarkedForeColor = Color.DarkGray;
 
-	Color mToDayBorderColor = Color.FromArgb(0xff, 0xdc, 0x9b);
-	Color mToDayForeColor = Color.White;
-	Color mToDayBackColor = Color.Orange;
+	Color mOtherMonthMarkedBackColor = Color.FromArgb(0xff, 0xdc, 0x9b);
+	Color mMarkedForeColor = Color.White;
+	Color mMarkedBackColor = Color.Orange;
 
-	Color mSunForeColor = Color.Black;
-	Color mSunBackColor = Color.White;
-	Color mSunBorderColor = Color.White;
+	Color mCurrentMonthForeColor = Color.Black;
+	Color mCurrentMonthBackColor = Color.White;
+	Color mWeekdayHeaderForeColor = Color.White;
 
-	Color mSatForeColor = Color.SteelBlue;
-	Color mSatBackColor = Color.White;
-	Color mSatBorderColor = Color.PowderBlue;
+	Color mWeekdayHeaderBackColor = Color.SteelBlue;
+	Color mSelectedForeColor = Color.White;
+	Color mSelectedBackColor = Color.PowderBlue;
 
-	Color mHolidayForeColor = Color.Red;
-	Color mhdaybackcolor= Color.Gainsboro;
-    Color mhdayselcolor = Color.Silver;
+	Color mTodayForeColor = Color.Red;
+	Color mWeekendForeColor= Color.Gainsboro;
+    Color mWeekendBackColor = Color.Silver;
 
 	EventHandler dateChanged;
 
@@ -50,7 +50,7 @@ public sealed class MonthGridCalendar : UserControl
 	/// MinValue means no day is selected. No grid cell carries that date, so nothing is
 	/// highlighted.
 	/// </summary>
-	DateTime mSEL = DateTime.MinValue;
+	DateTime mSelectedDate = DateTime.MinValue;
     #endregion
 
     #region Constructor
@@ -105,7 +105,7 @@ public sealed class MonthGridCalendar : UserControl
     {
         AddSelectedDateChanged(new EventHandler(HandleSelectedDateChanged));
         SetMarkedDates(new Dictionary<DateTime, int>());
-        mSEL = DateTime.MinValue;
+        mSelectedDate = DateTime.MinValue;
         mGView.ColumnCount = 7;
         mGView.RowCount = 7;
         mGView.Rows[0].Cells[0].Value = "Mo";
@@ -144,22 +144,20 @@ public sealed class MonthGridCalendar : UserControl
 
     public DateTime GetShownDate()
     {
-        DateTime m = mNow;
-        return m;
+        return mShownDate;
     }
     /// <summary>
     /// Only the year and month of dt are used to lay out the grid.
     /// </summary>
     public void SetShownDate(DateTime dt)
     {
-        mNow = dt;
+        mShownDate = dt;
         Refresh();
     }
 
     public int GetRowHeight()
     {
-        int i = mGView.RowTemplate.Height;
-        return i;
+        return mGView.RowTemplate.Height;
     }
     /// <summary>
     /// RowTemplate only affects rows created later, so the existing seven rows are resized one by
@@ -176,7 +174,7 @@ public sealed class MonthGridCalendar : UserControl
 
     public Dictionary<DateTime, int> GetMarkedDates()
     {
-        return mSD;
+        return mMarkedDates;
     }
     /// <summary>
     /// Stores the caller's dictionary by reference. Later changes made by the caller show up on the
@@ -184,7 +182,7 @@ public sealed class MonthGridCalendar : UserControl
     /// </summary>
     public void SetMarkedDates(Dictionary<DateTime, int> value)
     {
-        mSD = value;
+        mMarkedDates = value;
     }
 
     /// <summary>
@@ -192,11 +190,11 @@ public sealed class MonthGridCalendar : UserControl
     /// </summary>
     public Color GetOtherMonthMarkedForeColor()
     {
-        return mFriSatDayForeColor;
+        return mOtherMonthMarkedForeColor;
     }
     public void SetOtherMonthMarkedForeColor(Color value)
     {
-        mFriSatDayForeColor = value;
+        mOtherMonthMarkedForeColor = value;
     }
 
     /// <summary>
@@ -204,110 +202,110 @@ public sealed class MonthGridCalendar : UserControl
     /// </summary>
     public Color GetOtherMonthMarkedBackColor()
     {
-        return mToDayBorderColor;
+        return mOtherMonthMarkedBackColor;
     }
     public void SetOtherMonthMarkedBackColor(Color value)
     {
-        mToDayBorderColor = value;
+        mOtherMonthMarkedBackColor = value;
     }
 
     public Color GetOtherMonthForeColor()
     {
-        return mMonthBorderColor;
+        return mOtherMonthForeColor;
     }
     public void SetOtherMonthForeColor(Color value)
     {
-        mMonthBorderColor = value;
+        mOtherMonthForeColor = value;
     }
 
     public Color GetOtherMonthBackColor()
     {
-        return mMonthDayColor;
+        return mOtherMonthBackColor;
     }
     public void SetOtherMonthBackColor(Color value)
     {
-        mMonthDayColor = value;
+        mOtherMonthBackColor = value;
     }
 
     public Color GetMarkedForeColor()
     {
-        return mToDayForeColor;
+        return mMarkedForeColor;
     }
     public void SetMarkedForeColor(Color value)
     {
-        mToDayForeColor = value;
+        mMarkedForeColor = value;
     }
 
     public Color GetMarkedBackColor()
     {
-        return mToDayBackColor;
+        return mMarkedBackColor;
     }
     public void SetMarkedBackColor(Color value)
     {
-        mToDayBackColor = value;
+        mMarkedBackColor = value;
     }
 
     public Color GetCurrentMonthForeColor()
     {
-        return mSunForeColor;
+        return mCurrentMonthForeColor;
     }
     public void SetCurrentMonthForeColor(Color value)
     {
-        mSunForeColor = value;
+        mCurrentMonthForeColor = value;
     }
 
     public Color GetCurrentMonthBackColor()
     {
-        return mSunBackColor;
+        return mCurrentMonthBackColor;
     }
     public void SetCurrentMonthBackColor(Color value)
     {
-        mSunBackColor = value;
+        mCurrentMonthBackColor = value;
     }
 
     public Color GetWeekdayHeaderForeColor()
     {
-        return mSunBorderColor;
+        return mWeekdayHeaderForeColor;
     }
     public void SetWeekdayHeaderForeColor(Color value)
     {
-        mSunBorderColor = value;
+        mWeekdayHeaderForeColor = value;
     }
 
     public Color GetWeekdayHeaderBackColor()
     {
-        return mSatForeColor;
+        return mWeekdayHeaderBackColor;
     }
     public void SetWeekdayHeaderBackColor(Color value)
     {
-        mSatForeColor = value;
+        mWeekdayHeaderBackColor = value;
     }
 
     public Color GetSelectedForeColor()
     {
-        return mSatBackColor;
+        return mSelectedForeColor;
     }
     public void SetSelectedForeColor(Color value)
     {
-        mSatBackColor = value;
+        mSelectedForeColor = value;
     }
 
     public Color GetSelectedBackColor()
     {
-        return mSatBorderColor;
+        return mSelectedBackColor;
     }
     public void SetSelectedBackColor(Color value)
     {
-        mSatBorderColor = value;
+        mSelectedBackColor = value;
     }
 
     public Color GetTodayForeColor()
     {
-        return mHolidayForeColor;
+        return mTodayForeColor;
     }
     public void SetTodayForeColor(Color value)
     {
-        mHolidayForeColor = value;
+        mTodayForeColor = value;
     }
 
     /// <summary>
@@ -316,26 +314,25 @@ public sealed class MonthGridCalendar : UserControl
     /// </summary>
     public Color GetWeekendForeColor()
     {
-        return mhdaybackcolor;
+        return mWeekendForeColor;
     }
     public void SetWeekendForeColor(Color value)
     {
-        mhdaybackcolor = value;
+        mWeekendForeColor = value;
     }
 
     public Color GetWeekendBackColor()
     {
-        return mhdayselcolor;
+        return mWeekendBackColor;
     }
     public void SetWeekendBackColor(Color value)
     {
-        mhdayselcolor = value;
+        mWeekendBackColor = value;
     }
 
     public DateTime GetSelectedDate()
     {
-        DateTime m = mSEL;
-        return m;
+        return mSelectedDate;
     }
     /// <summary>
     /// Redraws before raising dateChanged, so handlers see the new highlight. The event fires even
@@ -343,7 +340,7 @@ public sealed class MonthGridCalendar : UserControl
     /// </summary>
     public void SetSelectedDate(DateTime value)
     {
-        mSEL = value;
+        mSelectedDate = value;
         Refresh();
         // This invoke has a target only while at least one handler, such as the one added in
         // InitializeGrid, is subscribed.
@@ -360,8 +357,8 @@ public sealed class MonthGridCalendar : UserControl
     #endregion
     #region Other Functions
     /// <summary>
-    /// Rebuilds all 42 day cells from mNow. Row 0 holds the weekday names, and rows 1 to 6 hold six
-    /// Monday-first weeks. Each day cell's Tag keeps its date for OnCellSelected.
+    /// Rebuilds all 42 day cells from mShownDate. Row 0 holds the weekday names, and rows 1 to 6
+    /// hold six Monday-first weeks. Each day cell's Tag keeps its date for OnCellSelected.
     /// </summary>
     void UpdateCalendar()
     {
@@ -371,10 +368,9 @@ public sealed class MonthGridCalendar : UserControl
         // Column of the 1st of the month, with Monday as 0 and Sunday as 6. The explicit mapping
         // is needed because DayOfWeek numbers Sunday as 0.
         int DayOfWeekIndex = 0;
-        DateTime pdate = new DateTime(mNow.Year, mNow.Month, 1);
+        DateTime pdate = new DateTime(mShownDate.Year, mShownDate.Month, 1);
         DateTime ddate = DateTime.MinValue;
-        DayOfWeek pday = pdate.DayOfWeek;
-        switch (pday)
+        switch (pdate.DayOfWeek)
         {
             case DayOfWeek.Monday:
                 DayOfWeekIndex = 0;
@@ -426,7 +422,7 @@ public sealed class MonthGridCalendar : UserControl
                 // the today fore colour and a bold font.
                 if (ddate.Date == GetSelectedDate())
                 {
-                    FormatTodaySelected(1, i);
+                    FormatSelectedDate(1, i);
                 }
                 if (ddate.Date == System.DateTime.Now.Date)
                 {
@@ -443,7 +439,7 @@ public sealed class MonthGridCalendar : UserControl
         {
             for (int j = DayOfWeekIndex; j <= 6; j++)
             {
-                if (pdate.Month == mNow.Month)
+                if (pdate.Month == mShownDate.Month)
                 {
                     if (GetMarkedDates().ContainsKey(pdate.Date))
                     {
@@ -477,7 +473,7 @@ public sealed class MonthGridCalendar : UserControl
                 // this.
                 if (pdate.Date == GetSelectedDate())
                 {
-                    FormatTodaySelected(i, j);
+                    FormatSelectedDate(i, j);
                 }
                 if (pdate.Date == System.DateTime.Now.Date)
                 {
@@ -501,8 +497,7 @@ public sealed class MonthGridCalendar : UserControl
     {
         // Columns 5 and 6 are Saturday and Sunday because the grid starts on Monday.
         bool bCheckSaturdayOrSunday = (J == 5 || J == 6);
-        Color cellforecolor = (bCheckSaturdayOrSunday == true ? GetWeekendForeColor() : GetOtherMonthForeColor());
-        this.mGView.Rows[i].Cells[J].Style.ForeColor = cellforecolor;
+        this.mGView.Rows[i].Cells[J].Style.ForeColor = (bCheckSaturdayOrSunday == true ? GetWeekendForeColor() : GetOtherMonthForeColor());
         this.mGView.Rows[i].Cells[J].Style.BackColor = bCheckSaturdayOrSunday == true ? GetWeekendBackColor() : GetOtherMonthBackColor();
         this.mGView.Rows[i].Cells[J].Style.Font = this.mGView.Font;
     }
@@ -516,12 +511,11 @@ public sealed class MonthGridCalendar : UserControl
     void FormatNormalDateCurrentMonth(int i, int J)
     {
         bool bCheckSaturdayOrSunday = (J == 5 || J == 6);
-        Color cellforecolor = (bCheckSaturdayOrSunday == true ? GetWeekendForeColor() : GetCurrentMonthForeColor());
-        this.mGView.Rows[i].Cells[J].Style.ForeColor = cellforecolor;
+        this.mGView.Rows[i].Cells[J].Style.ForeColor = (bCheckSaturdayOrSunday == true ? GetWeekendForeColor() : GetCurrentMonthForeColor());
         this.mGView.Rows[i].Cells[J].Style.BackColor = bCheckSaturdayOrSunday == true ? GetWeekendBackColor() : GetCurrentMonthBackColor();
         this.mGView.Rows[i].Cells[J].Style.Font = this.mGView.Font;
     }
-    void FormatTodaySelected(int i, int J)
+    void FormatSelectedDate(int i, int J)
     {
         this.mGView.Rows[i].Cells[J].Style.ForeColor = GetSelectedForeColor();
         this.mGView.Rows[i].Cells[J].Style.BackColor = GetSelectedBackColor();
@@ -551,17 +545,13 @@ public sealed class MonthGridCalendar : UserControl
     /// </summary>
     void NextMonth(object sender, EventArgs e)
     {
-        DateTime newmonth = GetShownDate();
-        DateTime nmonth = newmonth.AddMonths(1);
-        SetShownDate(nmonth);
+        SetShownDate(GetShownDate().AddMonths(1));
         this.mGView.Select();
     }
 
     void PreviousMonth(object sender, EventArgs e)
     {
-        DateTime newmonth = GetShownDate();
-        DateTime nmonth = newmonth.AddMonths(-1);
-        SetShownDate(nmonth);
+        SetShownDate(GetShownDate().AddMonths(-1));
         this.mGView.Select();
     }
     /// <summary>
