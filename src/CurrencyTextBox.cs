@@ -30,7 +30,7 @@ public sealed class CurrencyTextBox : TextBox
     /// <summary>
     /// Whether formatting is enabled
     /// </summary>
-    bool blnThousandSep = true;
+    bool blnFormatEnabled = true;
 
 
     /// <summary>
@@ -262,12 +262,12 @@ public sealed class CurrencyTextBox : TextBox
 
     public bool GetFormatEnabled()
     {
-        return blnThousandSep;
+        return blnFormatEnabled;
     }
 
     public void SetFormatEnabled(bool inVal)
     {
-        blnThousandSep = inVal;
+        blnFormatEnabled = inVal;
     }
 
     /// <summary>
@@ -482,8 +482,7 @@ public sealed class CurrencyTextBox : TextBox
                 }
                 else
                 {
-                    char c = this.Text[0];
-                    if (c.ToString() == Keys.OemPeriod.ToString() ||
+                    if (this.Text[0].ToString() == Keys.OemPeriod.ToString() ||
                         this.Text[0].ToString() == Keys.Decimal.ToString())
                         return;
                 }

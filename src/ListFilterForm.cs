@@ -142,11 +142,11 @@ internal sealed partial class ListFilterForm : Form
 	{
 		// 13 is Enter and 27 is Escape. Both route through the toolbar buttons so that they follow
 		// the same paths as a click.
-		if (e.KeyChar == 13)
+		if (e.KeyChar == (char)Keys.Enter)
 		{
 			cmdOK.PerformClick();
 		}
-		if (e.KeyChar == 27)
+		if (e.KeyChar == (char)Keys.Escape)
 		{
 			cmdCancel.PerformClick();
 		}
@@ -177,7 +177,6 @@ internal sealed partial class ListFilterForm : Form
 	{
 		// OK is enabled only while the grid shows at least one row. This runs on every
 		// ScrollDataChanged.
-		bool en = lcGrid1.dgwMain.RowCount > 0;
-		cmdOK.Enabled = en;
+		cmdOK.Enabled = lcGrid1.dgwMain.RowCount > 0;
 	}
 }
