@@ -88,19 +88,19 @@ internal sealed partial class ListFilterForm : Form
 	{
 		// Assumes a row is current. OK is disabled whenever the grid has no rows (see
 		// RefreshCommandButtons), so confirming from an empty list is blocked.
-		this.GetContext().Index((int)((DataRowView)_bindingSource.Current).Row[StringTable.to(-954638352)]);
-		this.GetContext().Filter(((DataRowView)_bindingSource.Current).Row[StringTable.to(-954638807)].ToString());
-		this.GetContext().IsLoaded(this.checkBox1.Checked);
+		this.GetContext().StoreNumber((int)((DataRowView)_bindingSource.Current).Row[StringTable.to(-954638352)]);
+		this.GetContext().StoreName(((DataRowView)_bindingSource.Current).Row[StringTable.to(-954638807)].ToString());
+		this.GetContext().UseLastPurchasePrice(this.checkBox1.Checked);
 		// A direct cast with no range check. It relies on the combo item order matching
 		// PricingMode.
-		this.GetContext().Item((PricingMode)comboBox1.SelectedIndex);
+		this.GetContext().Pricing((PricingMode)comboBox1.SelectedIndex);
 
 		//UlozeniDatProDalsiPouzti
 		DataRequest LCReg = new DataRequest(this.GetContext().Context(), "FormEditDataProviderParams");
 		// These keys are read back in SetControls, so they must keep the same names and ValueKind.
-		LCReg.SetValue("NrColumnVisibleIndex", ValueKind.Integer, this.GetContext().Index());
-		LCReg.SetValue("CheckBox1Checked", ValueKind.Boolean, this.GetContext().IsLoaded());
-		LCReg.SetValue("DocumentsInDataSeriesSelectedIndex", ValueKind.Integer, (int)this.GetContext().Item());
+		LCReg.SetValue("NrColumnVisibleIndex", ValueKind.Integer, this.GetContext().StoreNumber());
+		LCReg.SetValue("CheckBox1Checked", ValueKind.Boolean, this.GetContext().UseLastPurchasePrice());
+		LCReg.SetValue("DocumentsInDataSeriesSelectedIndex", ValueKind.Integer, (int)this.GetContext().Pricing());
 		LCReg.Close();
 		LCReg = null;
 
@@ -142,11 +142,11 @@ internal sealed partial class ListFilterForm : Form
 	{
 		// 13 is Enter and 27 is Escape. Both route through the toolbar buttons so that they follow
 		// the same paths as a click.
-		if (e.KeyChar == 13)
+		if (e.KeyChar == (char)Keys.Enter)
 		{
 			cmdOK.PerformClick();
 		}
-		if (e.KeyChar == 27)
+		if (e.KeyChar == (char)Keys.Escape)
 		{
 			cmdCancel.PerformClick();
 		}
@@ -177,7 +177,6 @@ internal sealed partial class ListFilterForm : Form
 	{
 		// OK is enabled only while the grid shows at least one row. This runs on every
 		// ScrollDataChanged.
-		bool en = lcGrid1.dgwMain.RowCount > 0;
-		cmdOK.Enabled = en;
+		cmdOK.Enabled = lcGrid1.dgwMain.RowCount > 0;
 	}
 }

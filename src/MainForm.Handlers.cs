@@ -65,30 +65,30 @@ sealed partial class MainForm : Form
 		FillSummaryRow(issuedInvoicesSummary, StringTable.to(-954650115), string.Format(StringTable.to(-954637604), 0.ToString(), 3.ToString()));
 		// The panel is only enabled when the active view's filter allows this document type. The
 		// same applies to every SetActive call below.
-		issuedInvoicesSummary.SetActive(GetActiveView().Filter().IncludeSales());
+		issuedInvoicesSummary.SetActive(GetActiveView().Filter().IncludeIssuedInvoices());
 		FillSummaryRow(receivedInvoicesSummary, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.PrijateFaktury));
 		FillSummaryRow(receivedInvoicesSummary, StringTable.to(-954650157), string.Format(StringTable.to(-954637604), 1.ToString(), 1.ToString()));
 		FillSummaryRow(receivedInvoicesSummary, StringTable.to(-954650142), string.Format(StringTable.to(-954637604), 1.ToString(), 2.ToString()));
 		FillSummaryRow(receivedInvoicesSummary, StringTable.to(-954650115), string.Format(StringTable.to(-954637604), 1.ToString(), 3.ToString()));
-		receivedInvoicesSummary.SetActive(GetActiveView().Filter().IncludeReturns());
+		receivedInvoicesSummary.SetActive(GetActiveView().Filter().IncludeReceivedInvoices());
 		FillSummaryRow(otherReceivablesSummary, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.OstatniPohledavky));
 		FillSummaryRow(otherReceivablesSummary, StringTable.to(-954650157), string.Format(StringTable.to(-954637604), 2.ToString(), 1.ToString()));
 		FillSummaryRow(otherReceivablesSummary, StringTable.to(-954650115), string.Format(StringTable.to(-954637604), 2.ToString(), 3.ToString()));
-		otherReceivablesSummary.SetActive(GetActiveView().Filter().IncludeCredits());
+		otherReceivablesSummary.SetActive(GetActiveView().Filter().IncludeOtherReceivables());
 		FillSummaryRow(otherPayablesSummary, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.OstatniZavazky));
 		FillSummaryRow(otherPayablesSummary, StringTable.to(-954650157), string.Format(StringTable.to(-954637604), 3.ToString(), 1.ToString()));
 		FillSummaryRow(otherPayablesSummary, StringTable.to(-954650115), string.Format(StringTable.to(-954637604), 3.ToString(), 3.ToString()));
-		otherPayablesSummary.SetActive(GetActiveView().Filter().IncludeDiscounts());
+		otherPayablesSummary.SetActive(GetActiveView().Filter().IncludeOtherLiabilities());
 		FillSummaryRow(salesReceiptsSummary, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.Prodejky));
 		// Panels with a single group hide their labels.
 		salesReceiptsSummary.SetLabelsVisible(false);
-		salesReceiptsSummary.SetActive(GetActiveView().Filter().IncludeTaxes());
+		salesReceiptsSummary.SetActive(GetActiveView().Filter().IncludeStockDocuments());
 		FillSummaryRow(issuedDeliveryNotesSummary, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.VystaveneDodListy));
 		issuedDeliveryNotesSummary.SetLabelsVisible(false);
-		issuedDeliveryNotesSummary.SetActive(GetActiveView().Filter().IncludeTaxes());
+		issuedDeliveryNotesSummary.SetActive(GetActiveView().Filter().IncludeStockDocuments());
 		FillSummaryRow(receivedDeliveryNotesSummary, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.PrijateDodListy));
 		receivedDeliveryNotesSummary.SetLabelsVisible(false);
-		receivedDeliveryNotesSummary.SetActive(GetActiveView().Filter().IncludeTaxes());
+		receivedDeliveryNotesSummary.SetActive(GetActiveView().Filter().IncludeStockDocuments());
 		// This check must run after the SetActive call above. It can only switch the panel off,
 		// never on, so the view-level condition overrides the filter.
 		if (!(GetActiveView().View().Rights().IsConfigured()))
@@ -97,10 +97,10 @@ sealed partial class MainForm : Form
 		}
 		FillSummaryRow(receivedOrdersSummary, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.PrijateObjednavky));
 		receivedOrdersSummary.SetLabelsVisible(false);
-		receivedOrdersSummary.SetActive(GetActiveView().Filter().IncludeFees());
+		receivedOrdersSummary.SetActive(GetActiveView().Filter().IncludeReceivedOrders());
 		FillSummaryRow(issuedOrdersSummary, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.VystaveneObjednavky));
 		issuedOrdersSummary.SetLabelsVisible(false);
-		issuedOrdersSummary.SetActive(GetActiveView().Filter().IncludeRefunds());
+		issuedOrdersSummary.SetActive(GetActiveView().Filter().IncludeIssuedOrders());
 	}
 	/// <summary>
 	/// Adds one group to the panel under a new Guid, so repeated captions never merge into one

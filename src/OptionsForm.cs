@@ -153,7 +153,7 @@ public PreferencesModel GetConfig()
 			if (GetConfig().DisplayFormat() == DisplayFormat.Custom)
 			{
 				dateRangeEditor.FromDate(GetConfig().FromDate());
-				dateRangeEditor.UseCustomRange(GetConfig().IsToDateSet());
+				dateRangeEditor.UseToDate(GetConfig().IsToDateSet());
 				dateRangeEditor.ToDate(GetConfig().ToDate());
 			}
 			
@@ -248,7 +248,7 @@ public PreferencesModel GetConfig()
 			GetConfig().IsDateFiltered(fromDateCheckBox.Checked);
 			GetConfig().DisplayFormat(dateRangeEditor.Period());
 			GetConfig().FromDate(dateRangeEditor.FromDate());
-			GetConfig().IsToDateSet(dateRangeEditor.UseCustomRange());
+			GetConfig().IsToDateSet(dateRangeEditor.UseToDate());
 			GetConfig().ToDate(dateRangeEditor.ToDate());
 			
 			//template
@@ -1077,7 +1077,7 @@ public PreferencesModel GetConfig()
 			// 
 			this.dateRangeEditor.FromDate(new System.DateTime(2020, 8, 11, 0, 0, 0, 0));
 			this.dateRangeEditor.ToDate(new System.DateTime(2020, 8, 11, 0, 0, 0, 0));
-			this.dateRangeEditor.UseCustomRange(true);
+			this.dateRangeEditor.UseToDate(true);
 			this.dateRangeEditor.Font = new System.Drawing.Font(StringTable.Get(-954642152), 9F);
 			this.dateRangeEditor.Location = new System.Drawing.Point(168, 26);
 			this.dateRangeEditor.MaximumSize = new System.Drawing.Size(439, 25);

@@ -1418,10 +1418,10 @@ internal sealed partial class ReportPresenter : IInputControl
 			DateTime rangeTo = DateTime.MaxValue;
 			// The report range applies only when adjustments are included. Without a custom range
 			// the end stays open at DateTime.MaxValue.
-			if (this.Filter().IncludeAdjustments())
+			if (this.Filter().FilterByPeriod())
 			{
 				rangeFrom = this.Filter().FromDate();
-				if (this.Filter().UseCustomRange())
+				if (this.Filter().UseToDate())
 				{
 					rangeTo = this.Filter().ToDate();
 				}
@@ -1674,7 +1674,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			{
 				discount = this.Totals().Discount();
 			}
-			SummaryMode mode = this.GetSummaryMode(agenda.Index());
+			SummaryMode mode = this.GetSummaryMode(agenda.StoreNumber());
 			List<int> priceLists = this.FilterValidPriceLists(this.Totals().PriceLists());
 			List<string> priceGroups = this.ExpandPriceGroups(this.Totals().PriceGroups());
 			DataTable exportTable = this.Data().Tables[StringTable.to(-954638709)];
@@ -1688,7 +1688,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			// The group rows from the hierarchy are copied first, so item rows can point to
 			// existing groups. An item whose group is missing gets a placeholder row from
 			// GetOrAddGroupRow.
-			foreach (DataRow source in loader.GetResultTable().Select(string.Format(StringTable.to(-954636979), agenda.Index())))
+			foreach (DataRow source in loader.GetResultTable().Select(string.Format(StringTable.to(-954636979), agenda.StoreNumber())))
 			{
 				dataRow = groupTable.NewRow();
 				dataRow[StringTable.to(-954638713)] = source[StringTable.to(-954638713)];
@@ -1701,7 +1701,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			}
 			MonS3API.MonS3APIDataSelectResult items = DateHelper.SelectRows(this.View().Connection().DataBase(), StringTable.to(-954636953), DateHelper.QueryBuilder.And(new string[]
 			{
-				string.Format(StringTable.to(-954636938), agenda.Index()),
+				string.Format(StringTable.to(-954636938), agenda.StoreNumber()),
 				StringTable.to(-954636924)
 			}), null, null, 0, -1);
 			int count = 0;
@@ -1761,7 +1761,7 @@ internal sealed partial class ReportPresenter : IInputControl
 							// The card's purchase price is the default. It is replaced by the
 							// latest receipt price only when the agenda is loaded and a receipt
 							// exists.
-							if (agenda.IsLoaded() && this.TryGetLastPurchasePrice(items.GetColByName(StringTable.to(-954638819)).AsInt, items.GetColByName(StringTable.to(-954638352)).AsInt, out purchasePrice))
+							if (agenda.UseLastPurchasePrice() && this.TryGetLastPurchasePrice(items.GetColByName(StringTable.to(-954638819)).AsInt, items.GetColByName(StringTable.to(-954638352)).AsInt, out purchasePrice))
 							{
 								dataRow[StringTable.to(-954636402)] = purchasePrice;
 							}
@@ -1793,7 +1793,7 @@ internal sealed partial class ReportPresenter : IInputControl
 							// Markup or margin and the absolute difference are both based on the
 							// discounted list price and the stored purchase price. The item's
 							// pricing mode decides which of the two formulas is used.
-							dataRow[StringTable.to(-954636755)] = this.MarkupOrMargin((decimal)dataRow[StringTable.to(-954636381)], (decimal)dataRow[StringTable.to(-954636402)], agenda.Item());
+							dataRow[StringTable.to(-954636755)] = this.MarkupOrMargin((decimal)dataRow[StringTable.to(-954636381)], (decimal)dataRow[StringTable.to(-954636402)], agenda.Pricing());
 							dataRow[StringTable.to(-954636743)] = (decimal)dataRow[StringTable.to(-954636381)] - (decimal)dataRow[StringTable.to(-954636402)];
 						}
 						exportTable.Rows.Add(dataRow);
@@ -2254,38 +2254,38 @@ internal sealed partial class ReportPresenter : IInputControl
 			}
 			// The loaded years follow the adjustment setting and its start date. When none are
 			// returned, the current year is used, so the module loops always run at least once.
-			this.SetYears(DateHelper.GetYears(this.View().Connection().DataBase(), this.Filter().IncludeAdjustments(), this.Filter().FromDate()));
+			this.SetYears(DateHelper.GetYears(this.View().Connection().DataBase(), this.Filter().FilterByPeriod(), this.Filter().FromDate()));
 			if (this.Years().Count < 1)
 			{
 				this.Years().Add(this.View().Connection().CurrentYear());
 			}
 			// The modules are loaded in a fixed order. The first failure or cancel stops the whole
 			// load, and modules already loaded keep their rows.
-			if (this.Filter().IncludeSales() && !this.LoadModule(ModuleKind.VystaveneFaktury))
+			if (this.Filter().IncludeIssuedInvoices() && !this.LoadModule(ModuleKind.VystaveneFaktury))
 			{
 				return result;
 			}
-			if (this.Filter().IncludeReturns() && !this.LoadModule(ModuleKind.PrijateFaktury))
+			if (this.Filter().IncludeReceivedInvoices() && !this.LoadModule(ModuleKind.PrijateFaktury))
 			{
 				return result;
 			}
-			if (this.Filter().IncludeCredits() && !this.LoadModule(ModuleKind.OstatniPohledavky))
+			if (this.Filter().IncludeOtherReceivables() && !this.LoadModule(ModuleKind.OstatniPohledavky))
 			{
 				return result;
 			}
-			if (this.Filter().IncludeDiscounts() && !this.LoadModule(ModuleKind.OstatniZavazky))
+			if (this.Filter().IncludeOtherLiabilities() && !this.LoadModule(ModuleKind.OstatniZavazky))
 			{
 				return result;
 			}
-			if (this.Filter().IncludeTaxes() && !this.LoadModule(ModuleKind.SkladoveDoklady))
+			if (this.Filter().IncludeStockDocuments() && !this.LoadModule(ModuleKind.SkladoveDoklady))
 			{
 				return result;
 			}
-			if (this.Filter().IncludeFees() && !this.LoadModule(ModuleKind.PrijateObjednavky))
+			if (this.Filter().IncludeReceivedOrders() && !this.LoadModule(ModuleKind.PrijateObjednavky))
 			{
 				return result;
 			}
-			if (this.Filter().IncludeRefunds() && !this.LoadModule(ModuleKind.VystaveneObjednavky))
+			if (this.Filter().IncludeIssuedOrders() && !this.LoadModule(ModuleKind.VystaveneObjednavky))
 			{
 				return result;
 			}
@@ -2553,11 +2553,11 @@ internal sealed partial class ReportPresenter : IInputControl
 					string.Format(StringTable.to(-954634241), this.fields.ConditionColumn())
 				});
 			}
-			if (this.Filter().IncludeAdjustments())
+			if (this.Filter().FilterByPeriod())
 			{
 				// Without a custom range the upper bound is DateTime.MaxValue, so the filter is
 				// open-ended.
-				DateTime toDate = this.Filter().UseCustomRange() ? this.Filter().ToDate() : DateTime.MaxValue;
+				DateTime toDate = this.Filter().UseToDate() ? this.Filter().ToDate() : DateTime.MaxValue;
 				whereList.AddOperatorAND();
 				whereList.AddBracketStart();
 				DateHelper.QueryBuilder.And(ref whereList, new string[]
@@ -2893,7 +2893,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			// For stock documents only items of the stock kind are loaded. Other modules load all
 			// items.
 			this.AddItems(document.GetColByName(this.fields.IdColumn()).AsInt, (this.fields.Kind() == ModuleKind.SkladoveDoklady) ? StringTable.to(-954658641) : string.Empty, dataRow, roundingFlag);
-			if (this.Filter().ShowSubtotals())
+			if (this.Filter().IncludeStockMovements())
 			{
 				// Stock movements are collected only when subtotals are requested.
 				this.AddStockMovements(document.GetColByName(this.fields.IdColumn()).AsInt, dataRow, roundingFlag);
@@ -3050,7 +3050,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			companyNumber = 0;
 			// Company links are looked up only when zero rows are shown. Otherwise this returns an
 			// empty Guid and a company number of 0 without querying.
-			if (!this.Filter().ShowZeroRows())
+			if (!this.Filter().IncludeCompanyLinks())
 			{
 				return result;
 			}
@@ -3791,15 +3791,15 @@ internal sealed partial class ReportPresenter : IInputControl
 			}
 			// Each dimension table is filled only when its filter flag is set. With a flag off,
 			// that table stays empty for the whole load.
-			if (this.Filter().PrintHeader())
+			if (this.Filter().IncludeCentres())
 			{
 				this.AddDimensionAmount(StringTable.to(-954645671), centre, amount, amountWithVat, direction, apply);
 			}
-			if (this.Filter().PrintFooter())
+			if (this.Filter().IncludeContracts())
 			{
 				this.AddDimensionAmount(StringTable.to(-954645681), contract, amount, amountWithVat, direction, apply);
 			}
-			if (this.Filter().PrintPageNumbers())
+			if (this.Filter().IncludeActivities())
 			{
 				this.AddDimensionAmount(StringTable.to(-954645655), activity, amount, amountWithVat, direction, apply);
 			}

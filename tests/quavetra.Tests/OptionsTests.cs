@@ -55,18 +55,18 @@ public class OptionsTests
 				Find<CheckBox>(form, "chFixSort").Checked = false;
 				Find<CheckBox>(form, "chkVisibleClPromItem").Checked = false;
 				// The box allows 0 to 99: more is brought down to 99.
-				Find<CurrencyTextBox>(form, "nFshi").Text = "150";
-				Assert.Equal("99", Find<CurrencyTextBox>(form, "nFshi").Text);
+				Find<CurrencyTextBox>(form, "nDays").Text = "150";
+				Assert.Equal("99", Find<CurrencyTextBox>(form, "nDays").Text);
 				((ToolStrip)form.Controls["toolStrip2"]).Items["buttonApply"].PerformClick();
 			});
 			Assert.True(settings.EditPages());
 
 			PageSettings read = new PageSettings(shell);
 			read.ReadSettings();
-			Assert.Equal(99, read.Version());
-			Assert.False(read.IsEnabled());
-			Assert.False(read.IsHidden());
-			Assert.True(read.IsLocked());
+			Assert.Equal(99, read.Days());
+			Assert.False(read.IncludePlanned());
+			Assert.False(read.IncludeOrders());
+			Assert.True(read.IncludeServices());
 		}
 	}
 
@@ -103,18 +103,18 @@ public class OptionsTests
 		{
 			PageSettings settings = new PageSettings(shell);
 			settings.ReadSettings();
-			settings.IsHidden(true);
-			settings.IsLocked(true);
+			settings.IncludeOrders(true);
+			settings.IncludeServices(true);
 			Assert.False(settings.ValidateSettings(false));
 			Assert.Equal(StringTable.to(-954634070), settings.Message());
-			Assert.True(settings.IsHidden());
+			Assert.True(settings.IncludeOrders());
 
 			Assert.True(settings.ValidateSettings(true));
-			Assert.False(settings.IsHidden());
+			Assert.False(settings.IncludeOrders());
 			PageSettings read = new PageSettings(shell);
 			read.ReadSettings();
-			Assert.False(read.IsHidden());
-			Assert.True(read.IsLocked());
+			Assert.False(read.IncludeOrders());
+			Assert.True(read.IncludeServices());
 		}
 	}
 	[Fact]
@@ -135,7 +135,7 @@ public class OptionsTests
 					for (int i = 0; i < modules.Length; i++)
 						Find<CheckBox>(form, modules[i]).Checked = i % 2 == 1;
 					Find<CheckBox>(form, "m_chkConvOMEOptionActivated").Checked = true;
-					Find<DateRangeEditor>(form, "m_panelExpander").Period(DisplayFormat.PreviousYear);
+					Find<DateRangeEditor>(form, "m_dateRangeEditor").Period(DisplayFormat.PreviousYear);
 					Find<CheckBox>(form, "m_chkRequestShowHTMLReport").Checked = true;
 
 					// The link opens the sub-dialog whose two flags come back into the options.
@@ -168,9 +168,9 @@ public class OptionsTests
 				ReportOptions read = new ReportOptions(shell);
 				read.LoadOptions();
 				Assert.Equal(new[] { false, true, false, true, false, true, false },
-					new[] { read.IncludeSales(), read.IncludeReturns(), read.IncludeCredits(), read.IncludeDiscounts(),
-						read.IncludeTaxes(), read.IncludeFees(), read.IncludeRefunds() });
-				Assert.True(read.IncludeAdjustments());
+					new[] { read.IncludeIssuedInvoices(), read.IncludeReceivedInvoices(), read.IncludeOtherReceivables(), read.IncludeOtherLiabilities(),
+						read.IncludeStockDocuments(), read.IncludeReceivedOrders(), read.IncludeIssuedOrders() });
+				Assert.True(read.FilterByPeriod());
 				Assert.Equal(DisplayFormat.PreviousYear, read.Period());
 				Assert.Equal(new DateTime(year, 1, 1), read.FromDate());
 				Assert.Equal(new DateTime(year, 12, 31), read.ToDate());
@@ -219,15 +219,15 @@ public class OptionsTests
 		using (AppContext shell = new AppContext(new[] { DataFile("PrimaryRecipient") }))
 		{
 			ReportOptions options = new ReportOptions(shell);
-			options.IncludeSales(true);
-			options.IncludeReturns(true);
+			options.IncludeIssuedInvoices(true);
+			options.IncludeReceivedInvoices(true);
 			Assert.False(options.Validate(false));
 			Assert.Equal(StringTable.to(-954634070), options.ErrorMessage());
-			Assert.True(options.IncludeSales());
+			Assert.True(options.IncludeIssuedInvoices());
 
 			Assert.True(options.Validate(true));
-			Assert.False(options.IncludeSales());
-			Assert.True(options.IncludeReturns());
+			Assert.False(options.IncludeIssuedInvoices());
+			Assert.True(options.IncludeReceivedInvoices());
 		}
 	}
 }
