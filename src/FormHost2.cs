@@ -5,23 +5,22 @@ using System.Windows.Forms;
 /// </summary>
 internal sealed class FormHost2 : IInputControl
 {
-    private PreviewForm frmmsgs_prequalif;
-    private AppContext _ar_Management;
+    private PreviewForm previewForm;
+    private AppContext _context;
 
-    public FormHost2(AppContext arManagement)
+    public FormHost2(AppContext context)
     {
-        Context(arManagement);
+        Context(context);
     }
 
     public AppContext Context()
     {
-        var _state = this;
-        return (AppContext) _state._ar_Management;
+        return _context;
     }
 
-    public void Context(AppContext arData)
+    public void Context(AppContext value)
     {
-        _ar_Management = arData;
+        _context = value;
     }
 
     public ActionCode Action
@@ -38,18 +37,18 @@ internal sealed class FormHost2 : IInputControl
         this.Context().GetMainPanel().BackgroundImage = null;
         this.Context().UpdateStatus(StringTable.to(-954637961), false);
 
-        frmmsgs_prequalif = new PreviewForm();
-        frmmsgs_prequalif.SetHost(this);
+        previewForm = new PreviewForm();
+        previewForm.SetHost(this);
         // The form must have TopLevel set to false before it can be parented inside another
         // control.
-        frmmsgs_prequalif.TopLevel = false;
-        frmmsgs_prequalif.Parent = ctrRoot;
-        frmmsgs_prequalif.FormBorderStyle = FormBorderStyle.None;
-        frmmsgs_prequalif.Dock = DockStyle.Fill;
-        if (!frmmsgs_prequalif.fn_bool_WrtGridDate())
+        previewForm.TopLevel = false;
+        previewForm.Parent = ctrRoot;
+        previewForm.FormBorderStyle = FormBorderStyle.None;
+        previewForm.Dock = DockStyle.Fill;
+        if (!previewForm.PrepareForShow())
             return boolReturn;
         System.Windows.Forms.Application.DoEvents();
-        frmmsgs_prequalif.Show();
+        previewForm.Show();
 
         this.Context().EndWait();
         boolReturn = true;
@@ -63,17 +62,17 @@ internal sealed class FormHost2 : IInputControl
     /// </summary>
     public void Close()
     {
-        if (frmmsgs_prequalif != null)
+        if (previewForm != null)
         {
-            frmmsgs_prequalif.Close();
-            frmmsgs_prequalif.Dispose();
-            frmmsgs_prequalif = null;
+            previewForm.Close();
+            previewForm.Dispose();
+            previewForm = null;
         }
     }
 
-    public void Bind(DialogSettings lnk)
+    public void Bind(DialogSettings settings)
     {
-        if (frmmsgs_prequalif != null)
-            frmmsgs_prequalif.fn_bool_CurrentFile(lnk);
+        if (previewForm != null)
+            previewForm.HandleCommand(settings);
     }
 }

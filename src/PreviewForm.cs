@@ -21,13 +21,13 @@ internal sealed class PreviewForm : Form
 		host = value;
 	}
 
-	public bool fn_bool_WrtGridDate()
+	public bool PrepareForShow()
 	{
 		commandLabel.Text = host.Action.ToString();
 		return true;
 	}
 
-	public void fn_bool_CurrentFile(DialogSettings command)
+	public void HandleCommand(DialogSettings command)
 	{
 		commandLabel.Text = command.ToString();
 	}
