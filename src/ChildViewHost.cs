@@ -42,13 +42,13 @@ internal sealed class ChildViewHost : IInputControl
         Owner().GetMainPanel().BackgroundImage = null;
         Owner().UpdateStatus(@"Now playing minimized", false);
         embeddedForm = new EmbeddedForm();
-        embeddedForm.blg(this);
+        embeddedForm.SetHost(this);
         // A form must be non-top-level before it can be given a parent control and docked.
         embeddedForm.TopLevel = false;
         embeddedForm.Parent = parent;
         embeddedForm.FormBorderStyle = FormBorderStyle.None;
         embeddedForm.Dock = DockStyle.Fill;
-        if (!embeddedForm.cxq())
+        if (!embeddedForm.PrepareForShow())
         {
             Owner().HideProgress();
             return result;
@@ -79,7 +79,7 @@ internal sealed class ChildViewHost : IInputControl
         // Settings are dropped when no form is embedded.
         if (embeddedForm != null)
         {
-            embeddedForm.blg(settings);
+            embeddedForm.HandleCommand(settings);
         }
     }
 }

@@ -16,18 +16,18 @@ internal sealed class EmbeddedForm : Form
 		Controls.Add(commandLabel);
 	}
 
-	public void blg(ChildViewHost value)
+	public void SetHost(ChildViewHost value)
 	{
 		host = value;
 	}
 
-	public bool cxq()
+	public bool PrepareForShow()
 	{
 		commandLabel.Text = host.Action.ToString();
 		return true;
 	}
 
-	public void blg(DialogSettings command)
+	public void HandleCommand(DialogSettings command)
 	{
 		commandLabel.Text = command.ToString();
 	}
