@@ -424,7 +424,7 @@ internal sealed class ActivityImporter
       flag = true;
       this.GetContext().ShowInfo("Je propojena s horikem starší verzí 3.3.x.\r\nPropojení s horikem bude aktivovano v dalším spouštění CRM");
     }
-    if (this.GetContext().LinkState() == 2 && !FileAgeChecker.ala(this.GetContext().LinkFile(), FileSystemPaths.GridExporter.ajs(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + "/lcs3/synchr_main.sqlite", 30))
+    if (this.GetContext().LinkState() == 2 && !FileAgeChecker.LinkHolds(this.GetContext().LinkFile(), FileSystemPaths.GridExporter.ajs(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + "/lcs3/synchr_main.sqlite", 30))
     {
       flag = true;
     }

@@ -12,7 +12,7 @@ internal static class FileAgeChecker
 	/// and was written no more than <paramref name="days"/> days ago. A false answer makes the caller
 	/// empty the loaded data.
 	/// </summary>
-	public static bool ala(string linkFile, string sharedFile, int days)
+	public static bool LinkHolds(string linkFile, string sharedFile, int days)
 	{
 		if (string.IsNullOrEmpty(linkFile) || !File.Exists(sharedFile))
 		{

@@ -491,7 +491,7 @@ internal sealed partial class ReportGenerator : IInputControl
         if (Session().LinkState() == 2)
         {
             // The age limit passed to the check is 30.
-            if (!(FileAgeChecker.ala(Session().LinkFile(), FileSystemPaths.GridExporter.ajs(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData)) + StringTable.to(-954635735), 30)))
+            if (!(FileAgeChecker.LinkHolds(Session().LinkFile(), FileSystemPaths.GridExporter.ajs(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData)) + StringTable.to(-954635735), 30)))
             {
                 clear = true;
             }

@@ -2310,7 +2310,7 @@ internal sealed partial class ReportPresenter : IInputControl
 				reset = true;
 				this.View().ShowInfo(StringTable.to(-954636099));
 			}
-			if (this.View().LinkState() == 2 && !FileAgeChecker.ala(this.View().LinkFile(), FileSystemPaths.GridExporter.ajs(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + StringTable.to(-954635735), 30))
+			if (this.View().LinkState() == 2 && !FileAgeChecker.LinkHolds(this.View().LinkFile(), FileSystemPaths.GridExporter.ajs(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + StringTable.to(-954635735), 30))
 			{
 				reset = true;
 			}
