@@ -20,20 +20,20 @@ sealed class HierarchyLoader
     private MonS3APIDataBase _DataBase;
     private char _TreeIndentCharacter;
     private DataTable _Table;
-    private Decimal _Maragawari;
-    private bool _WithSubcontract;
+    private Decimal _Rate;
+    private bool _ShowAll;
     private string _Label;
 
     /// <summary>
     /// The constructor creates an empty document and table, so LoadHierarchy appends to state that
     /// is never cleared between calls.
     /// </summary>
-    public HierarchyLoader(MonS3APIDataBase sqlc, Decimal Maragawari, bool ShowAll)
+    public HierarchyLoader(MonS3APIDataBase DataBase, Decimal Rate, bool ShowAll)
     { 
-        SetDatabase(sqlc);
-        SetRate(Maragawari);
+        SetDatabase(DataBase);
+        SetRate(Rate);
         SetShowAll(ShowAll);
-        b_Initialize_Table();
+        InitializeTable();
     }
 
     public MonS3APIDataBase GetDatabase()
@@ -65,19 +65,19 @@ sealed class HierarchyLoader
 
     public decimal GetRate()
     {
-        return _Maragawari;
+        return _Rate;
     }
     public void SetRate(decimal value)
     {
-        _Maragawari = value;
+        _Rate = value;
     }
     public bool GetShowAll()
     {
-        return _WithSubcontract;
+        return _ShowAll;
     }
     public void SetShowAll(bool value)
     {
-        _WithSubcontract = value;
+        _ShowAll = value;
     }
 
     public string GetLabel()
@@ -97,7 +97,7 @@ sealed class HierarchyLoader
         _What.AddAll();
 
         Dictionary<int, int> _Categories = new Dictionary<int, int>();
-        bool Check;
+        bool Flagged;
         
 
         MonS3APIDataWhereList _Where = new MonS3APIDataWhereList();       // 絞込条件定義
@@ -127,14 +127,14 @@ sealed class HierarchyLoader
 
         MonS3APIDataSelectResult _ProductSelector = GetDatabase().GetRows(StringTable.Get(-954638811), _What, _Where2, _SortList, 0, -1);
 
-        Check = false;
+        Flagged = false;
         if (_ProductSelector.Count > 0)
         {
             while (_ProductSelector.Next())
             {
-                Check = _Categories.ContainsKey(_ProductSelector.GetColByName(StringTable.Get(-954638819)).AsInt);
+                Flagged = _Categories.ContainsKey(_ProductSelector.GetColByName(StringTable.Get(-954638819)).AsInt);
 
-                if (GetShowAll() || !Check)
+                if (GetShowAll() || !Flagged)
                 {
                     // ＤＯＭの作成 ======================
 
@@ -158,14 +158,14 @@ sealed class HierarchyLoader
 
                     // 親ノードの階層の次の階層を取得する
 
-                    int StepNum = ((object)ParentNode == (object)_Root) ? 1 : XmlConvert.ToInt32(ParentNode.Attributes.GetNamedItem(StringTable.Get(-954638740)).InnerText) + 1;
+                    int StepNum = (ParentNode == _Root) ? 1 : XmlConvert.ToInt32(ParentNode.Attributes.GetNamedItem(StringTable.Get(-954638740)).InnerText) + 1;
 
                     Node.SetAttribute(StringTable.Get(-954638740), XmlConvert.ToString(StepNum));
                     Node.SetAttribute(StringTable.Get(-954638807), _ProductSelector.GetColByName(StringTable.Get(-954638807)).AsString);
                     Node.SetAttribute(StringTable.Get(-954638352), XmlConvert.ToString(_ProductSelector.GetColByName(StringTable.Get(-954638352)).AsInt));
                     Node.SetAttribute(StringTable.Get(-954638796), XmlConvert.ToString(Code));
                     Node.SetAttribute(StringTable.Get(-954638727), _ProductSelector.GetColByName(StringTable.Get(-954638727)).AsString);
-                    Node.SetAttribute(StringTable.Get(-954638709), XmlConvert.ToString(Check));
+                    Node.SetAttribute(StringTable.Get(-954638709), XmlConvert.ToString(Flagged));
 
                     ParentNode.AppendChild(Node);
                 }
@@ -212,13 +212,13 @@ sealed class HierarchyLoader
         finally
         {
             if (r != null)
-                ((IDisposable)r).Dispose();
+                r.Dispose();
         }
 
         return true;
     }
 
-    private void b_Initialize_Table()
+    private void InitializeTable()
     {
 
         _Document = new XmlDocument();
