@@ -51,7 +51,7 @@ internal sealed class ActivityImporter
 
   private int overdueInquiryCount;
 
-  private bool busy;
+  private bool modal;
 
   public ActivityImporter(AppContext context)
   {
@@ -249,14 +249,14 @@ internal sealed class ActivityImporter
     this.overdueInquiryCount = value;
   }
 
-  public bool GetBusy()
+  public bool GetModal()
   {
-    return this.busy;
+    return this.modal;
   }
 
-  private void SetBusy(bool value)
+  private void SetModal(bool value)
   {
-    this.busy = value;
+    this.modal = value;
   }
 
   /// <summary>
@@ -266,7 +266,7 @@ internal sealed class ActivityImporter
   public bool RunImportDialog()
   {
     bool result = false;
-    this.SetBusy(true);
+    this.SetModal(true);
     if (!this.ImportWithLock())
     {
       return result;
@@ -290,7 +290,7 @@ internal sealed class ActivityImporter
   public bool LoadIntoPanel(Control parent)
   {
     bool result = false;
-    this.SetBusy(false);
+    this.SetModal(false);
     this.GetContext().ProgressPanel().Visible = true;
     this.GetContext().GetMainPanel().BackgroundImage = null;
     this.GetContext().UpdateStatus("Startuji modul...", false);
@@ -400,7 +400,7 @@ internal sealed class ActivityImporter
     this.SetOverdueInquiryCount(this.GetInquiryCount());
     // The cutoff is today minus Version() days, with the time dropped. For example, Version 7 on
     // the 10th gives a cutoff of the 3rd at 00:00.
-    this.SetCutoffDate(DateTime.Now.Date.AddDays((double)(this.GetSession().Version() * -1)));
+    this.SetCutoffDate(DateTime.Now.Date.AddDays(this.GetSession().Version() * -1));
     // An empty selection means every agenda is included. Any selected IDs limit the queries to
     // those agendas.
     this.SetMatchAll(this.GetSelectedIds().Count == 0);
@@ -418,19 +418,19 @@ internal sealed class ActivityImporter
       }
     }
     this.GetContext().EndWait();
-    bool flag = false;
+    bool discard = false;
     if (this.GetContext().LinkState() == 1)
     {
-      flag = true;
+      discard = true;
       this.GetContext().ShowInfo("Je propojena s horikem starší verzí 3.3.x.\r\nPropojení s horikem bude aktivovano v dalším spouštění CRM");
     }
     if (this.GetContext().LinkState() == 2 && !FileAgeChecker.LinkHolds(this.GetContext().LinkFile(), FileSystemPaths.GridExporter.ajs(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + "/lcs3/synchr_main.sqlite", 30))
     {
-      flag = true;
+      discard = true;
     }
     // In either link state checked above, the result is discarded. The table and every counter are
     // set to 0, not -1.
-    if (flag)
+    if (discard)
     {
       this.ResetCounts();
     }
@@ -583,33 +583,33 @@ internal sealed class ActivityImporter
     }
     // An item is overdue when its date is before today, compared by date only. An item dated today
     // is not overdue, whatever its time.
-    bool flag = ((DateTime)dataRow["datumAktivity"]).Date < DateTime.Now.Date;
+    bool overdue = ((DateTime)dataRow["datumAktivity"]).Date < DateTime.Now.Date;
     switch (mintypAktivit)
     {
       case ActivityKind.ServisDoklad:
         this.SetServiceCount(this.GetServiceCount() + 1);
-        if (flag)
+        if (overdue)
         {
           this.SetOverdueServiceCount(this.GetOverdueServiceCount() + 1);
         }
         break;
       case ActivityKind.ObjednavkaPrijata:
         this.SetOrderCount(this.GetOrderCount() + 1);
-        if (flag)
+        if (overdue)
         {
           this.SetOverdueOrderCount(this.GetOverdueOrderCount() + 1);
         }
         break;
       case ActivityKind.NabidkaVydana:
         this.SetQuoteCount(this.GetQuoteCount() + 1);
-        if (flag)
+        if (overdue)
         {
           this.SetOverdueQuoteCount(this.GetOverdueQuoteCount() + 1);
         }
         break;
       case ActivityKind.PoptavkaPrijata:
         this.SetInquiryCount(this.GetInquiryCount() + 1);
-        if (flag)
+        if (overdue)
         {
           this.SetOverdueInquiryCount(this.GetOverdueInquiryCount() + 1);
         }
@@ -720,9 +720,9 @@ internal sealed class ActivityImporter
     TimeSpan timeSpan = selectResult.GetColByName("DA_PLAN_DO_HODINA").AsTime;
     // The hours of the planned hour column and the minutes of the planned minute column are added
     // to the date. For example, the 5th at 00:00 plus 14 hours and 30 minutes gives the 5th at 14:30.
-    DateTime dateTime2 = dateTime.AddHours((double)timeSpan.Hours);
+    DateTime dateTime2 = dateTime.AddHours(timeSpan.Hours);
     timeSpan = selectResult.GetColByName("DA_PLAN_DO_MINUTA").AsTime;
-    dataRow["datumAktivity"] = dateTime2.AddMinutes((double)timeSpan.Minutes);
+    dataRow["datumAktivity"] = dateTime2.AddMinutes(timeSpan.Minutes);
     dataRow["casAktivity"] = selectResult.GetColByName("casAktivity").AsString;
     dataRow["realizovalKdo"] = selectResult.GetColByName("realizovalKdo").AsString;
     dataRow["nazevAktivity"] = selectResult.GetColByName("nazevAktivity").AsString;
@@ -732,13 +732,13 @@ internal sealed class ActivityImporter
     dataRow["aktivitaPlanovana"] = selectResult.GetColByName("aktivitaPlanovana").AsBool;
     dataRow["aktivitaPlanovanaPopis"] = selectResult.GetColByName("aktivitaPlanovanaPopis").AsString;
     dataRow["key2"] = string.Empty;
-    int asInt = selectResult.GetColByName("ID_AGENDA").AsInt;
+    int agendaId = selectResult.GetColByName("ID_AGENDA").AsInt;
     // The name lookup runs only for a positive agenda ID. Otherwise key2 stays empty.
-    if (asInt > 0)
+    if (agendaId > 0)
     {
       MonS3APIDataSelectResult monS3APIDataSelectResult = DateHelper.SelectRows(this.GetContext().Connection().DataBase(), "AGDJMN", DateHelper.QueryBuilder.jr(new string[]
       {
-        $"AC=\"AC{asInt}\""
+        $"AC=\"AC{agendaId}\""
       }), null, null, 0, -1);
       if (monS3APIDataSelectResult != null)
       {
@@ -750,9 +750,9 @@ internal sealed class ActivityImporter
     {
       this.GetDayCounts().Add(((DateTime)dataRow["datumAktivity"]).Date, 0);
     }
-    bool flag = ((DateTime)dataRow["datumAktivity"]).Date < DateTime.Now.Date;
+    bool overdue = ((DateTime)dataRow["datumAktivity"]).Date < DateTime.Now.Date;
     this.SetTotalCount(this.GetTotalCount() + 1);
-    if (flag)
+    if (overdue)
     {
       this.SetOverdueCount(this.GetOverdueCount() + 1);
     }

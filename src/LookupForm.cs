@@ -137,10 +137,10 @@ internal sealed class LookupForm : System.Windows.Forms.Form
 	private void InitializeView()
 	{
 		Context().GetContext().UpdateStatus(StringTable.Get(-954637961), integOnly: false);
-		// Select and Close only make sense when the importer is busy picking a row. Double-click,
+		// Select and Close only make sense when the importer is modal, picking a row. Double-click,
 		// Enter and Escape check the same flag.
-		selectButton.Visible = Context().GetBusy();
-		closeButton.Visible = Context().GetBusy();
+		selectButton.Visible = Context().GetModal();
+		closeButton.Visible = Context().GetModal();
 		bool hasStatus = !string.IsNullOrEmpty(Context().GetStatusText());
 		statusLabel.Text = Context().GetStatusText();
 		statusLabel.Visible = hasStatus;
@@ -282,7 +282,7 @@ internal sealed class LookupForm : System.Windows.Forms.Form
 
 	private void OnCellMouseDoubleClick(object sender, System.Windows.Forms.DataGridViewCellMouseEventArgs e)
 	{
-		if (e.RowIndex != -1 && Context().GetBusy())
+		if (e.RowIndex != -1 && Context().GetModal())
 		{
 			SelectCurrent();
 		}
@@ -323,7 +323,7 @@ internal sealed class LookupForm : System.Windows.Forms.Form
 		{
 			ShowFilterDialog();
 		}
-		if (Context().GetBusy())
+		if (Context().GetModal())
 		{
 			// Enter and Escape go through PerformClick, which does nothing while a button is
 			// disabled, so Enter on an empty list is ignored.
