@@ -168,7 +168,7 @@ internal sealed class AppContext : Form
 		if (_Activities != null)
 			_Activities.PropagateSettings(setting);
 		else if (_Cache != null)
-			_Cache.ApplyRecord(setting);
+			_Cache.HandleCommand(setting);
 		else
 			_Current.Bind(setting);
 	}
@@ -185,8 +185,8 @@ internal sealed class AppContext : Form
 
 	/// <summary>
 	/// The activities and the content cache are modules without IInputControl; the shell calls them by
-	/// their own names: LoadIntoPanel / EmbedIn fill the panel, PropagateSettings / ApplyRecord take the
-	/// sections, RefreshDialogState / RunImport save their layout on close.
+	/// their own names: LoadIntoPanel / EmbedIn fill the panel, PropagateSettings / HandleCommand take the
+	/// sections, RefreshDialogState / SaveLayout save their layout on close.
 	/// </summary>
 	public bool OpenActivities()
 	{
@@ -223,7 +223,7 @@ internal sealed class AppContext : Form
 		if (_Activities != null)
 			_Activities.RefreshDialogState();
 		if (_Cache != null)
-			_Cache.RunImport();
+			_Cache.SaveLayout();
 		// Their forms stay theirs, so the shell takes them out of the panel.
 		if (_Activities != null || _Cache != null)
 			while (GetMainPanel().Controls.Count > 0)

@@ -1,7 +1,7 @@
 /// <summary>
 /// The content list of RecordCache, in LookupForm's shape: Context attaches the cache, PrepareForShow
 /// binds its table, HandleCommand takes the shell's section command, SaveLayout keeps the grid
-/// layout. Select and Close are shown only in a modal run (RecordCache.IsRunning).
+/// layout. Select and Close are shown only in a modal run (RecordCache.IsModal).
 /// </summary>
 internal sealed class ImportForm : System.Windows.Forms.Form
 {
@@ -38,8 +38,8 @@ internal sealed class ImportForm : System.Windows.Forms.Form
 
 	public bool PrepareForShow()
 	{
-		selectButton.Visible = Context().IsRunning();
-		closeButton.Visible = Context().IsRunning();
+		selectButton.Visible = Context().IsModal();
+		closeButton.Visible = Context().IsModal();
 		statusLabel.Text = Context().StatusText();
 		statusLabel.Visible = !string.IsNullOrEmpty(Context().StatusText());
 		grid.AddColumn("Time", "Time", visible: true, 130);
@@ -120,7 +120,7 @@ internal sealed class ImportForm : System.Windows.Forms.Form
 
 	private void OnCellMouseDoubleClick(object sender, System.Windows.Forms.DataGridViewCellMouseEventArgs e)
 	{
-		if (e.RowIndex != -1 && Context().IsRunning())
+		if (e.RowIndex != -1 && Context().IsModal())
 		{
 			SelectCurrent();
 		}
@@ -148,7 +148,7 @@ internal sealed class ImportForm : System.Windows.Forms.Form
 		{
 			ShowFilterDialog();
 		}
-		if (Context().IsRunning())
+		if (Context().IsModal())
 		{
 			if (e.KeyCode == System.Windows.Forms.Keys.Enter)
 			{

@@ -31,7 +31,7 @@ internal sealed class RecordCache
 
     private bool isStale;
 
-    private bool isRunning;
+    private bool isModal;
 
     private DateTime lastModified = DateTime.MinValue;
 
@@ -122,14 +122,14 @@ internal sealed class RecordCache
         isStale = value;
     }
 
-    public bool IsRunning()
+    public bool IsModal()
     {
-        return isRunning;
+        return isModal;
     }
 
-    private void IsRunning(bool value)
+    private void IsModal(bool value)
     {
-        isRunning = value;
+        isModal = value;
     }
 
     public string GetCachePath()
@@ -153,7 +153,7 @@ internal sealed class RecordCache
     {
         bool result = false;
         // Marks a modal run; EmbedIn clears the flag for the embedded case.
-        IsRunning(true);
+        IsModal(true);
         if (!PrepareCache())
         {
             return result;
@@ -178,7 +178,7 @@ internal sealed class RecordCache
     public bool EmbedIn(Control parent)
     {
         bool result = false;
-        IsRunning(false);
+        IsModal(false);
         Window().ProgressPanel().Visible = true;
         Window().GetMainPanel().BackgroundImage = null;
         Window().UpdateStatus(@"Now playing minimized", false);
@@ -218,7 +218,7 @@ internal sealed class RecordCache
         return result;
     }
 
-    public void ApplyRecord(DialogSettings settings)
+    public void HandleCommand(DialogSettings settings)
     {
         if (importForm != null)
         {
@@ -226,7 +226,7 @@ internal sealed class RecordCache
         }
     }
 
-    public void RunImport()
+    public void SaveLayout()
     {
         if (importForm != null)
         {
