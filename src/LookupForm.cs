@@ -157,7 +157,7 @@ internal sealed class LookupForm : System.Windows.Forms.Form
 		grid.dgwMain.BorderStyle = System.Windows.Forms.BorderStyle.None;
 		grid.dgwMain.Font = Font;
 		grid.dgwMain.RowTemplate.Height = 22;
-		grid.AddColumn(StringTable.Get(-954654818), StringTable.Get(-954610748), (System.Windows.Forms.DataGridViewCell)new System.Windows.Forms.DataGridViewTextBoxCell(), System.Windows.Forms.DataGridViewContentAlignment.TopRight, StringTable.Get(-954610719), visible: true, 100);
+		grid.AddColumn(StringTable.Get(-954654818), StringTable.Get(-954610748), new System.Windows.Forms.DataGridViewTextBoxCell(), System.Windows.Forms.DataGridViewContentAlignment.TopRight, StringTable.Get(-954610719), visible: true, 100);
 		grid.AddColumn(StringTable.Get(-954613689), StringTable.Get(-954611192), visible: true, 100);
 		grid.AddColumn(StringTable.Get(-954637166), StringTable.Get(-954637166), visible: true, 400);
 		grid.AddColumn(StringTable.Get(-954613578), StringTable.Get(-954661826), visible: true, 300);
@@ -165,8 +165,8 @@ internal sealed class LookupForm : System.Windows.Forms.Form
 		grid.AddColumn(StringTable.Get(-954658478), StringTable.Get(-954661803), visible: false, 100);
 		grid.AddColumn(StringTable.Get(-954658462), StringTable.Get(-954661774), visible: false, 100);
 		grid.AddColumn(StringTable.Get(-954658436), StringTable.Get(-954661748), visible: false, 100);
-		grid.AddColumn(StringTable.Get(-954613608), StringTable.Get(-954611161), (System.Windows.Forms.DataGridViewCell)new System.Windows.Forms.DataGridViewTextBoxCell(), System.Windows.Forms.DataGridViewContentAlignment.TopRight, StringTable.Get(-954611152), visible: false, 100);
-		grid.AddColumn(StringTable.Get(-954613611), StringTable.Get(-954613611), (System.Windows.Forms.DataGridViewCell)new System.Windows.Forms.DataGridViewCheckBoxCell(), System.Windows.Forms.DataGridViewContentAlignment.TopCenter, string.Empty, visible: true, 60);
+		grid.AddColumn(StringTable.Get(-954613608), StringTable.Get(-954611161), new System.Windows.Forms.DataGridViewTextBoxCell(), System.Windows.Forms.DataGridViewContentAlignment.TopRight, StringTable.Get(-954611152), visible: false, 100);
+		grid.AddColumn(StringTable.Get(-954613611), StringTable.Get(-954613611), new System.Windows.Forms.DataGridViewCheckBoxCell(), System.Windows.Forms.DataGridViewContentAlignment.TopCenter, string.Empty, visible: true, 60);
 		grid.AddColumn(StringTable.Get(-954613594), StringTable.Get(-954611135), visible: false, 130);
 		grid.dgwMain.CellMouseDoubleClick += OnCellMouseDoubleClick;
 		grid.ScrollDataChanged += OnScrollDataChanged;
@@ -182,8 +182,7 @@ internal sealed class LookupForm : System.Windows.Forms.Form
 		detailTextBox.DataBindings.Add(StringTable.Get(-954658920), bindingSource, StringTable.Get(-954634802));
 		DataRequest request = new DataRequest(Context().GetContext(), Name);
 		FileSystemPaths.GridExporter.ApplyLayout(grid.dgwMain, request.GetValue(StringTable.Get(-954611646), ValueKind.String, string.Empty).ToString());
-		System.ComponentModel.ListSortDirection direction = System.ComponentModel.ListSortDirection.Descending;
-		grid.SortColumn(StringTable.Get(-954654818), direction);
+		grid.SortColumn(StringTable.Get(-954654818), System.ComponentModel.ListSortDirection.Descending);
 		request.Close();
 		request = null;
 		calendar.SetShownDate(System.DateTime.Now);
@@ -207,12 +206,8 @@ internal sealed class LookupForm : System.Windows.Forms.Form
 	/// </summary>
 	private void OnSelectedDateChanged(object sender, System.EventArgs e)
 	{
-		System.DateTime from;
-		System.DateTime selected = calendar.GetSelectedDate();
-		from = selected.Date;
-		System.DateTime selected2 = calendar.GetSelectedDate();
-		System.DateTime to = selected2.Date.AddDays(1.0);
-		System.Windows.Forms.BindingSource source = bindingSource;
+		System.DateTime from = calendar.GetSelectedDate().Date;
+		System.DateTime to = calendar.GetSelectedDate().Date.AddDays(1.0);
 		string format = StringTable.Get(-954611090);
 		object[] args = new object[6]
 		{
@@ -223,7 +218,7 @@ internal sealed class LookupForm : System.Windows.Forms.Form
 			to.Day.ToString(),
 			to.Year.ToString()
 		};
-		source.Filter = string.Format(format, args);
+		bindingSource.Filter = string.Format(format, args);
 		// The filter stays applied even with zero matches. The button turns grey so the empty day
 		// remains visible and can be cleared, and Select is disabled until rows show again.
 		UpdateButtons();
@@ -315,11 +310,11 @@ internal sealed class LookupForm : System.Windows.Forms.Form
 	{
 		// F3 and Ctrl+F both open the search. KeyPreview is on, so the keys arrive here before the
 		// grid sees them.
-		if (e.KeyValue == 114)
+		if (e.KeyValue == (int)System.Windows.Forms.Keys.F3)
 		{
 			ShowFilterDialog();
 		}
-		if (e.Control && e.KeyValue == 70)
+		if (e.Control && e.KeyValue == (int)System.Windows.Forms.Keys.F)
 		{
 			ShowFilterDialog();
 		}
@@ -327,11 +322,11 @@ internal sealed class LookupForm : System.Windows.Forms.Form
 		{
 			// Enter and Escape go through PerformClick, which does nothing while a button is
 			// disabled, so Enter on an empty list is ignored.
-			if (e.KeyValue == 13)
+			if (e.KeyValue == (int)System.Windows.Forms.Keys.Enter)
 			{
 				selectButton.PerformClick();
 			}
-			if (e.KeyValue == 27)
+			if (e.KeyValue == (int)System.Windows.Forms.Keys.Escape)
 			{
 				closeButton.PerformClick();
 			}

@@ -87,11 +87,11 @@ internal sealed class TextEntryDialog : Form {
     private void OnKeyDown(object sender, KeyEventArgs args) {
         // KeyPreview is on, so Enter (13) and Escape (27) reach the form even while the text box
         // has focus.
-        if (args.KeyValue == 13) {
+        if (args.KeyValue == (int)Keys.Enter) {
             okButton.PerformClick();
         }
 
-        if (args.KeyValue == 27) {
+        if (args.KeyValue == (int)Keys.Escape) {
             cancelButton.PerformClick();
         }
     }
