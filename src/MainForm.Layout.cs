@@ -1793,14 +1793,14 @@ internal sealed partial class MainForm : Form
 		// each 392 wide with a 7-pixel gap.
 		sideOptionOne.MaximumSize = new System.Drawing.Size(392, 115);
 		sideOptionOne.MinimumSize = new System.Drawing.Size(392, 115);
-		sideOptionOne.ValueText(string.Empty);
+		sideOptionOne.CityValue(string.Empty);
 		sideOptionOne.Name = StringTable.to(-954652022);
-		sideOptionOne.FirstValue(string.Empty);
+		sideOptionOne.NameValue(string.Empty);
 		sideOptionOne.CodeValue(string.Empty);
 		sideOptionOne.Size = new System.Drawing.Size(392, 115);
-		sideOptionOne.FourthValue(string.Empty);
+		sideOptionOne.CountryValue(string.Empty);
 		sideOptionOne.TabIndex = 3;
-		sideOptionOne.Query(string.Empty);
+		sideOptionOne.StreetValue(string.Empty);
 		//
 		// sideOptionTwo
 		//
@@ -1811,14 +1811,14 @@ internal sealed partial class MainForm : Form
 		sideOptionTwo.AccentColor(System.Drawing.Color.DarkGray);
 		sideOptionTwo.MaximumSize = new System.Drawing.Size(392, 115);
 		sideOptionTwo.MinimumSize = new System.Drawing.Size(392, 115);
-		sideOptionTwo.ValueText(string.Empty);
+		sideOptionTwo.CityValue(string.Empty);
 		sideOptionTwo.Name = StringTable.to(-954652000);
-		sideOptionTwo.FirstValue(string.Empty);
+		sideOptionTwo.NameValue(string.Empty);
 		sideOptionTwo.CodeValue(string.Empty);
 		sideOptionTwo.Size = new System.Drawing.Size(392, 115);
-		sideOptionTwo.FourthValue(string.Empty);
+		sideOptionTwo.CountryValue(string.Empty);
 		sideOptionTwo.TabIndex = 2;
-		sideOptionTwo.Query(string.Empty);
+		sideOptionTwo.StreetValue(string.Empty);
 		//
 		// sideOptionThree
 		//
@@ -1829,14 +1829,14 @@ internal sealed partial class MainForm : Form
 		sideOptionThree.AccentColor(System.Drawing.Color.DarkGray);
 		sideOptionThree.MaximumSize = new System.Drawing.Size(392, 115);
 		sideOptionThree.MinimumSize = new System.Drawing.Size(392, 115);
-		sideOptionThree.ValueText(string.Empty);
+		sideOptionThree.CityValue(string.Empty);
 		sideOptionThree.Name = StringTable.to(-954651944);
-		sideOptionThree.FirstValue(string.Empty);
+		sideOptionThree.NameValue(string.Empty);
 		sideOptionThree.CodeValue(string.Empty);
 		sideOptionThree.Size = new System.Drawing.Size(392, 115);
-		sideOptionThree.FourthValue(string.Empty);
+		sideOptionThree.CountryValue(string.Empty);
 		sideOptionThree.TabIndex = 1;
-		sideOptionThree.Query(string.Empty);
+		sideOptionThree.StreetValue(string.Empty);
 		//
 		// sideFilter
 		//

@@ -51,12 +51,12 @@ internal sealed partial class MainForm : Form
 		// Every other case takes the else branch, which disables the panels and shows placeholder
 		// text instead of summary values.
 		if (GetActiveView().View().LinkState() == 0 && !GetActiveView().View().GetCompany().IsEmpty())
-		{ sideOptionThree.FirstValue(GetActiveView().Totals().InvoiceName()); sideOptionThree.Query(GetActiveView().Totals().InvoiceStreet()); sideOptionThree.ValueText(GetActiveView().Totals().InvoiceCity()); sideOptionThree.CodeValue(GetActiveView().Totals().InvoiceZip()); sideOptionThree.FourthValue(GetActiveView().Totals().InvoiceCountry());
-			sideOptionTwo.FirstValue(GetActiveView().Totals().PostalName()); sideOptionTwo.Query(GetActiveView().Totals().PostalStreet()); sideOptionTwo.ValueText(GetActiveView().Totals().PostalCity()); sideOptionTwo.CodeValue(GetActiveView().Totals().PostalZip()); sideOptionTwo.FourthValue(GetActiveView().Totals().PostalCountry());
+		{ sideOptionThree.NameValue(GetActiveView().Totals().InvoiceName()); sideOptionThree.StreetValue(GetActiveView().Totals().InvoiceStreet()); sideOptionThree.CityValue(GetActiveView().Totals().InvoiceCity()); sideOptionThree.CodeValue(GetActiveView().Totals().InvoiceZip()); sideOptionThree.CountryValue(GetActiveView().Totals().InvoiceCountry());
+			sideOptionTwo.NameValue(GetActiveView().Totals().PostalName()); sideOptionTwo.StreetValue(GetActiveView().Totals().PostalStreet()); sideOptionTwo.CityValue(GetActiveView().Totals().PostalCity()); sideOptionTwo.CodeValue(GetActiveView().Totals().PostalZip()); sideOptionTwo.CountryValue(GetActiveView().Totals().PostalCountry());
 			// The highlight is only ever set here and never cleared in this method. A panel that
 			// was highlighted before keeps its colour when the flag is false.
 			if (GetActiveView().Totals().PostalDiffers()) sideOptionTwo.AccentColor(System.Drawing.Color.DarkOrange);
-			sideOptionOne.FirstValue(GetActiveView().Totals().DeliveryName()); sideOptionOne.Query(GetActiveView().Totals().DeliveryStreet()); sideOptionOne.ValueText(GetActiveView().Totals().DeliveryCity()); sideOptionOne.CodeValue(GetActiveView().Totals().DeliveryZip()); sideOptionOne.FourthValue(GetActiveView().Totals().DeliveryCountry());
+			sideOptionOne.NameValue(GetActiveView().Totals().DeliveryName()); sideOptionOne.StreetValue(GetActiveView().Totals().DeliveryStreet()); sideOptionOne.CityValue(GetActiveView().Totals().DeliveryCity()); sideOptionOne.CodeValue(GetActiveView().Totals().DeliveryZip()); sideOptionOne.CountryValue(GetActiveView().Totals().DeliveryCountry());
 			if (GetActiveView().Totals().DeliveryDiffers()) sideOptionOne.AccentColor(System.Drawing.Color.DarkOrange);
 			sideState.NameValue(GetActiveView().Totals().Code()); sideState.CodeValue(GetActiveView().Totals().RegistrationNumber()); sideState.KindValue(GetActiveView().Totals().TaxNumber()); sideState.LocationValue(GetActiveView().Totals().BankAccount()); sideState.NotesValue(GetActiveView().Totals().BankCode());
 			// statusPanel and ownerPanel are both just sideState under another name, so these
@@ -77,8 +77,8 @@ internal sealed partial class MainForm : Form
 			sideState.DetailOneValue(GetActiveView().Totals().Web()); sideState.DetailTwoValue(GetActiveView().Totals().PriceGroups()); sideState.DetailThreeValue(GetActiveView().Totals().PriceLists()); sideState.DetailFourValue(GetActiveView().Totals().Activity());
 		}
 		else
-		{ sideOptionThree.FirstValue(StringTable.Get(-954662870)); sideOptionThree.Enabled = false; sideOptionTwo.FirstValue(sideOptionThree.FirstValue()); sideOptionTwo.Enabled = false;
-			sideOptionOne.FirstValue(sideOptionThree.FirstValue()); sideOptionOne.Enabled = false; sideState.NotesValue(StringTable.Get(-954662831)); sideState.Enabled = false; }
+		{ sideOptionThree.NameValue(StringTable.Get(-954662870)); sideOptionThree.Enabled = false; sideOptionTwo.NameValue(sideOptionThree.NameValue()); sideOptionTwo.Enabled = false;
+			sideOptionOne.NameValue(sideOptionThree.NameValue()); sideOptionOne.Enabled = false; sideState.NotesValue(StringTable.Get(-954662831)); sideState.Enabled = false; }
 
 		// The currency code is set first, because the amounts are formatted with it.
 		fourthOptionOne.CurrencyCode(GetActiveView().View().GetCompany().Currency()); fourthOptionOne.ItemCount(GetActiveView().Totals().ReceivableCount()); fourthOptionOne.Total(GetActiveView().Totals().ReceivableTotal()); fourthOptionOne.Balance(GetActiveView().Totals().ReceivableOverdue()); fourthOptionOne.Overdue(GetActiveView().Totals().ReceivableOverdue30());
