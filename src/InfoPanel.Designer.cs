@@ -27,25 +27,25 @@ partial class InfoPanel
     private void InitializeComponent()
     {
         this.label1 = new System.Windows.Forms.Label();
-        this.txtUser_UID = new System.Windows.Forms.TextBox();
+        this.txtName = new System.Windows.Forms.TextBox();
         this.label2 = new System.Windows.Forms.Label();
-        this.txtDistCode = new System.Windows.Forms.TextBox();
+        this.txtCode = new System.Windows.Forms.TextBox();
         this.label4 = new System.Windows.Forms.Label();
-        this.txtDistName = new System.Windows.Forms.TextBox();
+        this.txtKind = new System.Windows.Forms.TextBox();
         this.label5 = new System.Windows.Forms.Label();
-        this.txtBlockName = new System.Windows.Forms.TextBox();
+        this.txtLocation = new System.Windows.Forms.TextBox();
         this.label6 = new System.Windows.Forms.Label();
-        this.txtPanchayatName = new System.Windows.Forms.TextBox();
+        this.txtStatus = new System.Windows.Forms.TextBox();
         this.label7 = new System.Windows.Forms.Label();
-        this.txtUserName = new System.Windows.Forms.TextBox();
-        this.lblVillageName = new System.Windows.Forms.Label();
-        this.txtSpId = new System.Windows.Forms.TextBox();
-        this.lblSPName = new System.Windows.Forms.Label();
-        this.txtSevaCenterName = new System.Windows.Forms.TextBox();
-        this.lblSPDate = new System.Windows.Forms.Label();
-        this.txtSevaDate = new System.Windows.Forms.TextBox();
-        this.lblTime = new System.Windows.Forms.LinkLabel();
-        this.txtSevaCenterUId = new System.Windows.Forms.TextBox();
+        this.txtOwner = new System.Windows.Forms.TextBox();
+        this.lblContact = new System.Windows.Forms.Label();
+        this.txtContact = new System.Windows.Forms.TextBox();
+        this.lblPrimary = new System.Windows.Forms.Label();
+        this.txtPrimary = new System.Windows.Forms.TextBox();
+        this.lblSecondary = new System.Windows.Forms.Label();
+        this.txtSecondary = new System.Windows.Forms.TextBox();
+        this.lnkPrimaryLink = new System.Windows.Forms.LinkLabel();
+        this.txtPrimaryLink = new System.Windows.Forms.TextBox();
         this.txtSecondaryLink = new System.Windows.Forms.TextBox();
         this.lblNotes = new System.Windows.Forms.Label();
         this.txtNotes = new System.Windows.Forms.TextBox();
@@ -70,15 +70,15 @@ partial class InfoPanel
         this.label1.TabIndex = 7;
         this.label1.Text = "ID:";
         // 
-        // txtUser_UID
+        // txtName
         // 
-        this.txtUser_UID.BackColor = System.Drawing.Color.WhiteSmoke;
-        this.txtUser_UID.BorderStyle = System.Windows.Forms.BorderStyle.None;
-        this.txtUser_UID.Location = new System.Drawing.Point(96, 9);
-        this.txtUser_UID.Name = "txtUser_UID";
-        this.txtUser_UID.ReadOnly = true;
-        this.txtUser_UID.Size = new System.Drawing.Size(120, 16);
-        this.txtUser_UID.TabIndex = 8;
+        this.txtName.BackColor = System.Drawing.Color.WhiteSmoke;
+        this.txtName.BorderStyle = System.Windows.Forms.BorderStyle.None;
+        this.txtName.Location = new System.Drawing.Point(96, 9);
+        this.txtName.Name = "txtName";
+        this.txtName.ReadOnly = true;
+        this.txtName.Size = new System.Drawing.Size(120, 16);
+        this.txtName.TabIndex = 8;
         // 
         // label2
         // 
@@ -89,15 +89,15 @@ partial class InfoPanel
         this.label2.TabIndex = 9;
         this.label2.Text = "जिला:";
         // 
-        // txtDistCode
+        // txtCode
         // 
-        this.txtDistCode.BackColor = System.Drawing.Color.WhiteSmoke;
-        this.txtDistCode.BorderStyle = System.Windows.Forms.BorderStyle.None;
-        this.txtDistCode.Location = new System.Drawing.Point(96, 28);
-        this.txtDistCode.Name = "txtDistCode";
-        this.txtDistCode.ReadOnly = true;
-        this.txtDistCode.Size = new System.Drawing.Size(120, 16);
-        this.txtDistCode.TabIndex = 10;
+        this.txtCode.BackColor = System.Drawing.Color.WhiteSmoke;
+        this.txtCode.BorderStyle = System.Windows.Forms.BorderStyle.None;
+        this.txtCode.Location = new System.Drawing.Point(96, 28);
+        this.txtCode.Name = "txtCode";
+        this.txtCode.ReadOnly = true;
+        this.txtCode.Size = new System.Drawing.Size(120, 16);
+        this.txtCode.TabIndex = 10;
         // 
         // label4
         // 
@@ -108,15 +108,15 @@ partial class InfoPanel
         this.label4.TabIndex = 11;
         this.label4.Text = "विकासखंड नाम:";
         // 
-        // txtDistName
+        // txtKind
         // 
-        this.txtDistName.BackColor = System.Drawing.Color.WhiteSmoke;
-        this.txtDistName.BorderStyle = System.Windows.Forms.BorderStyle.None;
-        this.txtDistName.Location = new System.Drawing.Point(96, 46);
-        this.txtDistName.Name = "txtDistName";
-        this.txtDistName.ReadOnly = true;
-        this.txtDistName.Size = new System.Drawing.Size(120, 16);
-        this.txtDistName.TabIndex = 14;
+        this.txtKind.BackColor = System.Drawing.Color.WhiteSmoke;
+        this.txtKind.BorderStyle = System.Windows.Forms.BorderStyle.None;
+        this.txtKind.Location = new System.Drawing.Point(96, 46);
+        this.txtKind.Name = "txtKind";
+        this.txtKind.ReadOnly = true;
+        this.txtKind.Size = new System.Drawing.Size(120, 16);
+        this.txtKind.TabIndex = 14;
         // 
         // label5
         // 
@@ -127,15 +127,15 @@ partial class InfoPanel
         this.label5.TabIndex = 12;
         this.label5.Text = "ब्लॉक:";
         // 
-        // txtBlockName
+        // txtLocation
         // 
-        this.txtBlockName.BackColor = System.Drawing.Color.WhiteSmoke;
-        this.txtBlockName.BorderStyle = System.Windows.Forms.BorderStyle.None;
-        this.txtBlockName.Location = new System.Drawing.Point(96, 65);
-        this.txtBlockName.Name = "txtBlockName";
-        this.txtBlockName.ReadOnly = true;
-        this.txtBlockName.Size = new System.Drawing.Size(365, 16);
-        this.txtBlockName.TabIndex = 15;
+        this.txtLocation.BackColor = System.Drawing.Color.WhiteSmoke;
+        this.txtLocation.BorderStyle = System.Windows.Forms.BorderStyle.None;
+        this.txtLocation.Location = new System.Drawing.Point(96, 65);
+        this.txtLocation.Name = "txtLocation";
+        this.txtLocation.ReadOnly = true;
+        this.txtLocation.Size = new System.Drawing.Size(365, 16);
+        this.txtLocation.TabIndex = 15;
         // 
         // label6
         // 
@@ -146,15 +146,15 @@ partial class InfoPanel
         this.label6.TabIndex = 13;
         this.label6.Text = "पंचायत राज नाम:";
         // 
-        // txtPanchayatName
+        // txtStatus
         // 
-        this.txtPanchayatName.BackColor = System.Drawing.Color.WhiteSmoke;
-        this.txtPanchayatName.BorderStyle = System.Windows.Forms.BorderStyle.None;
-        this.txtPanchayatName.Location = new System.Drawing.Point(317, 9);
-        this.txtPanchayatName.Name = "txtPanchayatName";
-        this.txtPanchayatName.ReadOnly = true;
-        this.txtPanchayatName.Size = new System.Drawing.Size(143, 16);
-        this.txtPanchayatName.TabIndex = 16;
+        this.txtStatus.BackColor = System.Drawing.Color.WhiteSmoke;
+        this.txtStatus.BorderStyle = System.Windows.Forms.BorderStyle.None;
+        this.txtStatus.Location = new System.Drawing.Point(317, 9);
+        this.txtStatus.Name = "txtStatus";
+        this.txtStatus.ReadOnly = true;
+        this.txtStatus.Size = new System.Drawing.Size(143, 16);
+        this.txtStatus.TabIndex = 16;
         // 
         // label7
         // 
@@ -165,93 +165,93 @@ partial class InfoPanel
         this.label7.TabIndex = 18;
         this.label7.Text = "ग्राम:";
         // 
-        // txtUserName
+        // txtOwner
         // 
-        this.txtUserName.BackColor = System.Drawing.Color.WhiteSmoke;
-        this.txtUserName.BorderStyle = System.Windows.Forms.BorderStyle.None;
-        this.txtUserName.Location = new System.Drawing.Point(317, 28);
-        this.txtUserName.Name = "txtUserName";
-        this.txtUserName.ReadOnly = true;
-        this.txtUserName.Size = new System.Drawing.Size(143, 16);
-        this.txtUserName.TabIndex = 19;
+        this.txtOwner.BackColor = System.Drawing.Color.WhiteSmoke;
+        this.txtOwner.BorderStyle = System.Windows.Forms.BorderStyle.None;
+        this.txtOwner.Location = new System.Drawing.Point(317, 28);
+        this.txtOwner.Name = "txtOwner";
+        this.txtOwner.ReadOnly = true;
+        this.txtOwner.Size = new System.Drawing.Size(143, 16);
+        this.txtOwner.TabIndex = 19;
         // 
-        // lblVillageName
+        // lblContact
         // 
-        this.lblVillageName.AutoSize = true;
-        this.lblVillageName.Location = new System.Drawing.Point(274, 46);
-        this.lblVillageName.Name = "lblVillageName";
-        this.lblVillageName.Size = new System.Drawing.Size(39, 15);
-        this.lblVillageName.TabIndex = 20;
-        this.lblVillageName.Text = "खसरा:";
+        this.lblContact.AutoSize = true;
+        this.lblContact.Location = new System.Drawing.Point(274, 46);
+        this.lblContact.Name = "lblContact";
+        this.lblContact.Size = new System.Drawing.Size(39, 15);
+        this.lblContact.TabIndex = 20;
+        this.lblContact.Text = "खसरा:";
         // 
-        // txtSpId
+        // txtContact
         // 
-        this.txtSpId.BackColor = System.Drawing.Color.WhiteSmoke;
-        this.txtSpId.BorderStyle = System.Windows.Forms.BorderStyle.None;
-        this.txtSpId.Location = new System.Drawing.Point(317, 46);
-        this.txtSpId.Name = "txtSpId";
-        this.txtSpId.ReadOnly = true;
-        this.txtSpId.Size = new System.Drawing.Size(143, 16);
-        this.txtSpId.TabIndex = 21;
+        this.txtContact.BackColor = System.Drawing.Color.WhiteSmoke;
+        this.txtContact.BorderStyle = System.Windows.Forms.BorderStyle.None;
+        this.txtContact.Location = new System.Drawing.Point(317, 46);
+        this.txtContact.Name = "txtContact";
+        this.txtContact.ReadOnly = true;
+        this.txtContact.Size = new System.Drawing.Size(143, 16);
+        this.txtContact.TabIndex = 21;
         // 
-        // lblSPName
+        // lblPrimary
         // 
-        this.lblSPName.AutoSize = true;
-        this.lblSPName.Location = new System.Drawing.Point(471, 9);
-        this.lblSPName.Name = "lblSPName";
-        this.lblSPName.Size = new System.Drawing.Size(45, 15);
-        this.lblSPName.TabIndex = 22;
-        this.lblSPName.Text = "सेवा क.";
+        this.lblPrimary.AutoSize = true;
+        this.lblPrimary.Location = new System.Drawing.Point(471, 9);
+        this.lblPrimary.Name = "lblPrimary";
+        this.lblPrimary.Size = new System.Drawing.Size(45, 15);
+        this.lblPrimary.TabIndex = 22;
+        this.lblPrimary.Text = "सेवा क.";
         // 
-        // txtSevaCenterName
+        // txtPrimary
         // 
-        this.txtSevaCenterName.BackColor = System.Drawing.Color.WhiteSmoke;
-        this.txtSevaCenterName.BorderStyle = System.Windows.Forms.BorderStyle.None;
-        this.txtSevaCenterName.Location = new System.Drawing.Point(521, 9);
-        this.txtSevaCenterName.Name = "txtSevaCenterName";
-        this.txtSevaCenterName.ReadOnly = true;
-        this.txtSevaCenterName.Size = new System.Drawing.Size(261, 16);
-        this.txtSevaCenterName.TabIndex = 26;
+        this.txtPrimary.BackColor = System.Drawing.Color.WhiteSmoke;
+        this.txtPrimary.BorderStyle = System.Windows.Forms.BorderStyle.None;
+        this.txtPrimary.Location = new System.Drawing.Point(521, 9);
+        this.txtPrimary.Name = "txtPrimary";
+        this.txtPrimary.ReadOnly = true;
+        this.txtPrimary.Size = new System.Drawing.Size(261, 16);
+        this.txtPrimary.TabIndex = 26;
         // 
-        // lblSPDate
+        // lblSecondary
         // 
-        this.lblSPDate.AutoSize = true;
-        this.lblSPDate.Location = new System.Drawing.Point(479, 28);
-        this.lblSPDate.Name = "lblSPDate";
-        this.lblSPDate.Size = new System.Drawing.Size(38, 15);
-        this.lblSPDate.TabIndex = 23;
-        this.lblSPDate.Text = "Date:";
+        this.lblSecondary.AutoSize = true;
+        this.lblSecondary.Location = new System.Drawing.Point(479, 28);
+        this.lblSecondary.Name = "lblSecondary";
+        this.lblSecondary.Size = new System.Drawing.Size(38, 15);
+        this.lblSecondary.TabIndex = 23;
+        this.lblSecondary.Text = "Date:";
         // 
-        // txtSevaDate
+        // txtSecondary
         // 
-        this.txtSevaDate.BackColor = System.Drawing.Color.WhiteSmoke;
-        this.txtSevaDate.BorderStyle = System.Windows.Forms.BorderStyle.None;
-        this.txtSevaDate.Location = new System.Drawing.Point(521, 28);
-        this.txtSevaDate.Name = "txtSevaDate";
-        this.txtSevaDate.ReadOnly = true;
-        this.txtSevaDate.Size = new System.Drawing.Size(261, 16);
-        this.txtSevaDate.TabIndex = 27;
+        this.txtSecondary.BackColor = System.Drawing.Color.WhiteSmoke;
+        this.txtSecondary.BorderStyle = System.Windows.Forms.BorderStyle.None;
+        this.txtSecondary.Location = new System.Drawing.Point(521, 28);
+        this.txtSecondary.Name = "txtSecondary";
+        this.txtSecondary.ReadOnly = true;
+        this.txtSecondary.Size = new System.Drawing.Size(261, 16);
+        this.txtSecondary.TabIndex = 27;
         // 
-        // lblTime
+        // lnkPrimaryLink
         // 
-        this.lblTime.AutoSize = true;
-        this.lblTime.Location = new System.Drawing.Point(476, 46);
-        this.lblTime.Name = "lblTime";
-        this.lblTime.Size = new System.Drawing.Size(41, 15);
-        this.lblTime.TabIndex = 40;
-        this.lblTime.TabStop = true;
-        this.lblTime.Text = "Time:";
-        this.lblTime.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lblTime_LinkClicked);
+        this.lnkPrimaryLink.AutoSize = true;
+        this.lnkPrimaryLink.Location = new System.Drawing.Point(476, 46);
+        this.lnkPrimaryLink.Name = "lnkPrimaryLink";
+        this.lnkPrimaryLink.Size = new System.Drawing.Size(41, 15);
+        this.lnkPrimaryLink.TabIndex = 40;
+        this.lnkPrimaryLink.TabStop = true;
+        this.lnkPrimaryLink.Text = "Time:";
+        this.lnkPrimaryLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkPrimaryLink_LinkClicked);
         // 
-        // txtSevaCenterUId
+        // txtPrimaryLink
         // 
-        this.txtSevaCenterUId.BackColor = System.Drawing.Color.WhiteSmoke;
-        this.txtSevaCenterUId.BorderStyle = System.Windows.Forms.BorderStyle.None;
-        this.txtSevaCenterUId.Location = new System.Drawing.Point(521, 46);
-        this.txtSevaCenterUId.Name = "txtSevaCenterUId";
-        this.txtSevaCenterUId.ReadOnly = true;
-        this.txtSevaCenterUId.Size = new System.Drawing.Size(261, 16);
-        this.txtSevaCenterUId.TabIndex = 28;
+        this.txtPrimaryLink.BackColor = System.Drawing.Color.WhiteSmoke;
+        this.txtPrimaryLink.BorderStyle = System.Windows.Forms.BorderStyle.None;
+        this.txtPrimaryLink.Location = new System.Drawing.Point(521, 46);
+        this.txtPrimaryLink.Name = "txtPrimaryLink";
+        this.txtPrimaryLink.ReadOnly = true;
+        this.txtPrimaryLink.Size = new System.Drawing.Size(261, 16);
+        this.txtPrimaryLink.TabIndex = 28;
         // 
         // txtSecondaryLink
         // 
@@ -388,7 +388,7 @@ partial class InfoPanel
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.BackColor = System.Drawing.Color.White;
         this.Controls.Add(this.lnkSecondaryLink);
-        this.Controls.Add(this.lblTime);
+        this.Controls.Add(this.lnkPrimaryLink);
         this.Controls.Add(this.txtDetailFour);
         this.Controls.Add(this.txtDetailThree);
         this.Controls.Add(this.txtDetailTwo);
@@ -400,24 +400,24 @@ partial class InfoPanel
         this.Controls.Add(this.txtNotes);
         this.Controls.Add(this.lblNotes);
         this.Controls.Add(this.txtSecondaryLink);
-        this.Controls.Add(this.txtSevaCenterUId);
-        this.Controls.Add(this.txtSevaDate);
-        this.Controls.Add(this.txtSevaCenterName);
-        this.Controls.Add(this.lblSPDate);
-        this.Controls.Add(this.lblSPName);
-        this.Controls.Add(this.txtSpId);
-        this.Controls.Add(this.lblVillageName);
-        this.Controls.Add(this.txtUserName);
+        this.Controls.Add(this.txtPrimaryLink);
+        this.Controls.Add(this.txtSecondary);
+        this.Controls.Add(this.txtPrimary);
+        this.Controls.Add(this.lblSecondary);
+        this.Controls.Add(this.lblPrimary);
+        this.Controls.Add(this.txtContact);
+        this.Controls.Add(this.lblContact);
+        this.Controls.Add(this.txtOwner);
         this.Controls.Add(this.label7);
-        this.Controls.Add(this.txtPanchayatName);
-        this.Controls.Add(this.txtBlockName);
-        this.Controls.Add(this.txtDistName);
+        this.Controls.Add(this.txtStatus);
+        this.Controls.Add(this.txtLocation);
+        this.Controls.Add(this.txtKind);
         this.Controls.Add(this.label6);
         this.Controls.Add(this.label5);
         this.Controls.Add(this.label4);
-        this.Controls.Add(this.txtDistCode);
+        this.Controls.Add(this.txtCode);
         this.Controls.Add(this.label2);
-        this.Controls.Add(this.txtUser_UID);
+        this.Controls.Add(this.txtName);
         this.Controls.Add(this.label1);
         this.Controls.Add(this.bevelControl1);
         this.Font = new System.Drawing.Font("Arial Unicode MS", 9F);
@@ -430,25 +430,25 @@ partial class InfoPanel
     #endregion
 
     private System.Windows.Forms.Label label1;
-    private System.Windows.Forms.TextBox txtUser_UID;
+    private System.Windows.Forms.TextBox txtName;
     private System.Windows.Forms.Label label2;
-    private System.Windows.Forms.TextBox txtDistCode;
+    private System.Windows.Forms.TextBox txtCode;
     private System.Windows.Forms.Label label4;
-    private System.Windows.Forms.TextBox txtDistName;
+    private System.Windows.Forms.TextBox txtKind;
     private System.Windows.Forms.Label label5;
-    private System.Windows.Forms.TextBox txtBlockName;
+    private System.Windows.Forms.TextBox txtLocation;
     private System.Windows.Forms.Label label6;
-    private System.Windows.Forms.TextBox txtPanchayatName;
+    private System.Windows.Forms.TextBox txtStatus;
     private System.Windows.Forms.Label label7;
-    private System.Windows.Forms.TextBox txtUserName;
-    private System.Windows.Forms.Label lblVillageName;
-    private System.Windows.Forms.TextBox txtSpId;
-    private System.Windows.Forms.Label lblSPName;
-    private System.Windows.Forms.TextBox txtSevaCenterName;
-    private System.Windows.Forms.Label lblSPDate;
-    private System.Windows.Forms.TextBox txtSevaDate;
-    private System.Windows.Forms.LinkLabel lblTime;
-    private System.Windows.Forms.TextBox txtSevaCenterUId;
+    private System.Windows.Forms.TextBox txtOwner;
+    private System.Windows.Forms.Label lblContact;
+    private System.Windows.Forms.TextBox txtContact;
+    private System.Windows.Forms.Label lblPrimary;
+    private System.Windows.Forms.TextBox txtPrimary;
+    private System.Windows.Forms.Label lblSecondary;
+    private System.Windows.Forms.TextBox txtSecondary;
+    private System.Windows.Forms.LinkLabel lnkPrimaryLink;
+    private System.Windows.Forms.TextBox txtPrimaryLink;
     private System.Windows.Forms.TextBox txtSecondaryLink;
     private System.Windows.Forms.Label lblNotes;
     private System.Windows.Forms.TextBox txtNotes;

@@ -13,42 +13,42 @@ internal sealed partial class InfoPanel : UserControl
     /// </summary>
     public string NameValue()
     {
-        return txtUser_UID.Text;
+        return txtName.Text;
     }
 
     public void NameValue(string value)
     {
-        txtUser_UID.Text = value;
+        txtName.Text = value;
     }
 
     public string CodeValue()
     {
-        return txtDistCode.Text;
+        return txtCode.Text;
     }
 
     public void CodeValue(string value)
     {
-        txtDistCode.Text = value;
+        txtCode.Text = value;
     }
 
     public string KindValue()
     {
-        return txtDistName.Text;
+        return txtKind.Text;
     }
 
     public void KindValue(string value)
     {
-        txtDistName.Text = value;
+        txtKind.Text = value;
     }
 
     public string LocationValue()
     {
-        return txtBlockName.Text;
+        return txtLocation.Text;
     }
 
     public void LocationValue(string value)
     {
-        txtBlockName.Text = value;
+        txtLocation.Text = value;
     }
 
     public string NotesValue()
@@ -63,65 +63,65 @@ internal sealed partial class InfoPanel : UserControl
 
     public string StatusValue()
     {
-        return txtPanchayatName.Text;
+        return txtStatus.Text;
     }
 
     public void StatusValue(string value)
     {
-        txtPanchayatName.Text = value;
+        txtStatus.Text = value;
     }
 
     public string OwnerValue()
     {
-        return txtUserName.Text;
+        return txtOwner.Text;
     }
 
     public void OwnerValue(string value)
     {
-        txtUserName.Text = value;
+        txtOwner.Text = value;
     }
 
     public string ContactValue()
     {
-        return txtSpId.Text;
+        return txtContact.Text;
     }
 
     public void ContactValue(string value)
     {
-        txtSpId.Text = value;
+        txtContact.Text = value;
     }
 
     public string PrimaryValue()
     {
-        return txtSevaCenterName.Text;
+        return txtPrimary.Text;
     }
 
     public void PrimaryValue(string value)
     {
-        txtSevaCenterName.Text = value;
+        txtPrimary.Text = value;
     }
 
     public string SecondaryValue()
     {
-        return txtSevaDate.Text;
+        return txtSecondary.Text;
     }
 
     public void SecondaryValue(string value)
     {
-        txtSevaDate.Text = value;
+        txtSecondary.Text = value;
     }
 
     public string PrimaryLinkValue()
     {
-        return txtSevaCenterUId.Text;
+        return txtPrimaryLink.Text;
     }
 
     public void PrimaryLinkValue(string value)
     {
-        txtSevaCenterUId.Text = value;
+        txtPrimaryLink.Text = value;
         // The link is enabled only for a non-empty value, so clicking never opens an address built
         // from an empty field; a null value leaves the box empty and the link disabled.
-        lblTime.Enabled = !string.IsNullOrEmpty(txtSevaCenterUId.Text);
+        lnkPrimaryLink.Enabled = !string.IsNullOrEmpty(txtPrimaryLink.Text);
     }
 
     public string SecondaryLinkValue()
@@ -176,14 +176,14 @@ internal sealed partial class InfoPanel : UserControl
         txtDetailFour.Text = value;
     }
 
-    private void lblTime_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+    private void lnkPrimaryLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
     {
         ProcessStartInfo startInfo = new ProcessStartInfo();
         startInfo.UseShellExecute = true;
         // The stored value is passed as the single format argument, so the table entry must
         // contain a {0} placeholder; UseShellExecute lets the shell pick the default program for
         // the resulting address.
-        startInfo.FileName = string.Format(StringTable.to(-954643780), txtSevaCenterUId.Text);
+        startInfo.FileName = string.Format(StringTable.to(-954643780), txtPrimaryLink.Text);
         Process.Start(startInfo);
     }
 
