@@ -1,6 +1,6 @@
 /// <summary>
-/// The display text that InputDialog edits, and the shell that shows its messages: cpv() reads the
-/// text, ail(text) sets it, ail() gives the shell. Execute opens the dialog on this state.
+/// The display text that InputDialog edits, and the shell that shows its messages: DisplayText() reads the
+/// text, DisplayText(text) sets it, Context() gives the shell. Execute opens the dialog on this state.
 /// </summary>
 internal sealed class AppState
 {
@@ -13,17 +13,17 @@ internal sealed class AppState
 		this.context = context;
 	}
 
-	public AppContext ail()
+	public AppContext Context()
 	{
 		return context;
 	}
 
-	public string cpv()
+	public string DisplayText()
 	{
 		return text;
 	}
 
-	public void ail(string value)
+	public void DisplayText(string value)
 	{
 		text = value;
 	}

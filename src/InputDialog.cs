@@ -50,7 +50,7 @@ internal sealed class InputDialog : Form
 
     private void ShowCurrentText()
     {
-        textBox.Text = Controller().cpv();
+        textBox.Text = Controller().DisplayText();
     }
 
     private bool ApplyText()
@@ -60,12 +60,12 @@ internal sealed class InputDialog : Form
         // instead of saving.
         if (string.IsNullOrEmpty(textBox.Text.Trim()))
         {
-            Controller().ail().ShowInfo(@"Saat-ı Hicrî için bir ekran yazısı belirlemelisiniz.");
+            Controller().Context().ShowInfo(@"Saat-ı Hicrî için bir ekran yazısı belirlemelisiniz.");
             return result;
         }
 
         // The untrimmed text is stored, so leading and trailing spaces are kept.
-        Controller().ail(textBox.Text);
+        Controller().DisplayText(textBox.Text);
         result = true;
         return result;
     }

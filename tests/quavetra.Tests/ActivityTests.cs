@@ -178,7 +178,7 @@ public class ActivityTests
 			bool ok = false;
 			Answer(() => ok = state.Execute(), "TextBoxHqText", " text ", 0);
 			Assert.True(ok);
-			Assert.Equal(" text ", state.cpv());
+			Assert.Equal(" text ", state.DisplayText());
 		}
 	}
 }
