@@ -2,8 +2,8 @@ using MonS3API;
 
 /// <summary>
 /// A document's totals as the accounting data stores them on the document record: the amount without
-/// VAT and with VAT, in domestic currency and in the document's own (foreign) currency. xz reads one
-/// document; the getters give its figures until the next xz. The document columns carry the names of
+/// VAT and with VAT, in domestic currency and in the document's own (foreign) currency. Read reads one
+/// document; the getters give its figures until the next Read. The document columns carry the names of
 /// the report's own amount columns (ReportPresenter.CreateTables), as the document's text, number,
 /// currency and centre columns do; every group keeps its totals in these columns.
 /// </summary>
@@ -17,7 +17,7 @@ internal sealed class AmountCalculator
 
 	private decimal foreignAmountWithVat;
 
-	public void xz(MonS3APIDataSelectResult document, DocumentGroup group)
+	public void Read(MonS3APIDataSelectResult document, DocumentGroup group)
 	{
 		this.domesticAmount = document.GetColByName(StringTable.to(-954638135)).AsDecimal;
 		this.domesticAmountWithVat = document.GetColByName(StringTable.to(-954638110)).AsDecimal;
@@ -26,25 +26,25 @@ internal sealed class AmountCalculator
 	}
 
 	/// <summary>Domestic currency, without VAT.</summary>
-	public decimal cni()
+	public decimal DomesticAmount()
 	{
 		return this.domesticAmount;
 	}
 
 	/// <summary>Domestic currency, with VAT.</summary>
-	public decimal yb()
+	public decimal DomesticAmountWithVat()
 	{
 		return this.domesticAmountWithVat;
 	}
 
 	/// <summary>Document currency, without VAT.</summary>
-	public decimal yc()
+	public decimal ForeignAmount()
 	{
 		return this.foreignAmount;
 	}
 
 	/// <summary>Document currency, with VAT.</summary>
-	public decimal ye()
+	public decimal ForeignAmountWithVat()
 	{
 		return this.foreignAmountWithVat;
 	}

@@ -737,7 +737,7 @@ internal sealed partial class ReportGenerator : IInputControl
 
     /// <summary>
     /// Adds one document row, assigns it to a group and updates the group and running totals.
-    /// calculator.xz must run before the amounts are read from it.
+    /// calculator.Read must run before the amounts are read from it.
     /// </summary>
     private void AddDocument(MonS3API.MonS3APIDataSelectResult source)
     {
@@ -806,18 +806,18 @@ internal sealed partial class ReportGenerator : IInputControl
 
         row[StringTable.to(-954598336)] = source.GetColByName(columns.UserNameColumn()).AsString;
 
-        calculator.xz(source, ToDocumentGroup((ObjectKind)columns.Kind()));
+        calculator.Read(source, ToDocumentGroup((ObjectKind)columns.Kind()));
 
         row[StringTable.to(-954639152)] = source.GetColByName(columns.CurrencyColumn()).AsString;
 
         // An empty CurrencyColumn value means the primary and secondary amount columns hold the same values.
-        // Otherwise the primary comes from the yc/ye/RemainingForeignColumn variants and the secondary from
-        // cni/yb/RemainingColumn.
+        // Otherwise the primary comes from the ForeignAmount/ForeignAmountWithVat/RemainingForeignColumn variants and the secondary from
+        // DomesticAmount/DomesticAmountWithVat/RemainingColumn.
         if (string.IsNullOrEmpty((row[StringTable.to(-954639152)]).ToString()))
         {
-            row[StringTable.to(-954638152)] = calculator.cni();
+            row[StringTable.to(-954638152)] = calculator.DomesticAmount();
 
-            row[StringTable.to(-954638115)] = calculator.yb();
+            row[StringTable.to(-954638115)] = calculator.DomesticAmountWithVat();
 
             row[StringTable.to(-954658796)] = source.GetColByName(columns.RemainingColumn()).AsDecimal;
 
@@ -839,17 +839,17 @@ internal sealed partial class ReportGenerator : IInputControl
         }
         else
         {
-            row[StringTable.to(-954638152)] = calculator.yc();
+            row[StringTable.to(-954638152)] = calculator.ForeignAmount();
 
-            row[StringTable.to(-954638115)] = calculator.ye();
+            row[StringTable.to(-954638115)] = calculator.ForeignAmountWithVat();
 
             row[StringTable.to(-954658796)] = source.GetColByName(columns.RemainingForeignColumn()).AsDecimal;
 
             row[StringTable.to(-954658755)] = ((decimal)(row[StringTable.to(-954638115)]) - (decimal)(row[StringTable.to(-954658796)]));
 
-            row[StringTable.to(-954638135)] = calculator.cni();
+            row[StringTable.to(-954638135)] = calculator.DomesticAmount();
 
-            row[StringTable.to(-954638110)] = calculator.yb();
+            row[StringTable.to(-954638110)] = calculator.DomesticAmountWithVat();
 
             row[StringTable.to(-954658745)] = source.GetColByName(columns.RemainingColumn()).AsDecimal;
 

@@ -2847,15 +2847,15 @@ internal sealed partial class ReportPresenter : IInputControl
 			dataRow[StringTable.to(-954642496)] = document.GetColByName(this.fields.StreetColumn()).AsString;
 			dataRow[StringTable.to(-954634959)] = document.GetColByName(this.fields.CityColumn()).AsString;
 			dataRow[StringTable.to(-954634929)] = document.GetColByName(this.fields.ZipColumn()).AsString;
-			this.calculator.xz(document, this.ToDocumentGroup(this.fields.Kind()));
+			this.calculator.Read(document, this.ToDocumentGroup(this.fields.Kind()));
 			dataRow[StringTable.to(-954639152)] = document.GetColByName(this.fields.CurrencyColumn()).AsString;
 			this.AddCurrency(dataRow[StringTable.to(-954639152)].ToString());
 			// An empty currency means domestic currency. The foreign and domestic column pairs
 			// then hold identical values, and the foreign-currency flag is false.
 			if (string.IsNullOrEmpty(dataRow[StringTable.to(-954639152)].ToString()))
 			{
-				dataRow[StringTable.to(-954638152)] = this.calculator.cni();
-				dataRow[StringTable.to(-954638115)] = this.calculator.yb();
+				dataRow[StringTable.to(-954638152)] = this.calculator.DomesticAmount();
+				dataRow[StringTable.to(-954638115)] = this.calculator.DomesticAmountWithVat();
 				dataRow[StringTable.to(-954658796)] = document.GetColByName(this.fields.RemainingColumn()).AsDecimal;
 				if (kind == CounterpartyRef.CreditNote)
 				{
@@ -2876,16 +2876,16 @@ internal sealed partial class ReportPresenter : IInputControl
 				// foreign amounts and the second pair the domestic ones. The domestic remaining
 				// amount is read from its own column and, for a credit note, reversed like the
 				// foreign one.
-				dataRow[StringTable.to(-954638152)] = this.calculator.yc();
-				dataRow[StringTable.to(-954638115)] = this.calculator.ye();
+				dataRow[StringTable.to(-954638152)] = this.calculator.ForeignAmount();
+				dataRow[StringTable.to(-954638115)] = this.calculator.ForeignAmountWithVat();
 				dataRow[StringTable.to(-954658796)] = document.GetColByName(this.fields.RemainingForeignColumn()).AsDecimal;
 				if (kind == CounterpartyRef.CreditNote)
 				{
 					dataRow[StringTable.to(-954658796)] = (decimal)dataRow[StringTable.to(-954658796)] * new decimal(-1);
 				}
 				dataRow[StringTable.to(-954658755)] = (decimal)dataRow[StringTable.to(-954638115)] - (decimal)dataRow[StringTable.to(-954658796)];
-				dataRow[StringTable.to(-954638135)] = this.calculator.cni();
-				dataRow[StringTable.to(-954638110)] = this.calculator.yb();
+				dataRow[StringTable.to(-954638135)] = this.calculator.DomesticAmount();
+				dataRow[StringTable.to(-954638110)] = this.calculator.DomesticAmountWithVat();
 				dataRow[StringTable.to(-954658745)] = document.GetColByName(this.fields.RemainingColumn()).AsDecimal;
 				if (kind == CounterpartyRef.CreditNote)
 				{
