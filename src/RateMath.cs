@@ -16,7 +16,7 @@ internal static class RateMath
 	/// (away from zero) before the parts are formed; otherwise it is kept exact.
 	/// Example: 100 without VAT at 21 % gives 121 with VAT; 121 with VAT gives a base of 100.
 	/// </summary>
-	public static decimal bpj(decimal amount, CalcMode source, decimal rate, CalcMode target, bool round)
+	public static decimal ConvertAmount(decimal amount, CalcMode source, decimal rate, CalcMode target, bool round)
 	{
 		decimal baseAmount = amount;
 		decimal vat = new decimal(0);
@@ -52,7 +52,7 @@ internal static class RateMath
 	/// <summary>
 	/// The label of a price type, for the item table's price-type text column.
 	/// </summary>
-	public static string bpj(CalcMode mode)
+	public static string PriceTypeLabel(CalcMode mode)
 	{
 		return mode.ToString();
 	}

@@ -975,9 +975,9 @@ internal sealed partial class ReportGenerator : IInputControl
                 // relative to the source.
                 amount = items.GetColByName(StringTable.to(-954635870)).AsDecimal * ((decimal)(-1));
 
-                totalBase += RateMath.bpj(amount, (CalcMode)(items.GetColByName(StringTable.to(-954658085)).AsInt), items.GetColByName(StringTable.to(-954636417)).AsDecimal, CalcMode.BaseOnly, isInclusive);
+                totalBase += RateMath.ConvertAmount(amount, (CalcMode)(items.GetColByName(StringTable.to(-954658085)).AsInt), items.GetColByName(StringTable.to(-954636417)).AsDecimal, CalcMode.BaseOnly, isInclusive);
 
-                totalVat += RateMath.bpj(amount, (CalcMode)(items.GetColByName(StringTable.to(-954658085)).AsInt), items.GetColByName(StringTable.to(-954636417)).AsDecimal, CalcMode.VatOnly, isInclusive);
+                totalVat += RateMath.ConvertAmount(amount, (CalcMode)(items.GetColByName(StringTable.to(-954658085)).AsInt), items.GetColByName(StringTable.to(-954636417)).AsDecimal, CalcMode.VatOnly, isInclusive);
 
                 // When CurrencyColumn is empty, remaining simply tracks the running totals. Otherwise it is
                 // summed from a separate item column without negation.
@@ -991,9 +991,9 @@ internal sealed partial class ReportGenerator : IInputControl
                 {
                     amount = items.GetColByName(StringTable.to(-954656763)).AsDecimal;
 
-                    remainingBase += RateMath.bpj(amount, (CalcMode)(items.GetColByName(StringTable.to(-954658085)).AsInt), items.GetColByName(StringTable.to(-954636417)).AsDecimal, CalcMode.BaseOnly, isInclusive);
+                    remainingBase += RateMath.ConvertAmount(amount, (CalcMode)(items.GetColByName(StringTable.to(-954658085)).AsInt), items.GetColByName(StringTable.to(-954636417)).AsDecimal, CalcMode.BaseOnly, isInclusive);
 
-                    remainingVat += RateMath.bpj(amount, (CalcMode)(items.GetColByName(StringTable.to(-954658085)).AsInt), items.GetColByName(StringTable.to(-954636417)).AsDecimal, CalcMode.VatOnly, isInclusive);
+                    remainingVat += RateMath.ConvertAmount(amount, (CalcMode)(items.GetColByName(StringTable.to(-954658085)).AsInt), items.GetColByName(StringTable.to(-954636417)).AsDecimal, CalcMode.VatOnly, isInclusive);
                 }
             }
             while (items.Next());

@@ -2086,7 +2086,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			// reflects the customer's groups or lists.
 			vatRate = item.GetColByName(StringTable.to(-954635950)).AsDecimal;
 			this.TryGetPrice(item, string.Empty, false, CalcMode.WithoutVat, out price);
-			priceWithVat = RateMath.bpj(price, CalcMode.WithoutVat, vatRate, CalcMode.WithVat, true);
+			priceWithVat = RateMath.ConvertAmount(price, CalcMode.WithoutVat, vatRate, CalcMode.WithVat, true);
 			// One price table is shared by all items. It is emptied before each item so that
 			// candidates from the previous item cannot win.
 			this.priceTable.Rows.Clear();
@@ -2134,7 +2134,7 @@ internal sealed partial class ReportPresenter : IInputControl
 				}
 				listVatRate = (decimal)dataRow[StringTable.to(-954636417)];
 				listPrice = (decimal)dataRow[StringTable.to(-954635870)];
-				listPriceWithVat = RateMath.bpj(listPrice, CalcMode.WithoutVat, listVatRate, CalcMode.WithVat, true);
+				listPriceWithVat = RateMath.ConvertAmount(listPrice, CalcMode.WithoutVat, listVatRate, CalcMode.WithVat, true);
 				listSourceId = (int)dataRow[StringTable.to(-954635847)];
 				listCode = dataRow[StringTable.to(-954635825)].ToString();
 			}
@@ -2196,7 +2196,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			// The base price is always computed first and rounded to 2 places. It is what the
 			// method returns for an empty group, for a group that does not match, and when a
 			// matching slot is rejected.
-			price = Math.Round(RateMath.bpj(item.GetColByName(StringTable.to(-954635824)).AsDecimal, item.GetColByName(StringTable.to(-954635795)).AsBool ? CalcMode.WithVat : CalcMode.WithoutVat, item.GetColByName(StringTable.to(-954635950)).AsDecimal, target, true), 2, MidpointRounding.AwayFromZero);
+			price = Math.Round(RateMath.ConvertAmount(item.GetColByName(StringTable.to(-954635824)).AsDecimal, item.GetColByName(StringTable.to(-954635795)).AsBool ? CalcMode.WithVat : CalcMode.WithoutVat, item.GetColByName(StringTable.to(-954635950)).AsDecimal, target, true), 2, MidpointRounding.AwayFromZero);
 			if (string.IsNullOrEmpty(priceGroup))
 			{
 				result = true;
@@ -2222,7 +2222,7 @@ internal sealed partial class ReportPresenter : IInputControl
 					{
 						break;
 					}
-					price = Math.Round(RateMath.bpj(item.GetColByName(string.Format(StringTable.to(-954636264), i)).AsDecimal, item.GetColByName(string.Format(StringTable.to(-954636245), i)).AsBool ? CalcMode.WithVat : CalcMode.WithoutVat, item.GetColByName(StringTable.to(-954635950)).AsDecimal, target, true), 2, MidpointRounding.AwayFromZero);
+					price = Math.Round(RateMath.ConvertAmount(item.GetColByName(string.Format(StringTable.to(-954636264), i)).AsDecimal, item.GetColByName(string.Format(StringTable.to(-954636245), i)).AsBool ? CalcMode.WithVat : CalcMode.WithoutVat, item.GetColByName(StringTable.to(-954635950)).AsDecimal, target, true), 2, MidpointRounding.AwayFromZero);
 					result = true;
 				}
 			}
@@ -3385,8 +3385,8 @@ internal sealed partial class ReportPresenter : IInputControl
 			// Both unit prices come from the same source price and price type, so each row's two
 			// values always belong together. The document's rounding flag decides how the VAT
 			// conversion rounds.
-			decimal unitPrice = RateMath.bpj(price, priceType, vatRate, CalcMode.WithoutVat, roundingFlag);
-			decimal unitPriceWithVat = RateMath.bpj(price, priceType, vatRate, CalcMode.WithVat, roundingFlag);
+			decimal unitPrice = RateMath.ConvertAmount(price, priceType, vatRate, CalcMode.WithoutVat, roundingFlag);
+			decimal unitPriceWithVat = RateMath.ConvertAmount(price, priceType, vatRate, CalcMode.WithVat, roundingFlag);
 			// Line amounts are rounded to 2 places after multiplying by quantity. For example, 3 ×
 			// 33.333 gives 99.999, which is stored as 100.00. The store, group and item totals are
 			// sums of these rounded amounts, not the amounts re-rounded at the end.
@@ -3519,8 +3519,8 @@ internal sealed partial class ReportPresenter : IInputControl
 				dataRow[StringTable.to(-954637132)] = item.GetColByName(StringTable.to(-954637119)).AsString;
 				dataRow[StringTable.to(-954637101)] = item.GetColByName(StringTable.to(-954637079)).AsString;
 				dataRow[StringTable.to(-954637064)] = item.GetColByName(StringTable.to(-954637067)).AsString;
-				dataRow[StringTable.to(-954636467)] = RateMath.bpj(item.GetColByName(StringTable.to(-954635824)).AsDecimal, item.GetColByName(StringTable.to(-954635795)).AsBool ? CalcMode.WithVat : CalcMode.WithoutVat, item.GetColByName(StringTable.to(-954635950)).AsDecimal, CalcMode.WithoutVat, true);
-				dataRow[StringTable.to(-954636460)] = RateMath.bpj(item.GetColByName(StringTable.to(-954635824)).AsDecimal, item.GetColByName(StringTable.to(-954635795)).AsBool ? CalcMode.WithVat : CalcMode.WithoutVat, item.GetColByName(StringTable.to(-954635950)).AsDecimal, CalcMode.WithVat, true);
+				dataRow[StringTable.to(-954636467)] = RateMath.ConvertAmount(item.GetColByName(StringTable.to(-954635824)).AsDecimal, item.GetColByName(StringTable.to(-954635795)).AsBool ? CalcMode.WithVat : CalcMode.WithoutVat, item.GetColByName(StringTable.to(-954635950)).AsDecimal, CalcMode.WithoutVat, true);
+				dataRow[StringTable.to(-954636460)] = RateMath.ConvertAmount(item.GetColByName(StringTable.to(-954635824)).AsDecimal, item.GetColByName(StringTable.to(-954635795)).AsBool ? CalcMode.WithVat : CalcMode.WithoutVat, item.GetColByName(StringTable.to(-954635950)).AsDecimal, CalcMode.WithVat, true);
 			}
 			else
 			{
@@ -3671,7 +3671,7 @@ internal sealed partial class ReportPresenter : IInputControl
 						dataRow[StringTable.to(-954656306)] = items.GetColByName(this.fields.ItemsPriceColumn()).AsDecimal;
 					}
 					dataRow[StringTable.to(-954656293)] = items.GetColByName(this.fields.ItemsPriceTypeColumn()).AsInt;
-					dataRow[StringTable.to(-954656299)] = RateMath.bpj((CalcMode)dataRow[StringTable.to(-954656293)]);
+					dataRow[StringTable.to(-954656299)] = RateMath.PriceTypeLabel((CalcMode)dataRow[StringTable.to(-954656293)]);
 					dataRow[StringTable.to(-954636417)] = items.GetColByName(this.fields.ItemsVatRateColumn()).AsDecimal;
 					dataRow[StringTable.to(-954637064)] = items.GetColByName(this.fields.ItemsUnitColumn()).AsString;
 					dataRow[StringTable.to(-954658478)] = items.GetColByName(this.fields.ItemsCentreColumn()).AsString;
@@ -3704,15 +3704,15 @@ internal sealed partial class ReportPresenter : IInputControl
 					{
 					case CalcMode.WithoutVat:
 						amount = (decimal)dataRow[StringTable.to(-954656322)];
-						amountWithVat = RateMath.bpj(amount, CalcMode.WithoutVat, (decimal)dataRow[StringTable.to(-954636417)], CalcMode.WithVat, roundingFlag);
+						amountWithVat = RateMath.ConvertAmount(amount, CalcMode.WithoutVat, (decimal)dataRow[StringTable.to(-954636417)], CalcMode.WithVat, roundingFlag);
 						break;
 					case CalcMode.WithVat:
 						amountWithVat = (decimal)dataRow[StringTable.to(-954656322)];
-						amount = RateMath.bpj(amountWithVat, CalcMode.WithVat, (decimal)dataRow[StringTable.to(-954636417)], CalcMode.WithoutVat, roundingFlag);
+						amount = RateMath.ConvertAmount(amountWithVat, CalcMode.WithVat, (decimal)dataRow[StringTable.to(-954636417)], CalcMode.WithoutVat, roundingFlag);
 						break;
 					case CalcMode.WithVatCoefficient:
 						amountWithVat = (decimal)dataRow[StringTable.to(-954656322)];
-						amount = RateMath.bpj(amountWithVat, CalcMode.WithVatCoefficient, (decimal)dataRow[StringTable.to(-954636417)], CalcMode.WithoutVat, roundingFlag);
+						amount = RateMath.ConvertAmount(amountWithVat, CalcMode.WithVatCoefficient, (decimal)dataRow[StringTable.to(-954636417)], CalcMode.WithoutVat, roundingFlag);
 						break;
 					case CalcMode.BaseOnly:
 						amount = (decimal)dataRow[StringTable.to(-954656322)];
@@ -3744,8 +3744,8 @@ internal sealed partial class ReportPresenter : IInputControl
 							// An advance deduction line is recorded with its sign reversed. The
 							// domestic base and VAT parts are accumulated separately.
 							decimal deduction = items.GetColByName(StringTable.to(-954635870)).AsDecimal * new decimal(-1);
-							domesticAdvanceBase += RateMath.bpj(deduction, (CalcMode)items.GetColByName(StringTable.to(-954658085)).AsInt, items.GetColByName(StringTable.to(-954636417)).AsDecimal, CalcMode.BaseOnly, roundingFlag);
-							domesticAdvanceVat += RateMath.bpj(deduction, (CalcMode)items.GetColByName(StringTable.to(-954658085)).AsInt, items.GetColByName(StringTable.to(-954636417)).AsDecimal, CalcMode.VatOnly, roundingFlag);
+							domesticAdvanceBase += RateMath.ConvertAmount(deduction, (CalcMode)items.GetColByName(StringTable.to(-954658085)).AsInt, items.GetColByName(StringTable.to(-954636417)).AsDecimal, CalcMode.BaseOnly, roundingFlag);
+							domesticAdvanceVat += RateMath.ConvertAmount(deduction, (CalcMode)items.GetColByName(StringTable.to(-954658085)).AsInt, items.GetColByName(StringTable.to(-954636417)).AsDecimal, CalcMode.VatOnly, roundingFlag);
 							// For domestic-currency documents the advance totals simply mirror the
 							// running domestic totals. For foreign-currency documents they come
 							// from the item's foreign price.
@@ -3757,8 +3757,8 @@ internal sealed partial class ReportPresenter : IInputControl
 							else
 							{
 								deduction = items.GetColByName(StringTable.to(-954656763)).AsDecimal;
-								advanceBase += RateMath.bpj(deduction, (CalcMode)items.GetColByName(StringTable.to(-954658085)).AsInt, items.GetColByName(StringTable.to(-954636417)).AsDecimal, CalcMode.BaseOnly, roundingFlag);
-								advanceVat += RateMath.bpj(deduction, (CalcMode)items.GetColByName(StringTable.to(-954658085)).AsInt, items.GetColByName(StringTable.to(-954636417)).AsDecimal, CalcMode.VatOnly, roundingFlag);
+								advanceBase += RateMath.ConvertAmount(deduction, (CalcMode)items.GetColByName(StringTable.to(-954658085)).AsInt, items.GetColByName(StringTable.to(-954636417)).AsDecimal, CalcMode.BaseOnly, roundingFlag);
+								advanceVat += RateMath.ConvertAmount(deduction, (CalcMode)items.GetColByName(StringTable.to(-954658085)).AsInt, items.GetColByName(StringTable.to(-954636417)).AsDecimal, CalcMode.VatOnly, roundingFlag);
 							}
 						}
 					}

@@ -136,7 +136,7 @@ public class PresenterTests
 	[InlineData(10, (int)CalcMode.VatOnly, (int)CalcMode.BaseOnly, true, 0)]
 	public void RateMathSplitsAPriceIntoBaseAndVat(double amount, int source, int target, bool round, double expected)
 	{
-		Assert.Equal((decimal)expected, RateMath.bpj((decimal)amount, (CalcMode)source, 21m, (CalcMode)target, round));
+		Assert.Equal((decimal)expected, RateMath.ConvertAmount((decimal)amount, (CalcMode)source, 21m, (CalcMode)target, round));
 	}
 
 	[Fact]
