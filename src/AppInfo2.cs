@@ -16,7 +16,7 @@ internal sealed class AppInfo2
     private decimal _decimal_VersionNumber;
 
     [DllImport("shell32.dll")]
-    private static extern int SHGetFolderPath(IntPtr ownr, int skts, IntPtr wnr, uint intgr, [Out] StringBuilder strbild);
+    private static extern int SHGetFolderPath(IntPtr hwndOwner, int nFolder, IntPtr hToken, uint dwFlags, [Out] StringBuilder pszPath);
 
     public AppInfo2(string stringEXEPath)
     {
@@ -25,8 +25,7 @@ internal sealed class AppInfo2
 
     public string BasePath()
     {
-        var _state = this;
-        return (string) _state._string_BasePath;
+        return _string_BasePath;
     }
 
     private void BasePath(string stringData)
@@ -36,8 +35,7 @@ internal sealed class AppInfo2
 
     public string ConfigDirectory()
     {
-        var _state = this;
-        return (string) _state._string_ConfigDirectory;
+        return _string_ConfigDirectory;
     }
 
     private void ConfigDirectory(string stringData)
@@ -47,8 +45,7 @@ internal sealed class AppInfo2
 
     public string ProductVersion()
     {
-        var _state = this;
-        return (string) _state._string_ProductVersion;
+        return _string_ProductVersion;
     }
 
     private void ProductVersion(string stringData)
@@ -58,8 +55,7 @@ internal sealed class AppInfo2
 
     public decimal VersionNumber()
     {
-        var _state = this;
-        return (decimal) _state._decimal_VersionNumber;
+        return _decimal_VersionNumber;
     }
 
     private void VersionNumber(decimal decimalData)
