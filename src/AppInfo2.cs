@@ -20,7 +20,7 @@ internal sealed class AppInfo2
 
     public AppInfo2(string stringEXEPath)
     {
-        BasePath(string_FldrPthGen(stringEXEPath));
+        BasePath(WithTrailingSeparator(stringEXEPath));
     }
 
     public string BasePath()
@@ -88,7 +88,7 @@ internal sealed class AppInfo2
         // Major version 13 and later keep resources under the Documents folder; earlier versions
         // keep them beside the executable.
         if (intVersn >= 13)
-            stringResrcDb = string_FldrPthGen(DocumentsFolder()) + StringTable.to(-954646048);
+            stringResrcDb = WithTrailingSeparator(DocumentsFolder()) + StringTable.to(-954646048);
         else stringResrcDb = this.BasePath() + StringTable.to(-954646523);
 
         string stringFileUpd = this.BasePath() + StringTable.to(-954646511);
@@ -98,12 +98,12 @@ internal sealed class AppInfo2
             fleUpd = new IniFile(stringFileUpd);
             // A setting in the update file, if present, overrides the computed folder; an empty
             // value falls back below.
-            ConfigDirectory(fleUpd.fn_strGetItem(StringTable.to(-954646495), StringTable.to(-954646479), string.Empty));
+            ConfigDirectory(fleUpd.GetItem(StringTable.to(-954646495), StringTable.to(-954646479), string.Empty));
         }
 
         if (string.IsNullOrEmpty(ConfigDirectory()))
             ConfigDirectory(stringResrcDb);
-        ConfigDirectory(string_FldrPthGen(ConfigDirectory()));
+        ConfigDirectory(WithTrailingSeparator(ConfigDirectory()));
     }
 
     public string DocumentsFolder()
@@ -121,7 +121,7 @@ internal sealed class AppInfo2
     /// Adds a trailing separator only when one is missing, so calling it twice leaves the path
     /// unchanged.
     /// </summary>
-    private string string_FldrPthGen(string stringDir)
+    private string WithTrailingSeparator(string stringDir)
     {
         char chrValue = System.IO.Path.DirectorySeparatorChar;
         var stringPath = stringDir;

@@ -13,7 +13,7 @@ internal class IniFile
 		this.path = path;
 	}
 
-	public string fn_strGetItem(string section, string key, string defaultValue)
+	public string GetItem(string section, string key, string defaultValue)
 	{
 		string current = null;
 		foreach (var raw in File.ReadAllLines(path))
