@@ -108,13 +108,11 @@ internal sealed class AppInfo2
 
     public string DocumentsFolder()
     {
-        string stringReturn;
         var DirPath = new StringBuilder(260);
         // 0x2e is the CSIDL for the shared Documents folder. The return code is ignored, so a
         // failure yields an empty string.
         SHGetFolderPath(System.IntPtr.Zero, 0x2e, System.IntPtr.Zero, 0, DirPath);
-        stringReturn = DirPath.ToString();
-        return stringReturn;
+        return DirPath.ToString();
     }
 
     /// <summary>
@@ -124,8 +122,7 @@ internal sealed class AppInfo2
     private string WithTrailingSeparator(string stringDir)
     {
         char chrValue = System.IO.Path.DirectorySeparatorChar;
-        var stringPath = stringDir;
-        if (stringPath.EndsWith(chrValue.ToString()) == true)
+        if (stringDir.EndsWith(chrValue.ToString()) == true)
         {
             return stringDir;
         }
