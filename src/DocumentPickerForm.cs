@@ -14,10 +14,10 @@ internal sealed class DocumentPickerForm : Form
     private ToolStrip toolStripMenu;
     private ToolStripButton toolStripButtonExit;
     private TitleBar beperiod;
-    private LCGrid ixgridGUIDORG;
+    private LCGrid documentGrid;
     private ToolStripButton toolStripButtonOpen;
     private ToolStripButton tsAddPrint;
-    private RowImporter po;
+    private RowImporter importer;
 
     public DocumentPickerForm()
     {
@@ -28,17 +28,17 @@ internal sealed class DocumentPickerForm : Form
 
     public RowImporter GetContext()
     {
-        return po;
+        return importer;
     }
 
-    public void SetContext(RowImporter _po)
+    public void SetContext(RowImporter value)
     {
-        po = _po;
+        importer = value;
     }
 
-    void cls_OrgLoad(object sender, EventArgs e)
+    void DocumentPickerForm_Load(object sender, EventArgs e)
     {
-        GridGUIDLOAD();
+        LoadGrid();
     }
 
 
@@ -47,53 +47,53 @@ internal sealed class DocumentPickerForm : Form
     /// <summary>
     /// Установка дизайна таблицы
     /// </summary>
-    private void GridGUIDLOAD()
+    private void LoadGrid()
     {
-        ixgridGUIDORG.InterlockingSignal = "ÑÏÈÑÎÊ ÏÎÑÒÀÂÙÈÊÎÂ";
-        ixgridGUIDORG.SetGridSimpleColors();
-        ixgridGUIDORG.UseSimpleBackColor = true;
-        ixgridGUIDORG.UseClasicDataGridViewMouseWheel = true;
+        documentGrid.InterlockingSignal = "ÑÏÈÑÎÊ ÏÎÑÒÀÂÙÈÊÎÂ";
+        documentGrid.SetGridSimpleColors();
+        documentGrid.UseSimpleBackColor = true;
+        documentGrid.UseClasicDataGridViewMouseWheel = true;
         // The handlers are attached in Load rather than in InitializeComponent. They are attached
         // once because Load runs once per form.
-        ixgridGUIDORG.dgwMain.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.ixgridGUIDORG_CellMouseDoubleClick);
-        ixgridGUIDORG.dgwMain.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ixgridGUIDORG_KeyPress);
-        ixgridGUIDORG.ScrollDataChanged += new EventHandler(this.ixgridGUIDORG_ScrollDataChanged);
+        documentGrid.dgwMain.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.documentGrid_CellMouseDoubleClick);
+        documentGrid.dgwMain.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.documentGrid_KeyPress);
+        documentGrid.ScrollDataChanged += new EventHandler(this.documentGrid_ScrollDataChanged);
 
-        ixgridGUIDORG.FullText = true;
-        ixgridGUIDORG.VisibleFullTextButton = false;
-        ixgridGUIDORG.dgwMain.BackgroundColor = Color.White;
-        ixgridGUIDORG.ZebraGridColor = Color.FromArgb(247, 247, 247);
+        documentGrid.FullText = true;
+        documentGrid.VisibleFullTextButton = false;
+        documentGrid.dgwMain.BackgroundColor = Color.White;
+        documentGrid.ZebraGridColor = Color.FromArgb(247, 247, 247);
         //настройка внешнего вида
-        ixgridGUIDORG.dgwMain.BorderStyle = BorderStyle.None;
-        ixgridGUIDORG.dgwMain.Font = Font;
-        ixgridGUIDORG.dgwMain.RowTemplate.Height = 22;
-        ixgridGUIDORG.AllowSelectRows = false;
+        documentGrid.dgwMain.BorderStyle = BorderStyle.None;
+        documentGrid.dgwMain.Font = Font;
+        documentGrid.dgwMain.RowTemplate.Height = 22;
+        documentGrid.AllowSelectRows = false;
         // убираем полоску с заголовком строк
-        ixgridGUIDORG.dgwMain.RowHeadersVisible = false;
+        documentGrid.dgwMain.RowHeadersVisible = false;
         // These field names must match the columns of ImportedRows. Open reads f_GUID, f_NUMDOC,
         // f_GUIDORG and f_SUMM by name, so renaming a column here or in the source breaks opening.
-        ixgridGUIDORG.AddColumn("f_GUID", "ÄÎÏ", true, 100);
-        ixgridGUIDORG.AddColumn("f_NAMEDOC", "ÍÀÈÌÅÍÎÂÀÍÈÅ", true, 120);
-        ixgridGUIDORG.AddColumn("f_NUMDOC", "ÍÎÌÅÐ", true, 120);
-        ixgridGUIDORG.AddColumn("f_DATEDOC", "f_DATEDOC", false, 280);
-        ixgridGUIDORG.AddColumn("f_SUMM", "Ñóììà", new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "##,##0.00", false, 120);
-        ixgridGUIDORG.AddColumn("f_VAT", "Íäñ", new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "##,##0.00", true, 120);
-        ixgridGUIDORG.AddColumn("f_CURRENCY", "Âàëþòà", true, 60);
-        ixgridGUIDORG.AddColumn("f_COURS", "Êóðñ", true, 120);
-        ixgridGUIDORG.AddColumn("f_ZKGUID", "GUID ÇÊ", true, 200);
-        ixgridGUIDORG.AddColumn("f_NAMEZK", "f_NAMEZK", false, 150);
-        ixgridGUIDORG.AddColumn("f_DATETYPEPAY", "Äàòà îïëàòû", false, 80);
-        ixgridGUIDORG.AddColumn("f_TYPEPAY", "Òèï îïëàòû", false, 150);
-        ixgridGUIDORG.AddColumn("f_GUIDORG", "GUID Îðãàíèçàöèè", true, 100);
-        ixgridGUIDORG.dgwMain.RowHeadersDefaultCellStyle = ixgridGUIDORG.dgwMain.DefaultCellStyle;//скрытие столбца индикатора вводимой строки
-        ixgridGUIDORG.dgwMain.RowHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
-        ixgridGUIDORG.dgwMain.CellBorderStyle = DataGridViewCellBorderStyle.None;
+        documentGrid.AddColumn("f_GUID", "ÄÎÏ", true, 100);
+        documentGrid.AddColumn("f_NAMEDOC", "ÍÀÈÌÅÍÎÂÀÍÈÅ", true, 120);
+        documentGrid.AddColumn("f_NUMDOC", "ÍÎÌÅÐ", true, 120);
+        documentGrid.AddColumn("f_DATEDOC", "f_DATEDOC", false, 280);
+        documentGrid.AddColumn("f_SUMM", "Ñóììà", new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "##,##0.00", false, 120);
+        documentGrid.AddColumn("f_VAT", "Íäñ", new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "##,##0.00", true, 120);
+        documentGrid.AddColumn("f_CURRENCY", "Âàëþòà", true, 60);
+        documentGrid.AddColumn("f_COURS", "Êóðñ", true, 120);
+        documentGrid.AddColumn("f_ZKGUID", "GUID ÇÊ", true, 200);
+        documentGrid.AddColumn("f_NAMEZK", "f_NAMEZK", false, 150);
+        documentGrid.AddColumn("f_DATETYPEPAY", "Äàòà îïëàòû", false, 80);
+        documentGrid.AddColumn("f_TYPEPAY", "Òèï îïëàòû", false, 150);
+        documentGrid.AddColumn("f_GUIDORG", "GUID Îðãàíèçàöèè", true, 100);
+        documentGrid.dgwMain.RowHeadersDefaultCellStyle = documentGrid.dgwMain.DefaultCellStyle;//скрытие столбца индикатора вводимой строки
+        documentGrid.dgwMain.RowHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
+        documentGrid.dgwMain.CellBorderStyle = DataGridViewCellBorderStyle.None;
 
         BindingSource bs = new BindingSource();
         // SetContext must be called before the form loads. Otherwise GetContext returns null and
         // this line throws.
         bs.DataSource = GetContext().ImportedRows();
-        ixgridGUIDORG.dgwMain.DataSource = bs;
+        documentGrid.dgwMain.DataSource = bs;
 
 
         // Runs pending window messages, such as painting of the newly bound grid, before Load
@@ -106,7 +106,7 @@ internal sealed class DocumentPickerForm : Form
     /// </summary>
     /// <param name="sender"></param>
     /// <param name="e"></param>
-    private void ixgridGUIDORG_ScrollDataChanged(object sender, EventArgs e)
+    private void documentGrid_ScrollDataChanged(object sender, EventArgs e)
     {
         // Re-checks the row count whenever the grid's data or scroll position changes, so the Open
         // button follows filtering and searching.
@@ -118,8 +118,8 @@ internal sealed class DocumentPickerForm : Form
     /// </summary>
     private void GridButtonEnabled()
     {
-        Boolean boo = (ixgridGUIDORG.dgwMain.RowCount > 0);
-        toolStripButtonOpen.Enabled = boo;
+        Boolean hasRows = (documentGrid.dgwMain.RowCount > 0);
+        toolStripButtonOpen.Enabled = hasRows;
     }
 
 
@@ -129,11 +129,11 @@ internal sealed class DocumentPickerForm : Form
     /// </summary>
     /// <param name="sender"></param>
     /// <param name="e"></param>
-    private void ixgridGUIDORG_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
+    private void documentGrid_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
     {
         // A row index of -1 is the column header row. Without this check, double-clicking a header
         // would open whichever row is current.
-        if ((e.RowIndex == -1))
+        if (e.RowIndex == -1)
         {
             return;
         }
@@ -145,12 +145,11 @@ internal sealed class DocumentPickerForm : Form
     /// </summary>
     /// <param name="sender"></param>
     /// <param name="e"></param>
-    private void ixgridGUIDORG_KeyPress(object sender, KeyPressEventArgs e)
+    private void documentGrid_KeyPress(object sender, KeyPressEventArgs e)
     {
-        KeyPressEventArgs ex = e;
         // Char 13 is the carriage return sent by Enter. Because the check runs on the inner grid's
         // KeyPress, it only fires while the grid has focus.
-        if (ex.KeyChar == 13)
+        if (e.KeyChar == (char)Keys.Enter)
         {
             toolStripButtonOpen.PerformClick();
         }
@@ -184,12 +183,11 @@ internal sealed class DocumentPickerForm : Form
     /// </summary>
     /// <param name="sender"></param>
     /// <param name="e"></param>
-    private void cls_OrgKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+    private void DocumentPickerForm_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
     {
-        KeyEventArgs e13 = e;
         // Key value 27 is Escape. The form has KeyPreview set, so this fires even while the grid
         // has focus.
-        if (e13.KeyValue == 27)
+        if (e.KeyValue == (int)Keys.Escape)
         {
             toolStripButtonExit.PerformClick();
         }
@@ -212,7 +210,7 @@ internal sealed class DocumentPickerForm : Form
         // BindingSource.Current is only non-null while the grid has rows. Enter and double-click
         // reach this method through PerformClick, which does nothing while the Open button is
         // disabled, so GridButtonEnabled keeps this method away from an empty list.
-        DataRow dr = ((DataRowView)((BindingSource)this.ixgridGUIDORG.dgwMain.DataSource).Current).Row;
+        DataRow dr = ((DataRowView)((BindingSource)this.documentGrid.dgwMain.DataSource).Current).Row;
 
         //по клавише ОТКРЫТЬ открывается окно для просмотра для этого 
         S3ObjectOpener cls_открыть_окно = new S3ObjectOpener(GetContext().Session(),
@@ -232,7 +230,7 @@ internal sealed class DocumentPickerForm : Form
     /// <summary>
     /// Shown comes after Load has bound the rows, so RowCount here reflects the real list.
     /// </summary>
-    private void cls_OrgShown(object sender, EventArgs e)
+    private void DocumentPickerForm_Shown(object sender, EventArgs e)
     {
 
         //если в таблице нет строк кнопка открыть помошника отжимается
@@ -252,16 +250,16 @@ internal sealed class DocumentPickerForm : Form
         // The export takes its layout from the grid and its rows from the same ImportedRows source
         // as the display.
         DataTable dt = FileSystemPaths.GridExporter.ToDataTable(
-                                ixgridGUIDORG,
+                                documentGrid,
                                 GetContext().ImportedRows());
         // The table name becomes the name of the exported sheet data, so keep it stable if reports
         // depend on it.
         dt.TableName = "fit_сводная_таблица";
         dst.Tables.Add(dt);
 
-        ReportExporter wm = new ReportExporter(GetContext().Session(),
+        ReportExporter exporter = new ReportExporter(GetContext().Session(),
                                 dst);
-        wm.SaveReport(сообщение, заголовок);
+        exporter.SaveReport(сообщение, заголовок);
     }
     #endregion
 
@@ -291,7 +289,7 @@ internal sealed class DocumentPickerForm : Form
         this.toolStripButtonExit = new System.Windows.Forms.ToolStripButton();
         this.toolStripButtonOpen = new System.Windows.Forms.ToolStripButton();
         this.tsAddPrint = new System.Windows.Forms.ToolStripButton();
-        this.ixgridGUIDORG = new lcdgv.LCGrid();
+        this.documentGrid = new lcdgv.LCGrid();
         this.beperiod = new TitleBar();
         this.toolStripMenu.SuspendLayout();
         this.SuspendLayout();
@@ -338,35 +336,35 @@ internal sealed class DocumentPickerForm : Form
         this.tsAddPrint.Text = "Ýêñïîðò";
         this.tsAddPrint.Click += new System.EventHandler(this.TsAddPrintClick);
         // 
-        // ixgridGUIDORG
+        // documentGrid
         // 
-        this.ixgridGUIDORG.AllowInsertKeyForSelectRows = false;
-        this.ixgridGUIDORG.AllowRowHeaderClickForSelectRows = true;
-        this.ixgridGUIDORG.AllowSearch = true;
-        this.ixgridGUIDORG.AllowSelectColumns = true;
-        this.ixgridGUIDORG.AllowSelectRows = false;
-        this.ixgridGUIDORG.AllowSortColumns = true;
-        this.ixgridGUIDORG.AllowSpaceBarKeyForSelectRows = false;
-        this.ixgridGUIDORG.AllowUserEditCells = false;
-        this.ixgridGUIDORG.AlwaysVisibleColNames = ((System.Collections.Generic.List<string>)(resources.GetObject("ixgridGUIDORG.AlwaysVisibleColNames")));
-        this.ixgridGUIDORG.CustomBackColorSelection = System.Drawing.SystemColors.AppWorkspace;
-        this.ixgridGUIDORG.Dock = System.Windows.Forms.DockStyle.Fill;
-        this.ixgridGUIDORG.FirstVisibleDisplayIndexForMoveCursor = 0;
-        this.ixgridGUIDORG.FullRowGridColor = System.Drawing.Color.FromArgb(((int)(((byte)(176)))), ((int)(((byte)(196)))), ((int)(((byte)(222)))));
-        this.ixgridGUIDORG.FullText = false;
-        this.ixgridGUIDORG.InterlockingSignal = null;
-        this.ixgridGUIDORG.Location = new System.Drawing.Point(0, 49);
-        this.ixgridGUIDORG.Name = "ixgridGUIDORG";
-        this.ixgridGUIDORG.PrimaryGUIDKeyName = "f_GUIDORG";
-        this.ixgridGUIDORG.SelectionGridColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(32)))), ((int)(((byte)(96)))));
-        this.ixgridGUIDORG.Size = new System.Drawing.Size(1144, 413);
-        this.ixgridGUIDORG.TabIndex = 6;
-        this.ixgridGUIDORG.UseClasicDataGridViewMouseWheel = false;
-        this.ixgridGUIDORG.UseMoveCursorRightAfterEnterKeyPress = false;
-        this.ixgridGUIDORG.UseSimpleBackColor = false;
-        this.ixgridGUIDORG.VisibleFullTextButton = true;
-        this.ixgridGUIDORG.VisibleSearchColumnCaption = true;
-        this.ixgridGUIDORG.ZebraGridColor = System.Drawing.Color.WhiteSmoke;
+        this.documentGrid.AllowInsertKeyForSelectRows = false;
+        this.documentGrid.AllowRowHeaderClickForSelectRows = true;
+        this.documentGrid.AllowSearch = true;
+        this.documentGrid.AllowSelectColumns = true;
+        this.documentGrid.AllowSelectRows = false;
+        this.documentGrid.AllowSortColumns = true;
+        this.documentGrid.AllowSpaceBarKeyForSelectRows = false;
+        this.documentGrid.AllowUserEditCells = false;
+        this.documentGrid.AlwaysVisibleColNames = ((System.Collections.Generic.List<string>)(resources.GetObject("documentGrid.AlwaysVisibleColNames")));
+        this.documentGrid.CustomBackColorSelection = System.Drawing.SystemColors.AppWorkspace;
+        this.documentGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+        this.documentGrid.FirstVisibleDisplayIndexForMoveCursor = 0;
+        this.documentGrid.FullRowGridColor = System.Drawing.Color.FromArgb(((int)(((byte)(176)))), ((int)(((byte)(196)))), ((int)(((byte)(222)))));
+        this.documentGrid.FullText = false;
+        this.documentGrid.InterlockingSignal = null;
+        this.documentGrid.Location = new System.Drawing.Point(0, 49);
+        this.documentGrid.Name = "documentGrid";
+        this.documentGrid.PrimaryGUIDKeyName = "f_GUIDORG";
+        this.documentGrid.SelectionGridColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(32)))), ((int)(((byte)(96)))));
+        this.documentGrid.Size = new System.Drawing.Size(1144, 413);
+        this.documentGrid.TabIndex = 6;
+        this.documentGrid.UseClasicDataGridViewMouseWheel = false;
+        this.documentGrid.UseMoveCursorRightAfterEnterKeyPress = false;
+        this.documentGrid.UseSimpleBackColor = false;
+        this.documentGrid.VisibleFullTextButton = true;
+        this.documentGrid.VisibleSearchColumnCaption = true;
+        this.documentGrid.ZebraGridColor = System.Drawing.Color.WhiteSmoke;
         // 
         // beperiod
         // 
@@ -386,7 +384,7 @@ internal sealed class DocumentPickerForm : Form
         this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.ClientSize = new System.Drawing.Size(1144, 462);
-        this.Controls.Add(this.ixgridGUIDORG);
+        this.Controls.Add(this.documentGrid);
         this.Controls.Add(this.beperiod);
         this.Controls.Add(this.toolStripMenu);
         this.Font = new System.Drawing.Font("Verdana", 9F);
@@ -399,9 +397,9 @@ internal sealed class DocumentPickerForm : Form
         this.ShowInTaskbar = false;
         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
         this.Text = "Ñïèñîê äîêóìåíòîâ";
-        this.Load += new System.EventHandler(this.cls_OrgLoad);
-        this.Shown += new System.EventHandler(this.cls_OrgShown);
-        this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cls_OrgKeyDown);
+        this.Load += new System.EventHandler(this.DocumentPickerForm_Load);
+        this.Shown += new System.EventHandler(this.DocumentPickerForm_Shown);
+        this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DocumentPickerForm_KeyDown);
         this.toolStripMenu.ResumeLayout(false);
         this.toolStripMenu.PerformLayout();
         this.ResumeLayout(false);
