@@ -21,7 +21,7 @@ sealed class DocumentListForm : Form
     private ToolStripButton buttonPrint;
 
     ResultContext session;
-    LCGrid lgw;
+    LCGrid grid;
     /// <summary>
     /// Объект конструктора
     /// </summary>
@@ -46,64 +46,64 @@ sealed class DocumentListForm : Form
     {
         this.titleBar1.Title(this.GetSession().ConnectionName());
 
-        this.lgw.InterlockingSignal = "DocumentListForm";
-        this.lgw.SetGridSimpleColors();
-        this.lgw.UseSimpleBackColor = true;            
-        this.lgw.UseClasicDataGridViewMouseWheel = true;
+        this.grid.InterlockingSignal = "DocumentListForm";
+        this.grid.SetGridSimpleColors();
+        this.grid.UseSimpleBackColor = true;            
+        this.grid.UseClasicDataGridViewMouseWheel = true;
 
-        this.lgw.dgwMain.CellMouseDoubleClick += new DataGridViewCellMouseEventHandler(lgw_CellMouseDoubleClick);
-        this.lgw.dgwMain.KeyPress += new KeyPressEventHandler(lgw_KeyPress);
-        this.lgw.ScrollDataChanged += new EventHandler(lgw_ScrollDataChanged);
-        this.lgw.FullText = true;
-        this.lgw.VisibleFullTextButton = false;
+        this.grid.dgwMain.CellMouseDoubleClick += new DataGridViewCellMouseEventHandler(grid_CellMouseDoubleClick);
+        this.grid.dgwMain.KeyPress += new KeyPressEventHandler(grid_KeyPress);
+        this.grid.ScrollDataChanged += new EventHandler(grid_ScrollDataChanged);
+        this.grid.FullText = true;
+        this.grid.VisibleFullTextButton = false;
 
-        lgw.dgwMain.BackgroundColor = Color.White;
-        lgw.ZebraGridColor = Color.FromArgb(247, 247, 247);
-        lgw.dgwMain.BorderStyle = BorderStyle.None;
+        grid.dgwMain.BackgroundColor = Color.White;
+        grid.ZebraGridColor = Color.FromArgb(247, 247, 247);
+        grid.dgwMain.BorderStyle = BorderStyle.None;
 
-        lgw.dgwMain.Font = this.Font;
-        lgw.dgwMain.RowTemplate.Height = 22;
+        grid.dgwMain.Font = this.Font;
+        grid.dgwMain.RowTemplate.Height = 22;
 
-        this.lgw.AllowSelectRows = false;
-        lgw.dgwMain.RowHeadersVisible = false;
+        this.grid.AllowSelectRows = false;
+        grid.dgwMain.RowHeadersVisible = false;
 
         //id_ad, naim_ad, prefix, address, data, id_korp, punkt_r
-        this.lgw.AddColumn("nprefix", "nprefix", true, 100);
-        this.lgw.AddColumn("address", "Адрес", true, 90);
-        this.lgw.AddColumn("nad", "Адрес", true, 100);
-        this.lgw.AddColumn("id_korp", "ID", new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "Integer", true, 160);
-        this.lgw.AddColumn("data", "Дата", new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "DateTime", true, 160);
-        this.lgw.AddColumn("id_ad", "ID", new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "Integer", true, 160);
-        this.lgw.AddColumn("id_kod", "ID", new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "Integer", false, 160);
-        this.lgw.AddColumn("punkt_r", "ID", new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "Integer", false, 160);
-        this.lgw.AddColumn("vDel", "Удален", false, 100);
-        this.lgw.AddColumn("dDel", "Дата удаления", false, 110);
-        this.lgw.AddColumn("mdDel", "Время удаления", false, 110);            
+        this.grid.AddColumn("nprefix", "nprefix", true, 100);
+        this.grid.AddColumn("address", "Адрес", true, 90);
+        this.grid.AddColumn("nad", "Адрес", true, 100);
+        this.grid.AddColumn("id_korp", "ID", new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "Integer", true, 160);
+        this.grid.AddColumn("data", "Дата", new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "DateTime", true, 160);
+        this.grid.AddColumn("id_ad", "ID", new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "Integer", true, 160);
+        this.grid.AddColumn("id_kod", "ID", new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "Integer", false, 160);
+        this.grid.AddColumn("punkt_r", "ID", new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, "Integer", false, 160);
+        this.grid.AddColumn("vDel", "Удален", false, 100);
+        this.grid.AddColumn("dDel", "Дата удаления", false, 110);
+        this.grid.AddColumn("mdDel", "Время удаления", false, 110);            
 
-        this.lgw.dgwMain.RowHeadersDefaultCellStyle = this.lgw.dgwMain.DefaultCellStyle;
-        this.lgw.dgwMain.RowHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
-        this.lgw.dgwMain.CellBorderStyle = DataGridViewCellBorderStyle.None;
+        this.grid.dgwMain.RowHeadersDefaultCellStyle = this.grid.dgwMain.DefaultCellStyle;
+        this.grid.dgwMain.RowHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
+        this.grid.dgwMain.CellBorderStyle = DataGridViewCellBorderStyle.None;
 
         BindingSource bnSource = new BindingSource();
         bnSource.DataSource = this.GetSession().ResultSet().Tables["Vixod"];
         // The batch id is quoted into the filter as a string, so id_punkt is compared as text and
         // only rows of the current batch are shown.
         bnSource.Filter = string.Format("id_punkt = '{0}'",this.GetSession().BatchId().ToString());
-        lgw.dgwMain.DataSource = bnSource;
+        grid.dgwMain.DataSource = bnSource;
         // Pumps pending messages so the bound grid paints before Load returns.
         Application.DoEvents();
     }
 
-    void lgw_KeyPress(object sender, KeyPressEventArgs e)
+    void grid_KeyPress(object sender, KeyPressEventArgs e)
     {
         // Character 13 is Enter; it reuses the open button so the same enabled check applies.
-        if (e.KeyChar == (char)13)
+        if (e.KeyChar == (char)Keys.Enter)
         {
             this.buttonEnt.PerformClick();
         }
     }
 
-    void lgw_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
+    void grid_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
     {
         // RowIndex -1 is the column header row; a double-click there must not open a document.
         if (e.RowIndex == -1) { return; }
@@ -111,26 +111,26 @@ sealed class DocumentListForm : Form
         this.buttonEnt.PerformClick();
     }
 
-    private void lgw_ScrollDataChanged(object sender, EventArgs e)
+    private void grid_ScrollDataChanged(object sender, EventArgs e)
     {
         // Scrolling or rebinding can change the row count, so the open button state is recomputed
         // here.
-        updateDataGrid();
+        updateButtons();
     }
 
-    void updateDataGrid()
+    void updateButtons()
     {
         //update buttons
-        bool lEnabled = lgw.dgwMain.RowCount > 0;
+        bool lEnabled = grid.dgwMain.RowCount > 0;
         this.buttonEnt.Enabled = lEnabled;
     }
 
     void buttonOnClick(object sender, EventArgs e)
     {
-        this.exesCancel();
+        this.cancel();
     }
 
-    void exesCancel()
+    void cancel()
     {
         this.DialogResult = DialogResult.Cancel;
     }
@@ -138,38 +138,38 @@ sealed class DocumentListForm : Form
     private void fcKeyDown(object sender, KeyEventArgs e)
     {
         // Key code 27 is Escape; KeyPreview is on, so it reaches the form before the grid.
-        if (e.KeyValue == 27)
+        if (e.KeyValue == (int)Keys.Escape)
         {
             this.buttonCn.PerformClick();
         }
     }
 
-    void formActivated(object sender, EventArgs e)
+    void buttonEnt_Click(object sender, EventArgs e)
     {
-        this.buildContent();
+        this.openDocument();
     }
 
-    void buildContent()
+    void openDocument()
     {
         // Opens the document for the current grid row. Current is null when the filtered view is
         // empty, which is why the open button is disabled when the grid has no rows.
-        DataRow dr = ((DataRowView)((BindingSource)lgw.dgwMain.DataSource).Current).Row;
+        DataRow dr = ((DataRowView)((BindingSource)grid.dgwMain.DataSource).Current).Row;
 
-        // The grid row is matched to VixodAdres by id_ad; if no row matches, newRow1[0] throws, so
+        // The grid row is matched to VixodAdres by id_ad; if no row matches, addressRows[0] throws, so
         // every id_ad in Vixod needs a partner row there.
-        DataRow[] newRow1 = this.GetSession().ResultSet().Tables["VixodAdres"].Select(string.Format("id_ad = '{0}'", dr["id_ad"].ToString()));
+        DataRow[] addressRows = this.GetSession().ResultSet().Tables["VixodAdres"].Select(string.Format("id_ad = '{0}'", dr["id_ad"].ToString()));
 
         // The values are cast straight from the matched row, so those columns must hold these
         // exact types or the cast throws.
-        S3ObjectOpener rep = new S3ObjectOpener(this.GetSession().Session(), RecordCategory.Doklady, (ModuleKind)newRow1[0]["data"], newRow1[0]["address"].ToString(), (CounterpartyRef)newRow1[0]["nprefix"], (int)newRow1[0]["punkt_r"], this);
+        S3ObjectOpener opener = new S3ObjectOpener(this.GetSession().Session(), RecordCategory.Doklady, (ModuleKind)addressRows[0]["data"], addressRows[0]["address"].ToString(), (CounterpartyRef)addressRows[0]["nprefix"], (int)addressRows[0]["punkt_r"], this);
 
-        rep.OpenObject();
+        opener.OpenObject();
     }
 
-    void buttonCn_Click(object sender, EventArgs e)
+    void formShown(object sender, EventArgs e)
     {
         // Wired to Shown, so the button state is set once the grid has its data.
-        updateDataGrid();
+        updateButtons();
     }
 
     void toolButtonPrint(object sender, EventArgs e)
@@ -185,13 +185,13 @@ sealed class DocumentListForm : Form
         string descReport = "Адресный реестр"; // заголовок для окна предпросмотра
 
         // Exports the grid's view of Vixod, so only the grid's columns go into the report.
-        DataTable regdt = FileSystemPaths.GridExporter.ToDataTable(this.lgw, this.GetSession().ResultSet().Tables["Vixod"]);
+        DataTable regdt = FileSystemPaths.GridExporter.ToDataTable(this.grid, this.GetSession().ResultSet().Tables["Vixod"]);
         // The report is given the table name Vixod.
         regdt.TableName = "Vixod";
 
         ds.Tables.Add(regdt);
-        ReportExporter frm = new ReportExporter(this.GetSession().Session(), ds);
-        frm.SaveReport(fileName, descReport);
+        ReportExporter exporter = new ReportExporter(this.GetSession().Session(), ds);
+        exporter.SaveReport(fileName, descReport);
     }
 
     protected override void Dispose(bool disposing)
@@ -206,7 +206,7 @@ sealed class DocumentListForm : Form
     private void InitializeComponent()
     {
         ComponentResourceManager resources = new ComponentResourceManager(typeof(DocumentListForm));
-        this.lgw = new LCGrid();
+        this.grid = new LCGrid();
         this.toolStrip1 = new ToolStrip();
         this.buttonCn = new ToolStripButton();
         this.buttonEnt = new ToolStripButton();
@@ -215,34 +215,34 @@ sealed class DocumentListForm : Form
         this.toolStrip1.SuspendLayout();
         this.SuspendLayout();
         // 
-        // lgw
+        // grid
         // 
-        this.lgw.AllowInsertKeyForSelectRows = false;
-        this.lgw.AllowRowHeaderClickForSelectRows = true;
-        this.lgw.AllowSearch = true;
-        this.lgw.AllowSelectColumns = true;
-        this.lgw.AllowSelectRows = false;
-        this.lgw.AllowSortColumns = true;
-        this.lgw.AllowSpaceBarKeyForSelectRows = false;
-        this.lgw.AllowUserEditCells = false;
-        this.lgw.AlwaysVisibleColNames = (List<string>)resources.GetObject("lgw.AlwaysVisibleColNames");
-        this.lgw.CustomBackColorSelection = SystemColors.AppWorkspace;
-        this.lgw.FirstVisibleDisplayIndexForMoveCursor = 0;
-        this.lgw.FullRowGridColor = Color.FromArgb(176, 196, 222);
-        this.lgw.FullText = false;
-        this.lgw.InterlockingSignal = null;
-        this.lgw.Location = new Point(0, 53);
-        this.lgw.Name = "lgw";
-        this.lgw.PrimaryGUIDKeyName = "id";
-        this.lgw.SelectionGridColor = Color.FromArgb(0, 32, 96);
-        this.lgw.Size = new Size(952, 445);
-        this.lgw.TabIndex = 5;
-        this.lgw.UseClasicDataGridViewMouseWheel = false;
-        this.lgw.UseMoveCursorRightAfterEnterKeyPress = false;
-        this.lgw.UseSimpleBackColor = false;
-        this.lgw.VisibleFullTextButton = true;
-        this.lgw.VisibleSearchColumnCaption = true;
-        this.lgw.ZebraGridColor = Color.WhiteSmoke;
+        this.grid.AllowInsertKeyForSelectRows = false;
+        this.grid.AllowRowHeaderClickForSelectRows = true;
+        this.grid.AllowSearch = true;
+        this.grid.AllowSelectColumns = true;
+        this.grid.AllowSelectRows = false;
+        this.grid.AllowSortColumns = true;
+        this.grid.AllowSpaceBarKeyForSelectRows = false;
+        this.grid.AllowUserEditCells = false;
+        this.grid.AlwaysVisibleColNames = (List<string>)resources.GetObject("grid.AlwaysVisibleColNames");
+        this.grid.CustomBackColorSelection = SystemColors.AppWorkspace;
+        this.grid.FirstVisibleDisplayIndexForMoveCursor = 0;
+        this.grid.FullRowGridColor = Color.FromArgb(176, 196, 222);
+        this.grid.FullText = false;
+        this.grid.InterlockingSignal = null;
+        this.grid.Location = new Point(0, 53);
+        this.grid.Name = "grid";
+        this.grid.PrimaryGUIDKeyName = "id";
+        this.grid.SelectionGridColor = Color.FromArgb(0, 32, 96);
+        this.grid.Size = new Size(952, 445);
+        this.grid.TabIndex = 5;
+        this.grid.UseClasicDataGridViewMouseWheel = false;
+        this.grid.UseMoveCursorRightAfterEnterKeyPress = false;
+        this.grid.UseSimpleBackColor = false;
+        this.grid.VisibleFullTextButton = true;
+        this.grid.VisibleSearchColumnCaption = true;
+        this.grid.ZebraGridColor = Color.WhiteSmoke;
         // 
         // toolStrip1
         // 
@@ -274,7 +274,7 @@ sealed class DocumentListForm : Form
         this.buttonEnt.Name = "buttonEnt";
         this.buttonEnt.Size = new Size(120, 22);
         this.buttonEnt.Text = "Открыть документ";
-        this.buttonEnt.Click += new EventHandler(this.formActivated);
+        this.buttonEnt.Click += new EventHandler(this.buttonEnt_Click);
         // 
         // buttonPrint
         // 
@@ -304,7 +304,7 @@ sealed class DocumentListForm : Form
         this.AutoScaleMode = AutoScaleMode.Font;
         this.ClientSize = new Size(952, 498);
         this.Controls.Add(this.toolStrip1);
-        this.Controls.Add(this.lgw);
+        this.Controls.Add(this.grid);
         this.Controls.Add(this.titleBar1);
         this.Font = new Font("Segoe UI", 9F);
         this.FormBorderStyle = FormBorderStyle.FixedSingle;
@@ -317,7 +317,7 @@ sealed class DocumentListForm : Form
         this.StartPosition = FormStartPosition.CenterScreen;
         this.Text = "Адресный реестр";
         this.Load += new EventHandler(this.fcLoad);
-        this.Shown += new EventHandler(this.buttonCn_Click);
+        this.Shown += new EventHandler(this.formShown);
         this.KeyDown += new KeyEventHandler(this.fcKeyDown);
         this.toolStrip1.ResumeLayout(false);
         this.toolStrip1.PerformLayout();
