@@ -125,7 +125,7 @@ internal sealed class DataExplorerForm : Form
     {
         // Key value 27 is Escape. This handler only sees it because KeyPreview is enabled on the
         // form.
-        if (e.KeyValue == 27)
+        if (e.KeyValue == (int)Keys.Escape)
         {
             this.closeButton.PerformClick();
         }

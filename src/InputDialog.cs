@@ -97,12 +97,12 @@ internal sealed class InputDialog : Form
     {
         // KeyPreview is on, so Enter and Escape reach the form even while the text box has focus
         // and go through the same button handlers.
-        if (e.KeyValue == 0xD)
+        if (e.KeyValue == (int)Keys.Enter)
         {
             okButton.PerformClick();
         }
 
-        if (e.KeyValue == 0x1B)
+        if (e.KeyValue == (int)Keys.Escape)
         {
             cancelButton.PerformClick();
         }
