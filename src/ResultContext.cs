@@ -62,7 +62,7 @@ internal sealed class ResultContext
         }
         finally
         {
-            ((IDisposable)form).Dispose();
+            form.Dispose();
         }
         return result;
     }
