@@ -7,24 +7,24 @@ using System.Data;
 /// </summary>
 internal sealed class BalanceAggregator
 {
-	private AppContext _ledger;
+	private AppContext _context;
 	private ReportMode _filter;
 	private ReportPresenter _dataSource;
 	private DataTable _summaryTable;
-	public BalanceAggregator(AppContext ledger, ReportMode filter, ReportPresenter dataSource)
+	public BalanceAggregator(AppContext context, ReportMode filter, ReportPresenter dataSource)
 	{
-		this.SetLedger(ledger);
+		this.SetContext(context);
 		this.SetFilter(filter);
 		this.SetDataSource(dataSource);
 		this.CreateSummaryTable();
 	}
-	public AppContext GetLedger()
+	public AppContext GetContext()
 	{
-		return _ledger;
+		return _context;
 	}
-	public void SetLedger(AppContext ledger)
+	public void SetContext(AppContext context)
 	{
-		_ledger = ledger;
+		_context = context;
 	}
 	public ReportMode GetFilter()
 	{
@@ -52,79 +52,79 @@ internal sealed class BalanceAggregator
 	}
 	public bool ShowDialogAndCommit()
 	{
-		bool GetOpenModuleDocument = false;
+		bool result = false;
 		// With any filter other than None nothing is aggregated and the dialog is not shown, so
 		// the method returns false.
 		if (this.AggregateIfUnfiltered())
 		{
-			using (FormEditDocuments FormEditDocuments = new FormEditDocuments())
+			using (FormEditDocuments form = new FormEditDocuments())
 			{
-				FormEditDocuments.SetBalanceAggregator(this);
-				if (FormEditDocuments.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+				form.SetBalanceAggregator(this);
+				if (form.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 				{
-					GetOpenModuleDocument = true;
+					result = true;
 				}
 			}
 		}
-		return GetOpenModuleDocument;
+		return result;
 	}
 	public bool AggregateIfUnfiltered()
 	{
-		bool Prepare = false;
+		bool aggregated = false;
 		ReportMode mode = this.GetFilter();
 		if (mode == ReportMode.None)
 		{
-			Prepare = this.Aggregate();
+			aggregated = this.Aggregate();
 		}
-		return Prepare;
+		return aggregated;
 	}
 	private bool Aggregate()
 	{
 		foreach (DataRow Row in this.GetDataSource().Data().Tables["Evidence"].Rows)
 		{
-			DataRow FskRow;
+			DataRow summaryRow;
 			// Looks up an existing summary row for this code. Codes are unique in the summary
 			// table, so at most the first match is used.
-			DataRow[] FskRows = this.GetSummaryTable().Select(string.Format(
+			DataRow[] summaryRows = this.GetSummaryTable().Select(string.Format(
 				@"Kod = '{0}'",
 				Row["Kod"].ToString()));
-			if (FskRows.Length == 0)
+			if (summaryRows.Length == 0)
 			{
 				// A new row starts every sum at 0, so the addition below works the same for first
 				// and later rows of a code.
-				FskRow = this.GetSummaryTable().NewRow();
-				FskRow["IdPro"] = Guid.NewGuid();
-				FskRow["Kod"] = Row["Kod"];
-				FskRow["NazevSeznamu"] = Row["NazevSeznamu"];
-				FskRow["Nazev"] = Row["Nazev"];
-				FskRow["Nazev2"] = Row["Nazev2"];
-				FskRow["F1"] = Row["F1"];
-				FskRow["F2"] = Row["F2"];
-				FskRow["F3"] = Row["F3"];
-				FskRow["P1"] = 0;
-				FskRow["P2"] = 0;
-				FskRow["P3"] = 0;
-				FskRow["P4"] = 0;
-				FskRow["P5"] = 0;
-				FskRow["P6"] = 0;
-				this.GetSummaryTable().Rows.Add(FskRow);
+				summaryRow = this.GetSummaryTable().NewRow();
+				summaryRow["IdPro"] = Guid.NewGuid();
+				summaryRow["Kod"] = Row["Kod"];
+				summaryRow["NazevSeznamu"] = Row["NazevSeznamu"];
+				summaryRow["Nazev"] = Row["Nazev"];
+				summaryRow["Nazev2"] = Row["Nazev2"];
+				summaryRow["F1"] = Row["F1"];
+				summaryRow["F2"] = Row["F2"];
+				summaryRow["F3"] = Row["F3"];
+				summaryRow["P1"] = 0;
+				summaryRow["P2"] = 0;
+				summaryRow["P3"] = 0;
+				summaryRow["P4"] = 0;
+				summaryRow["P5"] = 0;
+				summaryRow["P6"] = 0;
+				this.GetSummaryTable().Rows.Add(summaryRow);
 			}
 			else
 			{
-				FskRow = FskRows[0];
+				summaryRow = summaryRows[0];
 			}
-			FskRow.BeginEdit();
+			summaryRow.BeginEdit();
 			// The casts require non-null decimal values in the source P columns. A DBNull value
 			// there throws.
-			FskRow["P1"] = (decimal)FskRow["P1"] + (decimal)Row["P1"];
-			FskRow["P2"] = (decimal)FskRow["P2"] + (decimal)Row["P2"];
-			FskRow["P3"] = (decimal)FskRow["P3"] + (decimal)Row["P3"];
-			FskRow["P4"] = (decimal)FskRow["P4"] + (decimal)Row["P4"];
-			FskRow["P5"] = (decimal)FskRow["P5"] + (decimal)Row["P5"];
-			FskRow["P6"] = (decimal)FskRow["P6"] + (decimal)Row["P6"];
+			summaryRow["P1"] = (decimal)summaryRow["P1"] + (decimal)Row["P1"];
+			summaryRow["P2"] = (decimal)summaryRow["P2"] + (decimal)Row["P2"];
+			summaryRow["P3"] = (decimal)summaryRow["P3"] + (decimal)Row["P3"];
+			summaryRow["P4"] = (decimal)summaryRow["P4"] + (decimal)Row["P4"];
+			summaryRow["P5"] = (decimal)summaryRow["P5"] + (decimal)Row["P5"];
+			summaryRow["P6"] = (decimal)summaryRow["P6"] + (decimal)Row["P6"];
 			// Accepting changes leaves each summary row Unchanged, so the table reports no pending
 			// edits.
-			FskRow.AcceptChanges();
+			summaryRow.AcceptChanges();
 		}
 		return true;
 	}
