@@ -9,17 +9,17 @@ internal sealed class S3ObjectOpener
 	ModuleKind _DocumentKind;
 	string _FilterValue;
 	CounterpartyRef _WarehouseKind;
-	object _Payload;
+	object _Key;
 	System.Windows.Forms.IWin32Window _Owner;
 
-	public S3ObjectOpener(AppContext context, RecordCategory kind, ModuleKind documentKind, string filterValue, CounterpartyRef warehouseKind, object payload, System.Windows.Forms.IWin32Window owner)
+	public S3ObjectOpener(AppContext context, RecordCategory kind, ModuleKind documentKind, string filterValue, CounterpartyRef warehouseKind, object key, System.Windows.Forms.IWin32Window owner)
 	{
 		this.SetContext(context);
 		this.SetKind(kind);
 		this.SetDocumentKind(documentKind);
 		this.SetFilterValue(filterValue);
 		this.SetWarehouseKind(warehouseKind);
-		this.SetPayload(payload);
+		this.SetKey(key);
 		this.SetOwner(owner);
 	}
 
@@ -73,14 +73,14 @@ internal sealed class S3ObjectOpener
 		this._WarehouseKind = value;
 	}
 
-	public object GetPayload()
+	public object GetKey()
 	{
-		return this._Payload;
+		return this._Key;
 	}
 
-	public void SetPayload(object value)
+	public void SetKey(object value)
 	{
-		this._Payload = value;
+		this._Key = value;
 	}
 
 	public System.Windows.Forms.IWin32Window GetOwner()
@@ -99,51 +99,51 @@ internal sealed class S3ObjectOpener
 		// empty ones, falls through to the closing call.
 		this.GetContext().Connection().BeginBatch();
 
-		var fy = 0;
+		var year = 0;
 		// The year passed to the viewer stays 0 when no filter value is given. Otherwise it is the
 		// year of the date parsed from that value.
 		if (!string.IsNullOrEmpty(this.GetFilterValue()))
-			fy = DateHelper.jq(this.GetContext().Connection().DataBase(), this.GetFilterValue()).Year;
+			year = DateHelper.jq(this.GetContext().Connection().DataBase(), this.GetFilterValue()).Year;
 
 		switch (this.GetKind())
 		{
 			case RecordCategory.Obecne:
-				var s3s = new startup(this.GetContext().Connection().DataBase(), this.GetPayload(), this.GetContext().Connection().cpk(), fy, this.GetOwner());
+				var s3s = new startup(this.GetContext().Connection().DataBase(), this.GetKey(), this.GetContext().Connection().cpk(), year, this.GetOwner());
 				s3s.InterlockingSignal = "StartupModel";
 				s3s.ShowObject(S3ObjectType.Model);
 				break;
 			case RecordCategory.Zakazky:
-				var s3s0 = new startup(this.GetContext().Connection().DataBase(), this.GetPayload(), this.GetContext().Connection().cpk(), fy, this.GetOwner());
+				var s3s0 = new startup(this.GetContext().Connection().DataBase(), this.GetKey(), this.GetContext().Connection().cpk(), year, this.GetOwner());
 				s3s0.InterlockingSignal = "StartupModel";
 				s3s0.ShowObject(S3ObjectType.Projects);
 				break;
 			case RecordCategory.Strediska:
-				var s3s1 = new startup(this.GetContext().Connection().DataBase(), this.GetPayload(), this.GetContext().Connection().cpk(), fy, this.GetOwner());
+				var s3s1 = new startup(this.GetContext().Connection().DataBase(), this.GetKey(), this.GetContext().Connection().cpk(), year, this.GetOwner());
 				s3s1.InterlockingSignal = "StartupModel";
 				s3s1.ShowObject(S3ObjectType.Organizations);
 				break;
 			case RecordCategory.Cinnosti:
-				var s3s2 = new startup(this.GetContext().Connection().DataBase(), this.GetPayload(), this.GetContext().Connection().cpk(), fy, this.GetOwner());
+				var s3s2 = new startup(this.GetContext().Connection().DataBase(), this.GetKey(), this.GetContext().Connection().cpk(), year, this.GetOwner());
 				s3s2.InterlockingSignal = "StartupModel";
 				s3s2.ShowObject(S3ObjectType.Activities);
 				break;
 			case RecordCategory.Doklady:
 				// This also serves as the fallback when the document kind or warehouse kind
 				// matches no case below.
-				S3ObjectType s3OT = S3ObjectType.InvoicesIssued;
+				S3ObjectType objectType = S3ObjectType.InvoicesIssued;
 				switch (this.GetDocumentKind())
 				{
 					case ModuleKind.VystaveneFaktury:
-						s3OT = S3ObjectType.InvoicesIssued;
+						objectType = S3ObjectType.InvoicesIssued;
 						break;
 					case ModuleKind.PrijateFaktury:
-						s3OT = S3ObjectType.InvoicesReceived;
+						objectType = S3ObjectType.InvoicesReceived;
 						break;
 					case ModuleKind.OstatniPohledavky:
-						s3OT = S3ObjectType.OtherReceivables;
+						objectType = S3ObjectType.OtherReceivables;
 						break;
 					case ModuleKind.OstatniZavazky:
-						s3OT = S3ObjectType.OtherPayables;
+						objectType = S3ObjectType.OtherPayables;
 						break;
 					case ModuleKind.SkladoveDoklady:
 						// A warehouse kind outside the three slip types leaves the issued-invoice
@@ -151,26 +151,26 @@ internal sealed class S3ObjectOpener
 						switch (this.GetWarehouseKind())
 						{
 							case CounterpartyRef.IssueSlip:
-								s3OT = S3ObjectType.IssueSlips;
+								objectType = S3ObjectType.IssueSlips;
 								break;
 							case CounterpartyRef.ReceiptSlip:
-								s3OT = S3ObjectType.ReceiptSlips;
+								objectType = S3ObjectType.ReceiptSlips;
 								break;
 							case CounterpartyRef.TransferSlip:
-								s3OT = S3ObjectType.TransferSlips;
+								objectType = S3ObjectType.TransferSlips;
 								break;
 						}
 						break;
 					case ModuleKind.PrijateObjednavky:
-						s3OT = S3ObjectType.OrdersReceived;
+						objectType = S3ObjectType.OrdersReceived;
 						break;
 					case ModuleKind.VystaveneObjednavky:
-						s3OT = S3ObjectType.OrdersIssued;
+						objectType = S3ObjectType.OrdersIssued;
 						break;
 				}
-				var s3s4 = new startup(this.GetContext().Connection().DataBase(), this.GetPayload(), this.GetContext().Connection().cpk(), fy, this.GetOwner());
+				var s3s4 = new startup(this.GetContext().Connection().DataBase(), this.GetKey(), this.GetContext().Connection().cpk(), year, this.GetOwner());
 				s3s4.InterlockingSignal = "StartupModel";
-				s3s4.ShowObject(s3OT);
+				s3s4.ShowObject(objectType);
 				break;
 			// These categories open no viewer.
 			case RecordCategory.PolozkyDokladu:
