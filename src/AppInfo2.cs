@@ -16,17 +16,16 @@ internal sealed class AppInfo2
     private decimal _decimal_VersionNumber;
 
     [DllImport("shell32.dll")]
-    private static extern int SHGetFolderPath(IntPtr ownr, int skts, IntPtr wnr, uint intgr, [Out] StringBuilder strbild);
+    private static extern int SHGetFolderPath(IntPtr hwndOwner, int nFolder, IntPtr hToken, uint dwFlags, [Out] StringBuilder pszPath);
 
     public AppInfo2(string stringEXEPath)
     {
-        BasePath(string_FldrPthGen(stringEXEPath));
+        BasePath(WithTrailingSeparator(stringEXEPath));
     }
 
     public string BasePath()
     {
-        var _state = this;
-        return (string) _state._string_BasePath;
+        return _string_BasePath;
     }
 
     private void BasePath(string stringData)
@@ -36,8 +35,7 @@ internal sealed class AppInfo2
 
     public string ConfigDirectory()
     {
-        var _state = this;
-        return (string) _state._string_ConfigDirectory;
+        return _string_ConfigDirectory;
     }
 
     private void ConfigDirectory(string stringData)
@@ -47,8 +45,7 @@ internal sealed class AppInfo2
 
     public string ProductVersion()
     {
-        var _state = this;
-        return (string) _state._string_ProductVersion;
+        return _string_ProductVersion;
     }
 
     private void ProductVersion(string stringData)
@@ -58,8 +55,7 @@ internal sealed class AppInfo2
 
     public decimal VersionNumber()
     {
-        var _state = this;
-        return (decimal) _state._decimal_VersionNumber;
+        return _decimal_VersionNumber;
     }
 
     private void VersionNumber(decimal decimalData)
@@ -92,7 +88,7 @@ internal sealed class AppInfo2
         // Major version 13 and later keep resources under the Documents folder; earlier versions
         // keep them beside the executable.
         if (intVersn >= 13)
-            stringResrcDb = string_FldrPthGen(DocumentsFolder()) + StringTable.to(-954646048);
+            stringResrcDb = WithTrailingSeparator(DocumentsFolder()) + StringTable.to(-954646048);
         else stringResrcDb = this.BasePath() + StringTable.to(-954646523);
 
         string stringFileUpd = this.BasePath() + StringTable.to(-954646511);
@@ -102,34 +98,31 @@ internal sealed class AppInfo2
             fleUpd = new IniFile(stringFileUpd);
             // A setting in the update file, if present, overrides the computed folder; an empty
             // value falls back below.
-            ConfigDirectory(fleUpd.fn_strGetItem(StringTable.to(-954646495), StringTable.to(-954646479), string.Empty));
+            ConfigDirectory(fleUpd.GetItem(StringTable.to(-954646495), StringTable.to(-954646479), string.Empty));
         }
 
         if (string.IsNullOrEmpty(ConfigDirectory()))
             ConfigDirectory(stringResrcDb);
-        ConfigDirectory(string_FldrPthGen(ConfigDirectory()));
+        ConfigDirectory(WithTrailingSeparator(ConfigDirectory()));
     }
 
     public string DocumentsFolder()
     {
-        string stringReturn;
         var DirPath = new StringBuilder(260);
         // 0x2e is the CSIDL for the shared Documents folder. The return code is ignored, so a
         // failure yields an empty string.
         SHGetFolderPath(System.IntPtr.Zero, 0x2e, System.IntPtr.Zero, 0, DirPath);
-        stringReturn = DirPath.ToString();
-        return stringReturn;
+        return DirPath.ToString();
     }
 
     /// <summary>
     /// Adds a trailing separator only when one is missing, so calling it twice leaves the path
     /// unchanged.
     /// </summary>
-    private string string_FldrPthGen(string stringDir)
+    private string WithTrailingSeparator(string stringDir)
     {
         char chrValue = System.IO.Path.DirectorySeparatorChar;
-        var stringPath = stringDir;
-        if (stringPath.EndsWith(chrValue.ToString()) == true)
+        if (stringDir.EndsWith(chrValue.ToString()) == true)
         {
             return stringDir;
         }

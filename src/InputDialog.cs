@@ -50,7 +50,7 @@ internal sealed class InputDialog : Form
 
     private void ShowCurrentText()
     {
-        textBox.Text = Controller().cpv();
+        textBox.Text = Controller().DisplayText();
     }
 
     private bool ApplyText()
@@ -60,12 +60,12 @@ internal sealed class InputDialog : Form
         // instead of saving.
         if (string.IsNullOrEmpty(textBox.Text.Trim()))
         {
-            Controller().ail().ShowInfo(@"Saat-ı Hicrî için bir ekran yazısı belirlemelisiniz.");
+            Controller().Context().ShowInfo(@"Saat-ı Hicrî için bir ekran yazısı belirlemelisiniz.");
             return result;
         }
 
         // The untrimmed text is stored, so leading and trailing spaces are kept.
-        Controller().ail(textBox.Text);
+        Controller().DisplayText(textBox.Text);
         result = true;
         return result;
     }
@@ -97,12 +97,12 @@ internal sealed class InputDialog : Form
     {
         // KeyPreview is on, so Enter and Escape reach the form even while the text box has focus
         // and go through the same button handlers.
-        if (e.KeyValue == 0xD)
+        if (e.KeyValue == (int)Keys.Enter)
         {
             okButton.PerformClick();
         }
 
-        if (e.KeyValue == 0x1B)
+        if (e.KeyValue == (int)Keys.Escape)
         {
             cancelButton.PerformClick();
         }
