@@ -114,36 +114,27 @@ public PreferencesModel GetConfig()
 					ccComboBox.Items.Add(MyCC);
 				}
 			 
-			//email data	
 			SetExpanded(GetConfig().IsEditorExpanded());
 			
-			//daily data
 			documentsComboBox.SelectedIndex = (int)GetConfig().SessionRecord();
 			vatComboBox.SelectedIndex = GetConfig().IsWithoutVat() ? 0 : 1;
 			
-			//weekly data
 			ccEnabledCheckBox.Checked = GetConfig().IsCurrencyFiltered();
 			
 			//cc
 			SetSelectedItemText(GetConfig().Currency());
 			
-			//html format
 			SetSelectionRadioChecked(GetConfig().IsInDomesticCurrency());
 			
-			//send zero capital
 			debitCheckBox.Checked = GetConfig().IsDebitIncluded();
 			
-			//send with zero capital only
 			creditCheckBox.Checked = GetConfig().IsCreditIncluded();
 			
-			//send with zero capital to FCR
 			simulationCheckBox.Checked = GetConfig().IsSimulationIncluded();
 			
-			//zereo capital only attach basic data file
 			paidDateCheckBox.Checked = GetConfig().IsPaidDateFiltered();
 			
 			
-			//output format
 			standardGroupingRadioButton.Checked = GetConfig().GroupingMode() == ModeKind.Standard;
 			alternateGroupingRadioButton.Checked = GetConfig().GroupingMode() == ModeKind.Alternate;
 			
@@ -157,16 +148,12 @@ public PreferencesModel GetConfig()
 				dateRangeEditor.ToDate(GetConfig().ToDate());
 			}
 			
-			//template
 			companyCheckBox.Checked = GetConfig().IsCompanyFiltered();
 			
-			//subject
 			companyTextBox.Text = GetConfig().CompanyFilter();
 			
-			//email body
 			companyExtraCheckBox.Checked = GetConfig().IsCompanyFilterExcluding();
 
-			//daily body
 			firstPickerCheckBox.Checked = GetConfig().IsCentreFiltered();
 			firstPickerBox.Value(GetConfig().CentreFilter());
 			firstExtraCheckBox.Checked = GetConfig().IsCentreFilterExcluding();
@@ -214,34 +201,25 @@ public PreferencesModel GetConfig()
 				}
 			}
 			
-			//email data
 			GetConfig().IsEditorExpanded(expanded);
 			
-			//daily data
 			GetConfig().SessionRecord((SessionRecord)documentsComboBox.SelectedIndex);
 			
-			//weekly data
 			GetConfig().IsCurrencyFiltered(ccEnabledCheckBox.Checked);
 			
 			//cc
 			GetConfig().Currency(GetSelectedItemText());
 			
-			//html format
 			GetConfig().IsInDomesticCurrency(GetSelectionRadioChecked());
 			
-			//send zero capital
 			GetConfig().IsDebitIncluded(debitCheckBox.Checked);
 			
-			//send with zero capital only
 			GetConfig().IsCreditIncluded(creditCheckBox.Checked);
 			
-			//send with zero capital to FCR
 			GetConfig().IsSimulationIncluded(simulationCheckBox.Checked);
 			
-			//zereo capital only attach basic data file
 			GetConfig().IsPaidDateFiltered(paidDateCheckBox.Checked);
 			
-			//output format
 			GetConfig().GroupingMode(standardGroupingRadioButton.Checked ? ModeKind.Standard : ModeKind.Alternate);
 			
 			//from date
@@ -251,16 +229,12 @@ public PreferencesModel GetConfig()
 			GetConfig().IsToDateSet(dateRangeEditor.UseToDate());
 			GetConfig().ToDate(dateRangeEditor.ToDate());
 			
-			//template
 			GetConfig().IsCompanyFiltered(companyCheckBox.Checked);
 			
-			//subject
 			GetConfig().CompanyFilter(companyTextBox.Text);
 			
-			//email body
 			GetConfig().IsCompanyFilterExcluding(companyExtraCheckBox.Checked);
 
-			//daily body
 			GetConfig().IsCentreFiltered(firstPickerCheckBox.Checked);
 			GetConfig().CentreFilter(firstPickerBox.Value());
 			GetConfig().IsCentreFilterExcluding(firstExtraCheckBox.Checked);
@@ -271,7 +245,6 @@ public PreferencesModel GetConfig()
 			GetConfig().ActivityFilter(thirdPickerBox.Value());
 			GetConfig().IsActivityFilterExcluding(thirdExtraCheckBox.Checked);
 			
-			//email to recipient
 			GetConfig().IsWithoutVat(vatComboBox.SelectedIndex == 0);
 			
 			return true;

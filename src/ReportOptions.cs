@@ -422,7 +422,7 @@ internal sealed class ReportOptions
                 }
             }
         }
-        if (IncludeStockDocuments() && Session().Rights().TaxesRight() == 0)
+        if (IncludeStockDocuments() && Session().Rights().StockDocumentsRight() == 0)
         {
             if (switchOff)
             {
@@ -434,7 +434,7 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (IncludeReceivedOrders() && Session().Rights().FeesRight() == 0)
+        if (IncludeReceivedOrders() && Session().Rights().ReceivedOrdersRight() == 0)
         {
             if (switchOff)
             {
@@ -446,7 +446,7 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (IncludeIssuedOrders() && Session().Rights().RefundsRight() == 0)
+        if (IncludeIssuedOrders() && Session().Rights().IssuedOrdersRight() == 0)
         {
             if (switchOff)
             {
@@ -458,7 +458,7 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (IncludeStockMovements() && Session().Rights().SubtotalsRight() == 0)
+        if (IncludeStockMovements() && Session().Rights().StockMovementsRight() == 0)
         {
             if (switchOff)
             {
@@ -470,7 +470,7 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (IncludeCentres() && Session().Rights().HeaderRight() == 0)
+        if (IncludeCentres() && Session().Rights().CentresRight() == 0)
         {
             if (switchOff)
             {
@@ -482,7 +482,7 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (IncludeContracts() && Session().Rights().FooterRight() == 0)
+        if (IncludeContracts() && Session().Rights().ContractsRight() == 0)
         {
             if (switchOff)
             {
@@ -494,7 +494,7 @@ internal sealed class ReportOptions
                 return result;
             }
         }
-        if (IncludeActivities() && Session().Rights().PageNumbersRight() == 0)
+        if (IncludeActivities() && Session().Rights().ActivitiesRight() == 0)
         {
             if (switchOff)
             {

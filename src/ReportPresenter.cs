@@ -1416,8 +1416,8 @@ internal sealed partial class ReportPresenter : IInputControl
 			DataRow[] rows = this.Data().Tables[StringTable.to(-954638162)].Select(text);
 			DateTime rangeFrom = DateTime.MinValue;
 			DateTime rangeTo = DateTime.MaxValue;
-			// The report range applies only when adjustments are included. Without a custom range
-			// the end stays open at DateTime.MaxValue.
+			// The report range applies only when the period filter is on. Without a to-date the end
+			// stays open at DateTime.MaxValue.
 			if (this.Filter().FilterByPeriod())
 			{
 				rangeFrom = this.Filter().FromDate();
@@ -1759,7 +1759,7 @@ internal sealed partial class ReportPresenter : IInputControl
 						{
 							dataRow[StringTable.to(-954636402)] = items.GetColByName(StringTable.to(-954636400)).AsDecimal;
 							// The card's purchase price is the default. It is replaced by the
-							// latest receipt price only when the agenda is loaded and a receipt
+							// latest receipt price only when the agenda asks for it and a receipt
 							// exists.
 							if (agenda.UseLastPurchasePrice() && this.TryGetLastPurchasePrice(items.GetColByName(StringTable.to(-954638819)).AsInt, items.GetColByName(StringTable.to(-954638352)).AsInt, out purchasePrice))
 							{
@@ -2555,7 +2555,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			}
 			if (this.Filter().FilterByPeriod())
 			{
-				// Without a custom range the upper bound is DateTime.MaxValue, so the filter is
+				// Without a to-date the upper bound is DateTime.MaxValue, so the filter is
 				// open-ended.
 				DateTime toDate = this.Filter().UseToDate() ? this.Filter().ToDate() : DateTime.MaxValue;
 				whereList.AddOperatorAND();
@@ -2895,7 +2895,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			this.AddItems(document.GetColByName(this.fields.IdColumn()).AsInt, (this.fields.Kind() == ModuleKind.SkladoveDoklady) ? StringTable.to(-954658641) : string.Empty, dataRow, roundingFlag);
 			if (this.Filter().IncludeStockMovements())
 			{
-				// Stock movements are collected only when subtotals are requested.
+				// Stock movements are collected only when they are asked for.
 				this.AddStockMovements(document.GetColByName(this.fields.IdColumn()).AsInt, dataRow, roundingFlag);
 			}
 			// The group rows are keyed by module, document kind and currency, so each currency is
@@ -3048,7 +3048,7 @@ internal sealed partial class ReportPresenter : IInputControl
 		{
 			Guid result = default(Guid);
 			companyNumber = 0;
-			// Company links are looked up only when zero rows are shown. Otherwise this returns an
+			// Company links are looked up only when they are asked for. Otherwise this returns an
 			// empty Guid and a company number of 0 without querying.
 			if (!this.Filter().IncludeCompanyLinks())
 			{

@@ -24,13 +24,13 @@ public class UserRights
     public int byx() { return Right("byx"); }
     public int byh() { return Right("byh"); }
     public int byw() { return Right("byw"); }
-    public int TaxesRight() { return Right("TaxesRight"); }
-    public int FeesRight() { return Right("FeesRight"); }
-    public int RefundsRight() { return Right("RefundsRight"); }
-    public int SubtotalsRight() { return Right("SubtotalsRight"); }
-    public int HeaderRight() { return Right("HeaderRight"); }
-    public int FooterRight() { return Right("FooterRight"); }
-    public int PageNumbersRight() { return Right("PageNumbersRight"); }
+    public int StockDocumentsRight() { return Right("StockDocumentsRight"); }
+    public int ReceivedOrdersRight() { return Right("ReceivedOrdersRight"); }
+    public int IssuedOrdersRight() { return Right("IssuedOrdersRight"); }
+    public int StockMovementsRight() { return Right("StockMovementsRight"); }
+    public int CentresRight() { return Right("CentresRight"); }
+    public int ContractsRight() { return Right("ContractsRight"); }
+    public int ActivitiesRight() { return Right("ActivitiesRight"); }
     public int SelectedScreen() { return Right("SelectedScreen"); }
     public int EmailDataFile() { return Right("EmailDataFile"); }
     public int UserTrackID() { return Right("UserTrackID"); }

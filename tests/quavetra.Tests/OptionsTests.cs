@@ -12,7 +12,7 @@ public class OptionsTests
 	// right is 1 unless named in noRights.
 	static string DataFile(params string[] noRights)
 	{
-		string[] rights = { "PrimaryRecipient", "SecondaryRecipient", "byi", "byx", "byh", "byw", "TaxesRight", "FeesRight", "RefundsRight", "SubtotalsRight", "HeaderRight", "FooterRight", "PageNumbersRight",
+		string[] rights = { "PrimaryRecipient", "SecondaryRecipient", "byi", "byx", "byh", "byw", "StockDocumentsRight", "ReceivedOrdersRight", "IssuedOrdersRight", "StockMovementsRight", "CentresRight", "ContractsRight", "ActivitiesRight",
 			"int_EnabledPages", "int_ReadOnlyPages", "int_HiddenPages", "int_DefaultPages", "int_LockedPages" };
 		string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
 		File.WriteAllText(file, "<?xml version=\"1.0\" encoding=\"utf-8\"?><NewDataSet>" +
