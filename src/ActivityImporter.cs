@@ -342,7 +342,7 @@ internal sealed class ActivityImporter
   /// Has an effect only after LoadIntoPanel has created the embedded form. In dialog mode it does
   /// nothing.
   /// </summary>
-  public void PropagateSettings(DialogSettings settings)
+  public void HandleCommand(DialogSettings settings)
   {
     if (this.lookupForm != null)
     {
@@ -353,7 +353,7 @@ internal sealed class ActivityImporter
   /// <summary>
   /// Also does nothing until an embedded form exists.
   /// </summary>
-  public void RefreshDialogState()
+  public void SaveLayout()
   {
     if (this.lookupForm != null)
     {

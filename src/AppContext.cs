@@ -166,7 +166,7 @@ internal sealed class AppContext : Form
 	{
 		DialogSettings setting = (DialogSettings)((ToolStripItem)sender).Tag;
 		if (_Activities != null)
-			_Activities.PropagateSettings(setting);
+			_Activities.HandleCommand(setting);
 		else if (_Cache != null)
 			_Cache.HandleCommand(setting);
 		else
@@ -185,8 +185,8 @@ internal sealed class AppContext : Form
 
 	/// <summary>
 	/// The activities and the content cache are modules without IInputControl; the shell calls them by
-	/// their own names: LoadIntoPanel / EmbedIn fill the panel, PropagateSettings / HandleCommand take the
-	/// sections, RefreshDialogState / SaveLayout save their layout on close.
+	/// their own names: LoadIntoPanel / EmbedIn fill the panel, HandleCommand takes the sections,
+	/// SaveLayout saves their layout on close.
 	/// </summary>
 	public bool OpenActivities()
 	{
@@ -221,7 +221,7 @@ internal sealed class AppContext : Form
 			_Current.Close();
 		_Current = null;
 		if (_Activities != null)
-			_Activities.RefreshDialogState();
+			_Activities.SaveLayout();
 		if (_Cache != null)
 			_Cache.SaveLayout();
 		// Their forms stay theirs, so the shell takes them out of the panel.

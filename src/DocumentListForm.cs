@@ -37,7 +37,7 @@ sealed class DocumentListForm : Form
 
     public void SetSession(ResultContext value) { session = value; }
 
-    void fcLoad(object sender, EventArgs e)
+    void formLoad(object sender, EventArgs e)
     {
         this.loadForm();
     }
@@ -135,7 +135,7 @@ sealed class DocumentListForm : Form
         this.DialogResult = DialogResult.Cancel;
     }
 
-    private void fcKeyDown(object sender, KeyEventArgs e)
+    private void formKeyDown(object sender, KeyEventArgs e)
     {
         // Key code 27 is Escape; KeyPreview is on, so it reaches the form before the grid.
         if (e.KeyValue == (int)Keys.Escape)
@@ -316,9 +316,9 @@ sealed class DocumentListForm : Form
         this.ShowInTaskbar = false;
         this.StartPosition = FormStartPosition.CenterScreen;
         this.Text = "Адресный реестр";
-        this.Load += new EventHandler(this.fcLoad);
+        this.Load += new EventHandler(this.formLoad);
         this.Shown += new EventHandler(this.formShown);
-        this.KeyDown += new KeyEventHandler(this.fcKeyDown);
+        this.KeyDown += new KeyEventHandler(this.formKeyDown);
         this.toolStrip1.ResumeLayout(false);
         this.toolStrip1.PerformLayout();
         this.ResumeLayout(false);

@@ -78,7 +78,7 @@ sealed partial class MainForm : Form
 		FillSummaryRow(otherPayablesSummary, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.OstatniZavazky));
 		FillSummaryRow(otherPayablesSummary, StringTable.to(-954650157), string.Format(StringTable.to(-954637604), 3.ToString(), 1.ToString()));
 		FillSummaryRow(otherPayablesSummary, StringTable.to(-954650115), string.Format(StringTable.to(-954637604), 3.ToString(), 3.ToString()));
-		otherPayablesSummary.SetActive(GetActiveView().Filter().IncludeOtherLiabilities());
+		otherPayablesSummary.SetActive(GetActiveView().Filter().IncludeOtherPayables());
 		FillSummaryRow(salesReceiptsSummary, StringTable.to(-954650162), GetActiveView().ModuleFilterText(DokladyModuleFilter.Prodejky));
 		// Panels with a single group hide their labels.
 		salesReceiptsSummary.SetLabelsVisible(false);

@@ -90,7 +90,7 @@ sealed class OptionsForm2: Form
         m_chkCorruptedFilesActivated.Checked    = m_Settings.IncludeIssuedInvoices();
         m_chkPartialExecution.Checked           = m_Settings.IncludeReceivedInvoices();
         m_chkRequestDirectoryProcess.Checked    = m_Settings.IncludeOtherReceivables();
-        m_chkUseTempWorkDirectory.Checked       = m_Settings.IncludeOtherLiabilities();
+        m_chkUseTempWorkDirectory.Checked       = m_Settings.IncludeOtherPayables();
         m_chkSTJustReportingDarVal.Checked      = m_Settings.IncludeStockDocuments();
         m_chkSTOCRPIImageProc.Checked           = m_Settings.IncludeReceivedOrders();
         m_chkSTPrevDarVal.Checked               = m_Settings.IncludeIssuedOrders();
@@ -139,7 +139,7 @@ sealed class OptionsForm2: Form
         m_Settings.IncludeIssuedInvoices( m_chkCorruptedFilesActivated.Checked );
         m_Settings.IncludeReceivedInvoices( m_chkPartialExecution.Checked );
         m_Settings.IncludeOtherReceivables( m_chkRequestDirectoryProcess.Checked );
-        m_Settings.IncludeOtherLiabilities( m_chkUseTempWorkDirectory.Checked );
+        m_Settings.IncludeOtherPayables( m_chkUseTempWorkDirectory.Checked );
         m_Settings.IncludeStockDocuments( m_chkSTJustReportingDarVal.Checked );
         m_Settings.IncludeReceivedOrders( m_chkSTOCRPIImageProc.Checked );
         m_Settings.IncludeIssuedOrders( m_chkSTPrevDarVal.Checked );
@@ -308,12 +308,12 @@ sealed class OptionsForm2: Form
     private void DarValParamsForm_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
     {
         // KeyPreview is on, so these keys reach the form even when a child control has focus.
-        if( e.KeyCode == Keys.Enter )  // Presionónada la tecla enter.
+        if( e.KeyValue == (int)Keys.Enter )  // Presionónada la tecla enter.
         {
             m_btnProcess.PerformClick();
         }
 
-        if( e.KeyCode == Keys.Escape )  // Presionónada la tecla escape.
+        if( e.KeyValue == (int)Keys.Escape )  // Presionónada la tecla escape.
         {
             m_btnCancel.PerformClick();
         }

@@ -137,11 +137,11 @@ sealed class OptionsForm3 : Form
     void formKeyDown(object sender, KeyEventArgs e)
     {
         // Enter and Escape run the OK and Cancel buttons; KeyPreview lets the form see them first.
-        if (e.KeyCode == Keys.Enter)
+        if (e.KeyValue == (int)Keys.Enter)
         {
             buttonApply.PerformClick();
         }
-        if (e.KeyCode == Keys.Escape)
+        if (e.KeyValue == (int)Keys.Escape)
         {
             this.buttonCn.PerformClick();
         }

@@ -75,13 +75,13 @@ internal sealed class ReportOptions
     {
         includeOtherReceivables = value;
     }
-    public bool IncludeOtherLiabilities()
+    public bool IncludeOtherPayables()
     {
-        return includeOtherLiabilities;
+        return includeOtherPayables;
     }
-    public void IncludeOtherLiabilities(bool value)
+    public void IncludeOtherPayables(bool value)
     {
-        includeOtherLiabilities = value;
+        includeOtherPayables = value;
     }
     public bool IncludeStockDocuments()
     {
@@ -254,7 +254,7 @@ internal sealed class ReportOptions
         IncludeIssuedInvoices((bool)request.GetValue(StringTable.to(-954642793), ValueKind.Boolean, true));
         IncludeReceivedInvoices((bool)request.GetValue(StringTable.to(-954642755), ValueKind.Boolean, true));
         IncludeOtherReceivables((bool)request.GetValue(StringTable.to(-954642747), ValueKind.Boolean, true));
-        IncludeOtherLiabilities((bool)request.GetValue(StringTable.to(-954642720), ValueKind.Boolean, true));
+        IncludeOtherPayables((bool)request.GetValue(StringTable.to(-954642720), ValueKind.Boolean, true));
         IncludeStockDocuments((bool)request.GetValue(StringTable.to(-954633976), ValueKind.Boolean, true));
         IncludeReceivedOrders((bool)request.GetValue(StringTable.to(-954633967), ValueKind.Boolean, true));
         IncludeIssuedOrders((bool)request.GetValue(StringTable.to(-954633924), ValueKind.Boolean, true));
@@ -303,7 +303,7 @@ internal sealed class ReportOptions
         request.SetValue(StringTable.to(-954642793), ValueKind.Boolean, IncludeIssuedInvoices());
         request.SetValue(StringTable.to(-954642755), ValueKind.Boolean, IncludeReceivedInvoices());
         request.SetValue(StringTable.to(-954642747), ValueKind.Boolean, IncludeOtherReceivables());
-        request.SetValue(StringTable.to(-954642720), ValueKind.Boolean, IncludeOtherLiabilities());
+        request.SetValue(StringTable.to(-954642720), ValueKind.Boolean, IncludeOtherPayables());
         request.SetValue(StringTable.to(-954633976), ValueKind.Boolean, IncludeStockDocuments());
         request.SetValue(StringTable.to(-954633967), ValueKind.Boolean, IncludeReceivedOrders());
         request.SetValue(StringTable.to(-954633924), ValueKind.Boolean, IncludeIssuedOrders());
@@ -336,7 +336,7 @@ internal sealed class ReportOptions
         bool result = false;
         string format = StringTable.to(-954634070);
         // This flag chooses which of two session checks governs other receivables and other
-        // liabilities.
+        // payables.
         bool flag = Session().Connection().cpt();
         if (IncludeIssuedInvoices() && Session().Rights().PrimaryRecipient() == 0)
         {
@@ -392,7 +392,7 @@ internal sealed class ReportOptions
                 }
             }
         }
-        if (IncludeOtherLiabilities())
+        if (IncludeOtherPayables())
         {
             if (flag)
             {
@@ -400,7 +400,7 @@ internal sealed class ReportOptions
                 {
                     if (switchOff)
                     {
-                        IncludeOtherLiabilities(false);
+                        IncludeOtherPayables(false);
                     }
                     else
                     {
@@ -413,7 +413,7 @@ internal sealed class ReportOptions
             {
                 if (switchOff)
                 {
-                    IncludeOtherLiabilities(false);
+                    IncludeOtherPayables(false);
                 }
                 else
                 {
@@ -545,11 +545,11 @@ internal sealed class ReportOptions
     /// Returns the start or end of a preset period as a date with no time part; for Custom or any
     /// other value it returns today's date.
     /// </summary>
-    public DateTime ComputePeriodDate(DisplayFormat format, bool start)
+    public DateTime ComputePeriodDate(DisplayFormat period, bool start)
     {
         DateTime d;
         d = DateTime.Now.Date;
-        switch (format)
+        switch (period)
         {
             // Spans last year and this year, e.g. in 2024 start is 1 Jan 2023 and end is 31 Dec
             // 2024.
@@ -644,7 +644,7 @@ internal sealed class ReportOptions
     bool includeIssuedInvoices;
     bool includeReceivedInvoices;
     bool includeOtherReceivables;
-    bool includeOtherLiabilities;
+    bool includeOtherPayables;
     bool includeStockDocuments;
     bool includeReceivedOrders;
     bool includeIssuedOrders;

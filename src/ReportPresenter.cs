@@ -1068,7 +1068,7 @@ internal sealed partial class ReportPresenter : IInputControl
 
 		private bool initialized;
 
-		private int companyId;
+		private int currentCompanyId;
 
 		private string userName;
 
@@ -1148,12 +1148,12 @@ internal sealed partial class ReportPresenter : IInputControl
 
 		public int CompanyId()
 		{
-			return this.companyId;
+			return this.currentCompanyId;
 		}
 
 		public void SetCompanyId(int value)
 		{
-			this.companyId = value;
+			this.currentCompanyId = value;
 		}
 
 		public string UserName()
@@ -2252,7 +2252,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			{
 				return result;
 			}
-			// The loaded years follow the adjustment setting and its start date. When none are
+			// The loaded years follow the period filter and its start date. When none are
 			// returned, the current year is used, so the module loops always run at least once.
 			this.SetYears(DateHelper.GetYears(this.View().Connection().DataBase(), this.Filter().FilterByPeriod(), this.Filter().FromDate()));
 			if (this.Years().Count < 1)
@@ -2273,7 +2273,7 @@ internal sealed partial class ReportPresenter : IInputControl
 			{
 				return result;
 			}
-			if (this.Filter().IncludeOtherLiabilities() && !this.LoadModule(ModuleKind.OstatniZavazky))
+			if (this.Filter().IncludeOtherPayables() && !this.LoadModule(ModuleKind.OstatniZavazky))
 			{
 				return result;
 			}

@@ -101,7 +101,7 @@ internal sealed class S3ObjectOpener
 
 		var year = 0;
 		// The year passed to the viewer stays 0 when no filter value is given. Otherwise it is the
-		// year of the date parsed from that value.
+		// accounting year whose data extension is that value.
 		if (!string.IsNullOrEmpty(this.GetFilterValue()))
 			year = DateHelper.FindYear(this.GetContext().Connection().DataBase(), this.GetFilterValue()).Year;
 

@@ -25,7 +25,7 @@ public class MainFormTests
 
 	static void SetModules(ReportOptions options, bool on)
 	{
-		options.IncludeIssuedInvoices(on); options.IncludeReceivedInvoices(on); options.IncludeOtherReceivables(on); options.IncludeOtherLiabilities(on);
+		options.IncludeIssuedInvoices(on); options.IncludeReceivedInvoices(on); options.IncludeOtherReceivables(on); options.IncludeOtherPayables(on);
 		options.IncludeStockDocuments(on); options.IncludeReceivedOrders(on); options.IncludeIssuedOrders(on);
 	}
 

@@ -168,7 +168,7 @@ public class OptionsTests
 				ReportOptions read = new ReportOptions(shell);
 				read.LoadOptions();
 				Assert.Equal(new[] { false, true, false, true, false, true, false },
-					new[] { read.IncludeIssuedInvoices(), read.IncludeReceivedInvoices(), read.IncludeOtherReceivables(), read.IncludeOtherLiabilities(),
+					new[] { read.IncludeIssuedInvoices(), read.IncludeReceivedInvoices(), read.IncludeOtherReceivables(), read.IncludeOtherPayables(),
 						read.IncludeStockDocuments(), read.IncludeReceivedOrders(), read.IncludeIssuedOrders() });
 				Assert.True(read.FilterByPeriod());
 				Assert.Equal(DisplayFormat.PreviousYear, read.Period());
