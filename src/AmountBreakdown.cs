@@ -1,5 +1,3 @@
-using System;
-
 /// <summary>
 /// Immutable breakdown: every value is fixed in the constructor and the setters are private.
 /// </summary>
